@@ -1,0 +1,450 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml.Schema;
+using System.Xml.Xsl;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+public static partial class SpreadsheetConverter2Oox {
+	/// <summary>
+	/// Writes one shared-string run for a paragraph break. Its run properties come from the styles
+	/// named on the first matching child of navRoot. Its text is a single carriage return, and it
+	/// is followed by the output of sy for every child of navRoot.
+	/// </summary>
+	static void WriteParagraphBreakRun(XmlQueryRuntime runtime, XPathNavigator navRoot) {
+		ElementContentIterator elementContentIterator = default(ElementContentIterator);
+		UnionIterator unionIterator = default(UnionIterator);
+		DescendantIterator descendantIterator = default(DescendantIterator);
+		ParentIterator parentIterator = default(ParentIterator);
+		XmlQueryNodeSequence sequence = null;
+		XPathNavigator bodyNavigator = null;
+		AncestorDocOrderIterator ancestorDocOrderIterator = default(AncestorDocOrderIterator);
+		XPathNavigator styleNavigator = null;
+		AncestorDocOrderIterator ancestorDocOrderIterator1 = default(AncestorDocOrderIterator);
+		XPathNavigator typeNavigator = null;
+		XmlQueryNodeSequence sequence1 = null;
+		XPathNavigator bodyNavigator1 = null;
+		AncestorDocOrderIterator ancestorDocOrderIterator2 = default(AncestorDocOrderIterator);
+		XPathNavigator styleNavigator1 = null;
+		AncestorDocOrderIterator ancestorDocOrderIterator3 = default(AncestorDocOrderIterator);
+		XPathNavigator typeNavigator1 = null;
+		NodeKindContentIterator nodeKindContentIterator = default(NodeKindContentIterator);
+		ElementContentIterator elementContentIterator1 = default(ElementContentIterator);
+		NodeKindContentIterator nodeKindContentIterator1 = default(NodeKindContentIterator);
+		NodeKindContentIterator nodeKindContentIterator2 = default(NodeKindContentIterator);
+		DescendantIterator descendantIterator1 = default(DescendantIterator);
+		ContentIterator contentIterator = default(ContentIterator);
+		XmlQueryOutput output = runtime.Output;
+		output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+		output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+		output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+		int findex_a = 0;
+		elementContentIterator.Create(navRoot, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
+		while (elementContentIterator.MoveNext())
+		{
+			// Only the first matching child is used; any later ones are ignored.
+			findex_a++;
+			if (findex_a > 1) {
+				break;
+			}
+			if (findex_a == 1)
+			{
+				// The union merges descendants and ancestors that pass name filter 17 and returns
+				// them in document order. hasSpreadsheet only records whether the union yields any
+				// node at all.
+				unionIterator.Create(runtime);
+				descendantIterator.Create(elementContentIterator.Current, runtime.GetNameFilter(17), false);
+				bool pullRight = false;
+				bool hasSpreadsheet = false;
+				while (true)
+				{
+					XPathNavigator navigator;
+					if (!pullRight)
+					{
+						navigator = descendantIterator.MoveNext() ? descendantIterator.Current : null;
+					}
+					else
+					{
+						navigator = parentIterator.MoveNext() ? parentIterator.Current : null;
+					}
+					// The parent iterator is created lazily, when the union first asks for its
+					// right side through InitRightIterator. Until then parentIterator holds its
+					// default value and must not be read.
+					SetIteratorResult unionResult = unionIterator.MoveNext(navigator);
+					if (unionResult == SetIteratorResult.InitRightIterator)
+					{
+						parentIterator.Create(elementContentIterator.Current, runtime.GetNameFilter(17));
+						pullRight = true;
+					}
+					else if (unionResult == SetIteratorResult.NeedLeftNode)
+					{
+						pullRight = false;
+					}
+					else if (unionResult == SetIteratorResult.NeedRightNode)
+					{
+						pullRight = true;
+					}
+					else
+					{
+						// Any result other than NoMoreNodes means a node was found. The loop stops
+						// at that first node without draining the union.
+						hasSpreadsheet = unionResult != SetIteratorResult.NoMoreNodes;
+						break;
+					}
+				}
+				// Both branches gather the same styles. They differ only in calling tr, or calling
+				// ts with an extra "true" argument.
+				if (!hasSpreadsheet)
+				{
+					sequence = XmlQueryNodeSequence.CreateOrReuse(sequence);
+					bodyNavigator = SyncToNavigator(bodyNavigator, elementContentIterator.Current);
+					if (bodyNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
+					{
+						string styleName = bodyNavigator.Value;
+						// j, k and l all look up styles for the same style name, and their results
+						// are gathered into one sequence. If the attribute is missing, the
+						// sequence stays empty and no run properties are written.
+						IList<XPathNavigator> styles = j(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence.AddClone(styles[index]);
+						}
+						styles = k(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence.AddClone(styles[index]);
+						}
+						styles = l(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence.AddClone(styles[index]);
+						}
+					}
+					// A style returned by more than one of j, k and l is passed on only once, in
+					// document order.
+					IList<XPathNavigator> nodes = runtime.DocOrderDistinct(sequence);
+					for (int index = 0; index < nodes.Count; index++)
+					{
+						XPathNavigator navParam = nodes[index];
+						string name = "";
+						// Ancestors come in document order, outermost first. The break therefore
+						// keeps the outermost ancestor that has the attribute, not the nearest
+						// one. If no ancestor has it, name stays "" and is passed as an empty
+						// fragment.
+						ancestorDocOrderIterator.Create(elementContentIterator.Current, runtime.GetNameFilter(9), false);
+						while (ancestorDocOrderIterator.MoveNext())
+						{
+							styleNavigator = SyncToNavigator(styleNavigator, ancestorDocOrderIterator.Current);
+							if (styleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
+							{
+								name = styleNavigator.Value;
+								break;
+							}
+						}
+						XPathNavigator nameFragment = runtime.TextRtfConstruction(name, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+						string type = "";
+						// The type lookup follows the same rule: the outermost matching ancestor
+						// wins, and the value is "" when none is found.
+						ancestorDocOrderIterator1.Create(elementContentIterator.Current, runtime.GetNameFilter(42), false);
+						while (ancestorDocOrderIterator1.MoveNext())
+						{
+							typeNavigator = SyncToNavigator(typeNavigator, ancestorDocOrderIterator1.Current);
+							if (typeNavigator.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
+							{
+								type = typeNavigator.Value;
+								break;
+							}
+						}
+						tr(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+					}
+				}
+				else
+				{
+					sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
+					bodyNavigator1 = SyncToNavigator(bodyNavigator1, elementContentIterator.Current);
+					if (bodyNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
+					{
+						string styleName = bodyNavigator1.Value;
+						IList<XPathNavigator> styles = j(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence1.AddClone(styles[index]);
+						}
+						styles = k(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence1.AddClone(styles[index]);
+						}
+						styles = l(runtime, elementContentIterator.Current, styleName);
+						for (int index = 0; index < styles.Count; index++)
+						{
+							sequence1.AddClone(styles[index]);
+						}
+					}
+					IList<XPathNavigator> nodes = runtime.DocOrderDistinct(sequence1);
+					for (int index = 0; index < nodes.Count; index++)
+					{
+						XPathNavigator navParam = nodes[index];
+						string name = "";
+						ancestorDocOrderIterator2.Create(elementContentIterator.Current, runtime.GetNameFilter(9), false);
+						while (ancestorDocOrderIterator2.MoveNext())
+						{
+							styleNavigator1 = SyncToNavigator(styleNavigator1, ancestorDocOrderIterator2.Current);
+							if (styleNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
+							{
+								name = styleNavigator1.Value;
+								break;
+							}
+						}
+						XPathNavigator nameFragment = runtime.TextRtfConstruction(name, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+						string type = "";
+						ancestorDocOrderIterator3.Create(elementContentIterator.Current, runtime.GetNameFilter(42), false);
+						while (ancestorDocOrderIterator3.MoveNext())
+						{
+							typeNavigator1 = SyncToNavigator(typeNavigator1, ancestorDocOrderIterator3.Current);
+							if (typeNavigator1.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
+							{
+								type = typeNavigator1.Value;
+								break;
+							}
+						}
+						ts(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"), runtime.TextRtfConstruction("true", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+					}
+				}
+			}
+		}
+		// The t element is written after the run-property loop, so the properties always come
+		// before the text inside the r element.
+		output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+		// xml:space="preserve" keeps the lone "\r" from being treated as ignorable whitespace and
+		// dropped.
+		output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
+		output.WriteStringUnchecked("preserve");
+		output.WriteEndAttributeUnchecked();
+		output.StartElementContentUnchecked();
+		output.WriteStringUnchecked("\r");
+		output.WriteEndElement();
+		output.WriteEndElement();
+		// The children of navRoot are passed to sy only if some text exists. That text can be a
+		// direct text child, text inside a matching named child, or text anywhere under an element
+		// child. The checks run from cheapest to most expensive and stop at the first hit.
+		nodeKindContentIterator.Create(navRoot, XPathNodeType.Text);
+		bool hasText = nodeKindContentIterator.MoveNext();
+		if (!hasText) {
+			elementContentIterator1.Create(navRoot, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
+			while (!hasText && elementContentIterator1.MoveNext())
+			{
+				nodeKindContentIterator1.Create(elementContentIterator1.Current, XPathNodeType.Text);
+				hasText = nodeKindContentIterator1.MoveNext();
+			}
+		}
+		if (!hasText) {
+			nodeKindContentIterator2.Create(navRoot, XPathNodeType.Element);
+			while (!hasText && nodeKindContentIterator2.MoveNext())
+			{
+				descendantIterator1.Create(nodeKindContentIterator2.Current, runtime.GetTypeFilter(XPathNodeType.Text), false);
+				hasText = descendantIterator1.MoveNext();
+			}
+		}
+		if (hasText) {
+			contentIterator.Create(navRoot);
+			while (true)
+			{
+				if (!contentIterator.MoveNext()) {
+					break;
+				}
+				sy(runtime, contentIterator.Current);
+			}
+		}
+	}
+	/// <summary>
+	/// Writes a carriage return first, then hands every child of navRoot to sx in document order.
+	/// </summary>
+	static void WriteLineBreak(XmlQueryRuntime runtime, XPathNavigator navRoot) {
+		XmlQueryOutput output = runtime.Output;
+		output.WriteString("\r");
+		ContentIterator contentIterator = default(ContentIterator);
+		contentIterator.Create(navRoot);
+		while (true)
+		{
+			if (!contentIterator.MoveNext()) {
+				break;
+			}
+			sx(runtime, contentIterator.Current);
+		}
+	}
+	/// <summary>
+	/// Writes "true" when this column group reaches column 256 and is collapsed. Otherwise it moves
+	/// on to the next column element and recurses through sb with "false". When no column follows,
+	/// it writes result.
+	/// </summary>
+	static void CheckLastColumnCollapsed(XmlQueryRuntime runtime, XPathNavigator navRoot, IList<XPathItem> colNumber, IList<XPathItem> result) {
+		XPathNavigator repeatNavigator = null;
+		XPathNavigator repeatValueNavigator = null;
+		XPathNavigator visibilityNavigator = null;
+		FollowingSiblingIterator followingSiblingIterator = default(FollowingSiblingIterator);
+		FollowingSiblingIterator followingSiblingIterator1 = default(FollowingSiblingIterator);
+		FollowingSiblingIterator followingSiblingIterator2 = default(FollowingSiblingIterator);
+		XPathNavigator parentNavigator = null;
+		XPathNavigator headerNavigator = null;
+		FollowingSiblingIterator followingSiblingIterator3 = default(FollowingSiblingIterator);
+		XPathNavigator headerRepeatNavigator = null;
+		XPathNavigator headerRepeatValueNavigator = null;
+		FollowingSiblingIterator followingSiblingIterator5 = default(FollowingSiblingIterator);
+		ElementContentIterator elementContentIterator = default(ElementContentIterator);
+		XPathNavigator childRepeatNavigator = null;
+		XPathNavigator childRepeatValueNavigator = null;
+		FollowingSiblingIterator followingSiblingIterator6 = default(FollowingSiblingIterator);
+		XPathNavigator columnRepeatNavigator = null;
+		XPathNavigator columnRepeatValueNavigator = null;
+		XmlQueryOutput output = runtime.Output;
+		repeatNavigator = SyncToNavigator(repeatNavigator, navRoot);
+		string lastColumn;
+		if (repeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
+		{
+			// The group covers colNumber through colNumber + repeat − 1. For example, colNumber
+			// 250 with a repeat of 7 ends at column 256.
+			double firstColumn = XsltConvert.ToDouble(colNumber);
+			repeatValueNavigator = SyncToNavigator(repeatValueNavigator, navRoot);
+			lastColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(repeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? repeatValueNavigator.Value : "") - 1d);
+		}
+		else
+		{
+			lastColumn = XsltConvert.ToString(colNumber);
+		}
+		// The end column is compared as text with "256". Fractional or NaN values never match, so
+		// they fall through to the sibling walk.
+		if (string.Equals(runtime.TextRtfConstruction(lastColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl").Value, "256"))
+		{
+			visibilityNavigator = SyncToNavigator(visibilityNavigator, navRoot);
+			// Any visibility value other than "collapse", or a missing attribute, does not end the
+			// walk here.
+			if (visibilityNavigator.MoveToAttribute(runtime.GetAtomizedName(129), runtime.GetAtomizedName(10)) && string.Equals(visibilityNavigator.Value, "collapse"))
+			{
+				output.WriteString("true");
+				return;
+			}
+		}
+		bool nextIsColumn = false;
+		// Only the immediately following sibling of any node type is tested. A comment or
+		// whitespace text node between columns makes this false.
+		followingSiblingIterator.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		if (followingSiblingIterator.MoveNext())
+		{
+			XPathNavigator sibling = followingSiblingIterator.Current;
+			// The qualified name is rebuilt from prefix and local name. The test therefore depends
+			// on the document using the "table" prefix, not just the namespace.
+			nextIsColumn = string.Equals(sibling.Prefix.Length != 0 ? string.Concat(sibling.Prefix, ":", sibling.LocalName) : sibling.LocalName, "table:table-column");
+		}
+		if (nextIsColumn)
+		{
+			followingSiblingIterator6.Create(navRoot, runtime.GetNameFilter(42));
+			if (followingSiblingIterator6.MoveNext())
+			{
+				XPathNavigator column = followingSiblingIterator6.Current;
+				columnRepeatNavigator = SyncToNavigator(columnRepeatNavigator, navRoot);
+				string nextColumn;
+				if (columnRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
+				{
+					double firstColumn = XsltConvert.ToDouble(colNumber);
+					columnRepeatValueNavigator = SyncToNavigator(columnRepeatValueNavigator, navRoot);
+					// The next column starts right after this group: colNumber + repeat. For
+					// example, 250 + 7 gives 257. Without a repeat attribute it is colNumber + 1.
+					nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(columnRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? columnRepeatValueNavigator.Value : ""));
+				}
+				else
+				{
+					nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
+				}
+				// The recursion passes "false" as the running result, so result only survives to
+				// the end of the chain through sb's own handling.
+				sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+			}
+			// This returns even if no named column follows, and in that case nothing is written.
+			return;
+		}
+		bool nextIsHeaderColumns = false;
+		followingSiblingIterator1.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		if (followingSiblingIterator1.MoveNext())
+		{
+			XPathNavigator sibling = followingSiblingIterator1.Current;
+			nextIsHeaderColumns = string.Equals(sibling.Prefix.Length != 0 ? string.Concat(sibling.Prefix, ":", sibling.LocalName) : sibling.LocalName, "table:table-header-columns");
+		}
+		if (nextIsHeaderColumns)
+		{
+			// When the next sibling is a header-columns group, the walk continues with the first
+			// matching child inside that group.
+			followingSiblingIterator5.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+			if (followingSiblingIterator5.MoveNext())
+			{
+				elementContentIterator.Create(followingSiblingIterator5.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
+				if (elementContentIterator.MoveNext())
+				{
+					XPathNavigator column = elementContentIterator.Current;
+					childRepeatNavigator = SyncToNavigator(childRepeatNavigator, navRoot);
+					string nextColumn;
+					if (childRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
+					{
+						double firstColumn = XsltConvert.ToDouble(colNumber);
+						childRepeatValueNavigator = SyncToNavigator(childRepeatValueNavigator, navRoot);
+						nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(childRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? childRepeatValueNavigator.Value : ""));
+					}
+					else
+					{
+						nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
+					}
+					sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+				}
+			}
+			return;
+		}
+		bool nextIsColumnAgain = false;
+		followingSiblingIterator2.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		if (followingSiblingIterator2.MoveNext())
+		{
+			XPathNavigator sibling = followingSiblingIterator2.Current;
+			nextIsColumnAgain = string.Equals(sibling.Prefix.Length != 0 ? string.Concat(sibling.Prefix, ":", sibling.LocalName) : sibling.LocalName, "table:table-column");
+		}
+		if (nextIsColumnAgain)
+		{
+			// No further column follows, so the running result is written unchanged.
+			output.WriteString(XsltConvert.ToString(result));
+			return;
+		}
+		parentNavigator = SyncToNavigator(parentNavigator, navRoot);
+		// For a column that is last inside a header-columns group, the walk resumes at the first
+		// matching sibling after the group's parent element.
+		if (parentNavigator.MoveToParent() && string.Equals(parentNavigator.Prefix.Length != 0 ? string.Concat(parentNavigator.Prefix, ":", parentNavigator.LocalName) : parentNavigator.LocalName, "table:table-header-columns"))
+		{
+			headerNavigator = SyncToNavigator(headerNavigator, navRoot);
+			if (headerNavigator.MoveToParent())
+			{
+				followingSiblingIterator3.Create(headerNavigator, runtime.GetNameFilter(42));
+				if (followingSiblingIterator3.MoveNext())
+				{
+					XPathNavigator column = followingSiblingIterator3.Current;
+					headerRepeatNavigator = SyncToNavigator(headerRepeatNavigator, navRoot);
+					string nextColumn;
+					if (headerRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
+					{
+						double firstColumn = XsltConvert.ToDouble(colNumber);
+						headerRepeatValueNavigator = SyncToNavigator(headerRepeatValueNavigator, navRoot);
+						nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(headerRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? headerRepeatValueNavigator.Value : ""));
+					}
+					else
+					{
+						nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
+					}
+					sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+				}
+			}
+			// This returns even when no such sibling exists, and in that case nothing is written
+			// for this column.
+			return;
+		}
+		// The column is neither followed by another column nor inside a header group, so the
+		// running result is final.
+		output.WriteString(XsltConvert.ToString(result));
+	}
+}

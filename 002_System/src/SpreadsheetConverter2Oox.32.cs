@@ -1,0 +1,142 @@
+using System.IO;
+using System.Collections;
+using System.Xml.Schema;
+using System.Xml.Xsl;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+using System.Collections.Generic;
+
+public static partial class SpreadsheetConverter2Oox {
+
+    /// <summary>
+    /// Builds a one-item sequence holding an empty string. Passing null to CreateOrReuse allocates
+    /// a new sequence, so each argument gets its own instance.
+    /// </summary>
+    private static XmlQueryItemSequence EmptyStringSequence(XmlQueryRuntime runtime)
+    {
+        return XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+    }
+
+    private static XmlQueryNodeSequence NodeSequence(XPathNavigator navigator)
+    {
+        return XmlQueryNodeSequence.CreateOrReuse(null, navigator);
+    }
+
+    /// <summary>
+    /// Sends a node to the template for its element name and passes the sheet parameters through.
+    /// The first name that matches returns, so the order of the checks decides which template wins.
+    /// </summary>
+    private static void ApplyTemplatesWithSheetParams(XmlQueryRuntime runtime, XPathNavigator node,
+        XPathNavigator firstNode, IList<XPathItem> firstList, IList<XPathItem> secondList,
+        XPathNavigator secondNode, XPathNavigator thirdNode, XPathNavigator fourthNode, XPathNavigator fifthNode,
+        XPathNavigator sixthNode, XPathNavigator seventhNode, XPathNavigator eighthNode,
+        IList<XPathItem> thirdList, IList<XPathItem> fourthList, IList<XPathItem> fifthList, IList<XPathItem> sixthList,
+        IList<XPathItem> seventhList, IList<XPathItem> eighthList, IList<XPathItem> ninthList, IList<XPathItem> tenthList,
+        XPathNavigator ninthNode)
+    {
+        XmlQueryOutput output = runtime.Output;
+        ContentIterator iterator = default(ContentIterator);
+        if (node.NodeType == XPathNodeType.Element)
+        {
+            if (runtime.IsQNameEqual(node, 11, 10))
+            {
+                ow(runtime, node, firstList, secondList, thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList);
+                return;
+            }
+            // Both element names share one template, and both get an empty string as the first
+            // argument.
+            if (runtime.IsQNameEqual(node, 19, 10) || runtime.IsQNameEqual(node, 77, 10))
+            {
+                df(runtime, node, EmptyStringSequence(runtime), NodeSequence(firstNode), firstList,
+                    NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
+                    fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
+                    NodeSequence(ninthNode));
+                return;
+            }
+            if (runtime.IsQNameEqual(node, 44, 10))
+            {
+                dd(runtime, node, NodeSequence(firstNode), firstList, NodeSequence(secondNode),
+                    NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
+                    NodeSequence(sixthNode), NodeSequence(seventhNode), NodeSequence(eighthNode),
+                    thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
+                    NodeSequence(ninthNode));
+                return;
+            }
+            if (runtime.IsQNameEqual(node, 134, 10))
+            {
+                cx(runtime, node, EmptyStringSequence(runtime), EmptyStringSequence(runtime));
+                return;
+            }
+        }
+        // Each node type maps to one bit. 508 covers every type except Root(0) and Element(1), so
+        // the root and unmatched elements recurse into their children.
+        if ((1 << (int)node.NodeType & 508) == 0)
+        {
+            iterator.Create(node);
+            while (iterator.MoveNext())
+            {
+                sa(runtime, iterator.Current);
+            }
+        }
+        else if ((1 << (int)node.NodeType & 395) == 0)
+        {
+            // 395 covers Root, Element, Namespace(3), ProcessingInstruction(7) and Comment(8).
+            // Only Attribute, Text and the two whitespace types copy their value; namespaces,
+            // comments and processing instructions emit nothing.
+            output.WriteString(node.Value);
+        }
+    }
+
+    /// <summary>
+    /// Same fallback rules as above, but only one element name is matched and children are visited
+    /// through vf.
+    /// </summary>
+    private static void ApplyTemplatesValue(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
+    {
+        XmlQueryOutput output = runtime.Output;
+        ContentIterator iterator = default(ContentIterator);
+        if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 44, 10))
+        {
+            pk(runtime, node, position, size, NodeSequence(contextNode));
+            return;
+        }
+        if ((1 << (int)node.NodeType & 508) == 0)
+        {
+            iterator.Create(node);
+            while (iterator.MoveNext())
+            {
+                vf(runtime, iterator.Current);
+            }
+        }
+        else if ((1 << (int)node.NodeType & 395) == 0)
+        {
+            output.WriteString(node.Value);
+        }
+    }
+
+    /// <summary>
+    /// Mirrors the value variant: one name is sent to pn, and children are visited through vh.
+    /// </summary>
+    private static void ApplyTemplatesFormula(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
+    {
+        XmlQueryOutput output = runtime.Output;
+        ContentIterator iterator = default(ContentIterator);
+        if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 134, 10))
+        {
+            pn(runtime, node, position, size, NodeSequence(contextNode));
+            return;
+        }
+        if ((1 << (int)node.NodeType & 508) == 0)
+        {
+            iterator.Create(node);
+            while (iterator.MoveNext())
+            {
+                vh(runtime, iterator.Current);
+            }
+        }
+        else if ((1 << (int)node.NodeType & 395) == 0)
+        {
+            output.WriteString(node.Value);
+        }
+    }
+}

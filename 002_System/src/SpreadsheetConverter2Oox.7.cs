@@ -1,0 +1,388 @@
+#pragma warning disable 1591
+
+using System;
+using System.Xml.Xsl;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+using System.Collections.Generic;
+
+public static partial class SpreadsheetConverter2Oox
+{
+    /// <summary>
+    /// Writes one numFmt entry for a number style, or passes its format code on to a following
+    /// sibling style. The format text is built once into a temporary tree and reused on both paths.
+    /// </summary>
+    private static void iq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName)
+    {
+        ElementContentIterator childIterator = default(ElementContentIterator);
+        XmlQueryNodeSequence firstAttributes = default(XmlQueryNodeSequence);
+        ElementContentIterator firstIterator = default(ElementContentIterator);
+        XPathNavigator firstNavigator = default(XPathNavigator);
+        XmlQueryNodeSequence secondAttributes = default(XmlQueryNodeSequence);
+        ElementContentIterator secondIterator = default(ElementContentIterator);
+        XPathNavigator secondNavigator = default(XPathNavigator);
+        XPathNavigator nameNavigator = default(XPathNavigator);
+        XPathNavigator lengthNavigator = default(XPathNavigator);
+        FollowingSiblingIterator siblingCheck = default(FollowingSiblingIterator);
+        XmlQueryNodeSequence codeSource = default(XmlQueryNodeSequence);
+        FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
+        XPathNavigator matchNavigator = default(XPathNavigator);
+        XPathNavigator trimNavigator = default(XPathNavigator);
+        XPathNavigator trimLengthNavigator = default(XPathNavigator);
+        XmlQueryNodeSequence numFmtSource = default(XmlQueryNodeSequence);
+        XmlQueryNodeSequence nameAttributes = default(XmlQueryNodeSequence);
+        XPathNavigator attributeNavigator = default(XPathNavigator);
+        FollowingSiblingIterator nextSiblingCheck = default(FollowingSiblingIterator);
+        FollowingSiblingIterator nextSiblings = default(FollowingSiblingIterator);
+        XmlQueryNodeSequence nextNameAttributes = default(XmlQueryNodeSequence);
+        XPathNavigator nextAttributeNavigator = default(XPathNavigator);
+        XmlQueryOutput output = runtime.Output;
+
+        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+        XmlQueryRuntime formatRuntime = runtime;
+        XPathNavigator formatContext = context;
+        XmlQueryRuntime textRuntime = runtime;
+        // Only the first matching child element supplies the text value; with no child, an empty
+        // string is passed.
+        childIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        XPathNavigator childValue = textRuntime.TextRtfConstruction(childIterator.MoveNext() ? childIterator.Current.Value : "", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
+        firstAttributes = XmlQueryNodeSequence.CreateOrReuse(firstAttributes);
+        XmlQueryNodeSequence firstTarget = firstAttributes;
+        firstIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        // The attribute sets for the two names are gathered from every matching child, not only
+        // the first one.
+        while (firstIterator.MoveNext())
+        {
+            firstNavigator = XmlQueryRuntime.SyncToNavigator(firstNavigator, firstIterator.Current);
+            if (firstNavigator.MoveToAttribute(runtime.GetAtomizedName(206), runtime.GetAtomizedName(22)))
+            {
+                firstTarget.AddClone(firstNavigator);
+                firstTarget = firstAttributes;
+            }
+        }
+
+        XmlQueryNodeSequence firstResult = firstAttributes;
+        secondAttributes = XmlQueryNodeSequence.CreateOrReuse(secondAttributes);
+        XmlQueryNodeSequence secondTarget = secondAttributes;
+        secondIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        while (secondIterator.MoveNext())
+        {
+            secondNavigator = XmlQueryRuntime.SyncToNavigator(secondNavigator, secondIterator.Current);
+            if (secondNavigator.MoveToAttribute(runtime.GetAtomizedName(207), runtime.GetAtomizedName(22)))
+            {
+                secondTarget.AddClone(secondNavigator);
+                secondTarget = secondAttributes;
+            }
+        }
+
+        fp(formatRuntime, formatContext, childValue, firstResult, secondAttributes);
+        // formatTree is finished before any output is written, because both the numFmt path and
+        // the hand-off path need it.
+        XPathNavigator formatTree = runtime.EndRtfConstruction(out output);
+
+        nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+        string nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
+        lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+        // XPath substring is 1-based, so starting at length - 1 keeps the last two characters; for
+        // a name "N12P0" of length 5 it takes "P0". A missing name attribute gives "", whose tail
+        // matches no suffix.
+        bool hasSuffix = string.Equals(XsltFunctions.Substring(nameValue, XsltConvert.ToDouble((!lengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : lengthNavigator.Value).Length) - 1d), "P0");
+        // The three suffix tests run in order P0, P1, P2 and stop at the first match; the name
+        // attribute is read again for each test rather than cached.
+        if (!hasSuffix)
+        {
+            nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+            nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
+            lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+            hasSuffix = string.Equals(XsltFunctions.Substring(nameValue, XsltConvert.ToDouble((!lengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : lengthNavigator.Value).Length) - 1d), "P1");
+            if (!hasSuffix)
+            {
+                nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+                nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
+                lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+                hasSuffix = string.Equals(XsltFunctions.Substring(nameValue, XsltConvert.ToDouble((!lengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : lengthNavigator.Value).Length) - 1d), "P2");
+            }
+        }
+
+        // A name ending in P0, P1 or P2 writes no numFmt element of its own. Its format code is
+        // handed to the first following sibling matched by name filter 13, which is built with the
+        // next id, and the method returns without output when there is no such sibling.
+        if (hasSuffix)
+        {
+            siblingCheck.Create(context, runtime.GetNameFilter(13));
+            if (siblingCheck.MoveNext())
+            {
+                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+                XmlQueryRuntime codeRuntime = runtime;
+                XPathNavigator codeContext = context;
+                codeSource = XmlQueryNodeSequence.CreateOrReuse(codeSource, formatTree);
+                fg(codeRuntime, codeContext, codeSource);
+                XPathNavigator formatCode = runtime.EndRtfConstruction(out output);
+                // Only the first matching sibling is used; position is counted so the loop leaves
+                // at once after it.
+                int position = 0;
+                siblings.Create(context, runtime.GetNameFilter(13));
+                while (siblings.MoveNext())
+                {
+                    position++;
+                    if (position > 1)
+                    {
+                        break;
+                    }
+
+                    if (position == 1)
+                    {
+                        XmlQueryRuntime siblingRuntime = runtime;
+                        XPathNavigator sibling = siblings.Current;
+                        // The next id is numId plus one as an XPath number; an id of 164 passes
+                        // "165", and a non-numeric numId gives "NaN".
+                        XPathNavigator nextId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
+                        XmlQueryRuntime codeTextRuntime = runtime;
+                        matchNavigator = XmlQueryRuntime.SyncToNavigator(matchNavigator, context);
+                        string code;
+                        // styleName is compared after dropping its first and last characters, the
+                        // same as substring(styleName, 2, length - 2); for "'abc'" it compares
+                        // with "abc". Only on a match is the format prefix placed in front of the
+                        // code.
+                        if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(matchNavigator.Value, XsltFunctions.Substring(XsltConvert.ToString(styleName), 1d, XsltConvert.ToDouble(XsltConvert.ToString(styleName).Length) - 2d)))
+                        {
+                            // The trailing semicolon closes this section, so the sibling can add
+                            // the next section of a multi-part format code after it.
+                            code = string.Concat(XsltConvert.ToString(format), formatCode.Value, ";");
+                        }
+                        else
+                        {
+                            code = string.Concat(formatCode.Value, ";");
+                        }
+
+                        XPathNavigator codeText = codeTextRuntime.TextRtfConstruction(code, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
+                        XmlQueryRuntime trimRuntime = runtime;
+                        trimNavigator = XmlQueryRuntime.SyncToNavigator(trimNavigator, context);
+                        string trimValue = !trimNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimNavigator.Value;
+                        double start = 1d;
+                        trimLengthNavigator = XmlQueryRuntime.SyncToNavigator(trimLengthNavigator, context);
+                        // The sibling gets the name with its last two characters cut off, so
+                        // "N12P0" becomes "N12" and the suffix is dropped.
+                        sp(siblingRuntime, sibling, nextId, codeText, trimRuntime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        return;
+                    }
+                }
+            }
+
+            return;
+        }
+
+        // This path is taken only when the name has none of the P0, P1 or P2 suffixes.
+        output.WriteStartElement("", /*numFmt*/"numFmt", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclarationUnchecked(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteNamespaceDeclarationUnchecked(/*table*/"table", /*urn:oasis:names:tc:opendocument:xmlns:table:1.0*/"urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+        output.WriteStartAttributeUnchecked(/*numFmtId*/"numFmtId");
+        output.WriteStringUnchecked(XsltConvert.ToString(numId));
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked(/*formatCode*/"formatCode");
+        // The formatCode attribute stays open while a second temporary tree is built; the
+        // attribute text is written through the saved writer once the tree is complete.
+        XmlQueryOutput attributeOutput = output;
+
+        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+        XmlQueryRuntime numFmtRuntime = runtime;
+        XPathNavigator numFmtContext = context;
+        numFmtSource = XmlQueryNodeSequence.CreateOrReuse(numFmtSource, formatTree);
+        fg(numFmtRuntime, numFmtContext, numFmtSource);
+        XPathNavigator numFmtCode = runtime.EndRtfConstruction(out output);
+        XsltLibrary library = runtime.XsltFunctions;
+        double equalityOperator = 0d;
+        nameAttributes = XmlQueryNodeSequence.CreateOrReuse(nameAttributes);
+        XmlQueryNodeSequence nameTarget = nameAttributes;
+        attributeNavigator = XmlQueryRuntime.SyncToNavigator(attributeNavigator, context);
+        if (attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
+        {
+            nameTarget.AddClone(attributeNavigator);
+            nameTarget = nameAttributes;
+        }
+
+        // XPath equality between the name attribute and styleName is true when any member matches.
+        // A missing name gives an empty set, which compares false, so only the code is written.
+        attributeOutput.WriteStringUnchecked(!library.EqualityOperator(equalityOperator, nameAttributes, styleName) ? numFmtCode.Value : string.Concat(XsltConvert.ToString(format), numFmtCode.Value));
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+        // After the numFmt element, the first following sibling matched by name filter 13 is
+        // processed with the next id. Its text holds the format prefix only when the name does not
+        // equal styleName, the reverse of the test above.
+        nextSiblingCheck.Create(context, runtime.GetNameFilter(13));
+        if (nextSiblingCheck.MoveNext())
+        {
+            int index = 0;
+            nextSiblings.Create(context, runtime.GetNameFilter(13));
+            while (nextSiblings.MoveNext())
+            {
+                index++;
+                if (index > 1)
+                {
+                    break;
+                }
+
+                if (index == 1)
+                {
+                    XmlQueryRuntime nextRuntime = runtime;
+                    XPathNavigator nextSibling = nextSiblings.Current;
+                    XPathNavigator followingId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
+                    runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+                    XsltLibrary nextLibrary = runtime.XsltFunctions;
+                    double nextEqualityOperator = 0d;
+                    nextNameAttributes = XmlQueryNodeSequence.CreateOrReuse(nextNameAttributes);
+                    XmlQueryNodeSequence nextNameTarget = nextNameAttributes;
+                    nextAttributeNavigator = XmlQueryRuntime.SyncToNavigator(nextAttributeNavigator, context);
+                    if (nextAttributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
+                    {
+                        nextNameTarget.AddClone(nextAttributeNavigator);
+                        nextNameTarget = nextNameAttributes;
+                    }
+
+                    if (!nextLibrary.EqualityOperator(nextEqualityOperator, nextNameAttributes, styleName))
+                    {
+                        output.WriteStringUnchecked(XsltConvert.ToString(format));
+                    }
+
+                    // An empty string is passed as the last argument, so no extra text is joined
+                    // to this hand-off.
+                    sr(nextRuntime, nextSibling, followingId, runtime.EndRtfConstruction(out output), "");
+                    return;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Writes a fill element. A background colour attribute other than "transparent" goes through
+    /// gl with the text after "#", so "#ff0000" gives "ff0000"; otherwise an empty pattern fill
+    /// with patternType "none" is written.
+    /// </summary>
+    private static void ir(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> Object)
+    {
+        XPathNavigator currentNode = default(XPathNavigator);
+        XPathNavigator colorNode = default(XPathNavigator);
+        XPathNavigator valueNode = default(XPathNavigator);
+        XmlQueryOutput output = runtime.Output;
+
+        output.WriteStartElement("", /*fill*/"fill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        // colorWritten makes sure exactly one kind of content, the colour path or the none
+        // pattern, goes inside fill.
+        bool colorWritten = false;
+        currentNode = XmlQueryRuntime.SyncToNavigator(currentNode, context);
+        if (currentNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)))
+        {
+            colorNode = XmlQueryRuntime.SyncToNavigator(colorNode, context);
+            // The attribute is looked up again here so that "transparent" drops to the none
+            // pattern and is not treated as a colour.
+            if (colorNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) && !string.Equals(colorNode.Value, "transparent"))
+            {
+                XmlQueryRuntime colorRuntime = runtime;
+                XmlQueryRuntime textRuntime = runtime;
+                valueNode = XmlQueryRuntime.SyncToNavigator(valueNode, context);
+                // A value with no "#" gives an empty string from substring-after, and that empty
+                // text is still passed to gl.
+                gl(colorRuntime, textRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Object), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                colorWritten = true;
+            }
+        }
+
+        if (!colorWritten)
+        {
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("", /*patternFill*/"patternFill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartAttributeUnchecked(/*patternType*/"patternType");
+            output.WriteStringUnchecked(/*none*/"none");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked("", /*patternFill*/"patternFill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        }
+
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes a cellStyle element with the given xfId and the context's name attribute; a missing
+    /// name writes an empty name attribute.
+    /// </summary>
+    private static void it(XmlQueryRuntime runtime, XPathNavigator context, Double xfId)
+    {
+        XmlQueryOutput output = runtime.Output;
+
+        output.WriteStartElement("", /*cellStyle*/"cellStyle", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclarationUnchecked(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclarationUnchecked(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclarationUnchecked(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteStartAttributeUnchecked(/*xfId*/"xfId");
+        // XPath number-to-string conversion writes whole numbers with no decimals, so 0 becomes
+        // "0"; NaN would be written as the text "NaN".
+        output.WriteStringUnchecked(XsltConvert.ToString(xfId));
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked(/*name*/"name");
+        XmlQueryOutput attributeOutput = output;
+        XPathNavigator currentNode = default(XPathNavigator);
+        currentNode = XmlQueryRuntime.SyncToNavigator(currentNode, context);
+        attributeOutput.WriteStringUnchecked(((!currentNode.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : currentNode.Value)));
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes a font element whose content comes from hb under the "fonts" category with two empty
+    /// string arguments. The hyperlink sequence is turned into a string, so only its first item's
+    /// value is used, and an empty sequence gives "".
+    /// </summary>
+    private static void iu(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> hyperlink)
+    {
+        XmlQueryOutput output = runtime.Output;
+
+        output.WriteStartElement("", /*font*/"font", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        XmlQueryRuntime fontRuntime = runtime;
+        XPathNavigator fontContext = context;
+        XPathNavigator category = runtime.TextRtfConstruction(/*fonts*/"fonts", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XmlQueryItemSequence firstEmpty = default(XmlQueryItemSequence);
+        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
+        XmlQueryItemSequence firstArgument = firstEmpty;
+        XmlQueryItemSequence secondEmpty = default(XmlQueryItemSequence);
+        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
+        XmlQueryItemSequence secondArgument = secondEmpty;
+        XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
+        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hb(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Same output as iu, except the hyperlink is already a string and is passed on as it is.
+    /// </summary>
+    private static void iv(XmlQueryRuntime runtime, XPathNavigator context, String hyperlink)
+    {
+        XmlQueryOutput output = runtime.Output;
+
+        output.WriteStartElement("", /*font*/"font", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        XmlQueryRuntime fontRuntime = runtime;
+        XPathNavigator fontContext = context;
+        XPathNavigator category = runtime.TextRtfConstruction(/*fonts*/"fonts", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XmlQueryItemSequence firstEmpty = default(XmlQueryItemSequence);
+        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
+        XmlQueryItemSequence firstArgument = firstEmpty;
+        XmlQueryItemSequence secondEmpty = default(XmlQueryItemSequence);
+        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
+        XmlQueryItemSequence secondArgument = secondEmpty;
+        XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
+        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(hyperlink, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hb(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        output.WriteEndElement();
+    }
+}
+
+#pragma warning restore 1591

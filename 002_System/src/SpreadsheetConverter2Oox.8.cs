@@ -1,0 +1,204 @@
+using System;
+using System.Xml.Xsl;
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+public static partial class SpreadsheetConverter2Oox {
+    /// <summary>
+    /// Writes one OOX "xf" cell-format element for the style at contextNode. Parameters arrive as
+    /// XPath sequences, so the equality tests below are XPath general comparisons: an empty
+    /// sequence compares unequal to everything.
+    /// </summary>
+    private static void iw(XmlQueryRuntime runtime, XPathNavigator contextNode, double position, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, IList<XPathItem> FileName, IList<XPathItem> AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlink, IList<XPathItem> hyperlinkId, IList<XPathNavigator> hypMultiLine) {
+        XmlQueryItemSequence cellStyleXfsText = default(XmlQueryItemSequence), emptyText = default(XmlQueryItemSequence), trueText = default(XmlQueryItemSequence);
+        XPathNavigator hyperlinkStyleNavigator = default(XPathNavigator), styleNavigator = default(XPathNavigator);
+        XmlQueryItemSequence xfIdCellStyleXfsText = default(XmlQueryItemSequence), stylesText = default(XmlQueryItemSequence);
+        XmlQueryNodeSequence multiLineSequence = default(XmlQueryNodeSequence), styleFontsSequence = default(XmlQueryNodeSequence), hyperlinkSequence = default(XmlQueryNodeSequence), hyperlinkIdSequence = default(XmlQueryNodeSequence);
+        XmlQueryOutput output = runtime.Output;
+        XsltLibrary functions = runtime.XsltFunctions;
+        cellStyleXfsText = XmlQueryItemSequence.CreateOrReuse(cellStyleXfsText, XmlILStorageConverter.StringToAtomicValue("cellStyleXfs", 1, runtime));
+        // The early exit needs both tests to hold. A cellStyleXfs entry with an empty FileName
+        // writes nothing at all; any other AtributeName always produces an element.
+        if (functions.EqualityOperator(0, AtributeName, cellStyleXfsText)) {
+            emptyText = XmlQueryItemSequence.CreateOrReuse(emptyText, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            if (functions.EqualityOperator(0, FileName, emptyText)) {
+                return;
+            }
+        }
+        output.WriteStartElement("", "xf", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        // The attribute is opened on the element writer before output is swapped for a result-tree
+        // builder. Whatever hv writes is collected as text and written as the numFmtId value, so
+        // hv must emit only text.
+        output.WriteStartAttributeUnchecked("numFmtId");
+        XmlQueryOutput elementOutput = output;
+        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl", out output);
+        hv(runtime, contextNode, FileName, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount);
+        // EndRtfConstruction restores output to the element writer. The attribute is then closed
+        // on the same writer that opened it.
+        elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
+        output.WriteEndAttributeUnchecked();
+        // fillId and borderId are always "0" here. Actual fill and font values are handled later
+        // through gv with the fill and font counts.
+        output.WriteStartAttributeUnchecked("fillId");
+        output.WriteStringUnchecked("0");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("borderId");
+        output.WriteStringUnchecked("0");
+        output.WriteEndAttributeUnchecked();
+        // table:post-style-name is written only when postStyleName is non-empty. It carries the
+        // style's own name so later steps can map back to it.
+        if (postStyleName.Count > 0) {
+            trueText = XmlQueryItemSequence.CreateOrReuse(trueText, XmlILStorageConverter.StringToAtomicValue("true", 1, runtime));
+            // A hyperlink style gets an "h" suffix so it stays distinct from the plain style of
+            // the same name. For example, style "ce3" becomes "ce3h". A missing name attribute
+            // yields just "h".
+            if (functions.EqualityOperator(0, hyperlink, trueText)) {
+                output.WriteStartAttribute("table", "post-style-name", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+                XmlQueryOutput attributeOutput = output;
+                hyperlinkStyleNavigator = SyncToNavigator(hyperlinkStyleNavigator, contextNode);
+                attributeOutput.WriteStringUnchecked(string.Concat(!hyperlinkStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : hyperlinkStyleNavigator.Value, "h"));
+                output.WriteEndAttribute();
+            }
+            else {
+                output.WriteStartAttribute("table", "post-style-name", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+                XmlQueryOutput attributeOutput = output;
+                styleNavigator = SyncToNavigator(styleNavigator, contextNode);
+                // Without a name attribute the value is an empty string, not an omitted attribute.
+                attributeOutput.WriteStringUnchecked(!styleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : styleNavigator.Value);
+                output.WriteEndAttribute();
+            }
+        }
+        xfIdCellStyleXfsText = XmlQueryItemSequence.CreateOrReuse(xfIdCellStyleXfsText, XmlILStorageConverter.StringToAtomicValue("cellStyleXfs", 1, runtime));
+        // Operator code 1 is used here, where the early-exit test above uses 0. Entries for
+        // cellStyleXfs themselves get no xfId; all others link to a cell style xf.
+        if (functions.EqualityOperator(1, AtributeName, xfIdCellStyleXfsText)) {
+            output.WriteStartAttributeUnchecked("xfId");
+            stylesText = XmlQueryItemSequence.CreateOrReuse(stylesText, XmlILStorageConverter.StringToAtomicValue("styles", 1, runtime));
+            // When FileName is "styles", the xfId is the caller's position number. For example,
+            // position 4 gives xfId="4". Other files resolve the id through gv instead.
+            if (functions.EqualityOperator(0, FileName, stylesText)) {
+                output.WriteStringUnchecked(XsltConvert.ToString(position));
+            }
+            else {
+                gy(runtime, contextNode);
+            }
+            output.WriteEndAttributeUnchecked();
+        }
+        // hypMultiLine nodes are cloned into a fresh sequence, and scalar parameters are wrapped
+        // as text trees, because gv takes node sequences for these arguments.
+        multiLineSequence = XmlQueryNodeSequence.CreateOrReuse(multiLineSequence);
+        for (int index = 0; index < hypMultiLine.Count; index++) {
+            multiLineSequence.AddClone(hypMultiLine[index]);
+        }
+        styleFontsSequence = XmlQueryNodeSequence.CreateOrReuse(styleFontsSequence, runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hyperlinkIdSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkIdSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        // gv must run before WriteEndElement. It can add attributes and children to this xf only
+        // while the element is still open.
+        gv(runtime, contextNode, multiLineSequence, FileName, contentFontsCount, styleFontsSequence, contentFillCount, hyperlinkSequence, hyperlinkIdSequence);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Passes the literal "textstyles" and the hyperlink flag, converted to a text tree, on to hb
+    /// with the parent and default cell style names.
+    /// </summary>
+    private static void iy(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+        XPathNavigator textStyles = runtime.TextRtfConstruction("textstyles", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XmlQueryNodeSequence hyperlinkSequence = default(XmlQueryNodeSequence);
+        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hb(runtime, contextNode, textStyles, parentCellStyleName, defaultCellStyleName, hyperlinkSequence);
+    }
+
+    /// <summary>
+    /// Unlike iw, FileName and AtributeName are plain strings here. They are not forwarded to tm or
+    /// tn, which receive fixed "true" values in their place.
+    /// </summary>
+    private static void iz(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, string FileName, string AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlinkId) {
+        ElementContentIterator documents = default(ElementContentIterator), styleContainers = default(ElementContentIterator), styles = default(ElementContentIterator);
+        XPathNavigator styleNavigator = default(XPathNavigator), contextNavigator = default(XPathNavigator);
+        FollowingSiblingIterator siblings = default(FollowingSiblingIterator), nextSiblings = default(FollowingSiblingIterator);
+        DescendantIterator descendants = default(DescendantIterator);
+        XmlQueryOutput output = runtime.Output;
+        int matchCount = 0;
+        // Reads content.xml through the external context. If it cannot be loaded, the
+        // automatic-style search is skipped entirely, but the following-sibling step still runs.
+        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        if (content != null) {
+            documents.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+            while (documents.MoveNext()) {
+                styleContainers.Create(documents.Current, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                while (styleContainers.MoveNext()) {
+                    styles.Create(styleContainers.Current, runtime.GetAtomizedName(17), runtime.GetAtomizedName(6));
+                    while (styles.MoveNext()) {
+                        styleNavigator = SyncToNavigator(styleNavigator, styles.Current);
+                        if (styleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                            string styleName = styleNavigator.Value;
+                            contextNavigator = SyncToNavigator(contextNavigator, contextNode);
+                            // The context node's attribute is compared by string value against
+                            // each content style name. A missing attribute compares as "", so it
+                            // only matches a style whose name is also empty.
+                            if (string.Equals(styleName, runtime.TextRtfConstruction(!contextNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? "" : contextNavigator.Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl").Value)) {
+                                // matchCount numbers the matches from 1 in document order and is
+                                // passed to tm as its position. The first match gets 1, the second
+                                // 2.
+                                matchCount++;
+                                // Every count parameter is converted to a text tree because tm
+                                // takes navigators. The last two "true" trees are fixed flags for
+                                // this call path.
+                                tm(runtime, styles.Current, XsltConvert.ToDouble(matchCount), runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        // Processing stops when the context node has no following sibling of the filtered name.
+        siblings.Create(contextNode, runtime.GetNameFilter(9));
+        if (!siblings.MoveNext()) {
+            return;
+        }
+        // The " next " text is written before the recursive call, so it separates the output for
+        // this node from the output for the next one. It is written only when such a sibling
+        // exists.
+        output.WriteString(" next ");
+        // A second iterator is created because the first one has already been advanced. Both
+        // return the same first sibling, which becomes the node passed to tn.
+        nextSiblings.Create(contextNode, runtime.GetNameFilter(9));
+        if (!nextSiblings.MoveNext()) {
+            return;
+        }
+        XPathNavigator nextCell = nextSiblings.Current;
+        XPathNavigator numStyles = runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator styleNumStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator percentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator stylePercentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator currencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator styleCurrencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator dateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator styleDateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator timeStyles = runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator contentFonts = runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator styleFonts = runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator contentFills = runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator isHyperlink = runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        // If the context node has any descendant matching filter 17, the hyperlink id passed on is
+        // increased by one. For example, hyperlinkId 5 becomes "6"; otherwise "5" is passed
+        // unchanged.
+        descendants.Create(contextNode, runtime.GetNameFilter(17), false);
+        string nextHyperlinkId;
+        if (descendants.MoveNext()) {
+            nextHyperlinkId = XsltConvert.ToString(XsltConvert.ToDouble(hyperlinkId) + 1);
+        }
+        else {
+            nextHyperlinkId = XsltConvert.ToString(hyperlinkId);
+        }
+        // tn continues the same processing from the next sibling with the same counts. Only the
+        // context node and the hyperlink id change from one step to the next.
+        tn(runtime, nextCell, numStyles, styleNumStyles, percentStyles, stylePercentStyles, currencyStyles, styleCurrencyStyles, dateStyles, styleDateStyles, timeStyles, contentFonts, styleFonts, contentFills, isHyperlink, runtime.TextRtfConstruction(nextHyperlinkId, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+    }
+}

@@ -1,0 +1,129 @@
+#pragma warning disable 1591
+
+namespace System.Xml.Xsl.CompiledQuery {
+    using Runtime;
+    using System;
+    using System.Xml;
+    using System.Xml.Schema;
+    using System.Xml.Xsl;
+    using System.Xml.XPath;
+    
+    
+    public static partial class SpreadsheetConverter2Oox {
+        /// <summary>
+        /// Sends the current node to the rule matching its element name and passes the seven node
+        /// sets on unchanged. Any node that no name test matches falls through to the default
+        /// branch. Position and last arrive as doubles, the XPath number type.
+        /// </summary>
+        private static void uh(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, double position, double last, System.Xml.XPath.XPathNavigator firstNodes, System.Xml.XPath.XPathNavigator secondNodes, System.Xml.XPath.XPathNavigator thirdNodes, System.Xml.XPath.XPathNavigator fourthNodes, System.Xml.XPath.XPathNavigator fifthNodes, System.Xml.XPath.XPathNavigator sixthNodes, System.Xml.XPath.XPathNavigator seventhNodes) {
+            XmlQueryOutput output = runtime.Output;
+            // -1 means no rule matched. Only element nodes are tested, so every other node type
+            // keeps -1 and reaches the default branch.
+            int templateIndex = -1;
+            if (current.NodeType == XPathNodeType.Element) {
+                if (runtime.IsQNameEqual(current, 11, 10)) {
+                    templateIndex = 4;
+                }
+                else if (runtime.IsQNameEqual(current, 19, 10)) {
+                    templateIndex = 12;
+                }
+                else if (runtime.IsQNameEqual(current, 77, 10)) {
+                    templateIndex = 11;
+                }
+                else if (runtime.IsQNameEqual(current, 44, 10)) {
+                    templateIndex = 10;
+                }
+                else if (runtime.IsQNameEqual(current, 134, 10)) {
+                    templateIndex = 9;
+                }
+            }
+            switch (templateIndex) {
+                case 4: {
+                    // Only this rule also receives last and an id generated for the current node,
+                    // which is unique to that node within one transform.
+                    ow(runtime, current,
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(last, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)),
+                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes));
+                    return;
+                }
+                case 9: {
+                    // Only the current node reaches cx; both of its item arguments are empty
+                    // strings.
+                    cx(runtime, current,
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                    return;
+                }
+                case 10: {
+                    // Of the item arguments only the second carries a value, the position; all the
+                    // others are empty strings.
+                    dd(runtime, current,
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                    return;
+                }
+                // Two element names share one rule, df, which takes the position as its third item
+                // argument.
+                case 11:
+                case 12: {
+                    df(runtime, current,
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
+                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                    return;
+                }
+                default: {
+                    // Root and element nodes: apply templates to their content.
+                    if ((1 << (int)current.NodeType & 508) == 0) {
+                        ContentIterator children = new ContentIterator();
+                        children.Create(current);
+                        while (children.MoveNext()) {
+                            // Children go back through sa one at a time, in document order.
+                            sa(runtime, children.Current);
+                        }
+                    }
+                    // Attribute, text and whitespace nodes: copy their text.
+                    else if ((1 << (int)current.NodeType & 395) == 0) {
+                        output.WriteStringUnchecked(current.Value);
+                    }
+                    return;
+                }
+            }
+        }
+    }
+}
