@@ -4,7 +4,6 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox {
 
-    private const string SharedStringsXslUri = "file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl";
 
     private const string SpreadsheetMlNamespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
 
@@ -139,7 +138,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (ancestors.MoveNext()) {
             // The ancestor iterator runs in document order, root first. The outermost ancestor
             // carrying the attribute wins, not the nearest one.
-            attribute = XmlQueryRuntime.SyncToNavigator(attribute, ancestors.Current);
+            attribute = SyncToNavigator(attribute, ancestors.Current);
             if (attribute.MoveToAttribute(runtime.GetAtomizedName(localName), runtime.GetAtomizedName(namespaceUri))) {
                 return attribute.Value;
             }

@@ -116,7 +116,7 @@ public static partial class SpreadsheetConverter2Oox
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       output.WriteStringUnchecked("'");
-      navigator = XmlQueryRuntime.SyncToNavigator(navigator, contextNode);
+      navigator = SyncToNavigator(navigator, contextNode);
       // Characters that sheet names may not hold are stripped, and the name is cut to 31
       // characters. It is then wrapped in single quotes so names with spaces still parse.
       ng(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!navigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : navigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
@@ -238,7 +238,7 @@ public static partial class SpreadsheetConverter2Oox
     {
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       output.WriteStringUnchecked("'");
-      xPathNavigator = XmlQueryRuntime.SyncToNavigator(xPathNavigator, contextNode);
+      xPathNavigator = SyncToNavigator(xPathNavigator, contextNode);
       // Same sheet-name cleaning as the range branch: invalid characters dropped, 31-character
       // limit, single quotes around the name.
       ng(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : xPathNavigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));

@@ -286,7 +286,7 @@ public static partial class SpreadsheetConverter2Oox {
                     if (seqNumber8 > 1) break;
                     if (seqNumber8 == 1) {
                         string nextRowNumber;
-                        node9 = XmlQueryRuntime.SyncToNavigator(node9, node);
+                        node9 = SyncToNavigator(node9, node);
                         // The step is read from this row's attribute, not from the next row. A row
                         // repeated 4 times at row 3 makes the next row 7, and a missing attribute
                         // makes it 4.
@@ -335,7 +335,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if (seqNumber5 > 1) break;
                         if (seqNumber5 == 1) {
                             string nextColNumber;
-                            node9 = XmlQueryRuntime.SyncToNavigator(node9, node);
+                            node9 = SyncToNavigator(node9, node);
                             // An attribute that is present but empty is treated like a missing
                             // one. For example, column 2 with a value of 3 gives 5, and with no
                             // usable value gives 3.
@@ -365,7 +365,7 @@ public static partial class SpreadsheetConverter2Oox {
         StringConcat concat = new StringConcat();
         XmlQueryOutput output = runtime.Output;
         string objectNumber;
-        node4 = XmlQueryRuntime.SyncToNavigator(node4, node);
+        node4 = SyncToNavigator(node4, node);
         // Objects anchored directly in a cell take their number from page. All other objects are
         // numbered by their position among preceding matching siblings.
         if (node4.MoveToParent() && (node4.Prefix.Length == 0 ? node4.LocalName : node4.Prefix + ":" + node4.LocalName) == "table:table-cell") {

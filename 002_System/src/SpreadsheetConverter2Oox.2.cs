@@ -21,18 +21,18 @@ public static partial class SpreadsheetConverter2Oox {
     XPathNavigator node6 = null, node7 = null, node8 = null, node9 = null;
     XPathNavigator node10 = null;
     XmlQueryOutput output = runtime.Output;
-    node = XmlQueryRuntime.SyncToNavigator(node, navigator);
+    node = SyncToNavigator(node, navigator);
     // Both attributes must be present to take the branching path. If either one is missing,
     // control drops to the empty fillToRect element at the end.
     if (node.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53))) {
-      node0 = XmlQueryRuntime.SyncToNavigator(node0, navigator);
+      node0 = SyncToNavigator(node0, navigator);
       if (node0.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53))) {
-        node1 = XmlQueryRuntime.SyncToNavigator(node1, navigator);
+        node1 = SyncToNavigator(node1, navigator);
         // The branches are tested in order, and the first match returns. This 100/100 pair is
         // tested before the general "both above zero" branch, so it produces the centred 50000
         // rectangle instead of the 100000 one.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node1.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node1.Value : ""), "%")) == 100.0) {
-          node2 = XmlQueryRuntime.SyncToNavigator(node2, navigator);
+          node2 = SyncToNavigator(node2, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node2.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node2.Value : ""), "%")) == 100.0) {
             // The namespace declarations are repeated on every element that is written, so that
             // each output element carries the same prefix bindings.
@@ -67,11 +67,11 @@ public static partial class SpreadsheetConverter2Oox {
             return;
           }
         }
-        node3 = XmlQueryRuntime.SyncToNavigator(node3, navigator);
+        node3 = SyncToNavigator(node3, navigator);
         // A value without a "%" becomes an empty string when cut at "%", and that converts to NaN.
         // NaN matches none of these equality or greater-than tests.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node3.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node3.Value : ""), "%")) == 0.0) {
-          node4 = XmlQueryRuntime.SyncToNavigator(node4, navigator);
+          node4 = SyncToNavigator(node4, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node4.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node4.Value : ""), "%")) == 0.0) {
             output.WriteStartElement("a", "fillToRect", "http://schemas.openxmlformats.org/drawingml/2006/main");
             output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
@@ -98,11 +98,11 @@ public static partial class SpreadsheetConverter2Oox {
             return;
           }
         }
-        node5 = XmlQueryRuntime.SyncToNavigator(node5, navigator);
+        node5 = SyncToNavigator(node5, navigator);
         // This branch handles 100 for the first attribute and 0 for the second. It sets l and b,
         // which is the mirror image of the 0/0 case.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node5.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node5.Value : ""), "%")) == 100.0) {
-          node6 = XmlQueryRuntime.SyncToNavigator(node6, navigator);
+          node6 = SyncToNavigator(node6, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node6.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node6.Value : ""), "%")) == 0.0) {
             output.WriteStartElement("a", "fillToRect", "http://schemas.openxmlformats.org/drawingml/2006/main");
             output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
@@ -127,10 +127,10 @@ public static partial class SpreadsheetConverter2Oox {
             return;
           }
         }
-        node7 = XmlQueryRuntime.SyncToNavigator(node7, navigator);
+        node7 = SyncToNavigator(node7, navigator);
         // This branch handles 0 for the first attribute and 100 for the second, and sets r and t.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node7.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node7.Value : ""), "%")) == 0.0) {
-          node8 = XmlQueryRuntime.SyncToNavigator(node8, navigator);
+          node8 = SyncToNavigator(node8, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node8.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node8.Value : ""), "%")) == 100.0) {
             output.WriteStartElement("a", "fillToRect", "http://schemas.openxmlformats.org/drawingml/2006/main");
             output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
@@ -155,11 +155,11 @@ public static partial class SpreadsheetConverter2Oox {
             return;
           }
         }
-        node9 = XmlQueryRuntime.SyncToNavigator(node9, navigator);
+        node9 = SyncToNavigator(node9, navigator);
         // This is the catch-all for two positive values that match none of the pairs above, for
         // example 30/70. All four edges are set to 100000, whatever the actual numbers are.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node9.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node9.Value : ""), "%")) > 0.0) {
-          node10 = XmlQueryRuntime.SyncToNavigator(node10, navigator);
+          node10 = SyncToNavigator(node10, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node10.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node10.Value : ""), "%")) > 0.0) {
             output.WriteStartElement("a", "fillToRect", "http://schemas.openxmlformats.org/drawingml/2006/main");
             output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");

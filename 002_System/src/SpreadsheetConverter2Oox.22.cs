@@ -5,7 +5,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
-[GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class SpreadsheetConverter2Oox {
     private static void sn(XmlQueryRuntime env, XPathNavigator input, XPathNavigator context, XPathNavigator dflt, XPathNavigator parameters, XPathNavigator ws, XPathNavigator type, XPathNavigator docId, XPathNavigator dec, XPathNavigator pt, XPathNavigator pc, XPathNavigator mp, XPathNavigator proct, XPathNavigator spreadsheetDate, XPathNavigator no, XPathNavigator date) {
         XmlQueryOutput output = env.Output;

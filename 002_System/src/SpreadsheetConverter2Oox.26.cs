@@ -9,7 +9,6 @@ using System.Xml.Xsl.Runtime;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 
-[GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class SpreadsheetConverter2Oox
  {
     private static void ts(XmlQueryRuntime runtime,

@@ -6,7 +6,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
-[GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class SpreadsheetConverter2Oox {
   
   private static void ui(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_key, XPathNavigator var_key_array, XPathNavigator var_levels, IList<XPathNavigator> var_element_list) {

@@ -53,7 +53,7 @@ public static partial class SpreadsheetConverter2Oox
         // the first one.
         while (firstIterator.MoveNext())
         {
-            firstNavigator = XmlQueryRuntime.SyncToNavigator(firstNavigator, firstIterator.Current);
+            firstNavigator = SyncToNavigator(firstNavigator, firstIterator.Current);
             if (firstNavigator.MoveToAttribute(runtime.GetAtomizedName(206), runtime.GetAtomizedName(22)))
             {
                 firstTarget.AddClone(firstNavigator);
@@ -67,7 +67,7 @@ public static partial class SpreadsheetConverter2Oox
         secondIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
         while (secondIterator.MoveNext())
         {
-            secondNavigator = XmlQueryRuntime.SyncToNavigator(secondNavigator, secondIterator.Current);
+            secondNavigator = SyncToNavigator(secondNavigator, secondIterator.Current);
             if (secondNavigator.MoveToAttribute(runtime.GetAtomizedName(207), runtime.GetAtomizedName(22)))
             {
                 secondTarget.AddClone(secondNavigator);
@@ -80,9 +80,9 @@ public static partial class SpreadsheetConverter2Oox
         // the hand-off path need it.
         XPathNavigator formatTree = runtime.EndRtfConstruction(out output);
 
-        nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+        nameNavigator = SyncToNavigator(nameNavigator, context);
         string nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
-        lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+        lengthNavigator = SyncToNavigator(lengthNavigator, context);
         // XPath substring is 1-based, so starting at length - 1 keeps the last two characters; for
         // a name "N12P0" of length 5 it takes "P0". A missing name attribute gives "", whose tail
         // matches no suffix.
@@ -91,15 +91,15 @@ public static partial class SpreadsheetConverter2Oox
         // attribute is read again for each test rather than cached.
         if (!hasSuffix)
         {
-            nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+            nameNavigator = SyncToNavigator(nameNavigator, context);
             nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
-            lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+            lengthNavigator = SyncToNavigator(lengthNavigator, context);
             hasSuffix = string.Equals(XsltFunctions.Substring(nameValue, XsltConvert.ToDouble((!lengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : lengthNavigator.Value).Length) - 1d), "P1");
             if (!hasSuffix)
             {
-                nameNavigator = XmlQueryRuntime.SyncToNavigator(nameNavigator, context);
+                nameNavigator = SyncToNavigator(nameNavigator, context);
                 nameValue = !nameNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : nameNavigator.Value;
-                lengthNavigator = XmlQueryRuntime.SyncToNavigator(lengthNavigator, context);
+                lengthNavigator = SyncToNavigator(lengthNavigator, context);
                 hasSuffix = string.Equals(XsltFunctions.Substring(nameValue, XsltConvert.ToDouble((!lengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : lengthNavigator.Value).Length) - 1d), "P2");
             }
         }
@@ -138,7 +138,7 @@ public static partial class SpreadsheetConverter2Oox
                         // "165", and a non-numeric numId gives "NaN".
                         XPathNavigator nextId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
                         XmlQueryRuntime codeTextRuntime = runtime;
-                        matchNavigator = XmlQueryRuntime.SyncToNavigator(matchNavigator, context);
+                        matchNavigator = SyncToNavigator(matchNavigator, context);
                         string code;
                         // styleName is compared after dropping its first and last characters, the
                         // same as substring(styleName, 2, length - 2); for "'abc'" it compares
@@ -157,10 +157,10 @@ public static partial class SpreadsheetConverter2Oox
 
                         XPathNavigator codeText = codeTextRuntime.TextRtfConstruction(code, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
                         XmlQueryRuntime trimRuntime = runtime;
-                        trimNavigator = XmlQueryRuntime.SyncToNavigator(trimNavigator, context);
+                        trimNavigator = SyncToNavigator(trimNavigator, context);
                         string trimValue = !trimNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimNavigator.Value;
                         double start = 1d;
-                        trimLengthNavigator = XmlQueryRuntime.SyncToNavigator(trimLengthNavigator, context);
+                        trimLengthNavigator = SyncToNavigator(trimLengthNavigator, context);
                         // The sibling gets the name with its last two characters cut off, so
                         // "N12P0" becomes "N12" and the suffix is dropped.
                         sp(siblingRuntime, sibling, nextId, codeText, trimRuntime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
@@ -194,7 +194,7 @@ public static partial class SpreadsheetConverter2Oox
         double equalityOperator = 0d;
         nameAttributes = XmlQueryNodeSequence.CreateOrReuse(nameAttributes);
         XmlQueryNodeSequence nameTarget = nameAttributes;
-        attributeNavigator = XmlQueryRuntime.SyncToNavigator(attributeNavigator, context);
+        attributeNavigator = SyncToNavigator(attributeNavigator, context);
         if (attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
         {
             nameTarget.AddClone(attributeNavigator);
@@ -232,7 +232,7 @@ public static partial class SpreadsheetConverter2Oox
                     double nextEqualityOperator = 0d;
                     nextNameAttributes = XmlQueryNodeSequence.CreateOrReuse(nextNameAttributes);
                     XmlQueryNodeSequence nextNameTarget = nextNameAttributes;
-                    nextAttributeNavigator = XmlQueryRuntime.SyncToNavigator(nextAttributeNavigator, context);
+                    nextAttributeNavigator = SyncToNavigator(nextAttributeNavigator, context);
                     if (nextAttributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
                     {
                         nextNameTarget.AddClone(nextAttributeNavigator);
@@ -272,17 +272,17 @@ public static partial class SpreadsheetConverter2Oox
         // colorWritten makes sure exactly one kind of content, the colour path or the none
         // pattern, goes inside fill.
         bool colorWritten = false;
-        currentNode = XmlQueryRuntime.SyncToNavigator(currentNode, context);
+        currentNode = SyncToNavigator(currentNode, context);
         if (currentNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)))
         {
-            colorNode = XmlQueryRuntime.SyncToNavigator(colorNode, context);
+            colorNode = SyncToNavigator(colorNode, context);
             // The attribute is looked up again here so that "transparent" drops to the none
             // pattern and is not treated as a colour.
             if (colorNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) && !string.Equals(colorNode.Value, "transparent"))
             {
                 XmlQueryRuntime colorRuntime = runtime;
                 XmlQueryRuntime textRuntime = runtime;
-                valueNode = XmlQueryRuntime.SyncToNavigator(valueNode, context);
+                valueNode = SyncToNavigator(valueNode, context);
                 // A value with no "#" gives an empty string from substring-after, and that empty
                 // text is still passed to gl.
                 gl(colorRuntime, textRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Object), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
@@ -324,7 +324,7 @@ public static partial class SpreadsheetConverter2Oox
         output.WriteStartAttributeUnchecked(/*name*/"name");
         XmlQueryOutput attributeOutput = output;
         XPathNavigator currentNode = default(XPathNavigator);
-        currentNode = XmlQueryRuntime.SyncToNavigator(currentNode, context);
+        currentNode = SyncToNavigator(currentNode, context);
         attributeOutput.WriteStringUnchecked(((!currentNode.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : currentNode.Value)));
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();

@@ -1,4 +1,3 @@
-namespace LanleBex.OdfConverter.OdfToOoxConverter {
     using System.Xml.Xsl.Runtime;
     using System;
     using System.Xml.Schema;
@@ -413,4 +412,3 @@ namespace LanleBex.OdfConverter.OdfToOoxConverter {
             }
         }
     }
-}

@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
-    using Runtime;
+    using System.Xml.Xsl.Runtime;
     using System;
     using System.Xml;
     using System.Xml.Schema;
@@ -126,4 +125,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             }
         }
     }
-}

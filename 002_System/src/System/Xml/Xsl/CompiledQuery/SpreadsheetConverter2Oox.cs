@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System.Xml;
     using System.Xml.Schema;
     using System.Xml.XPath;
@@ -592,6 +591,5 @@ namespace System.Xml.Xsl.CompiledQuery {
             }
         }
     }
-}
 
 #pragma warning restore 1591

@@ -1,0 +1,496 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Odf: the compiled-stylesheet members (static data, Execute, Root)
+//--------------------------
+[GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
+public static partial class SpreadsheetConverter2Odf {
+    // The name table that GetAtomizedName and IsQNameEqual index. An index that no code uses
+    // holds "".
+    private static readonly string[] names = {
+        /* 0 */ "",
+        /* 1 */ "",
+        /* 2 */ "",
+        /* 3 */ "",
+        /* 4 */ "",
+        /* 5 */ "http://schemas.openxmlformats.org/drawingml/2006/chart",
+        /* 6 */ "val",
+        /* 7 */ "",
+        /* 8 */ "",
+        /* 9 */ "plotArea",
+        /* 10 */ "grouping",
+        /* 11 */ "",
+        /* 12 */ "",
+        /* 13 */ "",
+        /* 14 */ "http://schemas.openxmlformats.org/spreadsheetml/2006/main",
+        /* 15 */ "",
+        /* 16 */ "",
+        /* 17 */ "",
+        /* 18 */ "",
+        /* 19 */ "",
+        /* 20 */ "",
+        /* 21 */ "",
+        /* 22 */ "",
+        /* 23 */ "",
+        /* 24 */ "",
+        /* 25 */ "",
+        /* 26 */ "",
+        /* 27 */ "",
+        /* 28 */ "",
+        /* 29 */ "",
+        /* 30 */ "",
+        /* 31 */ "",
+        /* 32 */ "",
+        /* 33 */ "sheet",
+        /* 34 */ "",
+        /* 35 */ "",
+        /* 36 */ "",
+        /* 37 */ "",
+        /* 38 */ "",
+        /* 39 */ "",
+        /* 40 */ "row",
+        /* 41 */ "c",
+        /* 42 */ "",
+        /* 43 */ "",
+        /* 44 */ "",
+        /* 45 */ "",
+        /* 46 */ "",
+        /* 47 */ "",
+        /* 48 */ "",
+        /* 49 */ "",
+        /* 50 */ "",
+        /* 51 */ "",
+        /* 52 */ "",
+        /* 53 */ "",
+        /* 54 */ "http://schemas.openxmlformats.org/drawingml/2006/main",
+        /* 55 */ "",
+        /* 56 */ "chart",
+        /* 57 */ "",
+        /* 58 */ "",
+        /* 59 */ "",
+        /* 60 */ "",
+        /* 61 */ "chartSpace",
+        /* 62 */ "barChart",
+        /* 63 */ "",
+        /* 64 */ "axId",
+        /* 65 */ "",
+        /* 66 */ "",
+        /* 67 */ "",
+        /* 68 */ "",
+        /* 69 */ "",
+        /* 70 */ "",
+        /* 71 */ "",
+        /* 72 */ "",
+        /* 73 */ "",
+        /* 74 */ "",
+        /* 75 */ "",
+        /* 76 */ "",
+        /* 77 */ "",
+        /* 78 */ "",
+        /* 79 */ "",
+        /* 80 */ "",
+        /* 81 */ "",
+        /* 82 */ "",
+        /* 83 */ "",
+        /* 84 */ "",
+        /* 85 */ "",
+        /* 86 */ "",
+        /* 87 */ "",
+        /* 88 */ "",
+        /* 89 */ "",
+        /* 90 */ "",
+        /* 91 */ "",
+        /* 92 */ "",
+        /* 93 */ "lineChart",
+        /* 94 */ "",
+        /* 95 */ "",
+        /* 96 */ "",
+        /* 97 */ "scatterChart",
+        /* 98 */ "",
+        /* 99 */ "",
+        /* 100 */ "txPr",
+        /* 101 */ "",
+        /* 102 */ "",
+        /* 103 */ "bodyPr",
+        /* 104 */ "",
+        /* 105 */ "",
+        /* 106 */ "",
+        /* 107 */ "barDir",
+        /* 108 */ "",
+        /* 109 */ "",
+        /* 110 */ "",
+        /* 111 */ "",
+        /* 112 */ "",
+        /* 113 */ "",
+        /* 114 */ "",
+        /* 115 */ "",
+        /* 116 */ "",
+        /* 117 */ "",
+        /* 118 */ "",
+        /* 119 */ "",
+        /* 120 */ "",
+        /* 121 */ "",
+        /* 122 */ "",
+        /* 123 */ "",
+        /* 124 */ "",
+        /* 125 */ "",
+        /* 126 */ "rot",
+        /* 127 */ "vert",
+        /* 128 */ "tickLblPos",
+        /* 129 */ "scaling",
+        /* 130 */ "logBase",
+        /* 131 */ "max",
+        /* 132 */ "min",
+        /* 133 */ "majorTickMark",
+        /* 134 */ "minorTickMark",
+        /* 135 */ "crossesAt",
+        /* 136 */ "majorUnit",
+        /* 137 */ "minorUnit",
+        /* 138 */ "",
+        /* 139 */ "",
+        /* 140 */ "",
+        /* 141 */ "",
+        /* 142 */ "",
+        /* 143 */ "",
+        /* 144 */ "",
+        /* 145 */ "",
+        /* 146 */ "",
+        /* 147 */ "",
+        /* 148 */ "",
+        /* 149 */ "",
+        /* 150 */ "",
+        /* 151 */ "",
+        /* 152 */ "",
+        /* 153 */ "",
+        /* 154 */ "",
+        /* 155 */ "",
+        /* 156 */ "",
+        /* 157 */ "",
+        /* 158 */ "",
+        /* 159 */ "",
+        /* 160 */ "",
+        /* 161 */ "",
+        /* 162 */ "",
+        /* 163 */ "",
+        /* 164 */ "",
+        /* 165 */ "",
+        /* 166 */ "",
+        /* 167 */ "",
+        /* 168 */ "",
+        /* 169 */ "",
+        /* 170 */ "",
+        /* 171 */ "",
+        /* 172 */ "",
+        /* 173 */ "",
+        /* 174 */ "",
+        /* 175 */ "",
+        /* 176 */ "",
+        /* 177 */ "",
+        /* 178 */ "",
+        /* 179 */ "",
+        /* 180 */ "",
+        /* 181 */ "",
+        /* 182 */ "",
+        /* 183 */ "",
+        /* 184 */ "",
+        /* 185 */ "",
+        /* 186 */ "",
+        /* 187 */ "",
+        /* 188 */ "",
+        /* 189 */ "",
+        /* 190 */ "",
+        /* 191 */ "",
+        /* 192 */ "",
+        /* 193 */ "",
+        /* 194 */ "",
+        /* 195 */ "",
+        /* 196 */ "",
+        /* 197 */ "",
+        /* 198 */ "",
+        /* 199 */ "",
+        /* 200 */ "",
+        /* 201 */ "",
+        /* 202 */ "",
+        /* 203 */ "",
+        /* 204 */ "",
+        /* 205 */ "",
+        /* 206 */ "",
+        /* 207 */ "",
+        /* 208 */ "",
+        /* 209 */ "",
+        /* 210 */ "",
+        /* 211 */ "",
+        /* 212 */ "",
+        /* 213 */ "",
+        /* 214 */ "",
+        /* 215 */ "",
+        /* 216 */ "",
+        /* 217 */ "",
+        /* 218 */ "",
+        /* 219 */ "",
+        /* 220 */ "",
+        /* 221 */ "",
+        /* 222 */ "",
+        /* 223 */ "",
+        /* 224 */ "",
+        /* 225 */ "",
+        /* 226 */ "",
+        /* 227 */ "",
+        /* 228 */ "",
+        /* 229 */ "",
+        /* 230 */ "",
+        /* 231 */ "",
+        /* 232 */ "",
+        /* 233 */ "",
+        /* 234 */ "",
+        /* 235 */ "",
+        /* 236 */ "",
+        /* 237 */ "",
+        /* 238 */ "",
+        /* 239 */ "",
+        /* 240 */ "",
+        /* 241 */ "",
+        /* 242 */ "",
+        /* 243 */ "",
+        /* 244 */ "",
+        /* 245 */ "",
+        /* 246 */ "",
+        /* 247 */ "",
+        /* 248 */ "",
+        /* 249 */ "",
+        /* 250 */ "",
+        /* 251 */ "",
+        /* 252 */ "",
+        /* 253 */ "",
+        /* 254 */ "",
+        /* 255 */ "",
+        /* 256 */ "",
+        /* 257 */ "",
+        /* 258 */ "",
+        /* 259 */ "",
+        /* 260 */ "",
+        /* 261 */ "",
+        /* 262 */ "",
+        /* 263 */ "",
+        /* 264 */ "",
+        /* 265 */ "",
+        /* 266 */ "",
+        /* 267 */ "",
+        /* 268 */ "",
+        /* 269 */ "",
+        /* 270 */ "",
+        /* 271 */ "",
+        /* 272 */ "",
+        /* 273 */ "",
+        /* 274 */ "",
+        /* 275 */ "",
+        /* 276 */ "",
+        /* 277 */ "",
+        /* 278 */ "",
+        /* 279 */ "",
+        /* 280 */ "",
+        /* 281 */ "",
+        /* 282 */ "",
+        /* 283 */ "",
+        /* 284 */ "",
+        /* 285 */ "",
+        /* 286 */ "",
+        /* 287 */ "",
+        /* 288 */ "",
+        /* 289 */ "",
+        /* 290 */ "",
+        /* 291 */ "",
+        /* 292 */ "",
+        /* 293 */ "",
+        /* 294 */ "",
+        /* 295 */ "",
+        /* 296 */ "",
+        /* 297 */ "",
+        /* 298 */ "",
+        /* 299 */ "",
+        /* 300 */ "",
+        /* 301 */ "",
+        /* 302 */ "",
+        /* 303 */ "",
+        /* 304 */ "",
+        /* 305 */ "",
+        /* 306 */ "",
+        /* 307 */ "",
+        /* 308 */ "",
+        /* 309 */ "",
+        /* 310 */ "",
+        /* 311 */ "",
+        /* 312 */ "",
+        /* 313 */ "",
+        /* 314 */ "",
+        /* 315 */ "",
+        /* 316 */ "",
+        /* 317 */ "",
+        /* 318 */ "",
+        /* 319 */ "",
+        /* 320 */ "",
+        /* 321 */ "",
+        /* 322 */ "",
+        /* 323 */ "",
+        /* 324 */ "",
+        /* 325 */ "",
+        /* 326 */ "",
+        /* 327 */ "",
+        /* 328 */ "",
+        /* 329 */ "",
+        /* 330 */ "",
+        /* 331 */ "",
+        /* 332 */ "",
+        /* 333 */ "",
+        /* 334 */ "",
+        /* 335 */ "",
+        /* 336 */ "",
+        /* 337 */ "",
+        /* 338 */ "",
+        /* 339 */ "",
+        /* 340 */ "",
+        /* 341 */ "",
+        /* 342 */ "",
+        /* 343 */ "",
+        /* 344 */ "",
+        /* 345 */ "",
+        /* 346 */ "",
+        /* 347 */ "",
+        /* 348 */ "",
+        /* 349 */ "",
+        /* 350 */ "",
+        /* 351 */ "",
+        /* 352 */ "",
+        /* 353 */ "",
+        /* 354 */ "",
+        /* 355 */ "",
+        /* 356 */ "",
+        /* 357 */ "",
+        /* 358 */ "",
+        /* 359 */ "",
+        /* 360 */ "",
+        /* 361 */ "",
+        /* 362 */ "",
+        /* 363 */ "",
+        /* 364 */ "",
+        /* 365 */ "",
+        /* 366 */ "",
+        /* 367 */ "",
+        /* 368 */ "",
+        /* 369 */ "",
+        /* 370 */ "",
+        /* 371 */ "",
+        /* 372 */ "",
+        /* 373 */ "",
+        /* 374 */ "",
+        /* 375 */ "",
+        /* 376 */ "",
+        /* 377 */ "",
+        /* 378 */ "",
+        /* 379 */ "",
+        /* 380 */ "",
+        /* 381 */ "",
+        /* 382 */ "",
+        /* 383 */ "",
+    };
+
+    private static readonly int[,] filters = new int[0, 2];
+
+    // One name per global slot; slots 1 to 87 are the global variables wd to zl.
+    private static readonly string[] globalNames = {
+        "", "wd", "we", "wf", "wg", "wh", "wi", "wj", "wk", "wl", "wm", "wn",
+        "wo", "wp", "wq", "wr", "ws", "wt", "wu", "wv", "ww", "wx", "wy", "wz",
+        "xa", "xb", "xc", "xd", "xe", "xf", "xg", "xh", "xi", "xj", "xk", "xl",
+        "xm", "xn", "xo", "xp", "xq", "xr", "xs", "xt", "xu", "xv", "xw", "xx",
+        "xy", "xz", "ya", "yb", "yc", "yd", "ye", "yf", "yg", "yh", "yi", "yj",
+        "yk", "yl", "ym", "yn", "yo", "yp", "yq", "yr", "ys", "yt", "yu", "yv",
+        "yw", "yx", "yy", "yz", "za", "zb", "zc", "zd", "ze", "zf", "zg", "zh",
+        "zi", "zj", "zk", "zl",
+    };
+
+    private static byte[] staticData = StaticDataWriter.Build(names, filters, globalNames);
+
+    private static Type[] ebTypes = null;
+
+    private const string MainXslUri = "file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/oox2odf/oox2odf.xsl";
+    private const string ZipNamespace = "urn:lanlebex:xmlns:post-processings:zip";
+    private const string OfficeNamespace = "urn:oasis:names:tc:opendocument:xmlns:office:1.0";
+    private const string ManifestNamespace = "urn:oasis:names:tc:opendocument:xmlns:manifest:1.0";
+
+    private static void Execute(XmlQueryRuntime runtime) {
+        Root(runtime);
+    }
+
+    /// <summary>
+    /// Writes the pzip:archive of the .ods: the mimetype entry first, META-INF/manifest.xml and
+    /// content.xml with office:document-content/office:body/office:spreadsheet.
+    /// </summary>
+    private static void Root(XmlQueryRuntime runtime) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartRoot();
+        output.WriteStartElement("pzip", "archive", ZipNamespace);
+
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+        output.WriteStringUnchecked("mimetype");
+        output.WriteEndAttributeUnchecked();
+        output.WriteString("application/vnd.oasis.opendocument.spreadsheet");
+        output.WriteEndElement();
+
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+        output.WriteStringUnchecked("META-INF/manifest.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartElement("manifest", "manifest", ManifestNamespace);
+        output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
+        output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
+        output.WriteStringUnchecked("application/vnd.oasis.opendocument.spreadsheet");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
+        output.WriteStringUnchecked("/");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+        output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
+        output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
+        output.WriteStringUnchecked("text/xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
+        output.WriteStringUnchecked("content.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteEndElement();
+
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+        output.WriteStringUnchecked("content.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartElement("office", "document-content", OfficeNamespace);
+        output.WriteNamespaceDeclaration("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+        output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
+        output.WriteStartAttributeUnchecked("office", "version", OfficeNamespace);
+        output.WriteStringUnchecked("1.1");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartElement("office", "body", OfficeNamespace);
+        output.WriteStartElement("office", "spreadsheet", OfficeNamespace);
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteEndElement();
+
+        output.WriteEndElement();
+        output.WriteEndRoot();
+    }
+
+    /// <summary>
+    /// Moves navigatorThis to the position of navigatorThat when both are on the same document;
+    /// otherwise returns a clone of navigatorThat.
+    /// </summary>
+    private static XPathNavigator SyncToNavigator(XPathNavigator navigatorThis, XPathNavigator navigatorThat) {
+        if (navigatorThis == null || !navigatorThis.MoveTo(navigatorThat)) return navigatorThat.Clone();
+        return navigatorThis;
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Text;
+using System.Xml;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+
+namespace OdfConverter {
+    /// <summary>
+    /// The start: converts an .ods into an .xlsx (SpreadsheetConverter2Oox) or an .xlsx into an
+    /// .ods (SpreadsheetConverter2Odf), and writes the archive the stylesheet produces.
+    /// </summary>
+    public static class Program {
+        private const string ZipNamespace = "urn:lanlebex:xmlns:post-processings:zip";
+        private const string Usage = "usage: mono OdfConverter.exe INPUT OUTPUT   (INPUT.ods gives an .xlsx, INPUT.xlsx gives an .ods)";
+
+        public static int Main(string[] args) {
+            if (args.Length != 2) return Fail(null);
+            string extension = Path.GetExtension(args[0]).ToLowerInvariant();
+            if (extension != ".ods" && extension != ".xlsx") return Fail("unknown input extension: " + extension);
+            if (!File.Exists(args[0])) return Fail("no such input file: " + args[0]);
+            try {
+                Convert(args[0], args[1]);
+            }
+            catch (Exception e) when (e is IOException || e is InvalidDataException || e is XmlException || e is XsltException) {
+                Console.Error.WriteLine("conversion failed: " + e.Message);
+                return 1;
+            }
+            return 0;
+        }
+
+        private static int Fail(string message) {
+            if (message != null) Console.Error.WriteLine(message);
+            Console.Error.WriteLine(Usage);
+            return 2;
+        }
+
+        /// <summary>Runs the stylesheet that fits the input's extension and writes the output package.</summary>
+        public static void Convert(string inputPath, string outputPath) {
+            bool toOox = Path.GetExtension(inputPath).ToLowerInvariant() == ".ods";
+            XmlDocument result = new XmlDocument();
+            using (ZipArchive input = ZipFile.OpenRead(inputPath)) {
+                PackageResolver resolver = new PackageResolver(input);
+                XslCompiledTransform transform = new XslCompiledTransform();
+                XPathNavigator source;
+                if (toOox) {
+                    transform.Load(typeof(SpreadsheetConverter2Oox));
+                    // The default mode hands the root element of names 360/361 to the main template.
+                    source = new XPathDocument(new StringReader("<source xmlns=\"urn:oox\"/>")).CreateNavigator();
+                }
+                else {
+                    transform.Load(typeof(SpreadsheetConverter2Odf));
+                    Stream workbook = resolver.Open("xl/workbook.xml");
+                    if (workbook == null) throw new InvalidDataException("the package has no xl/workbook.xml");
+                    source = new XPathDocument(workbook).CreateNavigator();
+                }
+                using (XmlWriter writer = result.CreateNavigator().AppendChild()) {
+                    transform.Transform(source, null, writer, resolver);
+                }
+            }
+            WriteArchive(result, outputPath);
+        }
+
+        /// <summary>
+        /// Writes every pzip:entry of the archive into the output zip under its pzip:target: an
+        /// element as an XML part, text as it is. A mimetype entry goes first and is stored.
+        /// </summary>
+        private static void WriteArchive(XmlDocument result, string outputPath) {
+            XmlNamespaceManager namespaces = new XmlNamespaceManager(result.NameTable);
+            namespaces.AddNamespace("pzip", ZipNamespace);
+            List<XmlElement> entries = new List<XmlElement>();
+            foreach (XmlElement entry in result.SelectNodes("/pzip:archive/pzip:entry", namespaces)) {
+                if (entry.GetAttribute("target", ZipNamespace) == "mimetype") entries.Insert(0, entry);
+                else entries.Add(entry);
+            }
+            using (ZipWriter output = new ZipWriter(File.Create(outputPath))) {
+                foreach (XmlElement entry in entries) {
+                    string target = entry.GetAttribute("target", ZipNamespace);
+                    XmlElement content = null;
+                    foreach (XmlNode child in entry.ChildNodes) {
+                        if (child is XmlElement) {
+                            content = (XmlElement)child;
+                            break;
+                        }
+                    }
+                    MemoryStream part = new MemoryStream();
+                    if (content == null) {
+                        byte[] text = new UTF8Encoding(false).GetBytes(entry.InnerText);
+                        part.Write(text, 0, text.Length);
+                    }
+                    else {
+                        XmlWriterSettings settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false) };
+                        using (XmlWriter writer = XmlWriter.Create(part, settings)) {
+                            writer.WriteStartDocument(true);
+                            content.WriteTo(writer);
+                        }
+                    }
+                    output.Add(target, part.ToArray(), target != "mimetype");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Serves the input package to the transform: a URI resolved against a stylesheet's base
+        /// URI names the entry that follows its odf2oox/ or oox2odf/ folder. An entry the package
+        /// lacks gives null.
+        /// </summary>
+        private sealed class PackageResolver : XmlUrlResolver {
+            private readonly ZipArchive package;
+
+            public PackageResolver(ZipArchive package) {
+                this.package = package;
+            }
+
+            public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn) {
+                string path = WebUtility.UrlDecode(absoluteUri.AbsolutePath);
+                foreach (string folder in new[] { "odf2oox/", "oox2odf/" }) {
+                    int at = path.IndexOf(folder, StringComparison.Ordinal);
+                    if (at >= 0) return Open(path.Substring(at + folder.Length));
+                }
+                return null;
+            }
+
+            public Stream Open(string name) {
+                ZipArchiveEntry entry = package.GetEntry(name);
+                if (entry == null) return null;
+                MemoryStream copy = new MemoryStream();
+                using (Stream stream = entry.Open()) stream.CopyTo(copy);
+                copy.Position = 0;
+                return copy;
+            }
+        }
+    }
+}
