@@ -57,8 +57,13 @@ namespace OdfConverter {
                     if (workbook == null) throw new InvalidDataException("the package has no xl/workbook.xml");
                     source = new XPathDocument(workbook).CreateNavigator();
                 }
+                // xsl:message: progress reports are dropped, anything else goes to standard error.
+                XsltArgumentList arguments = new XsltArgumentList();
+                arguments.XsltMessageEncountered += (sender, e) => {
+                    if (!e.Message.StartsWith("progress:", StringComparison.Ordinal)) Console.Error.WriteLine(e.Message);
+                };
                 using (XmlWriter writer = result.CreateNavigator().AppendChild()) {
-                    transform.Transform(source, null, writer, resolver);
+                    transform.Transform(source, arguments, writer, resolver);
                 }
             }
             WriteArchive(result, outputPath);
