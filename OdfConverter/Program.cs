@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
@@ -22,11 +23,21 @@ namespace OdfConverter {
             string extension = Path.GetExtension(args[0]).ToLowerInvariant();
             if (extension != ".ods" && extension != ".xlsx") return Fail("unknown input extension: " + extension);
             if (!File.Exists(args[0])) return Fail("no such input file: " + args[0]);
-            try {
-                Convert(args[0], args[1]);
-            }
-            catch (Exception e) when (e is IOException || e is InvalidDataException || e is XmlException || e is XsltException) {
-                Console.Error.WriteLine("conversion failed: " + e.Message);
+            // The stylesheets walk rows and cells by recursion, one level per row: a sheet of many
+            // rows needs a deeper stack than the main thread has.
+            Exception failure = null;
+            Thread worker = new Thread(() => {
+                try {
+                    Convert(args[0], args[1]);
+                }
+                catch (Exception e) when (e is IOException || e is InvalidDataException || e is XmlException || e is XsltException) {
+                    failure = e;
+                }
+            }, 512 * 1024 * 1024);
+            worker.Start();
+            worker.Join();
+            if (failure != null) {
+                Console.Error.WriteLine("conversion failed: " + failure.Message);
                 return 1;
             }
             return 0;

@@ -1,7 +1,7 @@
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Converts one table cell. The size and alignment are worked out first; then every child node
-    /// of the cell goes through ApplyTemplates with the same column and row.
+    /// of the cell goes through the cell-content mode (sk) with the same column and row.
     /// </summary>
     private static void ConvertCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> colNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> rowNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> TableColumnTagNum, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCell, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCellStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> multilines, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> hyperlinkStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> contentFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellFormats, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellStyles, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> CheckIfConditional, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> pivotCells) {
         System.Xml.Xsl.Runtime.FollowingSiblingIterator siblingIterator = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
@@ -73,7 +73,7 @@ public static partial class SpreadsheetConverter2Oox {
         // cell's column and row again.
         contentIterator.Create(contextNode);
         while (contentIterator.MoveNext()) {
-            ApplyTemplates(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            sk(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
         }
     }
     /// <summary>
@@ -108,8 +108,8 @@ public static partial class SpreadsheetConverter2Oox {
         // open, so the cell reference can be written back into it.
         System.Xml.Xsl.Runtime.XmlQueryOutput refOutput = output;
         runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl", out output);
-        ToLetter(runtime, colNumber);
-        // ref is the text ToLetter gives for the column, followed directly by the row number.
+        cj(runtime, colNumber);
+        // ref is the text cj gives for the column, followed directly by the row number.
         refOutput.WriteStringUnchecked(System.String.Concat(runtime.EndRtfConstruction(out output).Value, System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber)));
         // By this point EndRtfConstruction has put the attribute writer back into output, so the
         // attribute is closed on the same writer that opened it.

@@ -41,16 +41,16 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.ContentIterator acr = default(System.Xml.Xsl.Runtime.ContentIterator);
         // The node-type test comes first, so names are compared only on elements, and any other
         // node gets -1. The names are tried in this order and the first match wins: the first
-        // leads to case 4, the second to 10, the third to 11, the fourth to 12 and the fifth to 9.
+        // leads to case 4, the second to 12, the third to 11, the fourth to 10 and the fifth to 9.
         // An element matching none of them also gets -1. Each IsQNameEqual call takes a local-name
         // index and a namespace index from the runtime's name tables. All five share namespace
         // index 10, so the five names differ only in local name.
         switch ((by.NodeType != System.Xml.XPath.XPathNodeType.Element) 
                     ? -1 : (@as.IsQNameEqual(by, 11, 10) 
                     ? 4 : (@as.IsQNameEqual(by, 19, 10) 
-                    ? 10 : (@as.IsQNameEqual(by, 77, 10) 
+                    ? 12 : (@as.IsQNameEqual(by, 77, 10) 
                     ? 11 : (@as.IsQNameEqual(by, 44, 10) 
-                    ? 12 : (@as.IsQNameEqual(by, 134, 10) 
+                    ? 10 : (@as.IsQNameEqual(by, 134, 10) 
                     ? 9 : -1)))))) {
             case 0:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime act = @as;

@@ -393,6 +393,10 @@ public static partial class SpreadsheetConverter2Oox {
         /* 379 */ "time",
         /* 380 */ "page-number",
         /* 381 */ "sheet-name",
+        /* 382 */ "value",
+        /* 383 */ "date-value",
+        /* 384 */ "time-value",
+        /* 385 */ "boolean-value",
     };
 
     // Name filters: local-name index, namespace index.

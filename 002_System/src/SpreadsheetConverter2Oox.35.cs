@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
@@ -192,7 +193,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndElement();
         output.WriteEndElement();
 
-        // The sheets: an empty sheetData each, until the cell templates join.
+        // The sheets: InsertSheetContent writes the first table's sheet and goes on to the next.
         if (content != null) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
             while (documentIterator.MoveNext()) {
@@ -200,21 +201,10 @@ public static partial class SpreadsheetConverter2Oox {
                 while (bodyIterator.MoveNext()) {
                     spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
                     while (spreadsheetIterator.MoveNext()) {
-                        int position = 0;
                         tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                        while (tableIterator.MoveNext()) {
-                            position++;
-                            scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                            if (scenarioIterator.MoveNext()) continue;
-                            output.WriteStartElement("pzip", "entry", ZipNamespace);
-                            output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
-                            output.WriteStringUnchecked(String.Concat("xl/worksheets/sheet", XsltConvert.ToString((double)position), ".xml"));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartElement("", "worksheet", MainNamespace);
-                            output.WriteStartElement("", "sheetData", MainNamespace);
-                            output.WriteEndElement();
-                            output.WriteEndElement();
-                            output.WriteEndElement();
+                        if (tableIterator.MoveNext()) {
+                            IList<XPathItem> none = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                            InsertSheetContent(runtime, tableIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(0, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(tableIterator.Current), 1, runtime)), none, none, none, none, none, none, none);
                         }
                     }
                 }

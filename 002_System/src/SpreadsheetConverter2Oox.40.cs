@@ -1,0 +1,424 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Oox: the sheet entry's walk over rows and cells (worksheets.xsl, cell.xsl)
+//--------------------------
+public static partial class SpreadsheetConverter2Oox {
+    private const string WorksheetsXslUri = "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl";
+    private const string CellXslUri = "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl";
+
+    /// <summary>
+    /// Goes on to the next table: InsertSheetContent with the table's own generate-id as tableId.
+    /// </summary>
+    private static void ParagraphContents(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator cellNumber, double sheetId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
+        InsertSheetContent(runtime, contextNode, XmlQueryNodeSequence.CreateOrReuse(null, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sheetId, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(contextNode), 1, runtime)), multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
+    }
+
+    /// <summary>
+    /// Writes the worksheet element of one table and applies templates to the table, which writes
+    /// its sheetData. cellNumber is the shared-string index of the table's first text cell.
+    /// </summary>
+    private static void OpenFormulaArray(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("", "worksheet", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        uh(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The table template: writes sheetData and hands the table's first row to the row template,
+    /// as row 1 with the table's first shared-string index. Each row goes on to the next one.
+    /// </summary>
+    private static void ow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator empty = runtime.TextRtfConstruction("", WorksheetsXslUri);
+        output.WriteStartElement("", "sheetData", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        XPathNavigator firstRow = NextRowOfTable(runtime, contextNode, contextNode);
+        if (firstRow != null) {
+            ApplyTemplatesWithSheetParams(runtime, firstRow, runtime.TextRtfConstruction("1", WorksheetsXslUri), cellNumber, sheetId, empty, empty, empty, empty, empty, empty, empty, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, empty);
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The row template. A row that holds a cell with content is written once per repetition
+    /// (table:number-rows-repeated), its cells starting at column 0; an empty row writes nothing.
+    /// repeatIndex says which repetition this is (1 when empty). The next repetition goes back to
+    /// this template, then the next row of the table follows with the row number advanced by the
+    /// repetitions and the shared-string index advanced by the row's counted text cells.
+    /// </summary>
+    private static void dd(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> rowParam7, IList<XPathItem> rowParam8, IList<XPathItem> rowParam9, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator repeatNav = null;
+        ElementContentIterator cellIterator = default(ElementContentIterator);
+        double row = XsltConvert.ToDouble(rowNumber);
+        repeatNav = SyncToNavigator(repeatNav, contextNode);
+        double repeat = repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
+        double instance = XsltConvert.ToDouble(repeatIndex);
+        if (double.IsNaN(instance)) instance = 1;
+        bool hasContent = false;
+        int countedCells = 0;
+        XPathNavigator firstCell = null;
+        cellIterator.Create(contextNode, runtime.GetAtomizedName(19), runtime.GetAtomizedName(10));
+        while (cellIterator.MoveNext()) {
+            if (HasCellContent(runtime, cellIterator.Current)) hasContent = true;
+            if (IsSharedStringCell(runtime, cellIterator.Current)) countedCells++;
+        }
+        if (hasContent) {
+            output.WriteStartElement("", "row", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartAttributeUnchecked("r");
+            output.WriteStringUnchecked(XsltConvert.ToString(row));
+            output.WriteEndAttributeUnchecked();
+            if (instance == 1) ApplyTemplatesValue(runtime, contextNode, XsltConvert.ToString(row), repeat, contextNode);
+            else ve(runtime, contextNode, XsltConvert.ToString(row));
+            firstCell = NextCellOfRow(runtime, contextNode, true);
+            if (firstCell != null) {
+                sh(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), rowParam9, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+            }
+            output.WriteEndElement();
+            if (instance < repeat) {
+                si(runtime, contextNode, runtime.TextRtfConstruction(XsltConvert.ToString(row + 1), WorksheetsXslUri), ToNavigator(runtime, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(instance + 1, 2, runtime)), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, rowParam7), ToNavigator(runtime, rowParam8), rowParam9, ToNavigator(runtime, tableId), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+                return;
+            }
+        }
+        XPathNavigator nextRow = NextRowOfTable(runtime, contextNode, null);
+        if (nextRow != null) {
+            XPathNavigator empty = runtime.TextRtfConstruction("", WorksheetsXslUri);
+            sn(runtime, nextRow, empty, runtime.TextRtfConstruction(XsltConvert.ToString(row + repeat - instance + 1), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(cellNumber) + countedCells), WorksheetsXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+        }
+    }
+
+    /// <summary>
+    /// The cell template (table:table-cell and table:covered-table-cell): converts the cell at the
+    /// zero-based colNumber, then goes on to the next cell of the row, at colNumber plus the cell's
+    /// table:number-columns-repeated, with the shared-string index advanced when this cell took one.
+    /// </summary>
+    private static void df(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        ConvertCell(runtime, contextNode, colNumber, rowNumber, cellNumber, TableColumnTagNum, MergeCell, MergeCellStyle, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
+        XPathNavigator nextCell = NextCellOfRow(runtime, contextNode, false);
+        if (nextCell != null) {
+            double next = XsltConvert.ToDouble(colNumber) + ColumnsRepeated(runtime, contextNode);
+            double nextCellNumber = XsltConvert.ToDouble(cellNumber) + (IsSharedStringCell(runtime, contextNode) ? 1 : 0);
+            uw(runtime, nextCell, runtime.TextRtfConstruction(XsltConvert.ToString(next), CellXslUri), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(nextCellNumber), CellXslUri), runtime.TextRtfConstruction("", CellXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+        }
+    }
+
+    /// <summary>
+    /// Writes one c element per repetition of a cell with content, at colNumber (zero-based) and
+    /// rowNumber. A text cell that InsertSheetContent counts refers to shared string cellNumber
+    /// (t="s"); a boolean is t="b"; a number, percentage or currency keeps office:value; a date or
+    /// time becomes its serial number; other text that reads as a number is that number.
+    /// </summary>
+    private static void CellAlignment(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, XPathNavigator cellNumber, XPathNavigator position, XPathNavigator TableColumnTagNum, XPathNavigator MergeCell, XPathNavigator MergeCellStyle, XPathNavigator lastFormat, XPathNavigator multilines, XPathNavigator hyperlinkStyle, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator cellFormats, XPathNavigator cellStyles, XPathNavigator CheckIfConditional, XPathNavigator pivotCells) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator typeNav = null, valueNav = null;
+        ElementContentIterator paragraphIterator = default(ElementContentIterator);
+        if (!HasCellContent(runtime, contextNode)) return;
+        typeNav = SyncToNavigator(typeNav, contextNode);
+        string valueType = typeNav.MoveToAttribute(runtime.GetAtomizedName(140), runtime.GetAtomizedName(1)) ? typeNav.Value : "";
+        paragraphIterator.Create(contextNode, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+        string text = paragraphIterator.MoveNext() ? paragraphIterator.Current.Value : "";
+        string type = "";
+        string value;
+        if (IsSharedStringCell(runtime, contextNode)) {
+            if (String.Equals(valueType, "boolean")) {
+                type = "b";
+                valueNav = SyncToNavigator(valueNav, contextNode);
+                value = valueNav.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(1)) && String.Equals(valueNav.Value, "true") ? "1" : "0";
+            }
+            else {
+                type = "s";
+                value = XsltConvert.ToString(XsltConvert.ToDouble(cellNumber.Value));
+            }
+        }
+        else if (String.Equals(valueType, "date")) {
+            valueNav = SyncToNavigator(valueNav, contextNode);
+            value = DateSerial(valueNav.MoveToAttribute(runtime.GetAtomizedName(383), runtime.GetAtomizedName(1)) ? valueNav.Value : "");
+        }
+        else if (String.Equals(valueType, "time")) {
+            valueNav = SyncToNavigator(valueNav, contextNode);
+            value = TimeSerial(valueNav.MoveToAttribute(runtime.GetAtomizedName(384), runtime.GetAtomizedName(1)) ? valueNav.Value : "");
+        }
+        else {
+            valueNav = SyncToNavigator(valueNav, contextNode);
+            value = valueNav.MoveToAttribute(runtime.GetAtomizedName(382), runtime.GetAtomizedName(1)) ? valueNav.Value : text;
+            if (double.IsNaN(XsltConvert.ToDouble(value))) type = "str";
+        }
+        double column = XsltConvert.ToDouble(colNumber.Value);
+        double repeat = ColumnsRepeated(runtime, contextNode);
+        for (double k = 0; k < repeat; k++) {
+            output.WriteStartElement("", "c", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartAttributeUnchecked("r");
+            XmlQueryOutput refOutput = output;
+            runtime.StartRtfConstruction(CellXslUri, out output);
+            cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + k, 2, runtime)));
+            refOutput.WriteStringUnchecked(String.Concat(runtime.EndRtfConstruction(out output).Value, rowNumber.Value));
+            output.WriteEndAttributeUnchecked();
+            if (type.Length != 0) {
+                output.WriteStartAttributeUnchecked("t");
+                output.WriteStringUnchecked(type);
+                output.WriteEndAttributeUnchecked();
+            }
+            if (value.Length != 0) {
+                output.WriteStartElement("", "v", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteString(value);
+                output.WriteEndElement();
+            }
+            output.WriteEndElement();
+        }
+    }
+
+    /// <summary>
+    /// Writes the column letters of a zero-based column number: 0 gives "A", 25 "Z", 26 "AA".
+    /// </summary>
+    private static void cj(XmlQueryRuntime runtime, IList<XPathItem> colNumber) {
+        XmlQueryOutput output = runtime.Output;
+        double number = XsltConvert.ToDouble(colNumber);
+        string letters = "";
+        if (double.IsNaN(number) || number < 0) return;
+        for (long n = (long)number; n >= 0; n = n / 26 - 1) {
+            letters = String.Concat((char)('A' + n % 26), letters);
+        }
+        output.WriteStringUnchecked(letters);
+    }
+
+    /// <summary>
+    /// Writes the style that the column tags (TableColumnTagNum, entries "K&lt;column&gt;:&lt;style&gt;;"
+    /// built from the table's columns) give to colNumber: the style of the last entry that starts
+    /// at or before it, looked up from the entry at startColumn on. Writes nothing without tags.
+    /// </summary>
+    private static void AddCellSize(XmlQueryRuntime runtime, XPathNavigator colNumber, double startColumn, double entry, XPathNavigator TableColumnTagNum) {
+        XmlQueryOutput output = runtime.Output;
+        double column = XsltConvert.ToDouble(colNumber.Value);
+        string style = "";
+        string[] tags = TableColumnTagNum.Value.Split(';');
+        for (int i = (int)entry - 1; i < tags.Length; i++) {
+            string tag = tags[i];
+            if (!tag.StartsWith("K", StringComparison.Ordinal) || tag.IndexOf(':') < 0) continue;
+            double start = XsltConvert.ToDouble(XsltFunctions.SubstringBefore(tag.Substring(1), ":"));
+            if (start >= startColumn - 1 && start <= column) style = XsltFunctions.SubstringAfter(tag, ":");
+        }
+        output.WriteStringUnchecked(style);
+    }
+
+    /// <summary>
+    /// The parameterless form of the sheet mode (table, cells, row, column), used for nodes that
+    /// the built-in rules reach: every parameter is an empty string.
+    /// </summary>
+    private static void sa(XmlQueryRuntime runtime, XPathNavigator current) {
+        XmlQueryOutput output = runtime.Output;
+        ContentIterator children = default(ContentIterator);
+        IList<XPathItem> e = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        if (current.NodeType == XPathNodeType.Element) {
+            if (runtime.IsQNameEqual(current, 11, 10)) {
+                ow(runtime, current, e, e, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)), e, e, e, e, e, e, e);
+                return;
+            }
+            if (runtime.IsQNameEqual(current, 19, 10) || runtime.IsQNameEqual(current, 77, 10)) {
+                df(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                return;
+            }
+            if (runtime.IsQNameEqual(current, 44, 10)) {
+                dd(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                return;
+            }
+            if (runtime.IsQNameEqual(current, 134, 10)) {
+                cx(runtime, current, e, e);
+                return;
+            }
+        }
+        if ((1 << (int)current.NodeType & 508) == 0) {
+            children.Create(current);
+            while (children.MoveNext()) sa(runtime, children.Current);
+        }
+        else if ((1 << (int)current.NodeType & 395) == 0) {
+            output.WriteString(current.Value);
+        }
+    }
+
+    /// <summary>
+    /// The column template of the sheet mode: columns write nothing into sheetData.
+    /// </summary>
+    private static void cx(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+    }
+
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as cx does.</summary>
+    private static void pw(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+        cx(runtime, contextNode, colNumber, result);
+    }
+
+    private static void oo(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+        cx(runtime, contextNode, colNumber, result);
+    }
+
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as the row template dd does.</summary>
+    private static void qa(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
+        dd(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    }
+
+    private static void ot(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
+        dd(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    }
+
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as the cell template df does.</summary>
+    private static void qb(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
+        df(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    }
+
+    private static void ou(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
+        df(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    }
+
+    /// <summary>
+    /// The note template of the cell-content mode (sk): the note's comment part and marks join
+    /// with the comments part (InsertCommentMarks); in the cell itself a note writes nothing.
+    /// </summary>
+    private static void dg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+    }
+
+    /// <summary>Rules of the cell-content mode that no name test selects; they convert as dg does.</summary>
+    private static void qc(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+        dg(runtime, contextNode, colNumber, rowNumber);
+    }
+
+    private static void ov(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+        dg(runtime, contextNode, colNumber, rowNumber);
+    }
+
+    /// <summary>
+    /// The row-attribute template (ApplyTemplatesValue, ve): a row with table:visibility="collapse"
+    /// is hidden.
+    /// </summary>
+    private static void pk(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator visibilityNav = null;
+        visibilityNav = SyncToNavigator(visibilityNav, contextNode);
+        if (visibilityNav.MoveToAttribute(runtime.GetAtomizedName(129), runtime.GetAtomizedName(10)) && String.Equals(visibilityNav.Value, "collapse")) {
+            output.WriteStartAttributeUnchecked("hidden");
+            output.WriteStringUnchecked("1");
+            output.WriteEndAttributeUnchecked();
+        }
+    }
+
+    /// <summary>
+    /// The column template of the column modes (ApplyTemplatesFormula, vg, vi): the worksheet's
+    /// column definitions come with the columns walk, so a column writes nothing here.
+    /// </summary>
+    private static void pn(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
+    }
+
+    private static void pe(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    }
+
+    /// <summary>
+    /// The row (qf) and cell (qg) templates of the mode vc: they write nothing into the sheet.
+    /// </summary>
+    private static void qf(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    }
+
+    private static void qg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    }
+
+    /// <summary>
+    /// The shared-string rule of InsertSheetContent: a cell with a text:p takes a shared string
+    /// when it is a string or boolean cell, or when it is of no numeric type and its text is no
+    /// number, no zero, and holds no comma or percent sign. Float cells never take one.
+    /// </summary>
+    private static bool IsSharedStringCell(XmlQueryRuntime runtime, XPathNavigator cell) {
+        ElementContentIterator paragraphIterator = default(ElementContentIterator);
+        XPathNavigator typeNav = null;
+        paragraphIterator.Create(cell, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+        if (!paragraphIterator.MoveNext()) return false;
+        string text = paragraphIterator.Current.Value;
+        typeNav = SyncToNavigator(typeNav, cell);
+        string valueType = typeNav.MoveToAttribute(runtime.GetAtomizedName(140), runtime.GetAtomizedName(1)) ? typeNav.Value : "";
+        if (String.Equals(valueType, "float")) return false;
+        if (String.Equals(valueType, "string") || String.Equals(valueType, "boolean")) return true;
+        double number = XsltConvert.ToDouble(text);
+        if (number < 0 || number > 0) return false;
+        paragraphIterator.Create(cell, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+        while (paragraphIterator.MoveNext()) {
+            if (XsltConvert.ToDouble(paragraphIterator.Current.Value) == 0) return false;
+        }
+        if (XsltFunctions.Contains(text, ",") || XsltFunctions.Contains(text, "%")) return false;
+        return !String.Equals(valueType, "currency") && !String.Equals(valueType, "date") && !String.Equals(valueType, "time");
+    }
+
+    /// <summary>A cell has content when it holds a text:p or an office:value-type.</summary>
+    private static bool HasCellContent(XmlQueryRuntime runtime, XPathNavigator cell) {
+        ElementContentIterator paragraphIterator = default(ElementContentIterator);
+        XPathNavigator typeNav = null;
+        paragraphIterator.Create(cell, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+        if (paragraphIterator.MoveNext()) return true;
+        typeNav = SyncToNavigator(typeNav, cell);
+        return typeNav.MoveToAttribute(runtime.GetAtomizedName(140), runtime.GetAtomizedName(1)) && typeNav.Value.Length != 0;
+    }
+
+    private static double ColumnsRepeated(XmlQueryRuntime runtime, XPathNavigator cell) {
+        XPathNavigator repeatNav = null;
+        repeatNav = SyncToNavigator(repeatNav, cell);
+        return repeatNav.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
+    }
+
+    /// <summary>
+    /// The first (first is true) or next table:table-cell / table:covered-table-cell of a row.
+    /// </summary>
+    private static XPathNavigator NextCellOfRow(XmlQueryRuntime runtime, XPathNavigator node, bool first) {
+        XPathNavigator next = node.Clone();
+        bool moved = first ? next.MoveToFirstChild() : next.MoveToNext();
+        while (moved) {
+            if (next.NodeType == XPathNodeType.Element && (runtime.IsQNameEqual(next, 19, 10) || runtime.IsQNameEqual(next, 77, 10))) return next;
+            moved = next.MoveToNext();
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The next table:table-row after node in document order that belongs to table (the table
+    /// that holds node when table is null), inside row groups and header rows too.
+    /// </summary>
+    private static XPathNavigator NextRowOfTable(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator table) {
+        XPathNavigator owner = table;
+        if (owner == null) {
+            owner = node.Clone();
+            while (owner.MoveToParent() && !(owner.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(owner, 11, 10))) { }
+        }
+        XPathNavigator row = node.Clone();
+        XPathNavigator rowTable = null;
+        while (row.MoveToFollowing(XPathNodeType.Element)) {
+            if (!owner.IsDescendant(row)) return null;
+            if (!runtime.IsQNameEqual(row, 44, 10)) continue;
+            rowTable = row.Clone();
+            while (rowTable.MoveToParent() && !(rowTable.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(rowTable, 11, 10))) { }
+            if (rowTable.IsSamePosition(owner)) return row;
+        }
+        return null;
+    }
+
+    private static XPathNavigator ToNavigator(XmlQueryRuntime runtime, IList<XPathItem> value) {
+        return runtime.TextRtfConstruction(XsltConvert.ToString(value), CellXslUri);
+    }
+
+    /// <summary>An office:date-value (yyyy-mm-dd, optionally with a time) as a serial day number.</summary>
+    private static string DateSerial(string value) {
+        DateTime date;
+        if (!DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) return "";
+        return XsltConvert.ToString((date - new DateTime(1899, 12, 30)).TotalDays);
+    }
+
+    /// <summary>An office:time-value (PThhHmmMss.sS) as a fraction of a day.</summary>
+    private static string TimeSerial(string value) {
+        TimeSpan time;
+        try {
+            time = System.Xml.XmlConvert.ToTimeSpan(value);
+        }
+        catch (FormatException) {
+            return "";
+        }
+        return XsltConvert.ToString(time.TotalDays);
+    }
+}
