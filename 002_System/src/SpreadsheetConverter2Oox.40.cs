@@ -305,16 +305,6 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The column template of the column modes (ApplyTemplatesFormula, vg, vi): the worksheet's
-    /// column definitions come with the columns walk, so a column writes nothing here.
-    /// </summary>
-    private static void pn(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
-    }
-
-    private static void pe(XmlQueryRuntime runtime, XPathNavigator contextNode) {
-    }
-
-    /// <summary>
     /// The row (qf) and cell (qg) templates of the mode vc: they write nothing into the sheet.
     /// </summary>
     private static void qf(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
