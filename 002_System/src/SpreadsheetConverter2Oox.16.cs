@@ -276,7 +276,7 @@ public static partial class SpreadsheetConverter2Oox {
 	}
 	/// <summary>
 	/// Writes "true" when this column group reaches column 256 and is collapsed. Otherwise it moves
-	/// on to the next column element and recurses through sb with "false". When no column follows,
+	/// on to the next column element and recurses into itself with "false". When no column follows,
 	/// it writes result.
 	/// </summary>
 	static void CheckLastColumnCollapsed(XmlQueryRuntime runtime, XPathNavigator navRoot, IList<XPathItem> colNumber, IList<XPathItem> result) {
@@ -358,8 +358,8 @@ public static partial class SpreadsheetConverter2Oox {
 					nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
 				}
 				// The recursion passes "false" as the running result, so result only survives to
-				// the end of the chain through sb's own handling.
-				sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+				// the end of the chain through the recursive call's own handling.
+				CheckLastColumnCollapsed(runtime, column, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
 			}
 			// This returns even if no named column follows, and in that case nothing is written.
 			return;
@@ -394,7 +394,7 @@ public static partial class SpreadsheetConverter2Oox {
 					{
 						nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
 					}
-					sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+					CheckLastColumnCollapsed(runtime, column, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
 				}
 			}
 			return;
@@ -436,7 +436,7 @@ public static partial class SpreadsheetConverter2Oox {
 					{
 						nextColumn = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
 					}
-					sb(runtime, column, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+					CheckLastColumnCollapsed(runtime, column, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(nextColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
 				}
 			}
 			// This returns even when no such sibling exists, and in that case nothing is written

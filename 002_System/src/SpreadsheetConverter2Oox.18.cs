@@ -82,7 +82,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             // The fixed "false" argument goes along with the computed start column. The return
             // below skips writing result on this path, even when no following match was found.
-            UpdateColumnData_1(runtime_11, navEnd_1, runtime_12.TextRtfConstruction(repeatNum_2_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            px(runtime_11, navEnd_1, XmlQueryNodeSequence.CreateOrReuse(null, runtime_12.TextRtfConstruction(repeatNum_2_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
           }
           return;
         }
@@ -116,7 +116,7 @@ public static partial class SpreadsheetConverter2Oox {
               } else {
                 repeatNum_1_S0 = XsltConvert.ToString((XsltConvert.ToDouble(colNumber) + 1));
               }
-              UpdateColumnData_1(runtime_7, navEnd_0, runtime_8.TextRtfConstruction(repeatNum_1_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+              px(runtime_7, navEnd_0, XmlQueryNodeSequence.CreateOrReuse(null, runtime_8.TextRtfConstruction(repeatNum_1_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
             }
           }
           return;
@@ -151,7 +151,7 @@ public static partial class SpreadsheetConverter2Oox {
                 } else {
                   repeatNum_0_S0 = XsltConvert.ToString((XsltConvert.ToDouble(colNumber) + 1));
                 }
-                UpdateColumnData_1(runtime_3, navEnd, runtime_4.TextRtfConstruction(repeatNum_0_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+                px(runtime_3, navEnd, XmlQueryNodeSequence.CreateOrReuse(null, runtime_4.TextRtfConstruction(repeatNum_0_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
               }
             }
             // Returns whenever the parent is a header-columns group, even if the group has no
@@ -166,7 +166,7 @@ public static partial class SpreadsheetConverter2Oox {
     
     /// <summary>
     /// Builds this column's style output into a fragment. It then either hands that fragment to the
-    /// next column definition through ApplyCondStyle_1, or writes it when no column follows.
+    /// next column definition through py itself, or writes it when no column follows.
     /// </summary>
     private static void py(XmlQueryRuntime runtime, XPathNavigator navLow, double iterPos, IList<XPathItem> colNumber, IList<XPathItem> Tag) {
         XPathNavigator navRepeatNum = null, navRepeatNum_0 = null, cond_0_S0 = null, cond_0_S1 = null, navCondRepeat = null, navStyleName = null;
@@ -244,7 +244,7 @@ public static partial class SpreadsheetConverter2Oox {
             forEachVar_B1++;
             // The fragment's text and the next start column are passed as new text fragments. Only
             // string values move on, not the navigators themselves.
-            ApplyCondStyle_1(runtime, iterFollowingSibling_var_336.Current, XsltConvert.ToDouble(forEachVar_B1), runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            py(runtime, iterFollowingSibling_var_336.Current, XsltConvert.ToDouble(forEachVar_B1), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
           }
           return;
         }
@@ -264,7 +264,7 @@ public static partial class SpreadsheetConverter2Oox {
             iterElementContent_var_326.Create(iterFollowingSibling_var_322.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
             if (iterElementContent_var_326.MoveNext()) {
               forEachVar_D++;
-              ApplyCondStyle_1(runtime, iterElementContent_var_326.Current, XsltConvert.ToDouble(forEachVar_D), runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+              py(runtime, iterElementContent_var_326.Current, XsltConvert.ToDouble(forEachVar_D), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
             }
           }
           return;
@@ -294,11 +294,11 @@ public static partial class SpreadsheetConverter2Oox {
                   iterFollowingSibling_var_320.Create(navColsBefore_1_S0, runtime.GetNameFilter(42));
                   if (iterFollowingSibling_var_320.MoveNext()) {
                     forEachVar++;
-                    ApplyCondStyle_1(runtime, iterFollowingSibling_var_320.Current, XsltConvert.ToDouble(forEachVar), runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+                    py(runtime, iterFollowingSibling_var_320.Current, XsltConvert.ToDouble(forEachVar), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
                   }
                 }
                 // Returning here drops "end" without writing it. The fragment survives only
-                // through the ApplyCondStyle_1 call.
+                // through the recursive py call.
                 return;
               }
             }

@@ -397,6 +397,9 @@ public static partial class SpreadsheetConverter2Oox {
         /* 383 */ "date-value",
         /* 384 */ "time-value",
         /* 385 */ "boolean-value",
+        /* 386 */ "table-column-group",
+        /* 387 */ "table-column-properties",
+        /* 388 */ "column-width",
     };
 
     // Name filters: local-name index, namespace index.

@@ -19,19 +19,21 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes the worksheet element of one table and applies templates to the table, which writes
-    /// its sheetData. cellNumber is the shared-string index of the table's first text cell.
+    /// Writes the worksheet element of one table: its cols (InsertColumns), then applies templates
+    /// to the table, which writes its sheetData. cellNumber is the shared-string index of the table's first text cell.
     /// </summary>
     private static void OpenFormulaArray(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "worksheet", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        InsertColumns(runtime, contextNode);
         uh(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
         output.WriteEndElement();
     }
 
     /// <summary>
     /// The table template: writes sheetData and hands the table's first row to the row template,
-    /// as row 1 with the table's first shared-string index. Each row goes on to the next one.
+    /// as row 1 with the table's first shared-string index and column tags (ColumnTags). Each row
+    /// goes on to the next one.
     /// </summary>
     private static void ow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
         XmlQueryOutput output = runtime.Output;
@@ -39,7 +41,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "sheetData", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         XPathNavigator firstRow = NextRowOfTable(runtime, contextNode, contextNode);
         if (firstRow != null) {
-            ApplyTemplatesWithSheetParams(runtime, firstRow, runtime.TextRtfConstruction("1", WorksheetsXslUri), cellNumber, sheetId, empty, empty, empty, empty, empty, empty, empty, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, empty);
+            ApplyTemplatesWithSheetParams(runtime, firstRow, runtime.TextRtfConstruction("1", WorksheetsXslUri), cellNumber, sheetId, empty, ColumnTags(runtime, contextNode), empty, empty, empty, empty, empty, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, empty);
         }
         output.WriteEndElement();
     }
@@ -188,19 +190,24 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the style that the column tags (TableColumnTagNum, entries "K&lt;column&gt;:&lt;style&gt;;"
-    /// built from the table's columns) give to colNumber: the style of the last entry that starts
-    /// at or before it, looked up from the entry at startColumn on. Writes nothing without tags.
+    /// that py builds from the table's columns, one-based and last column first) give to the
+    /// zero-based colNumber: the style of the nearest entry that starts at or before it, looked up
+    /// from the entry at startColumn on. Writes nothing without tags.
     /// </summary>
     private static void AddCellSize(XmlQueryRuntime runtime, XPathNavigator colNumber, double startColumn, double entry, XPathNavigator TableColumnTagNum) {
         XmlQueryOutput output = runtime.Output;
-        double column = XsltConvert.ToDouble(colNumber.Value);
+        double column = XsltConvert.ToDouble(colNumber.Value) + 1;
+        double nearest = 0;
         string style = "";
         string[] tags = TableColumnTagNum.Value.Split(';');
         for (int i = (int)entry - 1; i < tags.Length; i++) {
             string tag = tags[i];
             if (!tag.StartsWith("K", StringComparison.Ordinal) || tag.IndexOf(':') < 0) continue;
             double start = XsltConvert.ToDouble(XsltFunctions.SubstringBefore(tag.Substring(1), ":"));
-            if (start >= startColumn - 1 && start <= column) style = XsltFunctions.SubstringAfter(tag, ":");
+            if (start >= startColumn && start >= nearest && start <= column) {
+                nearest = start;
+                style = XsltFunctions.SubstringAfter(tag, ":");
+            }
         }
         output.WriteStringUnchecked(style);
     }
