@@ -20,7 +20,8 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the worksheet element of one table: its cols (InsertColumns), then applies templates
-    /// to the table, which writes its sheetData. cellNumber is the shared-string index of the table's first text cell.
+    /// to the table, which writes its sheetData. cellNumber is the shared-string index of the
+    /// table's first text cell.
     /// </summary>
     private static void OpenFormulaArray(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
         XmlQueryOutput output = runtime.Output;
