@@ -397,6 +397,9 @@ public static partial class SpreadsheetConverter2Oox {
         /* 383 */ "date-value",
         /* 384 */ "time-value",
         /* 385 */ "boolean-value",
+        /* 386 */ "database-ranges",
+        /* 387 */ "database-range",
+        /* 388 */ "orientation",
     };
 
     // Name filters: local-name index, namespace index.
