@@ -24,9 +24,9 @@ public static partial class SpreadsheetConverter2Oox {
         string tableName = nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? nameNav.Value : "";
         XPathNavigator spreadsheet = contextNode.Clone();
         if (!spreadsheet.MoveToParent()) return;
-        rangesIterator.Create(spreadsheet, runtime.GetAtomizedName(386), runtime.GetAtomizedName(10));
+        rangesIterator.Create(spreadsheet, runtime.GetAtomizedName(389), runtime.GetAtomizedName(10));
         while (rangesIterator.MoveNext()) {
-            rangeIterator.Create(rangesIterator.Current, runtime.GetAtomizedName(387), runtime.GetAtomizedName(10));
+            rangeIterator.Create(rangesIterator.Current, runtime.GetAtomizedName(390), runtime.GetAtomizedName(10));
             while (rangeIterator.MoveNext()) {
                 addressNav = SyncToNavigator(addressNav, rangeIterator.Current);
                 string address = addressNav.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(10)) ? addressNav.Value : "";
@@ -34,7 +34,7 @@ public static partial class SpreadsheetConverter2Oox {
                 sortIterator.Create(rangeIterator.Current, runtime.GetAtomizedName(349), runtime.GetAtomizedName(10));
                 if (!sortIterator.MoveNext()) continue;
                 orientationNav = SyncToNavigator(orientationNav, rangeIterator.Current);
-                if (orientationNav.MoveToAttribute(runtime.GetAtomizedName(388), runtime.GetAtomizedName(10)) && String.Equals(orientationNav.Value, "column")) {
+                if (orientationNav.MoveToAttribute(runtime.GetAtomizedName(391), runtime.GetAtomizedName(10)) && String.Equals(orientationNav.Value, "column")) {
                     WriteColumnSortState(runtime, rangeIterator.Current);
                 }
                 else {
