@@ -400,6 +400,9 @@ public static partial class SpreadsheetConverter2Oox {
         /* 386 */ "table-column-group",
         /* 387 */ "table-column-properties",
         /* 388 */ "column-width",
+        /* 389 */ "database-ranges",
+        /* 390 */ "database-range",
+        /* 391 */ "orientation",
     };
 
     // Name filters: local-name index, namespace index.
