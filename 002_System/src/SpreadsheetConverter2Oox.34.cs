@@ -283,8 +283,8 @@ public static partial class SpreadsheetConverter2Oox {
         /* 269 */ "creator",
         /* 270 */ "http://purl.org/dc/elements/1.1/",
         /* 271 */ "date",
-        /* 272 */ "generator",
-        /* 273 */ "editing-duration",
+        /* 272 */ "keyword",
+        /* 273 */ "generator",
         /* 274 */ "creation-date",
         /* 275 */ "initial-creator",
         /* 276 */ "description",
@@ -397,6 +397,12 @@ public static partial class SpreadsheetConverter2Oox {
         /* 383 */ "date-value",
         /* 384 */ "time-value",
         /* 385 */ "boolean-value",
+        /* 386 */ "operator",
+        /* 387 */ "change-info",
+        /* 388 */ "x",
+        /* 389 */ "y",
+        /* 390 */ "width",
+        /* 391 */ "height",
     };
 
     // Name filters: local-name index, namespace index.
@@ -476,6 +482,7 @@ public static partial class SpreadsheetConverter2Oox {
     // parameter.
     private static readonly string[] globalNames = {
         "outputFile", "wd", "we", "StyleApplyStyleName", "wf", "wg", "wh", "wi", "wj", "wk", "wl", "wm",
+        "lv", "lw",
     };
 
     private static byte[] staticData = StaticDataWriter.Build(names, filters, globalNames);
@@ -487,16 +494,18 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Applies templates to the input document: its root element (names 360/361) goes to the main
-    /// template aq, which writes the whole archive.
+    /// Applies templates to the input document: its root element (names 360/361) goes through the
+    /// default mode rw to the main template aq, which writes the whole archive.
     /// </summary>
     private static void Root(XmlQueryRuntime runtime) {
         ElementContentIterator sourceIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
+        int position = 0;
         sourceIterator.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetAtomizedName(360), runtime.GetAtomizedName(361));
         while (sourceIterator.MoveNext()) {
-            aq(runtime, sourceIterator.Current);
+            position++;
+            rw(runtime, sourceIterator.Current, XsltConvert.ToDouble(position));
         }
         output.WriteEndRoot();
     }

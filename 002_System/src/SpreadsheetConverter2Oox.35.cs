@@ -86,6 +86,8 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+        // The docProps parts (document properties of meta.xml).
+        DocPropsContentTypes(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -106,6 +108,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("xl/workbook.xml");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
+        DocPropsRelationships(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -210,6 +213,9 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+
+        // docProps/core.xml and docProps/custom.xml.
+        DocPropsParts(runtime);
         output.WriteEndElement();
     }
 }
