@@ -538,7 +538,7 @@ public static partial class SpreadsheetConverter2Oox {
         fieldNav = SyncToNavigator(fieldNav, contextNode);
         operatorNav = SyncToNavigator(operatorNav, contextNode);
         valueNav = SyncToNavigator(valueNav, contextNode);
-        string comparison = operatorNav.MoveToAttribute(runtime.GetAtomizedName(386), runtime.GetAtomizedName(10)) ? operatorNav.Value : "";
+        string comparison = operatorNav.MoveToAttribute(runtime.GetAtomizedName(392), runtime.GetAtomizedName(10)) ? operatorNav.Value : "";
         string filterOperator = String.Equals(comparison, "!=") ? "notEqual" : (String.Equals(comparison, "<") ? "lessThan" : (String.Equals(comparison, "<=") ? "lessThanOrEqual" : (String.Equals(comparison, ">") ? "greaterThan" : (String.Equals(comparison, ">=") ? "greaterThanOrEqual" : "equal"))));
         output.WriteStartElement("", "filterColumn", MainNamespace);
         output.WriteStartAttributeUnchecked("colId");

@@ -185,21 +185,21 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartElement("xdr", "pos", SpreadsheetDrawingNamespace);
             attributeNav = SyncToNavigator(attributeNav, frame);
             output.WriteStartAttributeUnchecked("x");
-            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(388), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
+            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
             output.WriteEndAttributeUnchecked();
             attributeNav = SyncToNavigator(attributeNav, frame);
             output.WriteStartAttributeUnchecked("y");
-            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
+            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(395), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
             output.WriteStartElement("xdr", "ext", SpreadsheetDrawingNamespace);
             attributeNav = SyncToNavigator(attributeNav, frame);
             output.WriteStartAttributeUnchecked("cx");
-            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
+            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(396), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
             output.WriteEndAttributeUnchecked();
             attributeNav = SyncToNavigator(attributeNav, frame);
             output.WriteStartAttributeUnchecked("cy");
-            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(391), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
+            output.WriteStringUnchecked(LengthToEmu(attributeNav.MoveToAttribute(runtime.GetAtomizedName(397), runtime.GetAtomizedName(67)) ? attributeNav.Value : ""));
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
             output.WriteStartElement("xdr", "sp", SpreadsheetDrawingNamespace);
@@ -291,7 +291,7 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryOutput output = runtime.Output;
         string creator = "";
         string date = "";
-        infoIterator.Create(contextNode, runtime.GetAtomizedName(387), runtime.GetAtomizedName(1));
+        infoIterator.Create(contextNode, runtime.GetAtomizedName(393), runtime.GetAtomizedName(1));
         if (infoIterator.MoveNext()) {
             valueIterator.Create(infoIterator.Current, runtime.GetAtomizedName(269), runtime.GetAtomizedName(270));
             if (valueIterator.MoveNext()) creator = valueIterator.Current.Value;
