@@ -283,8 +283,8 @@ public static partial class SpreadsheetConverter2Oox {
         /* 269 */ "creator",
         /* 270 */ "http://purl.org/dc/elements/1.1/",
         /* 271 */ "date",
-        /* 272 */ "generator",
-        /* 273 */ "editing-duration",
+        /* 272 */ "keyword",
+        /* 273 */ "generator",
         /* 274 */ "creation-date",
         /* 275 */ "initial-creator",
         /* 276 */ "description",
@@ -403,6 +403,12 @@ public static partial class SpreadsheetConverter2Oox {
         /* 389 */ "database-ranges",
         /* 390 */ "database-range",
         /* 391 */ "orientation",
+        /* 392 */ "operator",
+        /* 393 */ "change-info",
+        /* 394 */ "x",
+        /* 395 */ "y",
+        /* 396 */ "width",
+        /* 397 */ "height",
     };
 
     // Name filters: local-name index, namespace index.
@@ -482,6 +488,7 @@ public static partial class SpreadsheetConverter2Oox {
     // parameter.
     private static readonly string[] globalNames = {
         "outputFile", "wd", "we", "StyleApplyStyleName", "wf", "wg", "wh", "wi", "wj", "wk", "wl", "wm",
+        "lv", "lw",
     };
 
     private static byte[] staticData = StaticDataWriter.Build(names, filters, globalNames);
@@ -493,16 +500,18 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Applies templates to the input document: its root element (names 360/361) goes to the main
-    /// template aq, which writes the whole archive.
+    /// Applies templates to the input document: its root element (names 360/361) goes through the
+    /// default mode rw to the main template aq, which writes the whole archive.
     /// </summary>
     private static void Root(XmlQueryRuntime runtime) {
         ElementContentIterator sourceIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
+        int position = 0;
         sourceIterator.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetAtomizedName(360), runtime.GetAtomizedName(361));
         while (sourceIterator.MoveNext()) {
-            aq(runtime, sourceIterator.Current);
+            position++;
+            rw(runtime, sourceIterator.Current, XsltConvert.ToDouble(position));
         }
         output.WriteEndRoot();
     }
