@@ -63,23 +63,4 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStringUnchecked(XsltConvert.ToString(number));
         }
     }
-
-    //--------------------------
-    // cp: the row digits of a cell address (callers: sortFilter.xsl, workbook.xsl)
-    //--------------------------
-
-    /// <summary>
-    /// Writes the row digits of a cell address: the first run of digits in it, so "B12" gives
-    /// "12", "$B$12" gives "12" and "A1:Sheet1.B2" gives "1". An address without digits writes
-    /// nothing.
-    /// </summary>
-    private static void cp(XmlQueryRuntime runtime, IList<XPathItem> cellAddress) {
-        XmlQueryOutput output = runtime.Output;
-        string address = XsltConvert.ToString(cellAddress);
-        int start = 0;
-        while (start < address.Length && (address[start] < '0' || address[start] > '9')) start++;
-        int end = start;
-        while (end < address.Length && address[end] >= '0' && address[end] <= '9') end++;
-        output.WriteStringUnchecked(address.Substring(start, end - start));
-    }
 }
