@@ -120,6 +120,20 @@ namespace OdfConverter {
                 this.package = package;
             }
 
+            /// <summary>
+            /// Gives one URI per package entry, whatever folder the stylesheet's base URI names, so
+            /// that each entry is loaded once and generate-id() agrees across the stylesheets.
+            /// </summary>
+            public override Uri ResolveUri(Uri baseUri, string relativeUri) {
+                Uri uri = base.ResolveUri(baseUri, relativeUri);
+                string path = uri.IsAbsoluteUri ? uri.AbsolutePath : "";
+                foreach (string folder in new[] { "odf2oox/", "oox2odf/" }) {
+                    int at = path.IndexOf(folder, StringComparison.Ordinal);
+                    if (at >= 0) return new Uri("file:///" + path.Substring(at));
+                }
+                return uri;
+            }
+
             public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn) {
                 string path = WebUtility.UrlDecode(absoluteUri.AbsolutePath);
                 foreach (string folder in new[] { "odf2oox/", "oox2odf/" }) {

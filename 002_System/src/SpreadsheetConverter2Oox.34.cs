@@ -393,6 +393,22 @@ public static partial class SpreadsheetConverter2Oox {
         /* 379 */ "time",
         /* 380 */ "page-number",
         /* 381 */ "sheet-name",
+        /* 382 */ "named-expressions",
+        /* 383 */ "named-range",
+        /* 384 */ "cell-range-address",
+        /* 385 */ "print-ranges",
+        /* 386 */ "change-info",
+        /* 387 */ "cell-address",
+        /* 388 */ "column",
+        /* 389 */ "row",
+        /* 390 */ "previous",
+        /* 391 */ "change-track-table-cell",
+        /* 392 */ "type",
+        /* 393 */ "position",
+        /* 394 */ "count",
+        /* 395 */ "source-range-address",
+        /* 396 */ "end-column",
+        /* 397 */ "end-row",
     };
 
     // Name filters: local-name index, namespace index.

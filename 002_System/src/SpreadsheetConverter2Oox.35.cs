@@ -25,6 +25,9 @@ public static partial class SpreadsheetConverter2Oox {
         ElementContentIterator tableIterator = default(ElementContentIterator);
         ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XPathNavigator nameNav = null;
+        ElementContentIterator changesIterator = default(ElementContentIterator);
+        ContentIterator changeIterator = default(ContentIterator);
+        bool trackedChanges = false;
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("pzip", "archive", ZipNamespace);
 
@@ -80,6 +83,35 @@ public static partial class SpreadsheetConverter2Oox {
                             output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml");
                             output.WriteEndAttributeUnchecked();
                             output.WriteEndElement();
+                        }
+                        // Tracked changes (change_tracking.xsl): the revision headers, the user names
+                        // and one revision log per change, named by its generated id as nv and kq do.
+                        changesIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(63), runtime.GetAtomizedName(10));
+                        while (changesIterator.MoveNext()) {
+                            trackedChanges = true;
+                            string[] revisionParts = { "/xl/revisions/revisionHeaders.xml", "revisionHeaders", "/xl/revisions/userNames.xml", "userNames" };
+                            for (int part = 0; part < revisionParts.Length; part += 2) {
+                                output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
+                                output.WriteStartAttributeUnchecked("PartName");
+                                output.WriteStringUnchecked(revisionParts[part]);
+                                output.WriteEndAttributeUnchecked();
+                                output.WriteStartAttributeUnchecked("ContentType");
+                                output.WriteStringUnchecked(String.Concat("application/vnd.openxmlformats-officedocument.spreadsheetml.", revisionParts[part + 1], "+xml"));
+                                output.WriteEndAttributeUnchecked();
+                                output.WriteEndElement();
+                            }
+                            changeIterator.Create(changesIterator.Current);
+                            while (changeIterator.MoveNext()) {
+                                if (changeIterator.Current.NodeType != XPathNodeType.Element || ! (runtime.IsQNameEqual(changeIterator.Current, 42, 10) || runtime.IsQNameEqual(changeIterator.Current, 376, 10) || runtime.IsQNameEqual(changeIterator.Current, 375, 10) || runtime.IsQNameEqual(changeIterator.Current, 377, 10))) continue;
+                                output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
+                                output.WriteStartAttributeUnchecked("PartName");
+                                output.WriteStringUnchecked(String.Concat("/xl/revisions/revisionLog", runtime.GenerateId(changeIterator.Current), ".xml"));
+                                output.WriteEndAttributeUnchecked();
+                                output.WriteStartAttributeUnchecked("ContentType");
+                                output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.revisionLog+xml");
+                                output.WriteEndAttributeUnchecked();
+                                output.WriteEndElement();
+                            }
                         }
                     }
                 }
@@ -151,6 +183,19 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         output.WriteEndElement();
+        // definedNames (workbook.xsl): named ranges, print ranges and titles, cell-range sources.
+        if (content != null) {
+            documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+            while (documentIterator.MoveNext()) {
+                bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                while (bodyIterator.MoveNext()) {
+                    spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
+                    while (spreadsheetIterator.MoveNext()) {
+                        nh(runtime, spreadsheetIterator.Current);
+                    }
+                }
+            }
+        }
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -189,6 +234,23 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+        // Tracked changes: the revision headers and the user names.
+        if (trackedChanges) {
+            string[] revisionRelationships = { "rIdRevisionHeaders", "revisionHeaders", "revisions/revisionHeaders.xml", "rIdUserNames", "usernames", "revisions/userNames.xml" };
+            for (int relationship = 0; relationship < revisionRelationships.Length; relationship += 3) {
+                output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
+                output.WriteStartAttributeUnchecked("Id");
+                output.WriteStringUnchecked(revisionRelationships[relationship]);
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("Type");
+                output.WriteStringUnchecked(String.Concat("http://schemas.openxmlformats.org/officeDocument/2006/relationships/", revisionRelationships[relationship + 1]));
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("Target");
+                output.WriteStringUnchecked(revisionRelationships[relationship + 2]);
+                output.WriteEndAttributeUnchecked();
+                output.WriteEndElement();
+            }
+        }
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -219,6 +281,12 @@ public static partial class SpreadsheetConverter2Oox {
                     }
                 }
             }
+        }
+        // Tracked changes: xl/revisions/revisionHeaders.xml, one revisionLog per change, userNames.xml.
+        if (trackedChanges) {
+            nt(runtime);
+            nu(runtime);
+            nw(runtime);
         }
         output.WriteEndElement();
     }
