@@ -413,8 +413,8 @@ public static partial class SpreadsheetConverter2Oox {
             reference.Concat(XsltConvert.ToString(tableName));
             reference.Concat("!$");
             runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-            // cj receives the one-based column as it stands here, while nl subtracts 1 before
-            // calling cj. Keep the base that the caller uses.
+            // cj receives the column as it stands here. It is zero-based, because np starts it at
+            // "0": the same base as nl's start column after its - 1.
             startColumnSequence = XmlQueryNodeSequence.CreateOrReuse(startColumnSequence, runtime.TextRtfConstruction(XsltConvert.ToString(colNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
             cj(runtime, startColumnSequence);
             reference.Concat(runtime.EndRtfConstruction(out output).Value);
