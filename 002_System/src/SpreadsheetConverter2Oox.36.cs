@@ -5,22 +5,6 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Writes the column letters of a zero-based column number: 0 gives "A", 25 "Z", 26 "AA" and
-    /// 702 "AAA". The letters above the last one come from the recursive call on
-    /// floor(number div 26) - 1.
-    /// </summary>
-    private static void cj(XmlQueryRuntime runtime, IList<XPathItem> colNumber) {
-        XmlQueryItemSequence higherSequence = default(XmlQueryItemSequence);
-        XmlQueryOutput output = runtime.Output;
-        double number = XsltConvert.ToDouble(colNumber);
-        if (number >= 26d) {
-            higherSequence = XmlQueryItemSequence.CreateOrReuse(higherSequence, XmlILStorageConverter.DoubleToAtomicValue(Math.Floor(number / 26d) - 1d, 2, runtime));
-            cj(runtime, higherSequence);
-        }
-        output.WriteString(XsltFunctions.Substring("ABCDEFGHIJKLMNOPQRSTUVWXYZ", number % 26d + 1d, 1d));
-    }
-
-    /// <summary>
     /// Writes the row digits of a cell address: "B12" and "$B$12" give "12". The first character is
     /// dropped until what is left reads as a number, so a longer text gives the digits at its end:
     /// "A1:Sheet1.C5Sheet1.A1" gives "1". An empty text writes nothing.
@@ -107,12 +91,12 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryNodeSequence addressSequence = default(XmlQueryNodeSequence);
         XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-        expressionsIterator.Create(spreadsheet, runtime.GetAtomizedName(382), runtime.GetAtomizedName(10));
+        expressionsIterator.Create(spreadsheet, runtime.GetAtomizedName(398), runtime.GetAtomizedName(10));
         while (expressionsIterator.MoveNext()) {
-            rangeIterator.Create(expressionsIterator.Current, runtime.GetAtomizedName(383), runtime.GetAtomizedName(10));
+            rangeIterator.Create(expressionsIterator.Current, runtime.GetAtomizedName(399), runtime.GetAtomizedName(10));
             while (rangeIterator.MoveNext()) {
                 rangeAddress = SyncToNavigator(rangeAddress, rangeIterator.Current);
-                if (! rangeAddress.MoveToAttribute(runtime.GetAtomizedName(384), runtime.GetAtomizedName(10))) {
+                if (! rangeAddress.MoveToAttribute(runtime.GetAtomizedName(400), runtime.GetAtomizedName(10))) {
                     continue;
                 }
                 // The sheet is the part before the first '.', without '$' and quotes: "$Sheet1.$A$1"
@@ -144,7 +128,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (tableIterator.MoveNext()) {
             tablePosition++;
             printRanges = SyncToNavigator(printRanges, tableIterator.Current);
-            if (printRanges.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(10))) {
+            if (printRanges.MoveToAttribute(runtime.GetAtomizedName(401), runtime.GetAtomizedName(10))) {
                 output.WriteStartElement("", "definedName", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                 output.WriteStartAttributeUnchecked("name");
                 output.WriteStringUnchecked("_xlnm.Print_Area");

@@ -79,7 +79,7 @@ public static partial class SpreadsheetConverter2Oox {
                                 output.WriteEndAttributeUnchecked();
                                 string dateTime = "";
                                 string userName = "";
-                                infoIterator.Create(change, runtime.GetAtomizedName(386), runtime.GetAtomizedName(1));
+                                infoIterator.Create(change, runtime.GetAtomizedName(402), runtime.GetAtomizedName(1));
                                 if (infoIterator.MoveNext()) {
                                     dateIterator.Create(infoIterator.Current, runtime.GetAtomizedName(271), runtime.GetAtomizedName(270));
                                     dateTime = ! dateIterator.MoveNext() ? "" : dateIterator.Current.Value;
@@ -146,7 +146,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteNamespaceDeclaration("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
         if (runtime.IsQNameEqual(node, 42, 10)) {
             int addressCount = 0;
-            addressIterator.Create(node, runtime.GetAtomizedName(387), runtime.GetAtomizedName(10));
+            addressIterator.Create(node, runtime.GetAtomizedName(403), runtime.GetAtomizedName(10));
             while (addressIterator.MoveNext()) {
                 addressCount = addressCount + 1;
                 if (addressCount > 1) {
@@ -154,9 +154,9 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 XPathNavigator address = addressIterator.Current;
                 attribute = SyncToNavigator(attribute, address);
-                XPathNavigator column = runtime.TextRtfConstruction(attribute.MoveToAttribute(runtime.GetAtomizedName(388), runtime.GetAtomizedName(10)) ? attribute.Value : "", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
+                XPathNavigator column = runtime.TextRtfConstruction(attribute.MoveToAttribute(runtime.GetAtomizedName(404), runtime.GetAtomizedName(10)) ? attribute.Value : "", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
                 attribute = SyncToNavigator(attribute, address);
-                XPathNavigator row = runtime.TextRtfConstruction(attribute.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(10)) ? attribute.Value : "", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
+                XPathNavigator row = runtime.TextRtfConstruction(attribute.MoveToAttribute(runtime.GetAtomizedName(405), runtime.GetAtomizedName(10)) ? attribute.Value : "", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
                 attribute = SyncToNavigator(attribute, address);
                 XPathNavigator sheet = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName(11), runtime.GetAtomizedName(10)) ? attribute.Value : "") + 1d), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
                 runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl", out output);
@@ -183,9 +183,9 @@ public static partial class SpreadsheetConverter2Oox {
                     output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                     if (cellCount == 0) {
                         string previousText = "";
-                        previousIterator.Create(node, runtime.GetAtomizedName(390), runtime.GetAtomizedName(10));
+                        previousIterator.Create(node, runtime.GetAtomizedName(406), runtime.GetAtomizedName(10));
                         if (previousIterator.MoveNext()) {
-                            cellIterator.Create(previousIterator.Current, runtime.GetAtomizedName(391), runtime.GetAtomizedName(10));
+                            cellIterator.Create(previousIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(10));
                             if (cellIterator.MoveNext()) {
                                 paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
                                 previousText = ! paragraphIterator.MoveNext() ? "" : paragraphIterator.Current.Value;
@@ -241,14 +241,14 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteEndElement();
         } else {
             attribute = SyncToNavigator(attribute, node);
-            string type = attribute.MoveToAttribute(runtime.GetAtomizedName(392), runtime.GetAtomizedName(10)) ? attribute.Value : "";
+            string type = attribute.MoveToAttribute(runtime.GetAtomizedName(408), runtime.GetAtomizedName(10)) ? attribute.Value : "";
             // Only rows and columns have a record here; a whole table inserted or deleted has none.
             if (string.Equals(type, "row") || string.Equals(type, "column")) {
                 attribute = SyncToNavigator(attribute, node);
-                double position = XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName(393), runtime.GetAtomizedName(10)) ? attribute.Value : "");
+                double position = XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName(409), runtime.GetAtomizedName(10)) ? attribute.Value : "");
                 attribute = SyncToNavigator(attribute, node);
                 // A deletion has no count and takes one row or column, as does an insertion without it.
-                double count = attribute.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(attribute.Value) : 1d;
+                double count = attribute.MoveToAttribute(runtime.GetAtomizedName(410), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(attribute.Value) : 1d;
                 reference.Clear();
                 if (string.Equals(type, "row")) {
                     // Rows 4 and 5 (position 3, count 2) give "A4:XFD5".
