@@ -409,6 +409,22 @@ public static partial class SpreadsheetConverter2Oox {
         /* 395 */ "y",
         /* 396 */ "width",
         /* 397 */ "height",
+        /* 398 */ "named-expressions",
+        /* 399 */ "named-range",
+        /* 400 */ "cell-range-address",
+        /* 401 */ "print-ranges",
+        /* 402 */ "change-info",
+        /* 403 */ "cell-address",
+        /* 404 */ "column",
+        /* 405 */ "row",
+        /* 406 */ "previous",
+        /* 407 */ "change-track-table-cell",
+        /* 408 */ "type",
+        /* 409 */ "position",
+        /* 410 */ "count",
+        /* 411 */ "source-range-address",
+        /* 412 */ "end-column",
+        /* 413 */ "end-row",
     };
 
     // Name filters: local-name index, namespace index.
