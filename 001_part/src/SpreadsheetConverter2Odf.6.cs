@@ -44,7 +44,7 @@ public static partial class SpreadsheetConverter2Odf {
         /* 30 */ "",
         /* 31 */ "",
         /* 32 */ "",
-        /* 33 */ "sheet",
+        /* 33 */ "sheetData",
         /* 34 */ "",
         /* 35 */ "",
         /* 36 */ "",
@@ -52,7 +52,7 @@ public static partial class SpreadsheetConverter2Odf {
         /* 38 */ "",
         /* 39 */ "",
         /* 40 */ "row",
-        /* 41 */ "c",
+        /* 41 */ "drawing",
         /* 42 */ "",
         /* 43 */ "",
         /* 44 */ "",
@@ -201,7 +201,7 @@ public static partial class SpreadsheetConverter2Odf {
         /* 187 */ "",
         /* 188 */ "",
         /* 189 */ "",
-        /* 190 */ "",
+        /* 190 */ "c",
         /* 191 */ "",
         /* 192 */ "",
         /* 193 */ "",
@@ -246,7 +246,7 @@ public static partial class SpreadsheetConverter2Odf {
         /* 232 */ "",
         /* 233 */ "",
         /* 234 */ "",
-        /* 235 */ "",
+        /* 235 */ "sheet",
         /* 236 */ "",
         /* 237 */ "",
         /* 238 */ "",
@@ -393,11 +393,51 @@ public static partial class SpreadsheetConverter2Odf {
         /* 379 */ "",
         /* 380 */ "",
         /* 381 */ "",
-        /* 382 */ "",
-        /* 383 */ "",
+        /* 382 */ "worksheet",
+        /* 383 */ "chartsheet",
+        /* 384 */ "http://schemas.openxmlformats.org/officeDocument/2006/relationships",
+        /* 385 */ "id",
+        /* 386 */ "http://schemas.openxmlformats.org/package/2006/relationships",
+        /* 387 */ "Relationships",
+        /* 388 */ "Relationship",
+        /* 389 */ "Id",
+        /* 390 */ "Target",
+        /* 391 */ "workbook",
+        /* 392 */ "sheets",
+        /* 393 */ "name",
+        /* 394 */ "r",
+        /* 395 */ "sst",
+        /* 396 */ "si",
+        /* 397 */ "t",
+        /* 398 */ "v",
+        /* 399 */ "is",
+        /* 400 */ "dimension",
+        /* 401 */ "ref",
+        /* 402 */ "http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing",
+        /* 403 */ "wsDr",
+        /* 404 */ "twoCellAnchor",
+        /* 405 */ "from",
+        /* 406 */ "to",
+        /* 407 */ "col",
+        /* 408 */ "colOff",
+        /* 409 */ "rowOff",
+        /* 410 */ "graphicFrame",
+        /* 411 */ "graphic",
+        /* 412 */ "graphicData",
+        /* 413 */ "ser",
+        /* 414 */ "idx",
+        /* 415 */ "numRef",
+        /* 416 */ "f",
+        /* 417 */ "crossAx",
     };
 
-    private static readonly int[,] filters = new int[0, 2];
+    // GetNameFilter(k): { local-name index, namespace index }.
+    private static readonly int[,] filters = {
+        /* 0 */ { 235, 14 },
+        /* 1 */ { 40, 14 },
+        /* 2 */ { 190, 14 },
+        /* 3 */ { 388, 386 },
+    };
 
     // One name per global slot; slots 1 to 87 are the global variables wd to zl.
     private static readonly string[] globalNames = {
@@ -426,9 +466,16 @@ public static partial class SpreadsheetConverter2Odf {
 
     /// <summary>
     /// Writes the pzip:archive of the .ods: the mimetype entry first, META-INF/manifest.xml and
-    /// content.xml with office:document-content/office:body/office:spreadsheet.
+    /// content.xml with office:document-content/office:body/office:spreadsheet, which holds one
+    /// table per sheet of the input (xl/workbook.xml): the first sheet goes to the sheet mode (um)
+    /// with the workbook's relationships, and each sheet hands on to the next. Each chart of the
+    /// sheets' drawings gets an "Object N" sub-document and its manifest entries (dc).
     /// </summary>
     private static void Root(XmlQueryRuntime runtime) {
+        ElementContentIterator workbookIterator = default(ElementContentIterator);
+        ElementContentIterator sheetsIterator = default(ElementContentIterator);
+        ElementContentIterator sheetIterator = default(ElementContentIterator);
+        XPathNavigator contextNode = runtime.ExternalContext.DefaultDataSource;
         XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
         output.WriteStartElement("pzip", "archive", ZipNamespace);
@@ -461,6 +508,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteStringUnchecked("content.xml");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
+        dc(runtime, contextNode, "manifest");
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -471,16 +519,32 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteStartElement("office", "document-content", OfficeNamespace);
         output.WriteNamespaceDeclaration("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
         output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
+        output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
+        output.WriteNamespaceDeclaration("svg", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
+        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
         output.WriteStartAttributeUnchecked("office", "version", OfficeNamespace);
         output.WriteStringUnchecked("1.1");
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("office", "body", OfficeNamespace);
         output.WriteStartElement("office", "spreadsheet", OfficeNamespace);
+        // e:workbook/e:sheets/e:sheet[1]: kr writes its table and applies the mode to the next.
+        workbookIterator.Create(contextNode, runtime.GetAtomizedName(391), runtime.GetAtomizedName(14));
+        while (workbookIterator.MoveNext()) {
+            sheetsIterator.Create(workbookIterator.Current, runtime.GetAtomizedName(392), runtime.GetAtomizedName(14));
+            while (sheetsIterator.MoveNext()) {
+                sheetIterator.Create(sheetsIterator.Current, runtime.GetAtomizedName(235), runtime.GetAtomizedName(14));
+                if (sheetIterator.MoveNext()) {
+                    XPathNavigator rels = runtime.ExternalContext.GetDataSource("xl/_rels/workbook.xml.rels", MainXslUri);
+                    um(runtime, sheetIterator.Current, 1d, rels != null ? rels : runtime.TextRtfConstruction("", MainXslUri));
+                }
+            }
+        }
         output.WriteEndElement();
         output.WriteEndElement();
         output.WriteEndElement();
         output.WriteEndElement();
 
+        dc(runtime, contextNode, "objects");
         output.WriteEndElement();
         output.WriteEndRoot();
     }

@@ -1,0 +1,530 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Odf: sheets, rows, cells and drawings (oox2odf.xsl)
+//--------------------------
+public static partial class SpreadsheetConverter2Odf {
+    private const string TableNamespace = "urn:oasis:names:tc:opendocument:xmlns:table:1.0";
+    private const string TextNamespace = "urn:oasis:names:tc:opendocument:xmlns:text:1.0";
+    private const string DrawNamespace = "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0";
+    private const string SvgNamespace = "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0";
+    private const string XlinkNamespace = "http://www.w3.org/1999/xlink";
+
+    /// <summary>
+    /// Key lookup over the Relationship elements of a relationships part by their Id (index 0):
+    /// the index is built once per document and gives the relationships with the Id key0.
+    /// </summary>
+    private static IList<XPathNavigator> ab(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 0, out ind)) {
+            DescendantIterator relationshipIterator = default(DescendantIterator);
+            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            relationshipIterator.Create(nav, runtime.GetNameFilter(3), false);
+            while (relationshipIterator.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, relationshipIterator.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(18))) {
+                    ind.Add(attrNav.Value, relationshipIterator.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 0, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Template for e:sheet of xl/workbook.xml in the sheet mode (um/un/uy/uz). rels is the
+    /// workbook's relationships part, number the sheet's place (1 for the first) and objects the
+    /// number of chart objects in the sheets before it ('' before the first). The root of the
+    /// sheet's part goes to the mode with number and objects (ks writes the table); then the next
+    /// e:sheet gets number + 1 and objects plus the charts of this sheet's drawing, so that the
+    /// objects are numbered through the workbook as dc numbers them.
+    /// </summary>
+    private static void kr(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> rels, IList<XPathItem> number, IList<XPathItem> objects) {
+        XPathNavigator idNavigator = default(XPathNavigator);
+        XPathNavigator targetNavigator = default(XPathNavigator);
+        XPathNavigator drawingIdNavigator = default(XPathNavigator);
+        XPathNavigator drawingTargetNavigator = default(XPathNavigator);
+        ContentIterator rootIterator = default(ContentIterator);
+        ElementContentIterator drawingIterator = default(ElementContentIterator);
+        ElementContentIterator wsDrIterator = default(ElementContentIterator);
+        ElementContentIterator anchorIterator = default(ElementContentIterator);
+        ElementContentIterator frameIterator = default(ElementContentIterator);
+        ElementContentIterator graphicIterator = default(ElementContentIterator);
+        ElementContentIterator dataIterator = default(ElementContentIterator);
+        ElementContentIterator chartIterator = default(ElementContentIterator);
+        FollowingSiblingIterator nextIterator = default(FollowingSiblingIterator);
+        XmlQueryOutput output = runtime.Output;
+
+        string objectsText = XsltConvert.ToString(objects);
+        double objectsBefore = String.Equals(objectsText, "") ? 0d : XsltConvert.ToDouble(objectsText);
+        double sheetNumber = XsltConvert.ToDouble(number);
+        XPathNavigator relsNode = XsltConvert.ToNode(rels);
+        idNavigator = SyncToNavigator(idNavigator, context);
+        string target = "";
+        IList<XPathNavigator> relationships = ab(runtime, relsNode, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+        if (relationships.Count > 0) {
+            targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
+            target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
+        }
+        // $charts: the xdr:twoCellAnchor elements with a c:chart in the drawing of the sheet part.
+        double charts = 0d;
+        XPathNavigator sheetPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", target), MainXslUri);
+        if (sheetPart != null) {
+            XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(target, "/"), "/_rels/", XsltFunctions.SubstringAfter(target, "/"), ".rels"), MainXslUri);
+            rootIterator.Create(sheetPart);
+            while (rootIterator.MoveNext()) {
+                if (rootIterator.Current.NodeType != XPathNodeType.Element || sheetRels == null) continue;
+                drawingIterator.Create(rootIterator.Current, runtime.GetAtomizedName(41), runtime.GetAtomizedName(14));
+                while (drawingIterator.MoveNext()) {
+                    drawingIdNavigator = SyncToNavigator(drawingIdNavigator, drawingIterator.Current);
+                    IList<XPathNavigator> drawingRelationships = ab(runtime, sheetRels, drawingIdNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? drawingIdNavigator.Value : "");
+                    if (drawingRelationships.Count == 0) continue;
+                    drawingTargetNavigator = SyncToNavigator(drawingTargetNavigator, drawingRelationships[0]);
+                    string drawingTarget = drawingTargetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? drawingTargetNavigator.Value : "";
+                    XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringAfter(drawingTarget, "../")), MainXslUri);
+                    if (drawingPart == null) continue;
+                    wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
+                    while (wsDrIterator.MoveNext()) {
+                        anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
+                        while (anchorIterator.MoveNext()) {
+                            bool hasChart = false;
+                            frameIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
+                            while (!hasChart && frameIterator.MoveNext()) {
+                                graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
+                                while (!hasChart && graphicIterator.MoveNext()) {
+                                    dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
+                                    while (!hasChart && dataIterator.MoveNext()) {
+                                        chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
+                                        hasChart = chartIterator.MoveNext();
+                                    }
+                                }
+                            }
+                            if (hasChart) {
+                                charts = (charts + 1d);
+                            }
+                        }
+                    }
+                }
+            }
+            // document($path)/*: the part's root element, position 1.
+            rootIterator.Create(sheetPart);
+            while (rootIterator.MoveNext()) {
+                if (rootIterator.Current.NodeType == XPathNodeType.Element) {
+                    uy(runtime, rootIterator.Current, 1d, runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(objectsBefore), MainXslUri));
+                }
+            }
+        }
+        // following-sibling::e:sheet[1]
+        nextIterator.Create(context, runtime.GetNameFilter(0));
+        if (nextIterator.MoveNext()) {
+            uz(runtime, nextIterator.Current, 1d, relsNode, runtime.TextRtfConstruction(XsltConvert.ToString((sheetNumber + 1d)), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString((objectsBefore + charts)), MainXslUri));
+        }
+    }
+
+    /// <summary>
+    /// Template for the root of a sheet part, e:worksheet or e:chartsheet, in the sheet mode:
+    /// writes the table:table of the number-th e:sheet of the workbook, named after it, with the
+    /// charts of its e:drawing (kd, the objects numbered on from objects), a table:table-column
+    /// repeated over the columns of e:dimension and the rows of e:sheetData (ka) with the shared
+    /// strings. A part without e:sheetData gets one empty row, as a table needs one.
+    /// </summary>
+    private static void ks(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> number, IList<XPathItem> objects) {
+        ElementContentIterator workbookIterator = default(ElementContentIterator);
+        ElementContentIterator sheetsIterator = default(ElementContentIterator);
+        ElementContentIterator sheetIterator = default(ElementContentIterator);
+        ElementContentIterator drawingIterator = default(ElementContentIterator);
+        ElementContentIterator dimensionIterator = default(ElementContentIterator);
+        ElementContentIterator sheetDataIterator = default(ElementContentIterator);
+        XPathNavigator sheetNavigator = default(XPathNavigator);
+        XPathNavigator targetNavigator = default(XPathNavigator);
+        XPathNavigator dimensionNavigator = default(XPathNavigator);
+        XmlQueryOutput output = runtime.Output;
+
+        XPathNavigator workbook = runtime.ExternalContext.GetDataSource("xl/workbook.xml", MainXslUri);
+        XPathNavigator rels = runtime.ExternalContext.GetDataSource("xl/_rels/workbook.xml.rels", MainXslUri);
+        double sheetNumber = XsltConvert.ToDouble(number);
+        string name = "";
+        string target = "";
+        // document('xl/workbook.xml')/e:workbook/e:sheets/e:sheet[$number]
+        int sheetPosition = 0;
+        workbookIterator.Create(workbook, runtime.GetAtomizedName(391), runtime.GetAtomizedName(14));
+        while (workbookIterator.MoveNext()) {
+            sheetsIterator.Create(workbookIterator.Current, runtime.GetAtomizedName(392), runtime.GetAtomizedName(14));
+            while (sheetsIterator.MoveNext()) {
+                sheetIterator.Create(sheetsIterator.Current, runtime.GetAtomizedName(235), runtime.GetAtomizedName(14));
+                while (sheetIterator.MoveNext()) {
+                    sheetPosition = (sheetPosition + 1);
+                    if (((double)sheetPosition) != sheetNumber) continue;
+                    sheetNavigator = SyncToNavigator(sheetNavigator, sheetIterator.Current);
+                    name = sheetNavigator.MoveToAttribute(runtime.GetAtomizedName(393), runtime.GetAtomizedName(18)) ? sheetNavigator.Value : "";
+                    sheetNavigator = SyncToNavigator(sheetNavigator, sheetIterator.Current);
+                    IList<XPathNavigator> relationships = ab(runtime, rels, sheetNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? sheetNavigator.Value : "");
+                    if (relationships.Count > 0) {
+                        targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
+                        target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
+                    }
+                }
+            }
+        }
+        XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(target, "/"), "/_rels/", XsltFunctions.SubstringAfter(target, "/"), ".rels"), MainXslUri);
+        XPathNavigator strings = runtime.ExternalContext.GetDataSource("xl/sharedStrings.xml", MainXslUri);
+
+        // The last cell of e:dimension/@ref ("A1:C3" gives C3) gives the number of columns.
+        string reference = "";
+        dimensionIterator.Create(context, runtime.GetAtomizedName(400), runtime.GetAtomizedName(14));
+        if (dimensionIterator.MoveNext()) {
+            dimensionNavigator = SyncToNavigator(dimensionNavigator, dimensionIterator.Current);
+            reference = dimensionNavigator.MoveToAttribute(runtime.GetAtomizedName(401), runtime.GetAtomizedName(18)) ? dimensionNavigator.Value : "";
+        }
+        string letters = XsltFunctions.Translate((XsltFunctions.Contains(reference, ":") ? XsltFunctions.SubstringAfter(reference, ":") : reference), "0123456789", "");
+        double length = (double)letters.Length;
+        double columns = ((((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, (length - 2d), 1d)).Length * 676d) + ((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, (length - 1d), 1d)).Length * 26d)) + (double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, length, 1d)).Length);
+
+        output.WriteStartElement("table", "table", TableNamespace);
+        output.WriteStartAttribute("table", "name", TableNamespace);
+        output.WriteString(name);
+        output.WriteEndAttribute();
+        drawingIterator.Create(context, runtime.GetAtomizedName(41), runtime.GetAtomizedName(14));
+        while (drawingIterator.MoveNext()) {
+            uk(runtime, drawingIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(objects), MainXslUri), (sheetRels != null) ? sheetRels : runtime.TextRtfConstruction("", MainXslUri));
+        }
+        output.WriteStartElement("table", "table-column", TableNamespace);
+        if (columns > 1d) {
+            output.WriteStartAttribute("table", "number-columns-repeated", TableNamespace);
+            output.WriteStringUnchecked(XsltConvert.ToString(columns));
+            output.WriteEndAttribute();
+        }
+        output.WriteEndElement();
+        sheetDataIterator.Create(context, runtime.GetAtomizedName(33), runtime.GetAtomizedName(14));
+        if (sheetDataIterator.MoveNext()) {
+            ui(runtime, sheetDataIterator.Current, (strings != null) ? strings : runtime.TextRtfConstruction("", MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(columns), MainXslUri));
+        } else {
+            output.WriteStartElement("table", "table-row", TableNamespace);
+            output.WriteStartElement("table", "table-cell", TableNamespace);
+            output.WriteEndElement();
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Template for e:sheetData (mode ui/uj): applies the row mode (vs) to each e:row with the
+    /// shared strings. Without rows it writes one empty table:table-row across the sheet's columns.
+    /// </summary>
+    private static void ka(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings, IList<XPathItem> columns) {
+        ElementContentIterator rowIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+        bool hasRow = false;
+        rowIterator.Create(context, runtime.GetAtomizedName(40), runtime.GetAtomizedName(14));
+        while (rowIterator.MoveNext()) {
+            hasRow = true;
+            vs(runtime, rowIterator.Current, XsltConvert.ToNode(strings));
+        }
+        if (!hasRow) {
+            output.WriteStartElement("table", "table-row", TableNamespace);
+            output.WriteStartElement("table", "table-cell", TableNamespace);
+            if (XsltConvert.ToDouble(columns) > 1d) {
+                output.WriteStartAttribute("table", "number-columns-repeated", TableNamespace);
+                output.WriteStringUnchecked(XsltConvert.ToString(columns));
+                output.WriteEndAttribute();
+            }
+            output.WriteEndElement();
+            output.WriteEndElement();
+        }
+    }
+
+    /// <summary>
+    /// Template for e:row (mode vs/vt): the rows missing between the previous e:row (or the top of
+    /// the sheet) and this one become one repeated empty table:table-row; then this row's
+    /// table:table-row holds its e:c elements through the cell mode (ug) with the shared strings
+    /// and the row number. A row without cells gets one empty cell.
+    /// </summary>
+    private static void oq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings) {
+        XPathNavigator rowNavigator = default(XPathNavigator);
+        XPathNavigator previousNavigator = default(XPathNavigator);
+        PrecedingSiblingIterator previousIterator = default(PrecedingSiblingIterator);
+        ElementContentIterator cellIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+
+        rowNavigator = SyncToNavigator(rowNavigator, context);
+        string row = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(18)) ? rowNavigator.Value : "";
+        double previous = 0d;
+        // preceding-sibling::e:row[1]/@r
+        previousIterator.Create(context, runtime.GetNameFilter(1));
+        if (previousIterator.MoveNext()) {
+            previousNavigator = SyncToNavigator(previousNavigator, previousIterator.Current);
+            previous = XsltConvert.ToDouble(previousNavigator.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(18)) ? previousNavigator.Value : "");
+        }
+        double gap = ((XsltConvert.ToDouble(row) - previous) - 1d);
+        if (gap > 0d) {
+            output.WriteStartElement("table", "table-row", TableNamespace);
+            output.WriteStartAttribute("table", "number-rows-repeated", TableNamespace);
+            output.WriteStringUnchecked(XsltConvert.ToString(gap));
+            output.WriteEndAttribute();
+            output.WriteStartElement("table", "table-cell", TableNamespace);
+            output.WriteEndElement();
+            output.WriteEndElement();
+        }
+        output.WriteStartElement("table", "table-row", TableNamespace);
+        XPathNavigator stringsNode = XsltConvert.ToNode(strings);
+        XPathNavigator rowNumber = runtime.TextRtfConstruction(row, MainXslUri);
+        XPathNavigator emptyText = runtime.TextRtfConstruction("", MainXslUri);
+        int cellPosition = 0;
+        cellIterator.Create(context, runtime.GetAtomizedName(190), runtime.GetAtomizedName(14));
+        while (cellIterator.MoveNext()) {
+            cellPosition = (cellPosition + 1);
+            ug(runtime, cellIterator.Current, XsltConvert.ToDouble(cellPosition), stringsNode, rowNumber, emptyText, emptyText, emptyText, emptyText, emptyText, emptyText);
+        }
+        if (cellPosition == 0) {
+            output.WriteStartElement("table", "table-cell", TableNamespace);
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Template for e:c (mode ug/uh): the columns missing between the previous e:c of the row
+    /// (none before the first, by position) and this one become one repeated empty
+    /// table:table-cell; then the cell: t="s" is the string of the e:si of index e:v in strings,
+    /// t="inlineStr" the string of e:is, t="b" a boolean, no t or t="n" a float with e:v as
+    /// office:value, any other t the string of e:v; a cell without a value is empty. The column
+    /// comes from the letters of @r before rowNumber. The slots after rowNumber carry nothing in
+    /// this conversion (oq passes '').
+    /// </summary>
+    private static void jx(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> strings, IList<XPathItem> rowNumber, IList<XPathItem> slot3, IList<XPathItem> slot4, IList<XPathItem> slot5, string slot6, IList<XPathItem> slot7, IList<XPathItem> slot8, IList<XPathItem> slot9) {
+        XPathNavigator cellNavigator = default(XPathNavigator);
+        XPathNavigator previousNavigator = default(XPathNavigator);
+        PrecedingSiblingIterator previousIterator = default(PrecedingSiblingIterator);
+        ElementContentIterator valueIterator = default(ElementContentIterator);
+        ElementContentIterator sstIterator = default(ElementContentIterator);
+        ElementContentIterator siIterator = default(ElementContentIterator);
+        ElementContentIterator textIterator = default(ElementContentIterator);
+        ContentIterator runIterator = default(ContentIterator);
+        ElementContentIterator runTextIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+
+        string row = XsltConvert.ToString(rowNumber);
+        cellNavigator = SyncToNavigator(cellNavigator, context);
+        string reference = cellNavigator.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(18)) ? cellNavigator.Value : "";
+        string letters = XsltFunctions.Substring(reference, 1d, ((double)reference.Length - (double)row.Length));
+        double length = (double)letters.Length;
+        double column = ((((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, (length - 2d), 1d)).Length * 676d) + ((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, (length - 1d), 1d)).Length * 26d)) + (double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(letters, length, 1d)).Length);
+        double previous = 0d;
+        if (position != 1d) {
+            // preceding-sibling::e:c[1]/@r
+            previousIterator.Create(context, runtime.GetNameFilter(2));
+            if (previousIterator.MoveNext()) {
+                previousNavigator = SyncToNavigator(previousNavigator, previousIterator.Current);
+                string previousReference = previousNavigator.MoveToAttribute(runtime.GetAtomizedName(394), runtime.GetAtomizedName(18)) ? previousNavigator.Value : "";
+                string previousLetters = XsltFunctions.Substring(previousReference, 1d, ((double)previousReference.Length - (double)row.Length));
+                double previousLength = (double)previousLetters.Length;
+                previous = ((((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(previousLetters, (previousLength - 2d), 1d)).Length * 676d) + ((double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(previousLetters, (previousLength - 1d), 1d)).Length * 26d)) + (double)XsltFunctions.SubstringBefore("@ABCDEFGHIJKLMNOPQRSTUVWXYZ", XsltFunctions.Substring(previousLetters, previousLength, 1d)).Length);
+            }
+        }
+        double gap = ((column - previous) - 1d);
+        if (gap > 0d) {
+            output.WriteStartElement("table", "table-cell", TableNamespace);
+            output.WriteStartAttribute("table", "number-columns-repeated", TableNamespace);
+            output.WriteStringUnchecked(XsltConvert.ToString(gap));
+            output.WriteEndAttribute();
+            output.WriteEndElement();
+        }
+
+        cellNavigator = SyncToNavigator(cellNavigator, context);
+        string type = cellNavigator.MoveToAttribute(runtime.GetAtomizedName(397), runtime.GetAtomizedName(18)) ? cellNavigator.Value : "";
+        bool hasValue = false;
+        string value = "";
+        valueIterator.Create(context, runtime.GetAtomizedName(398), runtime.GetAtomizedName(14));
+        if (valueIterator.MoveNext()) {
+            hasValue = true;
+            value = valueIterator.Current.Value;
+        }
+        output.WriteStartElement("table", "table-cell", TableNamespace);
+        string text = "";
+        if (String.Equals(type, "s") || String.Equals(type, "inlineStr")) {
+            // The e:t of the string, or of each e:r run: $strings/e:sst/e:si[$v + 1], or e:is.
+            XPathNavigator item = null;
+            if (String.Equals(type, "s")) {
+                double index = 0d;
+                sstIterator.Create(XsltConvert.ToNode(strings), runtime.GetAtomizedName(395), runtime.GetAtomizedName(14));
+                while (item == null && sstIterator.MoveNext()) {
+                    siIterator.Create(sstIterator.Current, runtime.GetAtomizedName(396), runtime.GetAtomizedName(14));
+                    while (item == null && siIterator.MoveNext()) {
+                        index = (index + 1d);
+                        if (index == (XsltConvert.ToDouble(value) + 1d)) {
+                            item = siIterator.Current.Clone();
+                        }
+                    }
+                }
+            } else {
+                siIterator.Create(context, runtime.GetAtomizedName(399), runtime.GetAtomizedName(14));
+                if (siIterator.MoveNext()) {
+                    item = siIterator.Current.Clone();
+                }
+            }
+            if (item != null) {
+                runIterator.Create(item);
+                while (runIterator.MoveNext()) {
+                    if (runIterator.Current.NodeType != XPathNodeType.Element || !String.Equals(runIterator.Current.NamespaceURI, runtime.GetAtomizedName(14))) continue;
+                    if (String.Equals(runIterator.Current.LocalName, runtime.GetAtomizedName(397))) {
+                        text = String.Concat(text, runIterator.Current.Value);
+                    } else if (String.Equals(runIterator.Current.LocalName, runtime.GetAtomizedName(394))) {
+                        runTextIterator.Create(runIterator.Current, runtime.GetAtomizedName(397), runtime.GetAtomizedName(14));
+                        while (runTextIterator.MoveNext()) {
+                            text = String.Concat(text, runTextIterator.Current.Value);
+                        }
+                    }
+                }
+            }
+            output.WriteStartAttribute("office", "value-type", OfficeNamespace);
+            output.WriteStringUnchecked("string");
+            output.WriteEndAttribute();
+        } else if (hasValue) {
+            if (String.Equals(type, "b")) {
+                output.WriteStartAttribute("office", "value-type", OfficeNamespace);
+                output.WriteStringUnchecked("boolean");
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("office", "boolean-value", OfficeNamespace);
+                output.WriteStringUnchecked((XsltConvert.ToDouble(value) == 1d) ? "true" : "false");
+                output.WriteEndAttribute();
+                text = (XsltConvert.ToDouble(value) == 1d) ? "TRUE" : "FALSE";
+            } else if (String.Equals(type, "") || String.Equals(type, "n")) {
+                output.WriteStartAttribute("office", "value-type", OfficeNamespace);
+                output.WriteStringUnchecked("float");
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("office", "value", OfficeNamespace);
+                output.WriteString(value);
+                output.WriteEndAttribute();
+                text = value;
+            } else {
+                output.WriteStartAttribute("office", "value-type", OfficeNamespace);
+                output.WriteStringUnchecked("string");
+                output.WriteEndAttribute();
+                text = value;
+            }
+        }
+        if (String.Equals(type, "s") || String.Equals(type, "inlineStr") || hasValue) {
+            output.WriteStartElement("text", "p", TextNamespace);
+            output.WriteString(text);
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Template for e:drawing (mode uk/ul): in the drawing part that its r:id names in sheetRels,
+    /// each xdr:twoCellAnchor holding a c:chart becomes a draw:frame placed by its xdr:from and
+    /// xdr:to cells (at the default column width 2.258cm and row height 0.452cm, plus the offsets
+    /// in EMU) with a draw:object for "Object N", N counting on from objects. The frames stand in
+    /// one table:shapes; a drawing without charts writes nothing.
+    /// </summary>
+    private static void kd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> objects, IList<XPathItem> sheetRels) {
+        XPathNavigator idNavigator = default(XPathNavigator);
+        XPathNavigator targetNavigator = default(XPathNavigator);
+        ElementContentIterator wsDrIterator = default(ElementContentIterator);
+        ElementContentIterator anchorIterator = default(ElementContentIterator);
+        ElementContentIterator frameIterator = default(ElementContentIterator);
+        ElementContentIterator graphicIterator = default(ElementContentIterator);
+        ElementContentIterator dataIterator = default(ElementContentIterator);
+        ElementContentIterator chartIterator = default(ElementContentIterator);
+        ElementContentIterator fromIterator = default(ElementContentIterator);
+        ElementContentIterator toIterator = default(ElementContentIterator);
+        ElementContentIterator cellIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+
+        idNavigator = SyncToNavigator(idNavigator, context);
+        IList<XPathNavigator> relationships = ab(runtime, XsltConvert.ToNode(sheetRels), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+        if (relationships.Count == 0) return;
+        targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
+        string target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
+        XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringAfter(target, "../")), MainXslUri);
+        if (drawingPart == null) return;
+        double objectsBefore = XsltConvert.ToDouble(objects);
+        double number = 0d;
+        wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
+        while (wsDrIterator.MoveNext()) {
+            anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
+            while (anchorIterator.MoveNext()) {
+                bool hasChart = false;
+                frameIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
+                while (!hasChart && frameIterator.MoveNext()) {
+                    graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
+                    while (!hasChart && graphicIterator.MoveNext()) {
+                        dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
+                        while (!hasChart && dataIterator.MoveNext()) {
+                            chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
+                            hasChart = chartIterator.MoveNext();
+                        }
+                    }
+                }
+                if (!hasChart) continue;
+                number = (number + 1d);
+                if (number == 1d) {
+                    output.WriteStartElement("table", "shapes", TableNamespace);
+                }
+                // xdr:from and xdr:to: col, colOff, row, rowOff.
+                double fromColumn = 0d, fromColumnOffset = 0d, fromRow = 0d, fromRowOffset = 0d;
+                double toColumn = 0d, toColumnOffset = 0d, toRow = 0d, toRowOffset = 0d;
+                fromIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(405), runtime.GetAtomizedName(402));
+                if (fromIterator.MoveNext()) {
+                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
+                    fromColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
+                    fromColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
+                    fromRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
+                    fromRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                }
+                toIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(406), runtime.GetAtomizedName(402));
+                if (toIterator.MoveNext()) {
+                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
+                    toColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
+                    toColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
+                    toRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
+                    toRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                }
+                // Lengths in cm through the "##.###cm" formats.
+                output.WriteStartElement("draw", "frame", DrawNamespace);
+                output.WriteStartAttribute("svg", "width", SvgNamespace);
+                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic((((toColumn - fromColumn) * 2.258d) + ((toColumnOffset - fromColumnOffset) / 360000d)), wk(runtime)));
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("svg", "height", SvgNamespace);
+                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic((((toRow - fromRow) * 0.452d) + ((toRowOffset - fromRowOffset) / 360000d)), wl(runtime)));
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("svg", "x", SvgNamespace);
+                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromColumn * 2.258d) + (fromColumnOffset / 360000d)), wk(runtime)));
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("svg", "y", SvgNamespace);
+                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromRow * 0.452d) + (fromRowOffset / 360000d)), wl(runtime)));
+                output.WriteEndAttribute();
+                output.WriteStartElement("draw", "object", DrawNamespace);
+                output.WriteStartAttribute("xlink", "href", XlinkNamespace);
+                output.WriteString(String.Concat("./Object ", XsltConvert.ToString((objectsBefore + number))));
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("xlink", "type", XlinkNamespace);
+                output.WriteStringUnchecked("simple");
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("xlink", "show", XlinkNamespace);
+                output.WriteStringUnchecked("embed");
+                output.WriteEndAttribute();
+                output.WriteStartAttribute("xlink", "actuate", XlinkNamespace);
+                output.WriteStringUnchecked("onLoad");
+                output.WriteEndAttribute();
+                output.WriteEndElement();
+                output.WriteEndElement();
+            }
+        }
+        if (number > 0d) {
+            output.WriteEndElement();
+        }
+    }
+}
