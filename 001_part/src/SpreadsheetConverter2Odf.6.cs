@@ -527,7 +527,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("office", "body", OfficeNamespace);
         output.WriteStartElement("office", "spreadsheet", OfficeNamespace);
-        // e:workbook/e:sheets/e:sheet[1]: kr writes its table and applies the mode to the next.
+        // e:workbook/e:sheets/e:sheet[1]: kr converts its part and applies the mode to the next sheet.
         workbookIterator.Create(contextNode, runtime.GetAtomizedName(391), runtime.GetAtomizedName(14));
         while (workbookIterator.MoveNext()) {
             sheetsIterator.Create(workbookIterator.Current, runtime.GetAtomizedName(392), runtime.GetAtomizedName(14));
