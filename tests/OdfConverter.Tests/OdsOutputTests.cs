@@ -79,6 +79,7 @@ namespace OdfConverter.Tests {
 
             XDocument chart = Package.Part(output, "Object 1/content.xml");
             Assert.Equal("chart:bar", (string)chart.Descendants(Chart + "chart").Single().Attribute(Chart + "class"));
+            Assert.Equal("true", (string)chart.Descendants(Style + "chart-properties").Single(p => p.Attribute(Chart + "vertical") != null).Attribute(Chart + "vertical"));
             XElement y = AxisProperties(chart, "y");
             Assert.Equal("true", (string)y.Attribute(Chart + "logarithmic"));
             Assert.Equal("1000", (string)y.Attribute(Chart + "maximum"));
