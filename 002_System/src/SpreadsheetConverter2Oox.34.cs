@@ -469,7 +469,7 @@ public static partial class SpreadsheetConverter2Oox {
         /* 65 */ { 0, 0 },
         /* 66 */ { 0, 0 },
         /* 67 */ { 352, 10 },
-        /* 68 */ { 81, 30 },
+        /* 68 */ { 271, 270 },
     };
 
     // One name per global slot (IsGlobalComputed/SetGlobalValue); slot 0 is the outputFile

@@ -16,8 +16,9 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The main template: writes the pzip:archive with the package's content types, its
     /// relationships, the workbook part listing one sheet per table:table of content.xml (named
-    /// through ng), the workbook's relationships and one worksheet part per sheet. A table that
-    /// holds a table:scenario gets no sheet, but keeps its place in the sheet numbering.
+    /// through ng), the workbook's relationships, one worksheet part per sheet and the shared
+    /// strings the sheets' text cells refer to. A table that holds a table:scenario gets no sheet,
+    /// but keeps its place in the sheet numbering.
     /// </summary>
     private static void aq(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
@@ -59,6 +60,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
+        WriteSharedStringsContentType(runtime);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", MainXslUri);
         if (content != null) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -190,6 +192,7 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+        WriteSharedStringsRelationship(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -210,6 +213,7 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+        WriteSharedStringsPart(runtime);
         output.WriteEndElement();
     }
 }

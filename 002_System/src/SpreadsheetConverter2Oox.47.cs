@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Oox: the shared-strings part (sharedStrings.xsl) and the text-style mode
+// that gives its runs their properties
+//--------------------------
+public static partial class SpreadsheetConverter2Oox {
+    private const string TextStylesXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl";
+
+    /// <summary>
+    /// The content type of the shared-strings part, in [Content_Types].xml.
+    /// </summary>
+    static partial void WriteSharedStringsContentType(XmlQueryRuntime runtime) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
+        output.WriteStartAttributeUnchecked("PartName");
+        output.WriteStringUnchecked("/xl/sharedStrings.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("ContentType");
+        output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.sharedStrings+xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The workbook's relationship to the shared-strings part. The sheets take rId1, rId2 and so on,
+    /// so this one has an Id of its own.
+    /// </summary>
+    static partial void WriteSharedStringsRelationship(XmlQueryRuntime runtime) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
+        output.WriteStartAttributeUnchecked("Id");
+        output.WriteStringUnchecked("rIdSharedStrings");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("Type");
+        output.WriteStringUnchecked("http://schemas.openxmlformats.org/officeDocument/2006/relationships/sharedStrings");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("Target");
+        output.WriteStringUnchecked("sharedStrings.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the xl/sharedStrings.xml entry: one si per text cell that InsertSheetContent counts
+    /// (IsSharedStringCell, booleans included), over the tables in document order, so that the
+    /// running count a sheet cell carries is the position of its si. A cell whose text has a
+    /// text:span becomes rich text: its paragraphs go through mode sy, which writes runs. Any other
+    /// cell gets one t, its paragraphs going through mode sx; a paragraph after the first starts
+    /// with a line break in both modes.
+    /// </summary>
+    static partial void WriteSharedStringsPart(XmlQueryRuntime runtime) {
+        ElementContentIterator documentIterator = default(ElementContentIterator);
+        ElementContentIterator bodyIterator = default(ElementContentIterator);
+        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
+        ElementContentIterator tableIterator = default(ElementContentIterator);
+        DescendantIterator cellIterator = default(DescendantIterator);
+        DescendantIterator spanIterator = default(DescendantIterator);
+        ElementContentIterator paragraphIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteStartAttributeUnchecked("pzip", "target", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteStringUnchecked("xl/sharedStrings.xml");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartElement("", "sst", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        // Without content.xml the part holds an empty sst, as no sheet then refers to it.
+        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", SharedStringsXslUri);
+        if (content != null) {
+            documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+            while (documentIterator.MoveNext()) {
+                bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+                while (bodyIterator.MoveNext()) {
+                    spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
+                    while (spreadsheetIterator.MoveNext()) {
+                        // Scenario tables get no sheet, but InsertSheetContent counts their cells
+                        // all the same, so they keep their strings here.
+                        tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
+                        while (tableIterator.MoveNext()) {
+                            cellIterator.Create(tableIterator.Current, runtime.GetNameFilter(9), false);
+                            while (cellIterator.MoveNext()) {
+                                if (!IsSharedStringCell(runtime, cellIterator.Current)) {
+                                    continue;
+                                }
+                                bool rich = false;
+                                spanIterator.Create(cellIterator.Current, runtime.GetTypeFilter(XPathNodeType.Element), false);
+                                while (!rich && spanIterator.MoveNext()) {
+                                    rich = runtime.IsQNameEqual(spanIterator.Current, 81, 30);
+                                }
+                                output.WriteStartElement("", "si", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                                // Only the paragraphs are converted; an annotation in the cell
+                                // belongs to the comments part.
+                                if (rich) {
+                                    paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+                                    while (paragraphIterator.MoveNext()) {
+                                        sy(runtime, paragraphIterator.Current);
+                                    }
+                                }
+                                else {
+                                    output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                                    output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
+                                    output.WriteStringUnchecked("preserve");
+                                    output.WriteEndAttributeUnchecked();
+                                    paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+                                    while (paragraphIterator.MoveNext()) {
+                                        sx(runtime, paragraphIterator.Current);
+                                    }
+                                    output.WriteEndElement();
+                                }
+                                output.WriteEndElement();
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The span template of mode sy: a run for the span, as mu writes it.
+    /// </summary>
+    private static void ic(XmlQueryRuntime runtime, XPathNavigator node) {
+        mu(runtime, node);
+    }
+
+    /// <summary>
+    /// The text template of mode sy: text whose parent is a paragraph, link, span or annotation
+    /// becomes a run of its own without run properties, its text written (and escaped) by ie.
+    /// Text anywhere else writes nothing.
+    /// </summary>
+    private static void id(XmlQueryRuntime runtime, XPathNavigator node) {
+        XmlQueryOutput output = runtime.Output;
+        string parentName = ParentQualifiedName(node);
+        if (!string.Equals(parentName, "text:p") && !string.Equals(parentName, "text:a") && !string.Equals(parentName, "text:span") && !string.Equals(parentName, "office:annotation")) {
+            return;
+        }
+        output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        // xml:space="preserve" keeps the spaces around the words next to the other runs.
+        output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
+        output.WriteStringUnchecked("preserve");
+        output.WriteEndAttributeUnchecked();
+        ie(runtime, node);
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// A paragraph after the first in mode sy: the line-break run, as ij writes it.
+    /// </summary>
+    private static void mz(XmlQueryRuntime runtime, XPathNavigator node) {
+        ij(runtime, node);
+    }
+
+    /// <summary>
+    /// A paragraph after the first in mode sx: a line break and the paragraph, as ik writes them.
+    /// </summary>
+    private static void na(XmlQueryRuntime runtime, XPathNavigator node) {
+        ik(runtime, node);
+    }
+
+    /// <summary>
+    /// A paragraph after the first in mode sy: the line-break run of WriteParagraphBreakRun.
+    /// </summary>
+    private static void ol(XmlQueryRuntime runtime, XPathNavigator node) {
+        WriteParagraphBreakRun(runtime, node);
+    }
+
+    /// <summary>
+    /// A paragraph after the first in mode sx: the line break of WriteLineBreak.
+    /// </summary>
+    private static void om(XmlQueryRuntime runtime, XPathNavigator node) {
+        WriteLineBreak(runtime, node);
+    }
+
+    /// <summary>
+    /// Writes "true" when code is four hexadecimal digits, so that il escapes the "_xHHHH_" it
+    /// came from. One character is checked per call and carried over to result: "00E9" gives
+    /// "true", while "00G9" or "12" write nothing.
+    /// </summary>
+    private static void co(XmlQueryRuntime runtime, XPathNavigator code, IList<XPathItem> result) {
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals(code.Value, "")) {
+            if (XsltConvert.ToString(result).Length == 4) {
+                output.WriteString("true");
+            }
+            return;
+        }
+        string first = XsltFunctions.Substring(code.Value, 1d, 1d);
+        if (XsltFunctions.Contains("0123456789ABCDEFabcdef", first)) {
+            XmlQueryItemSequence checkedSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltConvert.ToString(result), first), 1, runtime));
+            co(runtime, runtime.TextRtfConstruction(XsltFunctions.Substring(code.Value, 2d), SharedStringsXslUri), checkedSequence);
+        }
+    }
+
+    /// <summary>
+    /// The "style" key: the style:style elements of the context's document whose style:name is
+    /// key0. The index is built on first use for this root and cached under id 1.
+    /// </summary>
+    private static IList<XPathNavigator> j(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 1, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 1, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as j, cached separately under id 2.
+    /// </summary>
+    private static IList<XPathNavigator> k(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 2, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 2, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as j, cached separately under id 3.
+    /// </summary>
+    private static IList<XPathNavigator> l(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 3, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 3, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// The text-style mode (as ts) with the cell's style name and default cell style name only: a
+    /// style:style goes to gz with hyperlink "false", its text-properties to ha.
+    /// </summary>
+    private static void tr(XmlQueryRuntime runtime, XPathNavigator _input, XPathNavigator d0Position, XPathNavigator d1Param) {
+        XmlQueryOutput output = runtime.Output;
+        switch (_input.NodeType == XPathNodeType.Element
+          ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
+            : (runtime.IsQNameEqual(_input, 17, 6) ? 2 : -1))
+          : -1)
+        {
+            case 2: {
+                gz(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                return;
+            }
+            case 3: {
+                ha(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                return;
+            }
+            default: {
+                if (0 == ((1 << (int)_input.NodeType) & 508)) {
+                    ContentIterator children = new ContentIterator();
+                    children.Create(_input);
+                    while (children.MoveNext())
+                        tj(runtime, children.Current);
+                }
+                else if (0 == ((1 << (int)_input.NodeType) & 395))
+                    output.WriteString(_input.Value);
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The parameterless form of the text-style mode, for nodes that the built-in rules reach:
+    /// every parameter takes its default.
+    /// </summary>
+    private static void tj(XmlQueryRuntime runtime, XPathNavigator _input) {
+        XmlQueryOutput output = runtime.Output;
+        switch (_input.NodeType == XPathNodeType.Element
+          ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
+            : (runtime.IsQNameEqual(_input, 17, 6) ? 2 : -1))
+          : -1)
+        {
+            case 2: {
+                gz(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                return;
+            }
+            case 3: {
+                ha(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                return;
+            }
+            default: {
+                if (0 == ((1 << (int)_input.NodeType) & 508)) {
+                    ContentIterator children = new ContentIterator();
+                    children.Create(_input);
+                    while (children.MoveNext())
+                        tj(runtime, children.Current);
+                }
+                else if (0 == ((1 << (int)_input.NodeType) & 395))
+                    output.WriteString(_input.Value);
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The style:style template of the text-style mode: a run's rPr, whose properties come from the
+    /// style's text-properties (ha), applied in the same mode with the same parameters.
+    /// </summary>
+    private static void gz(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+        ElementContentIterator properties = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("", "rPr", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        properties.Create(context, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
+        while (properties.MoveNext()) {
+            ts(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), TextStylesXslUri));
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The style:text-properties template of the text-style mode: the run properties that iy
+    /// writes (hb under "textstyles").
+    /// </summary>
+    private static void ha(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+        iy(runtime, context, parentCellStyleName, defaultCellStyleName, hyperlink);
+    }
+}
