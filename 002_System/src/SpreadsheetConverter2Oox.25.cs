@@ -2,7 +2,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Handles one node of the source tree. Paragraph elements whose attribute equals "table-cell"
-    /// go to SetCellProperties, other matching paragraphs go to SetParagraphProperties, and every
+    /// go to the xf writer iw, other matching paragraphs go to iw too, and every
     /// other node follows XSLT's built-in rules. The parameter i is the node's 1-based position
     /// among its parent's children, counted by the caller.
     /// </summary>
@@ -151,9 +151,9 @@ public static partial class SpreadsheetConverter2Oox {
                 v95.AddClone(v52.Current);
                 v95 = v51;
             }
-            // The argument order must match SetParagraphProperties exactly. Both the positional
+            // The argument order must match iw exactly. Both the positional
             // sequences and the two child copies line up by position, not by name.
-            SetParagraphProperties(v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v83, v84, v85, v86, v87, v88, v92, v93, v94, v51);
+            iw(v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v83, v84, v85, v86, v87, v88, v92, v93, v94, v51);
             // The property writer takes over the whole element, so its children are not visited
             // here.
             return;
@@ -194,7 +194,7 @@ public static partial class SpreadsheetConverter2Oox {
             v44 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(v44, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence v112 = v44;
             // Same child collection as in the paragraph case, built with the same names and also
-            // built twice, this time for SetCellProperties.
+            // built twice, this time for iw.
             v47 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v47);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v114 = v47;
             v48.Create(navigator, runtime.GetAtomizedName(374), runtime.GetAtomizedName(290));
@@ -214,9 +214,9 @@ public static partial class SpreadsheetConverter2Oox {
                 v119.AddClone(v56.Current);
                 v119 = v55;
             }
-            // The argument order must match SetCellProperties. The method returns afterwards, so
+            // The argument order must match iw. The method returns afterwards, so
             // the cell's children are handled only by that routine.
-            SetCellProperties(v96, v97, v98, v99, v100, v101, v102, v103, v104, v105, v106, v107, v108, v109, v110, v111, v112, v116, v117, v118, v55);
+            iw(v96, v97, v98, v99, v100, v101, v102, v103, v104, v105, v106, v107, v108, v109, v110, v111, v112, v116, v117, v118, v55);
             return;
         }
         default: {
@@ -381,7 +381,7 @@ public static partial class SpreadsheetConverter2Oox {
                 v83.AddClone(v37.Current);
                 v83 = v36;
             }
-            SetParagraphProperties(v63, v64, v65, v66, v67, v68, v69, v70, v71, v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v36);
+            iw(v63, v64, v65, v66, v67, v68, v69, v70, v71, v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v36);
             return;
         }
         case 2: {
@@ -434,7 +434,7 @@ public static partial class SpreadsheetConverter2Oox {
                 v106.AddClone(v59.Current);
                 v106 = v58;
             }
-            SetCellProperties(v84, v85, v86, v87, v88, v89, v90, v91, v92, v93, v94, v95, v96, v97, v98, v99, v100, v101, v104, v105, v58);
+            iw(v84, v85, v86, v87, v88, v89, v90, v91, v92, v93, v94, v95, v96, v97, v98, v99, v100, v101, v104, v105, v58);
             return;
         }
         default: {

@@ -16,8 +16,9 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The main template: writes the pzip:archive with the package's content types, its
     /// relationships, the workbook part listing one sheet per table:table of content.xml (named
-    /// through ng), the workbook's relationships and one worksheet part per sheet. A table that
-    /// holds a table:scenario gets no sheet, but keeps its place in the sheet numbering.
+    /// through ng), the workbook's relationships, the styles part and one worksheet part per
+    /// sheet, whose cells refer to the content.xml cell styles by their count (cellFormats). A
+    /// table that holds a table:scenario gets no sheet, but keeps its place in the sheet numbering.
     /// </summary>
     private static void aq(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
@@ -59,6 +60,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
+        WriteStylesContentType(runtime);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", MainXslUri);
         if (content != null) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -190,8 +192,11 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
+        WriteStylesRelationship(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
+
+        WriteStylesPart(runtime);
 
         // The sheets: InsertSheetContent writes the first table's sheet and goes on to the next.
         if (content != null) {
@@ -204,7 +209,7 @@ public static partial class SpreadsheetConverter2Oox {
                         tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
                         if (tableIterator.MoveNext()) {
                             IList<XPathItem> none = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                            InsertSheetContent(runtime, tableIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(0, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(tableIterator.Current), 1, runtime)), none, none, none, none, none, none, none);
+                            InsertSheetContent(runtime, tableIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(0, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(tableIterator.Current), 1, runtime)), none, none, none, none, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(CellStyles(runtime, false).Count, 2, runtime)), none, none);
                         }
                     }
                 }
@@ -212,4 +217,11 @@ public static partial class SpreadsheetConverter2Oox {
         }
         output.WriteEndElement();
     }
+
+    // The styles part (SpreadsheetConverter2Oox.45.cs): its content type, its workbook
+    // relationship and its entry. They join the build with the styles/shared-strings/package-parts
+    // cycle; until then the calls above compile to nothing.
+    static partial void WriteStylesContentType(XmlQueryRuntime runtime);
+    static partial void WriteStylesRelationship(XmlQueryRuntime runtime);
+    static partial void WriteStylesPart(XmlQueryRuntime runtime);
 }

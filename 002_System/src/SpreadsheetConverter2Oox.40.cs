@@ -111,11 +111,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes one c element per repetition of a cell with content, at colNumber (zero-based) and
     /// rowNumber. A text cell that InsertSheetContent counts refers to shared string cellNumber
     /// (t="s"); a boolean is t="b"; a number, percentage or currency keeps office:value; a date or
-    /// time becomes its serial number; other text that reads as a number is that number.
+    /// time becomes its serial number; other text that reads as a number is that number. A cell
+    /// with a style refers to its cellXfs entry (s).
     /// </summary>
     private static void CellAlignment(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, XPathNavigator cellNumber, XPathNavigator position, XPathNavigator TableColumnTagNum, XPathNavigator MergeCell, XPathNavigator MergeCellStyle, XPathNavigator lastFormat, XPathNavigator multilines, XPathNavigator hyperlinkStyle, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator cellFormats, XPathNavigator cellStyles, XPathNavigator CheckIfConditional, XPathNavigator pivotCells) {
         XmlQueryOutput output = runtime.Output;
-        XPathNavigator typeNav = null, valueNav = null;
+        XPathNavigator typeNav = null, valueNav = null, styleNav = null;
         ElementContentIterator paragraphIterator = default(ElementContentIterator);
         if (!HasCellContent(runtime, contextNode)) return;
         typeNav = SyncToNavigator(typeNav, contextNode);
@@ -150,6 +151,15 @@ public static partial class SpreadsheetConverter2Oox {
         }
         double column = XsltConvert.ToDouble(colNumber.Value);
         double repeat = ColumnsRepeated(runtime, contextNode);
+        // The cell's style, else its column's, gives its cellXfs entry (CellFormatIndex).
+        styleNav = SyncToNavigator(styleNav, contextNode);
+        string styleName = styleNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? styleNav.Value : "";
+        if (styleName.Length == 0) {
+            runtime.StartRtfConstruction(CellXslUri, out output);
+            AddCellSize(runtime, colNumber, 1, 1, TableColumnTagNum);
+            styleName = runtime.EndRtfConstruction(out output).Value;
+        }
+        double format = CellFormatIndex(runtime, styleName, XsltConvert.ToDouble(cellFormats.Value));
         for (double k = 0; k < repeat; k++) {
             output.WriteStartElement("", "c", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
             output.WriteStartAttributeUnchecked("r");
@@ -158,6 +168,11 @@ public static partial class SpreadsheetConverter2Oox {
             cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + k, 2, runtime)));
             refOutput.WriteStringUnchecked(String.Concat(runtime.EndRtfConstruction(out output).Value, rowNumber.Value));
             output.WriteEndAttributeUnchecked();
+            if (format > 0) {
+                output.WriteStartAttributeUnchecked("s");
+                output.WriteStringUnchecked(XsltConvert.ToString(format));
+                output.WriteEndAttributeUnchecked();
+            }
             if (type.Length != 0) {
                 output.WriteStartAttributeUnchecked("t");
                 output.WriteStringUnchecked(type);

@@ -18,7 +18,7 @@ namespace OdfConverter.Tests {
             var sheets = Package.Part(output, "xl/workbook.xml").Descendants(main + "sheet").ToList();
             Assert.Equal(new[] { "Data_1", "Data_2", "Sales2024" }, sheets.Select(s => (string)s.Attribute("name")));
             Assert.Equal(new[] { "rId1", "rId2", "rId3" }, sheets.Select(s => (string)s.Attribute(r + "id")));
-            var targets = Package.Part(output, "xl/_rels/workbook.xml.rels").Root.Elements().Select(e => (string)e.Attribute("Target"));
+            var targets = Package.Part(output, "xl/_rels/workbook.xml.rels").Root.Elements().Select(e => (string)e.Attribute("Target")).Where(t => t.StartsWith("worksheets/"));
             Assert.Equal(new[] { "worksheets/sheet1.xml", "worksheets/sheet2.xml", "worksheets/sheet3.xml" }, targets);
             for (int n = 1; n <= 3; n++) {
                 Assert.NotNull(Package.Part(output, "xl/worksheets/sheet" + n + ".xml").Root.Element(main + "sheetData"));

@@ -1,0 +1,531 @@
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Oox: the lookups of the keys that key resolves by name, built like ac..ap
+//--------------------------
+public static partial class SpreadsheetConverter2Oox {
+    /// <summary>
+    /// Key "chart": writes the chart:chart elements (filter 0) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void b(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(0), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "chart": writes the office:chart elements (filter 1) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void c(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(1), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "pivot": writes the table:data-pilot-table elements (filter 2) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void d(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(2), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "table": writes the table:table elements (filter 3) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void e(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(3), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "table": the table:table elements (filter 3) by table:name, under index id 0.
+    /// </summary>
+    private static IList<XPathNavigator> f(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 0, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(3), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 0, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "rows": writes the table:table-rows elements (filter 4) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void g(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(4), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "header": writes the table:table-header-rows elements (filter 5) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void h(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(5), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "series": writes the chart:series elements (filter 6) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void i(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        DescendantIterator descendants = default(DescendantIterator);
+        XPathNavigator nav = null;
+        XmlQueryOutput output = runtime.Output;
+        if (string.Equals("", key0)) {
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            descendants.Create(nav, runtime.GetNameFilter(6), false);
+            while (descendants.MoveNext()) {
+                output.WriteItem(descendants.Current);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Key "numtextStyle": the style:style elements (filter 8) by style:data-style-name, under index id 4.
+    /// </summary>
+    private static IList<XPathNavigator> m(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 4, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 4, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as m, cached separately under id 5.
+    /// </summary>
+    private static IList<XPathNavigator> n(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 5, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 5, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "table-cell": the table:table-cell elements (filter 9) by table:style-name, under index id 6.
+    /// </summary>
+    private static IList<XPathNavigator> o(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 6, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(9), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 6, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as o, cached separately under id 7.
+    /// </summary>
+    private static IList<XPathNavigator> p(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 7, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(9), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 7, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "number": the number:number-style elements (filter 10) by style:name, under index id 8.
+    /// </summary>
+    private static IList<XPathNavigator> q(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 8, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 8, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as q, cached separately under id 9.
+    /// </summary>
+    private static IList<XPathNavigator> r(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 9, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 9, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as q, cached separately under id 10.
+    /// </summary>
+    private static IList<XPathNavigator> s(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 10, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 10, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as q, cached separately under id 11.
+    /// </summary>
+    private static IList<XPathNavigator> t(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 11, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 11, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "text": the number:text-style elements (filter 11) by style:name, under index id 12.
+    /// </summary>
+    private static IList<XPathNavigator> u(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 12, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(11), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 12, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as u, cached separately under id 13.
+    /// </summary>
+    private static IList<XPathNavigator> v(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 13, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(11), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 13, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "percentage": the number:percentage-style elements (filter 12) by style:name, under index id 14.
+    /// </summary>
+    private static IList<XPathNavigator> w(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 14, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(12), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 14, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as w, cached separately under id 15.
+    /// </summary>
+    private static IList<XPathNavigator> x(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 15, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(12), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 15, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "currency": the number:currency-style elements (filter 13) by style:name, under index id 16.
+    /// </summary>
+    private static IList<XPathNavigator> y(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 16, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(13), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 16, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as y, cached separately under id 17.
+    /// </summary>
+    private static IList<XPathNavigator> z(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 17, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(13), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 17, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "date": the number:date-style elements (filter 14) by style:name, under index id 18.
+    /// </summary>
+    private static IList<XPathNavigator> aa(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 18, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(14), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 18, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Same definition as aa, cached separately under id 19.
+    /// </summary>
+    private static IList<XPathNavigator> ab(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 19, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(14), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 19, ind);
+        }
+        return ind.Lookup(key0);
+    }
+
+    /// <summary>
+    /// Key "ConfigItem": same definition as ai (config:config-item by config:name), cached
+    /// separately under id 27.
+    /// </summary>
+    private static IList<XPathNavigator> aj(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        XmlILIndex ind;
+        if (!runtime.FindIndex(root, 27, out ind)) {
+            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            XPathNavigator nav = null, attrNav = null;
+            nav = SyncToNavigator(nav, root);
+            nav.MoveToRoot();
+            docOrderDistinct.Create(nav, runtime.GetNameFilter(18), false);
+            while (docOrderDistinct.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(34))) {
+                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                }
+            }
+            runtime.AddNewIndex(root, 27, ind);
+        }
+        return ind.Lookup(key0);
+    }
+}
