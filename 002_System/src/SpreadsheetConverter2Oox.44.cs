@@ -8,8 +8,8 @@ using System.Xml.Xsl.Runtime;
 // styles part (styles.xsl)
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
-    private const string StylesXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl";
-    private const string NumberXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl";
+    private const string StylesPartXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl";
+    private const string NumberFormatXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl";
 
     /// <summary>
     /// The style:style elements of root's document whose style:name is key0, under index id 32.
@@ -209,7 +209,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// </summary>
     private static string InheritedStyleText(XmlQueryRuntime runtime, XPathNavigator style, bool referenced) {
         XmlQueryOutput output;
-        runtime.StartRtfConstruction(StylesXslUri, out output);
+        runtime.StartRtfConstruction(StylesPartXslUri, out output);
         if (referenced) WriteInheritedReferencedStyleProperty(runtime, style);
         else WriteInheritedStyleProperty(runtime, style);
         return runtime.EndRtfConstruction(out output).Value;
@@ -289,7 +289,7 @@ public static partial class SpreadsheetConverter2Oox {
         string dataStyleName = nameNav.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(6)) ? nameNav.Value : "";
         string id = "0";
         for (int file = String.Equals(XsltConvert.ToString(FileName), "styles") ? 1 : 0; dataStyleName.Length != 0 && file < 2 && String.Equals(id, "0"); file++) {
-            XPathNavigator document = runtime.ExternalContext.GetDataSource(file == 0 ? "content.xml" : "styles.xml", StylesXslUri);
+            XPathNavigator document = runtime.ExternalContext.GetDataSource(file == 0 ? "content.xml" : "styles.xml", StylesPartXslUri);
             if (document == null) continue;
             documents.Create(document, runtime.GetAtomizedName(file == 0 ? 46 : 120), runtime.GetAtomizedName(1));
             while (documents.MoveNext()) {
@@ -399,7 +399,7 @@ public static partial class SpreadsheetConverter2Oox {
     private static IList<XPathNavigator> CellStyles(XmlQueryRuntime runtime, bool named) {
         ElementContentIterator documents = default(ElementContentIterator), containers = default(ElementContentIterator), styles = default(ElementContentIterator);
         XmlQueryNodeSequence found = new XmlQueryNodeSequence();
-        XPathNavigator document = runtime.ExternalContext.GetDataSource(named ? "styles.xml" : "content.xml", StylesXslUri);
+        XPathNavigator document = runtime.ExternalContext.GetDataSource(named ? "styles.xml" : "content.xml", StylesPartXslUri);
         if (document == null) return found;
         documents.Create(document, runtime.GetAtomizedName(named ? 120 : 46), runtime.GetAtomizedName(1));
         while (documents.MoveNext()) {

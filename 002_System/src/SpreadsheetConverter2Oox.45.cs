@@ -212,14 +212,14 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("formatCode");
         XmlQueryOutput attrOutput = output;
-        runtime.StartRtfConstruction(NumberXslUri, out output);
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
         fg(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
         attrOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         siblings.Create(current, runtime.GetNameFilter(14));
         if (siblings.MoveNext()) {
-            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberXslUri), "");
+            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
         }
     }
 
@@ -236,14 +236,14 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("formatCode");
         XmlQueryOutput attrOutput = output;
-        runtime.StartRtfConstruction(NumberXslUri, out output);
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
         fg(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
         attrOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         siblings.Create(current, runtime.GetNameFilter(15));
         if (siblings.MoveNext()) {
-            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberXslUri), "");
+            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
         }
     }
 
@@ -411,10 +411,10 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "mergeCell", MainNamespace);
         output.WriteStartAttributeUnchecked("ref");
         XmlQueryOutput refOutput = output;
-        runtime.StartRtfConstruction(MergeCellXslUri, out output);
+        runtime.StartRtfConstruction(MergeRangeXslUri, out output);
         cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(startColumn.Value), 2, runtime)));
         string start = runtime.EndRtfConstruction(out output).Value;
-        runtime.StartRtfConstruction(MergeCellXslUri, out output);
+        runtime.StartRtfConstruction(MergeRangeXslUri, out output);
         cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(endColumn.Value), 2, runtime)));
         string end = runtime.EndRtfConstruction(out output).Value;
         refOutput.WriteStringUnchecked(String.Concat(start, startRow.Value, ":", end, endRow.Value));
@@ -422,7 +422,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndElement();
     }
 
-    private const string MergeCellXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
+    private const string MergeRangeXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
 
     /// <summary>The [Content_Types].xml override of the styles part (aq).</summary>
     static partial void WriteStylesContentType(XmlQueryRuntime runtime) {
@@ -483,15 +483,15 @@ public static partial class SpreadsheetConverter2Oox {
         int[] kinds = { 21, 21, 24, 24, 25, 25, 26, 26, 27 };
         XPathNavigator[] counts = new XPathNavigator[kinds.Length];
         for (int index = 0; index < kinds.Length; index++) {
-            counts[index] = runtime.TextRtfConstruction(XsltConvert.ToString(NumberStyleCount(runtime, index % 2 == 1, kinds[index])), StylesXslUri);
+            counts[index] = runtime.TextRtfConstruction(XsltConvert.ToString(NumberStyleCount(runtime, index % 2 == 1, kinds[index])), StylesPartXslUri);
         }
         IList<XPathItem>[] countItems = new IList<XPathItem>[kinds.Length];
         for (int index = 0; index < kinds.Length; index++) {
             countItems[index] = XmlQueryNodeSequence.CreateOrReuse(null, counts[index]);
         }
-        XPathNavigator contentFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFonts), StylesXslUri);
-        XPathNavigator styleFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(styleFonts), StylesXslUri);
-        XPathNavigator contentFillsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFills), StylesXslUri);
+        XPathNavigator contentFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFonts), StylesPartXslUri);
+        XPathNavigator styleFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(styleFonts), StylesPartXslUri);
+        XPathNavigator contentFillsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFills), StylesPartXslUri);
         IList<XPathItem> empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         IList<XPathItem> stylesFile = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("styles", 1, runtime));
 
@@ -581,7 +581,7 @@ public static partial class SpreadsheetConverter2Oox {
         WriteDefaultXf(runtime, true);
         for (int index = 0; index < contentStyles.Count; index++) {
             nameNav = SyncToNavigator(nameNav, contentStyles[index]);
-            XPathNavigator postStyleName = runtime.TextRtfConstruction(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? nameNav.Value : "", StylesXslUri);
+            XPathNavigator postStyleName = runtime.TextRtfConstruction(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? nameNav.Value : "", StylesPartXslUri);
             ActionPostParagraphs(runtime, contentStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], contentFontsNav, styleFontsNav, contentFillsNav, postStyleName);
         }
         for (int index = 0; index < namedStyles.Count; index++) {
@@ -634,7 +634,7 @@ public static partial class SpreadsheetConverter2Oox {
     private static double NumberStyleCount(XmlQueryRuntime runtime, bool named, int kind) {
         ElementContentIterator documents = default(ElementContentIterator), containers = default(ElementContentIterator), styles = default(ElementContentIterator);
         double count = 0;
-        XPathNavigator document = runtime.ExternalContext.GetDataSource(named ? "styles.xml" : "content.xml", StylesXslUri);
+        XPathNavigator document = runtime.ExternalContext.GetDataSource(named ? "styles.xml" : "content.xml", StylesPartXslUri);
         if (document == null) return 0;
         documents.Create(document, runtime.GetAtomizedName(named ? 120 : 46), runtime.GetAtomizedName(1));
         while (documents.MoveNext()) {
