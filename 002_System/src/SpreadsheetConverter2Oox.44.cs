@@ -137,17 +137,17 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryOutput output = runtime.Output;
         bool isHyperlink = String.Equals(XsltConvert.ToString(hyperlink), "true");
         attributeNav = SyncToNavigator(attributeNav, context);
-        if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(401), runtime.GetAtomizedName(75)) && String.Equals(attributeNav.Value, "bold")) {
+        if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(429), runtime.GetAtomizedName(75)) && String.Equals(attributeNav.Value, "bold")) {
             output.WriteStartElement("", "b", MainNamespace);
             output.WriteEndElement();
         }
         attributeNav = SyncToNavigator(attributeNav, context);
-        if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(402), runtime.GetAtomizedName(75)) && String.Equals(attributeNav.Value, "italic")) {
+        if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(430), runtime.GetAtomizedName(75)) && String.Equals(attributeNav.Value, "italic")) {
             output.WriteStartElement("", "i", MainNamespace);
             output.WriteEndElement();
         }
         attributeNav = SyncToNavigator(attributeNav, context);
-        if (isHyperlink || (attributeNav.MoveToAttribute(runtime.GetAtomizedName(404), runtime.GetAtomizedName(6)) && !String.Equals(attributeNav.Value, "none"))) {
+        if (isHyperlink || (attributeNav.MoveToAttribute(runtime.GetAtomizedName(432), runtime.GetAtomizedName(6)) && !String.Equals(attributeNav.Value, "none"))) {
             output.WriteStartElement("", "u", MainNamespace);
             output.WriteStartAttributeUnchecked("val");
             output.WriteStringUnchecked("single");
@@ -184,7 +184,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
         }
-        else if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(403), runtime.GetAtomizedName(75)) && XsltFunctions.StartsWith(attributeNav.Value, "#")) {
+        else if (attributeNav.MoveToAttribute(runtime.GetAtomizedName(431), runtime.GetAtomizedName(75)) && XsltFunctions.StartsWith(attributeNav.Value, "#")) {
             // "#ff0000" gives the ARGB "FFFF0000".
             output.WriteStartElement("", "color", MainNamespace);
             output.WriteStartAttributeUnchecked("rgb");

@@ -268,17 +268,17 @@ public static partial class SpreadsheetConverter2Oox {
             attributeNav = SyncToNavigator(attributeNav, part);
             bool isLong = attributeNav.MoveToAttribute(runtime.GetAtomizedName(17), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "long");
             attributeNav = SyncToNavigator(attributeNav, part);
-            double decimals = attributeNav.MoveToAttribute(runtime.GetAtomizedName(387), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 0;
+            double decimals = attributeNav.MoveToAttribute(runtime.GetAtomizedName(415), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 0;
             string fraction = decimals > 0 ? String.Concat(".", XsltFunctions.Substring(zeros, 1, decimals)) : "";
-            if (runtime.IsQNameEqual(part, 386, 22)) {
+            if (runtime.IsQNameEqual(part, 414, 22)) {
                 attributeNav = SyncToNavigator(attributeNav, part);
-                double digits = attributeNav.MoveToAttribute(runtime.GetAtomizedName(388), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
+                double digits = attributeNav.MoveToAttribute(runtime.GetAtomizedName(416), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
                 attributeNav = SyncToNavigator(attributeNav, part);
-                bool grouping = attributeNav.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
+                bool grouping = attributeNav.MoveToAttribute(runtime.GetAtomizedName(417), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
                 string integer = grouping ? (digits > 0 ? "#,##0" : "#,###") : (digits > 0 ? XsltFunctions.Substring(zeros, 1, digits) : "#");
                 output.WriteStringUnchecked(String.Concat(integer, fraction));
             }
-            else if (runtime.IsQNameEqual(part, 390, 22)) {
+            else if (runtime.IsQNameEqual(part, 418, 22)) {
                 string text = runtime.IsQNameEqual(current, 24, 22) ? XsltFunctions.Translate(part.Value, "%", "") : part.Value;
                 if (text.Length == 0) continue;
                 // "-" and " " stay as they are; "EUR" is written "\"EUR\"".
@@ -287,33 +287,33 @@ public static partial class SpreadsheetConverter2Oox {
             else if (runtime.IsQNameEqual(part, 205, 22)) {
                 output.WriteStringUnchecked(XsltConvert.ToString(currency).Length != 0 ? XsltConvert.ToString(currency) : String.Concat("\"", part.Value, "\""));
             }
-            else if (runtime.IsQNameEqual(part, 391, 22)) {
+            else if (runtime.IsQNameEqual(part, 419, 22)) {
                 output.WriteStringUnchecked("@");
             }
-            else if (runtime.IsQNameEqual(part, 392, 22)) {
+            else if (runtime.IsQNameEqual(part, 420, 22)) {
                 output.WriteStringUnchecked(isLong ? "DD" : "D");
             }
-            else if (runtime.IsQNameEqual(part, 393, 22)) {
+            else if (runtime.IsQNameEqual(part, 421, 22)) {
                 attributeNav = SyncToNavigator(attributeNav, part);
-                bool textual = attributeNav.MoveToAttribute(runtime.GetAtomizedName(400), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
+                bool textual = attributeNav.MoveToAttribute(runtime.GetAtomizedName(428), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
                 output.WriteStringUnchecked(textual ? (isLong ? "MMMM" : "MMM") : (isLong ? "MM" : "M"));
             }
-            else if (runtime.IsQNameEqual(part, 394, 22)) {
+            else if (runtime.IsQNameEqual(part, 422, 22)) {
                 output.WriteStringUnchecked(isLong ? "YYYY" : "YY");
             }
-            else if (runtime.IsQNameEqual(part, 395, 22)) {
+            else if (runtime.IsQNameEqual(part, 423, 22)) {
                 output.WriteStringUnchecked(isLong ? "DDDD" : "DDD");
             }
-            else if (runtime.IsQNameEqual(part, 396, 22)) {
+            else if (runtime.IsQNameEqual(part, 424, 22)) {
                 output.WriteStringUnchecked(isLong ? "HH" : "H");
             }
-            else if (runtime.IsQNameEqual(part, 397, 22)) {
+            else if (runtime.IsQNameEqual(part, 425, 22)) {
                 output.WriteStringUnchecked(isLong ? "MM" : "M");
             }
-            else if (runtime.IsQNameEqual(part, 398, 22)) {
+            else if (runtime.IsQNameEqual(part, 426, 22)) {
                 output.WriteStringUnchecked(String.Concat(isLong ? "SS" : "S", fraction));
             }
-            else if (runtime.IsQNameEqual(part, 399, 22)) {
+            else if (runtime.IsQNameEqual(part, 427, 22)) {
                 output.WriteStringUnchecked("AM/PM");
             }
         }
