@@ -16,7 +16,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The main template: writes the pzip:archive with the package's content types, its
     /// relationships, the workbook part listing one sheet per table:table of content.xml (named
-    /// through ng), the workbook's relationships, one worksheet part per sheet and the shared
+    /// through ng), the workbook's relationships, the styles part, one worksheet part per sheet
+    /// (whose cells refer to the content.xml cell styles by their count, cellFormats) and the shared
     /// strings the sheets' text cells refer to. A table that holds a table:scenario gets no sheet,
     /// but keeps its place in the sheet numbering.
     /// </summary>
@@ -64,6 +65,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         WriteSharedStringsContentType(runtime);
+        WriteStylesContentType(runtime);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", MainXslUri);
         if (content != null) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -258,8 +260,11 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         WriteSharedStringsRelationship(runtime);
+        WriteStylesRelationship(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
+
+        WriteStylesPart(runtime);
 
         // The sheets: InsertSheetContent writes the first table's sheet and goes on to the next.
         if (content != null) {
@@ -272,7 +277,7 @@ public static partial class SpreadsheetConverter2Oox {
                         tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
                         if (tableIterator.MoveNext()) {
                             IList<XPathItem> none = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                            InsertSheetContent(runtime, tableIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(0, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(tableIterator.Current), 1, runtime)), none, none, none, none, none, none, none);
+                            InsertSheetContent(runtime, tableIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(0, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(tableIterator.Current), 1, runtime)), none, none, none, none, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(CellStyles(runtime, false).Count, 2, runtime)), none, none);
                         }
                     }
                 }
@@ -290,4 +295,11 @@ public static partial class SpreadsheetConverter2Oox {
         WriteSharedStringsPart(runtime);
         output.WriteEndElement();
     }
+
+    // The styles part (SpreadsheetConverter2Oox.45.cs): its content type, its workbook
+    // relationship and its entry. They join the build with the styles/shared-strings/package-parts
+    // cycle; until then the calls above compile to nothing.
+    static partial void WriteStylesContentType(XmlQueryRuntime runtime);
+    static partial void WriteStylesRelationship(XmlQueryRuntime runtime);
+    static partial void WriteStylesPart(XmlQueryRuntime runtime);
 }
