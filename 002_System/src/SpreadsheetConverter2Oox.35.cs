@@ -295,11 +295,4 @@ public static partial class SpreadsheetConverter2Oox {
         WriteSharedStringsPart(runtime);
         output.WriteEndElement();
     }
-
-    // The styles part (SpreadsheetConverter2Oox.45.cs): its content type, its workbook
-    // relationship and its entry. They join the build with the styles/shared-strings/package-parts
-    // cycle; until then the calls above compile to nothing.
-    static partial void WriteStylesContentType(XmlQueryRuntime runtime);
-    static partial void WriteStylesRelationship(XmlQueryRuntime runtime);
-    static partial void WriteStylesPart(XmlQueryRuntime runtime);
 }

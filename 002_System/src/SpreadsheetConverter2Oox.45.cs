@@ -425,7 +425,7 @@ public static partial class SpreadsheetConverter2Oox {
     private const string MergeRangeXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
 
     /// <summary>The [Content_Types].xml override of the styles part (aq).</summary>
-    static partial void WriteStylesContentType(XmlQueryRuntime runtime) {
+    private static void WriteStylesContentType(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
         output.WriteStartAttributeUnchecked("PartName");
@@ -438,7 +438,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>The workbook's relationship to the styles part (aq).</summary>
-    static partial void WriteStylesRelationship(XmlQueryRuntime runtime) {
+    private static void WriteStylesRelationship(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
         output.WriteStartAttributeUnchecked("Id");
@@ -463,7 +463,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// of each styles.xml cell style). The counts that gv and hv number fonts, fills and number
     /// formats by are worked out here the way gh counts.
     /// </summary>
-    static partial void WriteStylesPart(XmlQueryRuntime runtime) {
+    private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);
         XPathNavigator nameNav = null;
         XmlQueryOutput output = runtime.Output;

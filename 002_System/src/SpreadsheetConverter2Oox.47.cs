@@ -13,7 +13,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The content type of the shared-strings part, in [Content_Types].xml.
     /// </summary>
-    static partial void WriteSharedStringsContentType(XmlQueryRuntime runtime) {
+    private static void WriteSharedStringsContentType(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
         output.WriteStartAttributeUnchecked("PartName");
@@ -29,7 +29,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The workbook's relationship to the shared-strings part. The sheets take rId1, rId2 and so on,
     /// so this one has an Id of its own.
     /// </summary>
-    static partial void WriteSharedStringsRelationship(XmlQueryRuntime runtime) {
+    private static void WriteSharedStringsRelationship(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
         output.WriteStartAttributeUnchecked("Id");
@@ -52,7 +52,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// cell gets one t, its paragraphs going through mode sx; a paragraph after the first starts
     /// with a line break in both modes.
     /// </summary>
-    static partial void WriteSharedStringsPart(XmlQueryRuntime runtime) {
+    private static void WriteSharedStringsPart(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator bodyIterator = default(ElementContentIterator);
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);

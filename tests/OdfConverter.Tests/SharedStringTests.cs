@@ -38,7 +38,7 @@ namespace OdfConverter.Tests {
                 .Select(c => string.Concat(items[(int)c.Element(Main + "v")].Descendants(Main + "t").Select(t => t.Value))).ToArray();
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void TextCellsBecomeSharedStringsWithRunsLineBreaksAndSpaces() {
             string input = Ods("<table:table table:name='T'>" + Row(
                 "<text:p>plain</text:p>",
@@ -61,7 +61,7 @@ namespace OdfConverter.Tests {
             Assert.EndsWith("FF0000", ((string)runs[3].Element(Main + "rPr").Element(Main + "color").Attribute("rgb")).ToUpperInvariant());
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void SpacesRepeatAndOnlyFourHexDigitMarkersAreEscaped() {
             string input = Ods("<table:table table:name='T'>" + Row(
                 "<text:p>a<text:s/>b<text:s text:c='2'/>c</text:p>",
@@ -77,7 +77,7 @@ namespace OdfConverter.Tests {
             Assert.Equal("\n", lineBreak.Element(Main + "t").Value);
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void ItemsFollowTheCountedCellsAcrossTablesBooleansAndScenarios() {
             string input = Ods(
                 "<table:table table:name='A'>" + Row("<text:p>first</text:p>", null) +

@@ -50,7 +50,7 @@ namespace OdfConverter.Tests {
                 .Where(f => (string)f.Attribute("numFmtId") == (string)format.Attribute("numFmtId")).Select(f => (string)f.Attribute("formatCode")).Single();
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void FontsFillsNumberFormatsAndNamedStylesReachTheCells() {
             string input = Ods(
                 "<number:percentage-style style:name='N11'><number:number number:decimal-places='2' number:min-integer-digits='1'/><number:text>%</number:text></number:percentage-style>" +
@@ -84,7 +84,7 @@ namespace OdfConverter.Tests {
             Assert.Contains("/xl/styles.xml", Package.Part(output, "[Content_Types].xml").ToString());
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void ConditionalSectionsJoinAndPercentagesEndInPercent() {
             // N5P0 is the positive section of N5 (its style:map); a percentage's "%" text is written once.
             string input = Ods(
@@ -101,7 +101,7 @@ namespace OdfConverter.Tests {
             Assert.Equal("0 %", FormatCode(output, formats[1]));
         }
 
-        [Fact(Skip = "joins with the cycle merge")]
+        [Fact]
         public void SizeAndFontNameComeThroughTheParentStyle() {
             string input = Ods(
                 CellStyle("ce1", "Heading", null, "<style:text-properties fo:font-weight='bold'/>") + CellStyle("ce2", "Heading", null, ""),
