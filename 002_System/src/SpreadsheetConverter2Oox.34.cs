@@ -445,6 +445,10 @@ public static partial class SpreadsheetConverter2Oox {
         /* 431 */ "color",
         /* 432 */ "text-underline-style",
         /* 433 */ "default-style",
+        /* 434 */ "table-row-group",
+        /* 435 */ "table-row-properties",
+        /* 436 */ "row-height",
+        /* 437 */ "use-optimal-row-height",
     };
 
     // Name filters: local-name index, namespace index.

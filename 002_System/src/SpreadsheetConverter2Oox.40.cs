@@ -81,6 +81,9 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteEndAttributeUnchecked();
             if (instance == 1) ApplyTemplatesValue(runtime, contextNode, XsltConvert.ToString(row), repeat, contextNode);
             else ve(runtime, contextNode, XsltConvert.ToString(row));
+            XPathNavigator none = runtime.TextRtfConstruction("", WorksheetsXslUri);
+            va(runtime, contextNode, none, none, none, none, none);
+            vc(runtime, contextNode, none, none, none, none, none);
             firstCell = NextCellOfRow(runtime, contextNode, true);
             if (firstCell != null) {
                 sh(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), rowParam9, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
@@ -331,12 +334,105 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The row (qf) and cell (qg) templates of the mode vc: they write nothing into the sheet.
+    /// The row template of the outline mode (vc): a row inside table:table-row-group elements gets
+    /// their number as its outlineLevel.
     /// </summary>
     private static void qf(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator ancestor = null;
+        int level = 0;
+        ancestor = SyncToNavigator(ancestor, contextNode);
+        while (ancestor.MoveToParent() && !(ancestor.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(ancestor, 11, 10))) {
+            if (ancestor.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(ancestor, 434, 10)) level++;
+        }
+        if (level > 0) {
+            output.WriteStartAttributeUnchecked("outlineLevel");
+            output.WriteStringUnchecked(XsltConvert.ToString((double)level));
+            output.WriteEndAttributeUnchecked();
+        }
     }
 
+    /// <summary>
+    /// The cell template of the outline mode (vc): outline levels belong to rows, so a cell writes
+    /// nothing.
+    /// </summary>
     private static void qg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    }
+
+    /// <summary>
+    /// The row template of the height mode (va): the row style's style:row-height (in points) as
+    /// ht, with customHeight unless the style asks for the optimal height.
+    /// </summary>
+    private static void qk(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> b, IList<XPathItem> pStyle, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator styleNameNav = null, familyNav = null, heightNav = null, optimalNav = null;
+        ElementContentIterator propertiesIterator = default(ElementContentIterator);
+        styleNameNav = SyncToNavigator(styleNameNav, contextNode);
+        if (!styleNameNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) return;
+        foreach (XPathNavigator style in j(runtime, contextNode, styleNameNav.Value)) {
+            familyNav = SyncToNavigator(familyNav, style);
+            if (!(familyNav.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && String.Equals(familyNav.Value, "table-row"))) continue;
+            propertiesIterator.Create(style, runtime.GetAtomizedName(435), runtime.GetAtomizedName(6));
+            while (propertiesIterator.MoveNext()) {
+                heightNav = SyncToNavigator(heightNav, propertiesIterator.Current);
+                if (!heightNav.MoveToAttribute(runtime.GetAtomizedName(436), runtime.GetAtomizedName(6))) continue;
+                double points = LengthInPoints(heightNav.Value);
+                if (double.IsNaN(points)) continue;
+                output.WriteStartAttributeUnchecked("ht");
+                output.WriteStringUnchecked(XsltConvert.ToString(Math.Round(points, 2)));
+                output.WriteEndAttributeUnchecked();
+                optimalNav = SyncToNavigator(optimalNav, propertiesIterator.Current);
+                if (!(optimalNav.MoveToAttribute(runtime.GetAtomizedName(437), runtime.GetAtomizedName(6)) && String.Equals(optimalNav.Value, "true"))) {
+                    output.WriteStartAttributeUnchecked("customHeight");
+                    output.WriteStringUnchecked("1");
+                    output.WriteEndAttributeUnchecked();
+                }
+                return;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The covered-cell (ql) and cell (qm) templates of the height mode (va): heights belong to
+    /// rows, so a cell writes nothing.
+    /// </summary>
+    private static void ql(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+    }
+
+    private static void qm(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr, IList<XPathItem> last, double position) {
+    }
+
+    /// <summary>
+    /// The column template of the column-style mode (uz): a column whose
+    /// table:default-cell-style-name is not "Default" gets that style's cellXfs entry as style;
+    /// cellFormats is the number of content.xml cell styles.
+    /// </summary>
+    private static void db(XmlQueryRuntime runtime, XPathNavigator contextNode, double cellFormats, IList<XPathItem> r, IList<XPathItem> t) {
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator styleNav = null;
+        styleNav = SyncToNavigator(styleNav, contextNode);
+        if (!styleNav.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)) || String.Equals(styleNav.Value, "Default")) return;
+        double format = CellFormatIndex(runtime, styleNav.Value, cellFormats);
+        if (format > 0) {
+            output.WriteStartAttributeUnchecked("style");
+            output.WriteStringUnchecked(XsltConvert.ToString(format));
+            output.WriteEndAttributeUnchecked();
+        }
+    }
+
+    /// <summary>The parameterless form of the column-style mode uz, for nodes its built-in rule reaches.</summary>
+    private static void se(XmlQueryRuntime runtime, XPathNavigator current, double position) {
+        uz(runtime, current, 0, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
+    }
+
+    /// <summary>A length with the unit in, cm, mm, pt, pc or px, in points; NaN for other text.</summary>
+    private static double LengthInPoints(string length) {
+        string[] units = { "in", "cm", "mm", "pt", "pc", "px" };
+        double[] points = { 72, 72 / 2.54, 72 / 25.4, 1, 12, 0.75 };
+        for (int i = 0; i < units.Length; i++) {
+            if (length.EndsWith(units[i], StringComparison.Ordinal)) return XsltConvert.ToDouble(length.Substring(0, length.Length - units[i].Length)) * points[i];
+        }
+        return double.NaN;
     }
 
     /// <summary>

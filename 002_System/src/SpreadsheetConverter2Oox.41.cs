@@ -95,6 +95,8 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked(XsltConvert.ToString(first + repeat - 1));
         output.WriteEndAttributeUnchecked();
         ApplyTemplatesFormula(runtime, contextNode, XsltConvert.ToString(first), repeat, table);
+        // The column's default cell style (uz): cellFormats is the number of content.xml cell styles.
+        uz(runtime, contextNode, CellStyles(runtime, false).Count, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
         output.WriteEndElement();
     }
 }

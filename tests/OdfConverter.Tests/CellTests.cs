@@ -62,5 +62,27 @@ namespace OdfConverter.Tests {
 
             Assert.Equal(new[] { "A1=:45306", "B1=:0.5", "C1=:0.25", "D1=:42" }, Cells(output, 1));
         }
+
+        [Fact]
+        public void RowsCarryHeightVisibilityAndOutlineAndColumnsTheirDefaultStyle() {
+            string input = Package.Write(".ods", new System.Collections.Generic.Dictionary<string, string> {
+                { "content.xml", "<office:document-content xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +
+                    "' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' xmlns:style='urn:oasis:names:tc:opendocument:xmlns:style:1.0'><office:automatic-styles>" +
+                    "<style:style style:name='ro1' style:family='table-row'><style:table-row-properties style:row-height='1cm'/></style:style>" +
+                    "<style:style style:name='ro2' style:family='table-row'><style:table-row-properties style:row-height='0.5in' style:use-optimal-row-height='true'/></style:style>" +
+                    "<style:style style:name='ce1' style:family='table-cell'/></office:automatic-styles><office:body><office:spreadsheet>" +
+                    "<table:table table:name='T'><table:table-column table:default-cell-style-name='ce1'/><table:table-column table:default-cell-style-name='Default'/>" +
+                    "<table:table-row table:style-name='ro1'>" + Cell("float", "1", "1") + "</table:table-row>" +
+                    "<table:table-row-group><table:table-row table:style-name='ro2' table:visibility='collapse'>" + Cell("float", "2", "2") + "</table:table-row></table:table-row-group>" +
+                    "</table:table></office:spreadsheet></office:body></office:document-content>" },
+            });
+            string output = Package.Convert(input, ".xlsx");
+
+            var sheet = Package.Part(output, "xl/worksheets/sheet1.xml");
+            var rows = sheet.Descendants(Main + "row").Select(r => string.Join(" ", r.Attributes().Select(a => a.Name.LocalName + "=" + a.Value))).ToArray();
+            Assert.Equal(new[] { "r=1 ht=28.35 customHeight=1", "r=2 hidden=1 ht=36 outlineLevel=1" }, rows);
+            var styles = sheet.Descendants(Main + "col").Select(c => (string)c.Attribute("style")).ToArray();
+            Assert.Equal(new[] { "1", null }, styles);
+        }
     }
 }
