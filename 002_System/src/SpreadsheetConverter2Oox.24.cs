@@ -56,6 +56,12 @@ public static partial class SpreadsheetConverter2Oox
 				ig(runtime, node);
 				return;
 			}
+			else if (runtime.IsQNameEqual(node, 434, 30))
+			{
+				// A text:tab converts as a text:s without text:c: one space.
+				ig(runtime, node);
+				return;
+			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b1110000) != 0)
 		{
@@ -127,6 +133,12 @@ public static partial class SpreadsheetConverter2Oox
 			}
 			else if (runtime.IsQNameEqual(node, 80, 30))
 			{
+				ih(runtime, node);
+				return;
+			}
+			else if (runtime.IsQNameEqual(node, 434, 30))
+			{
+				// A text:tab converts as a text:s without text:c: one space.
 				ih(runtime, node);
 				return;
 			}

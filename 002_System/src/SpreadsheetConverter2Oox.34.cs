@@ -445,6 +445,7 @@ public static partial class SpreadsheetConverter2Oox {
         /* 431 */ "color",
         /* 432 */ "text-underline-style",
         /* 433 */ "default-style",
+        /* 434 */ "tab",
     };
 
     // Name filters: local-name index, namespace index.

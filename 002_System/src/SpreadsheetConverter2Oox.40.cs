@@ -28,8 +28,9 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "worksheet", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         InsertColumns(runtime, contextNode);
         uh(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
-        // After sheetData, in the worksheet's child order: sortState, then conditionalFormatting.
+        // After sheetData, in the worksheet's child order: sortState, mergeCells, then conditionalFormatting.
         InsertSortState(runtime, contextNode);
+        InsertMergeCells(runtime, contextNode);
         InsertConditionalFormatting(runtime, contextNode, styleFile);
         output.WriteEndElement();
     }

@@ -454,17 +454,19 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes the xl/styles.xml entry (aq): numFmts from gh; fonts (a default font, then iu's font
-    /// of each content.xml, then each styles.xml cell style with text properties); fills (none,
-    /// gray125, then ir's fill of each content.xml, then each styles.xml cell style with cell
-    /// properties); one empty border; cellStyleXfs (a default, then iw's xf of each styles.xml cell
-    /// style); cellXfs (a default, then the xf of each content.xml cell style through
-    /// ActionPostParagraphs, then iw's of each styles.xml cell style); cellStyles (Normal, then it's
-    /// of each styles.xml cell style). The counts that gv and hv number fonts, fills and number
+    /// Writes the xl/styles.xml entry (aq): numFmts from gh; fonts (a default font, then the font
+    /// mode sz gives the text properties of each content.xml, then each styles.xml cell style, then
+    /// the fonts of hyperlinked text, HyperlinkFonts); fills (none, gray125, then the fill mode tc
+    /// gives the cell properties of each content.xml, then each styles.xml cell style); one empty
+    /// border; cellStyleXfs (a default, then the xf mode td gives each styles.xml cell style);
+    /// cellXfs (a default, then the xf of each content.xml cell style through ActionPostParagraphs,
+    /// then td's of each styles.xml cell style); cellStyles (Normal, then it's of each styles.xml
+    /// cell style). The counts that gv and hv number fonts, fills and number
     /// formats by are worked out here the way gh counts.
     /// </summary>
     private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);
+        ContentIterator fonts = default(ContentIterator);
         XPathNavigator nameNav = null;
         XmlQueryOutput output = runtime.Output;
         IList<XPathNavigator> contentStyles = CellStyles(runtime, false);
@@ -485,15 +487,16 @@ public static partial class SpreadsheetConverter2Oox {
         for (int index = 0; index < kinds.Length; index++) {
             counts[index] = runtime.TextRtfConstruction(XsltConvert.ToString(NumberStyleCount(runtime, index % 2 == 1, kinds[index])), StylesPartXslUri);
         }
-        IList<XPathItem>[] countItems = new IList<XPathItem>[kinds.Length];
-        for (int index = 0; index < kinds.Length; index++) {
-            countItems[index] = XmlQueryNodeSequence.CreateOrReuse(null, counts[index]);
-        }
         XPathNavigator contentFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFonts), StylesPartXslUri);
         XPathNavigator styleFontsNav = runtime.TextRtfConstruction(XsltConvert.ToString(styleFonts), StylesPartXslUri);
         XPathNavigator contentFillsNav = runtime.TextRtfConstruction(XsltConvert.ToString(contentFills), StylesPartXslUri);
-        IList<XPathItem> empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        IList<XPathItem> stylesFile = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("styles", 1, runtime));
+        XPathNavigator stylesFile = runtime.TextRtfConstruction("styles", StylesPartXslUri);
+        XPathNavigator hyperlinkFonts = HyperlinkFonts(runtime);
+        double linkFonts = 0;
+        fonts.Create(XsltConvert.ToNode(hyperlinkFonts));
+        while (fonts.MoveNext()) {
+            linkFonts++;
+        }
 
         output.WriteStartElement("pzip", "entry", ZipNamespace);
         output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
@@ -504,7 +507,7 @@ public static partial class SpreadsheetConverter2Oox {
 
         output.WriteStartElement("", "fonts", MainNamespace);
         output.WriteStartAttributeUnchecked("count");
-        output.WriteStringUnchecked(XsltConvert.ToString(1 + contentFonts + styleFonts));
+        output.WriteStringUnchecked(XsltConvert.ToString(1 + contentFonts + styleFonts + linkFonts));
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("", "font", MainNamespace);
         output.WriteStartElement("", "sz", MainNamespace);
@@ -526,9 +529,10 @@ public static partial class SpreadsheetConverter2Oox {
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] { contentStyles, namedStyles }) {
             foreach (XPathNavigator style in styles) {
                 properties.Create(style, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) iu(runtime, properties.Current, empty);
+                if (properties.MoveNext()) sz(runtime, properties.Current);
             }
         }
+        output.XsltCopyOf(hyperlinkFonts);
         output.WriteEndElement();
 
         output.WriteStartElement("", "fills", MainNamespace);
@@ -547,7 +551,7 @@ public static partial class SpreadsheetConverter2Oox {
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] { contentStyles, namedStyles }) {
             foreach (XPathNavigator style in styles) {
                 properties.Create(style, runtime.GetAtomizedName(214), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) ir(runtime, properties.Current, empty);
+                if (properties.MoveNext()) tc(runtime, properties.Current);
             }
         }
         output.WriteEndElement();
@@ -570,7 +574,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         WriteDefaultXf(runtime, false);
         for (int index = 0; index < namedStyles.Count; index++) {
-            iw(runtime, namedStyles[index], index + 1, countItems[0], countItems[1], countItems[2], countItems[3], countItems[4], countItems[5], countItems[6], countItems[7], countItems[8], stylesFile, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("cellStyleXfs", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, contentFontsNav), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsNav), XmlQueryNodeSequence.CreateOrReuse(null, contentFillsNav), XmlQueryNodeSequence.CreateOrReuse(null), empty, empty, XmlQueryNodeSequence.CreateOrReuse(null));
+            td(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellStyleXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
         }
         output.WriteEndElement();
 
@@ -585,7 +589,7 @@ public static partial class SpreadsheetConverter2Oox {
             ActionPostParagraphs(runtime, contentStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], contentFontsNav, styleFontsNav, contentFillsNav, postStyleName);
         }
         for (int index = 0; index < namedStyles.Count; index++) {
-            iw(runtime, namedStyles[index], index + 1, countItems[0], countItems[1], countItems[2], countItems[3], countItems[4], countItems[5], countItems[6], countItems[7], countItems[8], stylesFile, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("cellXfs", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, contentFontsNav), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsNav), XmlQueryNodeSequence.CreateOrReuse(null, contentFillsNav), XmlQueryNodeSequence.CreateOrReuse(null), empty, empty, XmlQueryNodeSequence.CreateOrReuse(null));
+            td(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
         }
         output.WriteEndElement();
 

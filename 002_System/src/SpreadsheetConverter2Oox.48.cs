@@ -129,23 +129,26 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The row template of the merge-cell mode (tv, tw): the row's cells record their merges from
-    /// its first cell at column 1 (jd), then the next row of the same parent follows. rowNumber
-    /// counts a repeated row's last repetition, as jb passes the first row: the next row adds its
-    /// own table:number-rows-repeated (1 when absent).
+    /// its first cell, covered or not, at column 1 (jd), then the next row of the table follows as
+    /// the sheet's rows do (NextRowOfTable, through header rows and row groups). rowNumber counts a
+    /// repeated row's last repetition, as jb passes the first row: the next row adds its own
+    /// table:number-rows-repeated (1 when absent).
     /// </summary>
     private static void jc(XmlQueryRuntime runtime, XPathNavigator row, IList<XPathItem> rowNumber) {
-        ElementContentIterator cellIterator = default(ElementContentIterator);
-        FollowingSiblingIterator nextRows = default(FollowingSiblingIterator);
+        ContentIterator cellIterator = default(ContentIterator);
         XPathNavigator repeatNavigator = null;
-        cellIterator.Create(row, runtime.GetAtomizedName(19), runtime.GetAtomizedName(10));
-        if (cellIterator.MoveNext()) {
-            jd(runtime, cellIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), MergeCellXslUri), runtime.TextRtfConstruction("1", MergeCellXslUri));
+        cellIterator.Create(row);
+        while (cellIterator.MoveNext()) {
+            if (runtime.IsQNameEqual(cellIterator.Current, 19, 10) || runtime.IsQNameEqual(cellIterator.Current, 77, 10)) {
+                jd(runtime, cellIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), MergeCellXslUri), runtime.TextRtfConstruction("1", MergeCellXslUri));
+                break;
+            }
         }
-        nextRows.Create(row, runtime.GetNameFilter(27));
-        if (nextRows.MoveNext()) {
-            repeatNavigator = SyncToNavigator(repeatNavigator, nextRows.Current);
+        XPathNavigator nextRow = NextRowOfTable(runtime, row, null);
+        if (nextRow != null) {
+            repeatNavigator = SyncToNavigator(repeatNavigator, nextRow);
             double repeat = repeatNavigator.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNavigator.Value) : 1d;
-            tv(runtime, nextRows.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(rowNumber) + repeat), MergeCellXslUri));
+            tv(runtime, nextRow, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(rowNumber) + repeat), MergeCellXslUri));
         }
     }
 

@@ -51,7 +51,7 @@ namespace OdfConverter.Tests {
 
             Assert.Contains(Package.Part(output, "[Content_Types].xml").Root.Elements(), e => (string)e.Attribute("PartName") == "/xl/sharedStrings.xml");
             Assert.Contains(Package.Part(output, "xl/_rels/workbook.xml.rels").Root.Elements(), e => (string)e.Attribute("Target") == "sharedStrings.xml");
-            Assert.Equal(new[] { "plain", "a bold and red", "one\ntwo", "x   yz", "see the site" }, CellTexts(output, 1));
+            Assert.Equal(new[] { "plain", "a bold and red", "one\ntwo", "x   y z", "see the site" }, CellTexts(output, 1));
 
             // The rich item: one run per text and span, each span with the properties of its style.
             XElement[] runs = Items(output)[1].Elements(Main + "r").ToArray();
