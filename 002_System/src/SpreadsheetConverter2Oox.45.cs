@@ -461,8 +461,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// border; cellStyleXfs (a default, then the xf mode td gives each styles.xml cell style);
     /// cellXfs (a default, then the xf of each content.xml cell style through ActionPostParagraphs,
     /// then td's of each styles.xml cell style); cellStyles (Normal, then it's of each styles.xml
-    /// cell style). The counts that gv and hv number fonts, fills and number
-    /// formats by are worked out here the way gh counts.
+    /// cell style). The counts that gv and hv number fonts, fills and number formats by are worked
+    /// out here the way gh counts.
     /// </summary>
     private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);
