@@ -56,7 +56,7 @@ public static partial class SpreadsheetConverter2Oox
 				ig(runtime, node);
 				return;
 			}
-			else if (runtime.IsQNameEqual(node, 434, 30))
+			else if (runtime.IsQNameEqual(node, 438, 30))
 			{
 				// A text:tab converts as a text:s without text:c: one space.
 				ig(runtime, node);
@@ -136,7 +136,7 @@ public static partial class SpreadsheetConverter2Oox
 				ih(runtime, node);
 				return;
 			}
-			else if (runtime.IsQNameEqual(node, 434, 30))
+			else if (runtime.IsQNameEqual(node, 438, 30))
 			{
 				// A text:tab converts as a text:s without text:c: one space.
 				ih(runtime, node);
