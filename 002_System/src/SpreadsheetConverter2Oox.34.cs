@@ -449,6 +449,7 @@ public static partial class SpreadsheetConverter2Oox {
         /* 435 */ "table-row-properties",
         /* 436 */ "row-height",
         /* 437 */ "use-optimal-row-height",
+        /* 438 */ "tab",
     };
 
     // Name filters: local-name index, namespace index.
