@@ -22,12 +22,13 @@ public static partial class SpreadsheetConverter2Oox {
         nameNav = SyncToNavigator(nameNav, contextNode);
         IList<XPathItem> tableName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? nameNav.Value : "", 1, runtime));
         IList<XPathItem> empty = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("", ConditionalXslUri));
+        IList<XPathItem> columnTags = XmlQueryNodeSequence.CreateOrReuse(null, ColumnTags(runtime, contextNode));
         double rowNumber = 1;
         XPathNavigator row = NextRowOfTable(runtime, contextNode, contextNode);
         while (row != null) {
             XPathNavigator firstCell = NextCellOfRow(runtime, row, true);
             if (firstCell != null) {
-                vw(runtime, firstCell, runtime.TextRtfConstruction("0", ConditionalXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), ConditionalXslUri), empty, empty, tableName);
+                vw(runtime, firstCell, runtime.TextRtfConstruction("0", ConditionalXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), ConditionalXslUri), columnTags, empty, tableName);
             }
             repeatNav = SyncToNavigator(repeatNav, row);
             rowNumber += repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
@@ -36,8 +37,9 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The cell template of the conditional mode. A cell whose table:style-name names an automatic
-    /// style with style:map children gets one conditionalFormatting over the cells it stands for
+    /// The cell template of the conditional mode. A cell whose table:style-name (for a cell with
+    /// content and no style, its column's default cell style) names an automatic style with
+    /// style:map children gets one conditionalFormatting over the cells it stands for
     /// (from colNumber, zero-based, over its table:number-columns-repeated columns, and from
     /// rowNumber over its row's table:number-rows-repeated rows), with one cfRule per style:map in
     /// map order (priority 1, 2, …): type "cellIs" with the operator of the style:condition
@@ -53,6 +55,12 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryOutput output = runtime.Output;
         styleNameNav = SyncToNavigator(styleNameNav, contextNode);
         string styleName = styleNameNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? styleNameNav.Value : "";
+        if (styleName.Length == 0 && HasCellContent(runtime, contextNode)) {
+            // A cell without a style of its own takes its column's default cell style (the column tags).
+            runtime.StartRtfConstruction(ConditionalXslUri, out output);
+            AddCellSize(runtime, colNumber, 1, 1, runtime.TextRtfConstruction(XsltConvert.ToString(TableColumnTagNum), ConditionalXslUri));
+            styleName = runtime.EndRtfConstruction(out output).Value;
+        }
         XPathNavigator cellStyle = null;
         if (styleName.Length != 0) {
             XPathNavigator root = contextNode.Clone();

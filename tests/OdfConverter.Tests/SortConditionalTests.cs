@@ -119,5 +119,17 @@ namespace OdfConverter.Tests {
                 "B2:C3 1 cellIs lessThanOrEqual 2", "B2:C3 2 cellIs notEqual \"x\"", "B2:C3 3 cellIs equal $A$1",
                 "B2:C3 4 cellIs lessThan 'Other'!B2", "B2:C3 5 cellIs notBetween 0;9", "B2:C3 6 expression  " }, Rules(sheet));
         }
+
+        [Fact]
+        public void ACellWithoutStyleTakesItsColumnsConditions() {
+            string input = Ods(
+                "<style:style style:name='ce1' style:family='table-cell'><style:map style:condition='cell-content()&gt;5' style:apply-style-name='Good'/></style:style>",
+                "<table:table table:name='T'><table:table-column table:default-cell-style-name='Default'/><table:table-column table:default-cell-style-name='ce1'/>" +
+                Row(Number("1") + Number("7")) + "</table:table>");
+            string output = Package.Convert(input, ".xlsx");
+
+            var formats = Sheet(output, 1).Elements(Main + "conditionalFormatting").Select(f => (string)f.Attribute("sqref"));
+            Assert.Equal(new[] { "B1" }, formats);
+        }
     }
 }
