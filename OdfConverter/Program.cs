@@ -16,6 +16,8 @@ namespace OdfConverter {
     /// </summary>
     public static class Program {
         private const string ZipNamespace = "urn:lanlebex:xmlns:post-processings:zip";
+        private const string CommentsNamespace = "urn:lanlebex:xmlns:post-processings:comments";
+        private const string DrawingsNamespace = "urn:lanlebex:xmlns:post-processings:drawings";
         private const string Usage = "usage: mono OdfConverter.exe INPUT OUTPUT   (INPUT.ods gives an .xlsx, INPUT.xlsx gives an .ods)";
 
         public static int Main(string[] args) {
@@ -77,7 +79,44 @@ namespace OdfConverter {
                     transform.Transform(source, arguments, writer, resolver);
                 }
             }
+            PlaceCommentMarks(result);
             WriteArchive(result, outputPath);
+        }
+
+        /// <summary>
+        /// The post-processing of the marks that a note leaves in its sheet xl/worksheets/sheetN.xml
+        /// (pxsi:commentmark, pxsi:commentDrawingMark): each drawing mark becomes the note's shape in
+        /// the sheet's VML drawing xl/drawings/vmlDrawingN.vml, a hidden text box whose x:ClientData
+        /// holds the mark's x:Row and x:Column; a comment mark names the note that the comments part
+        /// already holds at its ref, so it is dropped. No mark stays in the sheet.
+        /// </summary>
+        private static void PlaceCommentMarks(XmlDocument result) {
+            XmlNamespaceManager namespaces = new XmlNamespaceManager(result.NameTable);
+            namespaces.AddNamespace("pzip", ZipNamespace);
+            namespaces.AddNamespace("comments", CommentsNamespace);
+            namespaces.AddNamespace("drawings", DrawingsNamespace);
+            const string sheetPrefix = "xl/worksheets/sheet";
+            foreach (XmlElement sheet in result.SelectNodes("/pzip:archive/pzip:entry[starts-with(@pzip:target, '" + sheetPrefix + "')]", namespaces)) {
+                string drawingTarget = "xl/drawings/vmlDrawing" + Path.ChangeExtension(sheet.GetAttribute("target", ZipNamespace).Substring(sheetPrefix.Length), ".vml");
+                XmlNode drawing = result.SelectSingleNode("/pzip:archive/pzip:entry[@pzip:target = '" + drawingTarget + "']/*", namespaces);
+                List<XmlElement> marks = new List<XmlElement>();
+                foreach (XmlElement mark in sheet.SelectNodes(".//comments:commentmark | .//drawings:commentDrawingMark", namespaces)) marks.Add(mark);
+                foreach (XmlElement mark in marks) {
+                    if (mark.NamespaceURI == DrawingsNamespace && drawing != null) {
+                        XmlElement shape = result.CreateElement("v", "shape", "urn:schemas-microsoft-com:vml");
+                        shape.SetAttribute("id", "_x0000_s" + (1024 + int.Parse(mark.GetAttribute("noteId"), System.Globalization.CultureInfo.InvariantCulture)));
+                        shape.SetAttribute("type", "#_x0000_t202");
+                        shape.SetAttribute("style", "position:absolute;margin-left:60pt;margin-top:2pt;width:100pt;height:60pt;z-index:1;visibility:hidden");
+                        shape.SetAttribute("fillcolor", "#ffffe1");
+                        XmlElement data = result.CreateElement("x", "ClientData", "urn:schemas-microsoft-com:office:excel");
+                        data.SetAttribute("ObjectType", "Note");
+                        foreach (XmlNode child in mark.ChildNodes) data.AppendChild(child.CloneNode(true));
+                        shape.AppendChild(data);
+                        drawing.AppendChild(shape);
+                    }
+                    mark.ParentNode.RemoveChild(mark);
+                }
+            }
         }
 
         /// <summary>

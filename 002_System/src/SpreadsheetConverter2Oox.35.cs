@@ -29,7 +29,6 @@ public static partial class SpreadsheetConverter2Oox {
         ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XPathNavigator nameNav = null;
         ElementContentIterator changesIterator = default(ElementContentIterator);
-        ContentIterator changeIterator = default(ContentIterator);
         bool trackedChanges = false;
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("pzip", "archive", ZipNamespace);
@@ -105,18 +104,8 @@ public static partial class SpreadsheetConverter2Oox {
                                 output.WriteEndAttributeUnchecked();
                                 output.WriteEndElement();
                             }
-                            changeIterator.Create(changesIterator.Current);
-                            while (changeIterator.MoveNext()) {
-                                if (changeIterator.Current.NodeType != XPathNodeType.Element || ! (runtime.IsQNameEqual(changeIterator.Current, 42, 10) || runtime.IsQNameEqual(changeIterator.Current, 376, 10) || runtime.IsQNameEqual(changeIterator.Current, 375, 10) || runtime.IsQNameEqual(changeIterator.Current, 377, 10))) continue;
-                                output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
-                                output.WriteStartAttributeUnchecked("PartName");
-                                output.WriteStringUnchecked(String.Concat("/xl/revisions/revisionLog", runtime.GenerateId(changeIterator.Current), ".xml"));
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteStartAttributeUnchecked("ContentType");
-                                output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.revisionLog+xml");
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteEndElement();
-                            }
+                            // Mode ug: each change's revision log (mq).
+                            ug(runtime, changesIterator.Current);
                         }
                     }
                 }
@@ -124,6 +113,8 @@ public static partial class SpreadsheetConverter2Oox {
         }
         // The docProps parts (document properties of meta.xml).
         DocPropsContentTypes(runtime);
+        // The comments, VML drawings and drawings beside the sheets.
+        SheetPartsContentTypes(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -283,15 +274,19 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
-        // Tracked changes: xl/revisions/revisionHeaders.xml, one revisionLog per change, userNames.xml.
+        // Tracked changes: xl/revisions/revisionHeaders.xml, one revisionLog per change, userNames.xml,
+        // and the headers' relationships to their logs.
         if (trackedChanges) {
             nt(runtime);
             nu(runtime);
             nw(runtime);
+            az(runtime);
         }
 
-        // docProps/core.xml and docProps/custom.xml.
+        // docProps/app.xml, docProps/core.xml and docProps/custom.xml.
         DocPropsParts(runtime);
+        // The comments, VML drawings and drawings beside the sheets, with the sheets' relationships.
+        SheetParts(runtime);
         WriteSharedStringsPart(runtime);
         output.WriteEndElement();
     }

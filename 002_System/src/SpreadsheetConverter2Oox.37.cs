@@ -5,16 +5,13 @@ using System.Xml.Xsl.Runtime;
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the body of xl/revisions/revisionHeaders.xml: one header per tracked change of
-    /// content.xml (cell-content-change, deletion, movement, insertion), in document order. Each
-    /// header takes the author and date of its office:change-info, maps the workbook's sheet ids
-    /// and names the change's revision log by its generated id, the relationship id that kq
-    /// writes. The guids count the changes: the first header is
-    /// "{00000000-0000-0000-0000-000000000001}", and headers carries the last one.
+    /// content.xml (cell-content-change, deletion, movement, insertion), in document order, that
+    /// mode uc writes (la) from the change's place. The guids count the changes: the first header
+    /// is "{00000000-0000-0000-0000-000000000001}", and headers carries the last one.
     /// </summary>
     private static void kz(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator), bodyIterator = default(ElementContentIterator), spreadsheetIterator = default(ElementContentIterator);
-        ElementContentIterator changesIterator = default(ElementContentIterator), tableIterator = default(ElementContentIterator), scenarioIterator = default(ElementContentIterator);
-        ElementContentIterator infoIterator = default(ElementContentIterator), creatorIterator = default(ElementContentIterator), dateIterator = default(ElementContentIterator);
+        ElementContentIterator changesIterator = default(ElementContentIterator);
         ContentIterator changeIterator = default(ContentIterator);
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "headers", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
@@ -50,18 +47,7 @@ public static partial class SpreadsheetConverter2Oox {
                         output.WriteStartAttributeUnchecked("version");
                         output.WriteStringUnchecked("2");
                         output.WriteEndAttributeUnchecked();
-                        // The sheets are the tables that aq writes (no scenario tables), with their
-                        // position as sheet id.
-                        int tableCount = 0;
-                        int sheetCount = 0;
-                        tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                        while (tableIterator.MoveNext()) {
-                            tableCount++;
-                            scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                            if (! scenarioIterator.MoveNext()) {
-                                sheetCount++;
-                            }
-                        }
+                        // Each change in mode uc: its header (la), numbered by its place.
                         int position = 0;
                         changesIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(63), runtime.GetAtomizedName(10));
                         while (changesIterator.MoveNext()) {
@@ -72,52 +58,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     continue;
                                 }
                                 position++;
-                                string number = XsltConvert.ToString((double)position);
-                                output.WriteStartElement("", "header", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                                output.WriteStartAttributeUnchecked("guid");
-                                output.WriteStringUnchecked(String.Concat("{00000000-0000-0000-0000-", XsltFunctions.Substring(String.Concat("000000000000", number), (double)number.Length + 1d), "}"));
-                                output.WriteEndAttributeUnchecked();
-                                string dateTime = "";
-                                string userName = "";
-                                infoIterator.Create(change, runtime.GetAtomizedName(402), runtime.GetAtomizedName(1));
-                                if (infoIterator.MoveNext()) {
-                                    dateIterator.Create(infoIterator.Current, runtime.GetAtomizedName(271), runtime.GetAtomizedName(270));
-                                    dateTime = ! dateIterator.MoveNext() ? "" : dateIterator.Current.Value;
-                                    creatorIterator.Create(infoIterator.Current, runtime.GetAtomizedName(269), runtime.GetAtomizedName(270));
-                                    userName = ! creatorIterator.MoveNext() ? "" : creatorIterator.Current.Value;
-                                }
-                                output.WriteStartAttributeUnchecked("dateTime");
-                                output.WriteStringUnchecked(dateTime);
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteStartAttributeUnchecked("maxSheetId");
-                                output.WriteStringUnchecked(XsltConvert.ToString((double)tableCount + 1d));
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteStartAttributeUnchecked("userName");
-                                output.WriteStringUnchecked(userName);
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteStartAttributeUnchecked("r", "id", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
-                                output.WriteStringUnchecked(runtime.GenerateId(change));
-                                output.WriteEndAttributeUnchecked();
-                                output.WriteStartElement("", "sheetIdMap", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                                output.WriteStartAttributeUnchecked("count");
-                                output.WriteStringUnchecked(XsltConvert.ToString((double)sheetCount));
-                                output.WriteEndAttributeUnchecked();
-                                int sheetId = 0;
-                                tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                                while (tableIterator.MoveNext()) {
-                                    sheetId++;
-                                    scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                                    if (scenarioIterator.MoveNext()) {
-                                        continue;
-                                    }
-                                    output.WriteStartElement("", "sheetId", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                                    output.WriteStartAttributeUnchecked("val");
-                                    output.WriteStringUnchecked(XsltConvert.ToString((double)sheetId));
-                                    output.WriteEndAttributeUnchecked();
-                                    output.WriteEndElement();
-                                }
-                                output.WriteEndElement();
-                                output.WriteEndElement();
+                                uc(runtime, change, runtime.TextRtfConstruction(XsltConvert.ToString((double)position), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                             }
                         }
                     }

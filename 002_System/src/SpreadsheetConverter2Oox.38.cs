@@ -38,10 +38,12 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- the docProps parts of the archive ----
 
     /// <summary>
-    /// The content types of the docProps parts: core.xml when meta.xml has office:meta, custom.xml
-    /// too when it has user-defined fields (we).
+    /// The content types of the docProps parts: app.xml always (ar writes it without meta.xml
+    /// too), core.xml when meta.xml has office:meta, custom.xml too when it has user-defined
+    /// fields (we).
     /// </summary>
     private static void DocPropsContentTypes(XmlQueryRuntime runtime) {
+        WriteOverride(runtime, "/docProps/app.xml", "application/vnd.openxmlformats-officedocument.extended-properties+xml");
         if (DocumentMeta(runtime) == null) return;
         WriteOverride(runtime, "/docProps/core.xml", "application/vnd.openxmlformats-package.core-properties+xml");
         if (String.Equals(we(runtime).Value, "1")) {
@@ -51,6 +53,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>The package relationships of the docProps parts that DocPropsContentTypes lists.</summary>
     private static void DocPropsRelationships(XmlQueryRuntime runtime) {
+        WriteRelationship(runtime, "rIdExtendedProperties", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/extended-properties", "docProps/app.xml");
         if (DocumentMeta(runtime) == null) return;
         WriteRelationship(runtime, "rIdCoreProperties", "http://schemas.openxmlformats.org/package/2006/relationships/metadata/core-properties", "docProps/core.xml");
         if (String.Equals(we(runtime).Value, "1")) {
@@ -59,10 +62,17 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The docProps parts: core.xml is mode ue over office:meta, custom.xml mode uf over it.
+    /// The docProps parts: app.xml is the extended properties that ar writes, core.xml is mode ue
+    /// over office:meta, custom.xml mode uf over it.
     /// </summary>
     private static void DocPropsParts(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+        output.WriteStringUnchecked("docProps/app.xml");
+        output.WriteEndAttributeUnchecked();
+        ar(runtime);
+        output.WriteEndElement();
         XPathNavigator meta = DocumentMeta(runtime);
         if (meta == null) return;
         output.WriteStartElement("pzip", "entry", ZipNamespace);

@@ -277,8 +277,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// A tracked change in modes uc and ud: its header in revisionHeaders.xml. The header's guid
     /// carries position, its relationship id is the change's generate-id (the one kq gives its
-    /// revision log), its author and time come from office:change-info, and every sheet of
-    /// content.xml is in its sheet map.
+    /// revision log), its author and time come from office:change-info, and its sheet map holds
+    /// the sheets that aq writes (no scenario tables), with their place among the tables as id.
     /// </summary>
     private static void la(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> position) {
         ElementContentIterator infoIterator = default(ElementContentIterator);
@@ -287,6 +287,7 @@ public static partial class SpreadsheetConverter2Oox {
         ElementContentIterator bodyIterator = default(ElementContentIterator);
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
         ElementContentIterator tableIterator = default(ElementContentIterator);
+        ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XPathNavigator rootNav = null;
         XmlQueryOutput output = runtime.Output;
         string creator = "";
@@ -299,6 +300,7 @@ public static partial class SpreadsheetConverter2Oox {
             if (valueIterator.MoveNext()) date = valueIterator.Current.Value;
         }
         int sheetCount = 0;
+        List<string> sheetIds = new List<string>();
         rootNav = SyncToNavigator(rootNav, contextNode);
         rootNav.MoveToRoot();
         documentIterator.Create(rootNav, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -308,7 +310,11 @@ public static partial class SpreadsheetConverter2Oox {
                 spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
                 while (spreadsheetIterator.MoveNext()) {
                     tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                    while (tableIterator.MoveNext()) sheetCount++;
+                    while (tableIterator.MoveNext()) {
+                        sheetCount++;
+                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
+                        if (!scenarioIterator.MoveNext()) sheetIds.Add(XsltConvert.ToString(XsltConvert.ToDouble(sheetCount)));
+                    }
                 }
             }
         }
@@ -331,12 +337,12 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("", "sheetIdMap", MainNamespace);
         output.WriteStartAttributeUnchecked("count");
-        output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(sheetCount)));
+        output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(sheetIds.Count)));
         output.WriteEndAttributeUnchecked();
-        for (int sheet = 1; sheet <= sheetCount; sheet++) {
+        foreach (string sheetId in sheetIds) {
             output.WriteStartElement("", "sheetId", MainNamespace);
             output.WriteStartAttributeUnchecked("val");
-            output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(sheet)));
+            output.WriteStringUnchecked(sheetId);
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
         }

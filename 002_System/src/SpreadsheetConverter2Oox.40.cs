@@ -31,6 +31,8 @@ public static partial class SpreadsheetConverter2Oox {
         // After sheetData, in the worksheet's child order: sortState, then conditionalFormatting.
         InsertSortState(runtime, contextNode);
         InsertConditionalFormatting(runtime, contextNode, styleFile);
+        // Last, the drawing and legacyDrawing of the table's shapes and notes.
+        InsertDrawingReferences(runtime, contextNode);
         output.WriteEndElement();
     }
 
@@ -51,7 +53,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The row template. A row that holds a cell with content is written once per repetition
+    /// The row template. A row that holds a cell with content or a note is written once per repetition
     /// (table:number-rows-repeated), its cells starting at column 0; an empty row writes nothing.
     /// repeatIndex says which repetition this is (1 when empty). The next repetition goes back to
     /// this template, then the next row of the table follows with the row number advanced by the
@@ -61,6 +63,7 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator repeatNav = null;
         ElementContentIterator cellIterator = default(ElementContentIterator);
+        ElementContentIterator noteIterator = default(ElementContentIterator);
         double row = XsltConvert.ToDouble(rowNumber);
         repeatNav = SyncToNavigator(repeatNav, contextNode);
         double repeat = repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
@@ -72,6 +75,9 @@ public static partial class SpreadsheetConverter2Oox {
         cellIterator.Create(contextNode, runtime.GetAtomizedName(19), runtime.GetAtomizedName(10));
         while (cellIterator.MoveNext()) {
             if (HasCellContent(runtime, cellIterator.Current)) hasContent = true;
+            // A cell's note writes the row too, for the note's marks (dg).
+            noteIterator.Create(cellIterator.Current, runtime.GetAtomizedName(55), runtime.GetAtomizedName(1));
+            if (noteIterator.MoveNext()) hasContent = true;
             if (IsSharedStringCell(runtime, cellIterator.Current)) countedCells++;
         }
         if (hasContent) {
@@ -300,10 +306,13 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The note template of the cell-content mode (sk): the note's comment part and marks join
-    /// with the comments part (InsertCommentMarks); in the cell itself a note writes nothing.
+    /// The note template of the cell-content mode (sk): the note's marks at its cell
+    /// (InsertCommentMarks), which the program's post-processing takes out of the sheet, turning
+    /// the drawing mark into the note's shape in the sheet's VML drawing. The note's comment is in
+    /// the comments part (gc).
     /// </summary>
     private static void dg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+        InsertCommentMarks(runtime, contextNode, colNumber, rowNumber);
     }
 
     /// <summary>Rules of the cell-content mode that no name test selects; they convert as dg does.</summary>

@@ -9,13 +9,22 @@ namespace OdfConverter.Tests {
         private static readonly XNamespace Cp = "http://schemas.openxmlformats.org/package/2006/metadata/core-properties";
         private static readonly XNamespace Dc = "http://purl.org/dc/elements/1.1/";
         private static readonly XNamespace Custom = "http://schemas.openxmlformats.org/officeDocument/2006/custom-properties";
+        private static readonly XNamespace App = "http://schemas.openxmlformats.org/officeDocument/2006/extended-properties";
+        private static readonly XNamespace Main = Package.Main;
+        private static readonly XNamespace R = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+        private static readonly XNamespace X = "urn:schemas-microsoft-com:office:excel";
 
-        /// <summary>An .ods with one empty sheet and, unless meta is null, a meta.xml whose office:meta holds meta.</summary>
-        private static string Ods(string meta) {
+        /// <summary>
+        /// An .ods whose office:spreadsheet holds spreadsheet (one empty sheet by default) and, unless
+        /// meta is null, a meta.xml whose office:meta holds meta.
+        /// </summary>
+        private static string Ods(string meta, string spreadsheet = "<table:table table:name='S'/>") {
             var entries = new Dictionary<string, string> {
                 { "mimetype", "application/vnd.oasis.opendocument.spreadsheet" },
                 { "content.xml", "<office:document-content xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +
-                    "'><office:body><office:spreadsheet><table:table table:name='S'/></office:spreadsheet></office:body></office:document-content>" },
+                    "' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' xmlns:dc='http://purl.org/dc/elements/1.1/'" +
+                    " xmlns:draw='urn:oasis:names:tc:opendocument:xmlns:drawing:1.0' xmlns:svg='urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0'>" +
+                    "<office:body><office:spreadsheet>" + spreadsheet + "</office:spreadsheet></office:body></office:document-content>" },
             };
             if (meta != null) {
                 entries.Add("meta.xml", "<office:document-meta xmlns:office='" + Package.Office + "' xmlns:meta='urn:oasis:names:tc:opendocument:xmlns:meta:1.0'" +
@@ -30,6 +39,74 @@ namespace OdfConverter.Tests {
 
         private static bool HasPart(string package, string name) {
             using (ZipArchive zip = ZipFile.OpenRead(package)) return zip.GetEntry(name) != null;
+        }
+
+        /// <summary>The targets of a relationships part, by id.</summary>
+        private static Dictionary<string, string> Targets(string package, string name) {
+            return Package.Part(package, name).Root.Elements().ToDictionary(r => (string)r.Attribute("Id"), r => (string)r.Attribute("Target"));
+        }
+
+        private static string Cell(string content) {
+            return "<table:table-cell office:value-type='string'>" + content + "</table:table-cell>";
+        }
+
+        [Fact]
+        public void OdsGivesPropertiesCommentsDrawingsAndRevisionRelationships() {
+            string output = Ods("<dc:title>Parts</dc:title><meta:initial-creator>Ann</meta:initial-creator><meta:keyword>report</meta:keyword>" +
+                Field("Company", "Acme") + Field("Project", "Apollo"),
+                "<table:tracked-changes><table:insertion table:id='c1' table:type='row' table:position='3' table:count='1' table:table='0'>" +
+                "<office:change-info><dc:creator>Bob</dc:creator><dc:date>2024-05-02T11:00:00</dc:date></office:change-info></table:insertion></table:tracked-changes>" +
+                "<table:table table:name='Data'><table:shapes><draw:frame draw:name='Box' svg:x='1cm' svg:y='2cm' svg:width='3cm' svg:height='1cm'>" +
+                "<draw:text-box><text:p>Hello</text:p></draw:text-box></draw:frame></table:shapes>" +
+                "<table:table-row>" + Cell("<text:p>Name</text:p>") + Cell("<text:p>Value</text:p>") + "</table:table-row>" +
+                "<table:table-row>" + Cell("<text:p>a</text:p>") + Cell("<office:annotation><dc:creator>Ann</dc:creator><text:p>Check this</text:p></office:annotation><text:p>one</text:p>") + "</table:table-row>" +
+                "<table:table-row>" + Cell("<text:p>b</text:p>") + Cell("<text:p>two</text:p>") + "</table:table-row></table:table>" +
+                "<table:data-pilot-tables><table:data-pilot-table table:name='P' table:target-range-address='Data.D1:E4'>" +
+                "<table:source-cell-range table:cell-range-address='Data.A1:B3'/><table:data-pilot-field table:source-field-name='Name' table:orientation='row'/>" +
+                "</table:data-pilot-table></table:data-pilot-tables>");
+
+            Assert.Equal("Acme", (string)Package.Part(output, "docProps/app.xml").Root.Element(App + "Company"));
+            XElement core = Package.Part(output, "docProps/core.xml").Root;
+            Assert.Equal(new[] { "Parts", "Ann" }, new[] { (string)core.Element(Dc + "title"), (string)core.Element(Dc + "creator") });
+            Assert.Equal(new[] { "Project" }, Package.Part(output, "docProps/custom.xml").Root.Elements().Select(p => (string)p.Attribute("name")));
+            Assert.Contains("docProps/app.xml", Targets(output, "_rels/.rels").Values);
+
+            // The sheet refers to its drawing and to its notes' VML drawing; the comments part holds
+            // the note at B2 and the VML drawing its shape there (zero-based row and column).
+            XElement sheet = Package.Part(output, "xl/worksheets/sheet1.xml").Root;
+            var sheetTargets = Targets(output, "xl/worksheets/_rels/sheet1.xml.rels");
+            Assert.Equal("../drawings/drawing1.xml", sheetTargets[(string)sheet.Element(Main + "drawing").Attribute(R + "id")]);
+            Assert.Equal("../drawings/vmlDrawing1.vml", sheetTargets[(string)sheet.Element(Main + "legacyDrawing").Attribute(R + "id")]);
+            Assert.Equal("../comments1.xml", sheetTargets["rIdComments"]);
+            XElement comment = Package.Part(output, "xl/comments1.xml").Descendants(Main + "comment").Single();
+            Assert.Equal("B2=Check this", (string)comment.Attribute("ref") + "=" + comment.Value);
+            XElement note = Package.Part(output, "xl/drawings/vmlDrawing1.vml").Descendants(X + "ClientData").Single();
+            Assert.Equal(new[] { "1", "1" }, new[] { (string)note.Element(X + "Row"), (string)note.Element(X + "Column") });
+            Assert.Contains("Box", Package.Part(output, "xl/drawings/drawing1.xml").ToString());
+            string types = Package.Part(output, "[Content_Types].xml").ToString();
+            Assert.All(new[] { "/docProps/app.xml", "/xl/comments1.xml", "/xl/drawings/vmlDrawing1.vml", "/xl/drawings/drawing1.xml" }, part => Assert.Contains(part, types));
+            // The note's marks leave the sheet; the data pilot's source range stays ordinary cells.
+            Assert.DoesNotContain("post-processings", sheet.ToString());
+            Assert.Equal(6, sheet.Descendants(Main + "c").Count());
+
+            // The revision headers name their logs through their relationships.
+            string header = (string)Package.Part(output, "xl/revisions/revisionHeaders.xml").Descendants(Main + "header").Single().Attribute(R + "id");
+            Assert.Equal("revisionLog" + header + ".xml", Targets(output, "xl/revisions/_rels/revisionHeaders.xml.rels")[header]);
+        }
+
+        [Fact]
+        public void NoteOnAnEmptyRowKeepsItsShapeAndPlainSheetsGetNoSheetParts() {
+            string output = Ods(null, "<table:table table:name='A'><table:table-row><table:table-cell/>" +
+                "<table:table-cell><office:annotation><text:p>alone</text:p></office:annotation></table:table-cell></table:table-row></table:table>" +
+                "<table:table table:name='B'><table:table-row>" + Cell("<text:p>x</text:p>") + "</table:table-row></table:table>");
+
+            XElement note = Package.Part(output, "xl/drawings/vmlDrawing1.vml").Descendants(X + "ClientData").Single();
+            Assert.Equal(new[] { "0", "1" }, new[] { (string)note.Element(X + "Row"), (string)note.Element(X + "Column") });
+            Assert.Equal("B1", (string)Package.Part(output, "xl/comments1.xml").Descendants(Main + "comment").Single().Attribute("ref"));
+            XElement plain = Package.Part(output, "xl/worksheets/sheet2.xml").Root;
+            Assert.Null(plain.Element(Main + "legacyDrawing"));
+            Assert.Null(plain.Element(Main + "drawing"));
+            Assert.False(HasPart(output, "xl/worksheets/_rels/sheet2.xml.rels"));
         }
 
         [Fact]
@@ -56,7 +133,7 @@ namespace OdfConverter.Tests {
             Assert.Contains("/docProps/core.xml", types);
             Assert.Contains("/docProps/custom.xml", types);
             var targets = Package.Part(output, "_rels/.rels").Root.Elements().Select(r => (string)r.Attribute("Target"));
-            Assert.Equal(new[] { "xl/workbook.xml", "docProps/core.xml", "docProps/custom.xml" }, targets);
+            Assert.Equal(new[] { "xl/workbook.xml", "docProps/app.xml", "docProps/core.xml", "docProps/custom.xml" }, targets);
         }
 
         [Fact]
@@ -65,6 +142,8 @@ namespace OdfConverter.Tests {
                 Field("Category", "Reports") + Field("Content Status", "Draft") + Field("", "unnamed") +
                 Field("Budget", "1.5", "float") + Field("Done", "true", "boolean") + Field("Note", "text", "string"));
 
+            Assert.Equal(new[] { "Company=Acme", "Manager=Max", "HyperlinkBase=http://x/" },
+                Package.Part(output, "docProps/app.xml").Root.Elements().Select(e => e.Name.LocalName + "=" + e.Value));
             XElement core = Package.Part(output, "docProps/core.xml").Root;
             Assert.Equal("Reports", (string)core.Element(Cp + "category"));
             Assert.Equal("Draft", (string)core.Element(Cp + "contentStatus"));
@@ -78,9 +157,11 @@ namespace OdfConverter.Tests {
 
         [Fact]
         public void NoMetaOrNoFieldsLeavesThosePartsOut() {
+            // Without meta.xml, app.xml still comes, empty; core.xml does not.
             string withoutMeta = Ods(null);
             Assert.False(HasPart(withoutMeta, "docProps/core.xml"));
-            Assert.Single(Package.Part(withoutMeta, "_rels/.rels").Root.Elements());
+            Assert.Empty(Package.Part(withoutMeta, "docProps/app.xml").Root.Elements());
+            Assert.Equal(new[] { "xl/workbook.xml", "docProps/app.xml" }, Targets(withoutMeta, "_rels/.rels").Values);
 
             string withoutFields = Ods("<dc:title>T</dc:title>");
             Assert.True(HasPart(withoutFields, "docProps/core.xml"));

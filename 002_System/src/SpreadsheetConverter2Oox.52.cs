@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+//--------------------------
+// SpreadsheetConverter2Oox: the parts beside a sheet (part_relationships.xsl): its comments part
+// and VML drawing (the notes), its drawing part (the draw:frame shapes), their content types, the
+// sheet's relationships and its references to the drawings
+//--------------------------
+public static partial class SpreadsheetConverter2Oox {
+    private const string VmlNamespace = "urn:schemas-microsoft-com:vml";
+    private const string VmlOfficeNamespace = "urn:schemas-microsoft-com:office:office";
+    private const string VmlExcelNamespace = "urn:schemas-microsoft-com:office:excel";
+
+    /// <summary>
+    /// The content types of the parts beside the sheets: for sheet N (the Nth table:table, as aq
+    /// numbers them) with notes, xl/commentsN.xml and xl/drawings/vmlDrawingN.vml; with draw:frame
+    /// shapes, xl/drawings/drawingN.xml.
+    /// </summary>
+    private static void SheetPartsContentTypes(XmlQueryRuntime runtime) {
+        ElementContentIterator documentIterator = default(ElementContentIterator);
+        ElementContentIterator bodyIterator = default(ElementContentIterator);
+        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
+        ElementContentIterator tableIterator = default(ElementContentIterator);
+        ElementContentIterator scenarioIterator = default(ElementContentIterator);
+        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
+        if (content == null) return;
+        documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+        while (documentIterator.MoveNext()) {
+            bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+            while (bodyIterator.MoveNext()) {
+                spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
+                while (spreadsheetIterator.MoveNext()) {
+                    int position = 0;
+                    tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
+                    while (tableIterator.MoveNext()) {
+                        position++;
+                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
+                        if (scenarioIterator.MoveNext()) continue;
+                        string sheetNumber = XsltConvert.ToString((double)position);
+                        if (HasNotes(runtime, tableIterator.Current)) {
+                            WriteOverride(runtime, String.Concat("/xl/comments", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.spreadsheetml.comments+xml");
+                            WriteOverride(runtime, String.Concat("/xl/drawings/vmlDrawing", sheetNumber, ".vml"), "application/vnd.openxmlformats-officedocument.vmlDrawing");
+                        }
+                        if (HasFrames(runtime, tableIterator.Current)) {
+                            WriteOverride(runtime, String.Concat("/xl/drawings/drawing", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.drawing+xml");
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The parts beside each sheet N that has notes or draw:frame shapes: its relationships
+    /// (xl/worksheets/_rels/sheetN.xml.rels), for notes the comments part (at), the VML drawing
+    /// of their shapes and its relationships (aw), for shapes the drawing part (ay) and its
+    /// relationships (av).
+    /// </summary>
+    private static void SheetParts(XmlQueryRuntime runtime) {
+        ElementContentIterator documentIterator = default(ElementContentIterator);
+        ElementContentIterator bodyIterator = default(ElementContentIterator);
+        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
+        ElementContentIterator tableIterator = default(ElementContentIterator);
+        ElementContentIterator scenarioIterator = default(ElementContentIterator);
+        XmlQueryOutput output = runtime.Output;
+        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
+        if (content == null) return;
+        documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+        while (documentIterator.MoveNext()) {
+            bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+            while (bodyIterator.MoveNext()) {
+                spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
+                while (spreadsheetIterator.MoveNext()) {
+                    int position = 0;
+                    tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
+                    while (tableIterator.MoveNext()) {
+                        position++;
+                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
+                        if (scenarioIterator.MoveNext()) continue;
+                        XPathNavigator table = tableIterator.Current;
+                        bool notes = HasNotes(runtime, table);
+                        bool frames = HasFrames(runtime, table);
+                        if (!notes && !frames) continue;
+                        string sheetNumber = XsltConvert.ToString((double)position);
+                        output.WriteStartElement("pzip", "entry", ZipNamespace);
+                        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+                        output.WriteStringUnchecked(String.Concat("xl/worksheets/_rels/sheet", sheetNumber, ".xml.rels"));
+                        output.WriteEndAttributeUnchecked();
+                        output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
+                        if (notes) {
+                            WriteRelationship(runtime, "rIdComments", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/comments", String.Concat("../comments", sheetNumber, ".xml"));
+                            WriteRelationship(runtime, "rIdVmlDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/vmlDrawing", String.Concat("../drawings/vmlDrawing", sheetNumber, ".vml"));
+                        }
+                        if (frames) {
+                            WriteRelationship(runtime, "rIdDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing", String.Concat("../drawings/drawing", sheetNumber, ".xml"));
+                        }
+                        output.WriteEndElement();
+                        output.WriteEndElement();
+                        if (notes) {
+                            at(runtime, (double)position);
+                            WriteVmlDrawingPart(runtime, sheetNumber);
+                            aw(runtime, table, (double)position, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
+                        }
+                        if (frames) {
+                            ay(runtime, table, (double)position);
+                            av(runtime, table, (double)position);
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The VML drawing of sheet sheetNumber's notes: the layout and the text-box shape type that
+    /// note shapes use. The shapes themselves come from the notes' drawing marks
+    /// (InsertCommentMarks), which the program's post-processing moves here from the sheet.
+    /// </summary>
+    private static void WriteVmlDrawingPart(XmlQueryRuntime runtime, string sheetNumber) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+        output.WriteStringUnchecked(String.Concat("xl/drawings/vmlDrawing", sheetNumber, ".vml"));
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartElement("", "xml", "");
+        output.WriteNamespaceDeclaration("v", VmlNamespace);
+        output.WriteNamespaceDeclaration("o", VmlOfficeNamespace);
+        output.WriteNamespaceDeclaration("x", VmlExcelNamespace);
+        output.WriteStartElement("o", "shapelayout", VmlOfficeNamespace);
+        output.WriteStartAttribute("v", "ext", VmlNamespace);
+        output.WriteString("edit");
+        output.WriteEndAttribute();
+        output.WriteStartElement("o", "idmap", VmlOfficeNamespace);
+        output.WriteStartAttribute("v", "ext", VmlNamespace);
+        output.WriteString("edit");
+        output.WriteEndAttribute();
+        output.WriteStartAttributeUnchecked("data");
+        output.WriteStringUnchecked("1");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteStartElement("v", "shapetype", VmlNamespace);
+        output.WriteStartAttributeUnchecked("id");
+        output.WriteStringUnchecked("_x0000_t202");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttributeUnchecked("coordsize");
+        output.WriteStringUnchecked("21600,21600");
+        output.WriteEndAttributeUnchecked();
+        output.WriteStartAttribute("o", "spt", VmlOfficeNamespace);
+        output.WriteString("202");
+        output.WriteEndAttribute();
+        output.WriteStartAttributeUnchecked("path");
+        output.WriteStringUnchecked("m,l,21600r21600,l21600,xe");
+        output.WriteEndAttributeUnchecked();
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The sheet's references to its drawings, after its other children: drawing for draw:frame
+    /// shapes, legacyDrawing for the notes' VML drawing (the ids of SheetParts' relationships).
+    /// </summary>
+    private static void InsertDrawingReferences(XmlQueryRuntime runtime, XPathNavigator table) {
+        XmlQueryOutput output = runtime.Output;
+        if (HasFrames(runtime, table)) {
+            output.WriteStartElement("", "drawing", MainNamespace);
+            output.WriteStartAttribute("r", "id", RelationshipsNamespace);
+            output.WriteString("rIdDrawing");
+            output.WriteEndAttribute();
+            output.WriteEndElement();
+        }
+        if (HasNotes(runtime, table)) {
+            output.WriteStartElement("", "legacyDrawing", MainNamespace);
+            output.WriteStartAttribute("r", "id", RelationshipsNamespace);
+            output.WriteString("rIdVmlDrawing");
+            output.WriteEndAttribute();
+            output.WriteEndElement();
+        }
+    }
+
+    /// <summary>A table has notes when one of its cells holds an office:annotation (as gc lists them).</summary>
+    private static bool HasNotes(XmlQueryRuntime runtime, XPathNavigator table) {
+        DescendantIterator cellIterator = default(DescendantIterator);
+        ElementContentIterator noteIterator = default(ElementContentIterator);
+        cellIterator.Create(table, runtime.GetNameFilter(9), false);
+        while (cellIterator.MoveNext()) {
+            noteIterator.Create(cellIterator.Current, runtime.GetAtomizedName(55), runtime.GetAtomizedName(1));
+            if (noteIterator.MoveNext()) return true;
+        }
+        return false;
+    }
+
+    /// <summary>A table has shapes when it holds a draw:frame (as bj draws them).</summary>
+    private static bool HasFrames(XmlQueryRuntime runtime, XPathNavigator table) {
+        DescendantIterator frameIterator = default(DescendantIterator);
+        frameIterator.Create(table, runtime.GetNameFilter(30), false);
+        return frameIterator.MoveNext();
+    }
+}
