@@ -51,7 +51,7 @@ public static partial class SpreadsheetConverter2Oox {
         /* 37 */ "",
         /* 38 */ "",
         /* 39 */ "",
-        /* 40 */ "page-layout",
+        /* 40 */ "master-page",
         /* 41 */ "map",
         /* 42 */ "cell-content-change",
         /* 43 */ "id",
@@ -450,6 +450,13 @@ public static partial class SpreadsheetConverter2Oox {
         /* 436 */ "row-height",
         /* 437 */ "use-optimal-row-height",
         /* 438 */ "tab",
+        /* 439 */ "master-page-name",
+        /* 440 */ "header",
+        /* 441 */ "footer",
+        /* 442 */ "region-left",
+        /* 443 */ "region-center",
+        /* 444 */ "region-right",
+        /* 445 */ "display",
     };
 
     // Name filters: local-name index, namespace index.

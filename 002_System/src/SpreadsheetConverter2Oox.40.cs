@@ -32,6 +32,8 @@ public static partial class SpreadsheetConverter2Oox {
         InsertSortState(runtime, contextNode);
         InsertMergeCells(runtime, contextNode);
         InsertConditionalFormatting(runtime, contextNode, styleFile);
+        // The header and footer of the table's page style (after pageSetup's place).
+        InsertHeaderFooter(runtime, contextNode);
         // Last, the drawing and legacyDrawing of the table's shapes and notes.
         InsertDrawingReferences(runtime, contextNode);
         output.WriteEndElement();

@@ -14,18 +14,25 @@ namespace OdfConverter.Tests {
         private static readonly XNamespace R = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
         private static readonly XNamespace X = "urn:schemas-microsoft-com:office:excel";
 
+        private const string Namespaces = " xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +
+            "' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' xmlns:style='urn:oasis:names:tc:opendocument:xmlns:style:1.0'";
+
         /// <summary>
         /// An .ods whose office:spreadsheet holds spreadsheet (one empty sheet by default) and, unless
-        /// meta is null, a meta.xml whose office:meta holds meta.
+        /// meta is null, a meta.xml whose office:meta holds meta; unless masterStyles is null, the
+        /// table styles tableStyles and a styles.xml whose office:master-styles holds masterStyles.
         /// </summary>
-        private static string Ods(string meta, string spreadsheet = "<table:table table:name='S'/>") {
+        private static string Ods(string meta, string spreadsheet = "<table:table table:name='S'/>", string tableStyles = "", string masterStyles = null) {
             var entries = new Dictionary<string, string> {
                 { "mimetype", "application/vnd.oasis.opendocument.spreadsheet" },
-                { "content.xml", "<office:document-content xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +
-                    "' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' xmlns:dc='http://purl.org/dc/elements/1.1/'" +
+                { "content.xml", "<office:document-content" + Namespaces + " xmlns:dc='http://purl.org/dc/elements/1.1/'" +
                     " xmlns:draw='urn:oasis:names:tc:opendocument:xmlns:drawing:1.0' xmlns:svg='urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0'>" +
+                    "<office:automatic-styles>" + tableStyles + "</office:automatic-styles>" +
                     "<office:body><office:spreadsheet>" + spreadsheet + "</office:spreadsheet></office:body></office:document-content>" },
             };
+            if (masterStyles != null) {
+                entries.Add("styles.xml", "<office:document-styles" + Namespaces + "><office:master-styles>" + masterStyles + "</office:master-styles></office:document-styles>");
+            }
             if (meta != null) {
                 entries.Add("meta.xml", "<office:document-meta xmlns:office='" + Package.Office + "' xmlns:meta='urn:oasis:names:tc:opendocument:xmlns:meta:1.0'" +
                     " xmlns:dc='http://purl.org/dc/elements/1.1/'><office:meta>" + meta + "</office:meta></office:document-meta>");
@@ -153,6 +160,31 @@ namespace OdfConverter.Tests {
             var properties = Package.Part(output, "docProps/custom.xml").Root.Elements(Custom + "property")
                 .Select(p => (string)p.Attribute("pid") + ":" + (string)p.Attribute("name") + "=" + p.Elements().Single().Name.LocalName + ":" + p.Value);
             Assert.Equal(new[] { "8:Budget=r8:1.5", "9:Done=bool:true", "10:Note=lpwstr:text" }, properties);
+        }
+
+        [Fact]
+        public void PageStyleGivesTheSheetsHeaderAndFooter() {
+            string output = Ods(null,
+                "<table:table table:name='A' table:style-name='ta1'><table:table-row>" +
+                "<table:table-cell><office:annotation><text:p>n</text:p></office:annotation></table:table-cell></table:table-row></table:table>" +
+                "<table:table table:name='B' table:style-name='ta2'/><table:table table:name='C'/>",
+                "<style:style style:name='ta1' style:family='table' style:master-page-name='Report'/>" +
+                "<style:style style:name='ta2' style:family='table' style:master-page-name='Default'/>",
+                "<style:master-page style:name='Report'><style:header><style:region-left><text:p><text:sheet-name>?</text:sheet-name><text:s/>R&amp;D</text:p></style:region-left>" +
+                "<style:region-center><text:p/></style:region-center><style:region-right><text:p><text:file-name/></text:p><text:p><text:date/>,<text:s text:c='2'/><text:time/></text:p>" +
+                "</style:region-right></style:header><style:footer><text:p>Page <text:page-number>1</text:page-number><text:s/>of <text:page-count/></text:p></style:footer></style:master-page>" +
+                "<style:master-page style:name='Default'><style:header style:display='false'><text:p>hidden</text:p></style:header></style:master-page>");
+
+            // Regions take their section codes (an empty one none), fields their codes, a literal
+            // "&" is doubled; the headerFooter comes before the notes' legacyDrawing.
+            XElement sheet = Package.Part(output, "xl/worksheets/sheet1.xml").Root;
+            XElement headerFooter = sheet.Element(Main + "headerFooter");
+            Assert.Equal("&L&A R&&D&R&F\n&D,  &T", (string)headerFooter.Element(Main + "oddHeader"));
+            Assert.Equal("Page &P of &N", (string)headerFooter.Element(Main + "oddFooter"));
+            Assert.Equal(Main + "legacyDrawing", ((XElement)headerFooter.NextNode).Name);
+            // A hidden header and no footer, or no table style, give no headerFooter.
+            Assert.Null(Package.Part(output, "xl/worksheets/sheet2.xml").Root.Element(Main + "headerFooter"));
+            Assert.Null(Package.Part(output, "xl/worksheets/sheet3.xml").Root.Element(Main + "headerFooter"));
         }
 
         [Fact]
