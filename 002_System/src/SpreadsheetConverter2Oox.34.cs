@@ -450,6 +450,15 @@ public static partial class SpreadsheetConverter2Oox {
         /* 436 */ "row-height",
         /* 437 */ "use-optimal-row-height",
         /* 438 */ "tab",
+        /* 439 */ "graphic-properties",
+        /* 440 */ "fill",
+        /* 441 */ "fill-color",
+        /* 442 */ "fill-gradient-name",
+        /* 443 */ "gradient",
+        /* 444 */ "opacity",
+        /* 445 */ "start-color",
+        /* 446 */ "end-color",
+        /* 447 */ "angle",
     };
 
     // Name filters: local-name index, namespace index.

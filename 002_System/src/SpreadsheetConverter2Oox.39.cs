@@ -222,6 +222,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStringUnchecked("rect");
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
+            FrameFill(runtime, frame);
             output.WriteEndElement();
             output.WriteStartElement("xdr", "txBody", SpreadsheetDrawingNamespace);
             output.WriteStartElement("a", "bodyPr", DrawingMainNamespace);

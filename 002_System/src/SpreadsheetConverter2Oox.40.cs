@@ -32,6 +32,8 @@ public static partial class SpreadsheetConverter2Oox {
         InsertSortState(runtime, contextNode);
         InsertMergeCells(runtime, contextNode);
         InsertConditionalFormatting(runtime, contextNode, styleFile);
+        // Then the hyperlinks of the cells' text.
+        InsertHyperlinks(runtime, contextNode);
         // Last, the drawing and legacyDrawing of the table's shapes and notes.
         InsertDrawingReferences(runtime, contextNode);
         output.WriteEndElement();

@@ -82,7 +82,8 @@ public static partial class SpreadsheetConverter2Oox {
                         XPathNavigator table = tableIterator.Current;
                         bool notes = HasNotes(runtime, table);
                         bool frames = HasFrames(runtime, table);
-                        if (!notes && !frames) continue;
+                        bool links = HasExternalLinks(runtime, table);
+                        if (!notes && !frames && !links) continue;
                         string sheetNumber = XsltConvert.ToString((double)position);
                         output.WriteStartElement("pzip", "entry", ZipNamespace);
                         output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
@@ -95,6 +96,10 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (frames) {
                             WriteRelationship(runtime, "rIdDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing", String.Concat("../drawings/drawing", sheetNumber, ".xml"));
+                        }
+                        // A sheet with external links has their relationships too.
+                        if (links) {
+                            WriteLinkRelationships(runtime, table);
                         }
                         output.WriteEndElement();
                         output.WriteEndElement();
