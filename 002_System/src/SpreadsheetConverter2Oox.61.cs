@@ -36,7 +36,7 @@ public static partial class SpreadsheetConverter2Oox {
                 while (properties == null && styleIterator.MoveNext()) {
                     attributeNav = SyncToNavigator(attributeNav, styleIterator.Current);
                     if (!attributeNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) || !String.Equals(attributeNav.Value, styleName)) continue;
-                    propertiesIterator.Create(styleIterator.Current, runtime.GetAtomizedName(439), runtime.GetAtomizedName(6));
+                    propertiesIterator.Create(styleIterator.Current, runtime.GetAtomizedName(446), runtime.GetAtomizedName(6));
                     if (propertiesIterator.MoveNext()) properties = propertiesIterator.Current.Clone();
                 }
             }
@@ -61,7 +61,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (gradient == null && documentIterator.MoveNext()) {
             stylesIterator.Create(documentIterator.Current, runtime.GetAtomizedName(121), runtime.GetAtomizedName(1));
             while (gradient == null && stylesIterator.MoveNext()) {
-                styleIterator.Create(stylesIterator.Current, runtime.GetAtomizedName(443), runtime.GetAtomizedName(53));
+                styleIterator.Create(stylesIterator.Current, runtime.GetAtomizedName(450), runtime.GetAtomizedName(53));
                 while (gradient == null && styleIterator.MoveNext()) {
                     if (String.Equals(DrawAttribute(runtime, styleIterator.Current, 12), gradientName)) gradient = styleIterator.Current.Clone();
                 }
