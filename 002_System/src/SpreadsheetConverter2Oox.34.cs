@@ -457,6 +457,15 @@ public static partial class SpreadsheetConverter2Oox {
         /* 443 */ "region-center",
         /* 444 */ "region-right",
         /* 445 */ "display",
+        /* 446 */ "graphic-properties",
+        /* 447 */ "fill",
+        /* 448 */ "fill-color",
+        /* 449 */ "fill-gradient-name",
+        /* 450 */ "gradient",
+        /* 451 */ "opacity",
+        /* 452 */ "start-color",
+        /* 453 */ "end-color",
+        /* 454 */ "angle",
     };
 
     // Name filters: local-name index, namespace index.
