@@ -99,9 +99,10 @@ public static partial class SpreadsheetConverter2Oox
       XPathNavigator navigator3 = runtime.EndRtfConstruction(out output);
       XPathNavigator navigator4 = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(navigator3.Value, "."), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-      // sameSheet is true when the end part after ':' repeats the sheet name. In that case the end
-      // cell follows a second dot. Otherwise the end cell follows the ':' directly.
-      Boolean sameSheet = XsltFunctions.Contains(XsltFunctions.SubstringAfter(navigator3.Value, ":"), navigator4.Value);
+      // sameSheet is true when the end part after ':' repeats the sheet name or leaves it out
+      // (".$B$2"). In that case the end cell follows a second dot. Otherwise the end cell follows
+      // the ':' directly.
+      Boolean sameSheet = XsltFunctions.Contains(XsltFunctions.SubstringAfter(navigator3.Value, ":"), navigator4.Value) || XsltFunctions.StartsWith(XsltFunctions.SubstringAfter(navigator3.Value, ":"), ".");
       String endRef = sameSheet
         ? XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), ".")
         : XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), ":");

@@ -50,6 +50,7 @@ namespace OdfConverter.Tests {
         [InlineData("$S.$C$3", "'S'!$C$3")]
         [InlineData("S.B2", "'S'!$B$2")]
         [InlineData("S.A1:C5", "'S'!$A$1:$C$5")]
+        [InlineData("$S.$A$1:.$B$2", "'S'!$A$1:$B$2")]
         [InlineData("$'My S'.$A$10:$'My S'.$AB$12", "'My S'!$A$10:$AB$12")]
         [InlineData("S.A1:S.C5 S.E1:S.F2", "'S'!$A$1:$C$5,'S'!$E$1:$F$2")]
         // A list whose second part has no row after its end '$' keeps only the first range.
