@@ -26,7 +26,6 @@ public static partial class SpreadsheetConverter2Oox {
         ElementContentIterator bodyIterator = default(ElementContentIterator);
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
         ElementContentIterator tableIterator = default(ElementContentIterator);
-        ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XPathNavigator nameNav = null;
         ElementContentIterator changesIterator = default(ElementContentIterator);
         bool trackedChanges = false;
@@ -66,6 +65,16 @@ public static partial class SpreadsheetConverter2Oox {
         WriteSharedStringsContentType(runtime);
         WriteStylesContentType(runtime);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", MainXslUri);
+        foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
+            output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
+            output.WriteStartAttributeUnchecked("PartName");
+            output.WriteStringUnchecked(String.Concat("/xl/worksheets/sheet", XsltConvert.ToString((double)sheet.Key), ".xml"));
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("ContentType");
+            output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml");
+            output.WriteEndAttributeUnchecked();
+            output.WriteEndElement();
+        }
         if (content != null) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
             while (documentIterator.MoveNext()) {
@@ -73,21 +82,6 @@ public static partial class SpreadsheetConverter2Oox {
                 while (bodyIterator.MoveNext()) {
                     spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
                     while (spreadsheetIterator.MoveNext()) {
-                        int position = 0;
-                        tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                        while (tableIterator.MoveNext()) {
-                            position++;
-                            scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                            if (scenarioIterator.MoveNext()) continue;
-                            output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
-                            output.WriteStartAttributeUnchecked("PartName");
-                            output.WriteStringUnchecked(String.Concat("/xl/worksheets/sheet", XsltConvert.ToString((double)position), ".xml"));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartAttributeUnchecked("ContentType");
-                            output.WriteStringUnchecked("application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml");
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteEndElement();
-                        }
                         // Tracked changes (change_tracking.xsl): the revision headers, the user names
                         // and one revision log per change, named by its generated id as nv and kq do.
                         changesIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(63), runtime.GetAtomizedName(10));
@@ -147,39 +141,22 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "workbook", MainNamespace);
         output.WriteNamespaceDeclaration("r", RelationshipsNamespace);
         output.WriteStartElement("", "sheets", MainNamespace);
-        if (content != null) {
-            documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
-            while (documentIterator.MoveNext()) {
-                bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
-                while (bodyIterator.MoveNext()) {
-                    spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
-                    while (spreadsheetIterator.MoveNext()) {
-                        int position = 0;
-                        tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                        while (tableIterator.MoveNext()) {
-                            position++;
-                            scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                            if (scenarioIterator.MoveNext()) continue;
-                            string sheetNumber = XsltConvert.ToString((double)position);
-                            nameNav = SyncToNavigator(nameNav, tableIterator.Current);
-                            // The name is cleaned and cut as Excel allows; ng then numbers
-                            // duplicates.
-                            string sheetName = XsltFunctions.Substring(XsltFunctions.Translate(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? nameNav.Value : "", @"*\/[]:'?", ""), 1, 31);
-                            output.WriteStartElement("", "sheet", MainNamespace);
-                            output.WriteStartAttributeUnchecked("name");
-                            ng(runtime, tableIterator.Current, runtime.TextRtfConstruction(sheetName, MainXslUri), runtime.TextRtfConstruction(sheetNumber, MainXslUri));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartAttributeUnchecked("sheetId");
-                            output.WriteStringUnchecked(sheetNumber);
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartAttributeUnchecked("r", "id", RelationshipsNamespace);
-                            output.WriteStringUnchecked(String.Concat("rId", sheetNumber));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteEndElement();
-                        }
-                    }
-                }
-            }
+        foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
+            string sheetNumber = XsltConvert.ToString((double)sheet.Key);
+            nameNav = SyncToNavigator(nameNav, sheet.Value);
+            // The name is cleaned and cut as Excel allows; ng then numbers duplicates.
+            string sheetName = XsltFunctions.Substring(XsltFunctions.Translate(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? nameNav.Value : "", @"*\/[]:'?", ""), 1, 31);
+            output.WriteStartElement("", "sheet", MainNamespace);
+            output.WriteStartAttributeUnchecked("name");
+            ng(runtime, sheet.Value, runtime.TextRtfConstruction(sheetName, MainXslUri), runtime.TextRtfConstruction(sheetNumber, MainXslUri));
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("sheetId");
+            output.WriteStringUnchecked(sheetNumber);
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("r", "id", RelationshipsNamespace);
+            output.WriteStringUnchecked(String.Concat("rId", sheetNumber));
+            output.WriteEndAttributeUnchecked();
+            output.WriteEndElement();
         }
         output.WriteEndElement();
         // definedNames (workbook.xsl): named ranges, print ranges and titles, cell-range sources.
@@ -203,35 +180,19 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("xl/_rels/workbook.xml.rels");
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
-        if (content != null) {
-            documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
-            while (documentIterator.MoveNext()) {
-                bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
-                while (bodyIterator.MoveNext()) {
-                    spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
-                    while (spreadsheetIterator.MoveNext()) {
-                        int position = 0;
-                        tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                        while (tableIterator.MoveNext()) {
-                            position++;
-                            scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                            if (scenarioIterator.MoveNext()) continue;
-                            string sheetNumber = XsltConvert.ToString((double)position);
-                            output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
-                            output.WriteStartAttributeUnchecked("Id");
-                            output.WriteStringUnchecked(String.Concat("rId", sheetNumber));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartAttributeUnchecked("Type");
-                            output.WriteStringUnchecked("http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet");
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteStartAttributeUnchecked("Target");
-                            output.WriteStringUnchecked(String.Concat("worksheets/sheet", sheetNumber, ".xml"));
-                            output.WriteEndAttributeUnchecked();
-                            output.WriteEndElement();
-                        }
-                    }
-                }
-            }
+        foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
+            string sheetNumber = XsltConvert.ToString((double)sheet.Key);
+            output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
+            output.WriteStartAttributeUnchecked("Id");
+            output.WriteStringUnchecked(String.Concat("rId", sheetNumber));
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("Type");
+            output.WriteStringUnchecked("http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("Target");
+            output.WriteStringUnchecked(String.Concat("worksheets/sheet", sheetNumber, ".xml"));
+            output.WriteEndAttributeUnchecked();
+            output.WriteEndElement();
         }
         // Tracked changes: the revision headers and the user names.
         if (trackedChanges) {
@@ -289,5 +250,37 @@ public static partial class SpreadsheetConverter2Oox {
         SheetParts(runtime);
         WriteSharedStringsPart(runtime);
         output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The tables of content.xml's office:spreadsheet that get a sheet, with their sheet numbers: a
+    /// table's number is its position among all the tables, so a table that holds a table:scenario
+    /// gets no sheet but keeps its place. Empty when content.xml is missing.
+    /// </summary>
+    private static List<KeyValuePair<int, XPathNavigator>> SheetTables(XmlQueryRuntime runtime, XPathNavigator content) {
+        ElementContentIterator documentIterator = default(ElementContentIterator);
+        ElementContentIterator bodyIterator = default(ElementContentIterator);
+        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
+        ElementContentIterator tableIterator = default(ElementContentIterator);
+        ElementContentIterator scenarioIterator = default(ElementContentIterator);
+        List<KeyValuePair<int, XPathNavigator>> sheets = new List<KeyValuePair<int, XPathNavigator>>();
+        if (content == null) return sheets;
+        documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
+        while (documentIterator.MoveNext()) {
+            bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
+            while (bodyIterator.MoveNext()) {
+                spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
+                while (spreadsheetIterator.MoveNext()) {
+                    int position = 0;
+                    tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
+                    while (tableIterator.MoveNext()) {
+                        position++;
+                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
+                        if (!scenarioIterator.MoveNext()) sheets.Add(new KeyValuePair<int, XPathNavigator>(position, tableIterator.Current.Clone()));
+                    }
+                }
+            }
+        }
+        return sheets;
     }
 }

@@ -19,35 +19,15 @@ public static partial class SpreadsheetConverter2Oox {
     /// shapes, xl/drawings/drawingN.xml.
     /// </summary>
     private static void SheetPartsContentTypes(XmlQueryRuntime runtime) {
-        ElementContentIterator documentIterator = default(ElementContentIterator);
-        ElementContentIterator bodyIterator = default(ElementContentIterator);
-        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
-        ElementContentIterator tableIterator = default(ElementContentIterator);
-        ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
-        if (content == null) return;
-        documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
-        while (documentIterator.MoveNext()) {
-            bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
-            while (bodyIterator.MoveNext()) {
-                spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
-                while (spreadsheetIterator.MoveNext()) {
-                    int position = 0;
-                    tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                    while (tableIterator.MoveNext()) {
-                        position++;
-                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                        if (scenarioIterator.MoveNext()) continue;
-                        string sheetNumber = XsltConvert.ToString((double)position);
-                        if (HasNotes(runtime, tableIterator.Current)) {
-                            WriteOverride(runtime, String.Concat("/xl/comments", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.spreadsheetml.comments+xml");
-                            WriteOverride(runtime, String.Concat("/xl/drawings/vmlDrawing", sheetNumber, ".vml"), "application/vnd.openxmlformats-officedocument.vmlDrawing");
-                        }
-                        if (HasFrames(runtime, tableIterator.Current)) {
-                            WriteOverride(runtime, String.Concat("/xl/drawings/drawing", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.drawing+xml");
-                        }
-                    }
-                }
+        foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
+            string sheetNumber = XsltConvert.ToString((double)sheet.Key);
+            if (HasNotes(runtime, sheet.Value)) {
+                WriteOverride(runtime, String.Concat("/xl/comments", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.spreadsheetml.comments+xml");
+                WriteOverride(runtime, String.Concat("/xl/drawings/vmlDrawing", sheetNumber, ".vml"), "application/vnd.openxmlformats-officedocument.vmlDrawing");
+            }
+            if (HasFrames(runtime, sheet.Value)) {
+                WriteOverride(runtime, String.Concat("/xl/drawings/drawing", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.drawing+xml");
             }
         }
     }
@@ -59,61 +39,41 @@ public static partial class SpreadsheetConverter2Oox {
     /// relationships (av).
     /// </summary>
     private static void SheetParts(XmlQueryRuntime runtime) {
-        ElementContentIterator documentIterator = default(ElementContentIterator);
-        ElementContentIterator bodyIterator = default(ElementContentIterator);
-        ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
-        ElementContentIterator tableIterator = default(ElementContentIterator);
-        ElementContentIterator scenarioIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
-        if (content == null) return;
-        documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
-        while (documentIterator.MoveNext()) {
-            bodyIterator.Create(documentIterator.Current, runtime.GetAtomizedName(47), runtime.GetAtomizedName(1));
-            while (bodyIterator.MoveNext()) {
-                spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
-                while (spreadsheetIterator.MoveNext()) {
-                    int position = 0;
-                    tableIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
-                    while (tableIterator.MoveNext()) {
-                        position++;
-                        scenarioIterator.Create(tableIterator.Current, runtime.GetAtomizedName(50), runtime.GetAtomizedName(10));
-                        if (scenarioIterator.MoveNext()) continue;
-                        XPathNavigator table = tableIterator.Current;
-                        bool notes = HasNotes(runtime, table);
-                        bool frames = HasFrames(runtime, table);
-                        bool links = HasExternalLinks(runtime, table);
-                        if (!notes && !frames && !links) continue;
-                        string sheetNumber = XsltConvert.ToString((double)position);
-                        output.WriteStartElement("pzip", "entry", ZipNamespace);
-                        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
-                        output.WriteStringUnchecked(String.Concat("xl/worksheets/_rels/sheet", sheetNumber, ".xml.rels"));
-                        output.WriteEndAttributeUnchecked();
-                        output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
-                        if (notes) {
-                            WriteRelationship(runtime, "rIdComments", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/comments", String.Concat("../comments", sheetNumber, ".xml"));
-                            WriteRelationship(runtime, "rIdVmlDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/vmlDrawing", String.Concat("../drawings/vmlDrawing", sheetNumber, ".vml"));
-                        }
-                        if (frames) {
-                            WriteRelationship(runtime, "rIdDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing", String.Concat("../drawings/drawing", sheetNumber, ".xml"));
-                        }
-                        // A sheet with external links has their relationships too.
-                        if (links) {
-                            WriteLinkRelationships(runtime, table);
-                        }
-                        output.WriteEndElement();
-                        output.WriteEndElement();
-                        if (notes) {
-                            at(runtime, (double)position);
-                            WriteVmlDrawingPart(runtime, sheetNumber);
-                            aw(runtime, table, (double)position, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
-                        }
-                        if (frames) {
-                            ay(runtime, table, (double)position);
-                            av(runtime, table, (double)position);
-                        }
-                    }
-                }
+        foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
+            XPathNavigator table = sheet.Value;
+            bool notes = HasNotes(runtime, table);
+            bool frames = HasFrames(runtime, table);
+            bool links = HasExternalLinks(runtime, table);
+            if (!notes && !frames && !links) continue;
+            string sheetNumber = XsltConvert.ToString((double)sheet.Key);
+            output.WriteStartElement("pzip", "entry", ZipNamespace);
+            output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+            output.WriteStringUnchecked(String.Concat("xl/worksheets/_rels/sheet", sheetNumber, ".xml.rels"));
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
+            if (notes) {
+                WriteRelationship(runtime, "rIdComments", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/comments", String.Concat("../comments", sheetNumber, ".xml"));
+                WriteRelationship(runtime, "rIdVmlDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/vmlDrawing", String.Concat("../drawings/vmlDrawing", sheetNumber, ".vml"));
+            }
+            if (frames) {
+                WriteRelationship(runtime, "rIdDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing", String.Concat("../drawings/drawing", sheetNumber, ".xml"));
+            }
+            // A sheet with external links has their relationships too.
+            if (links) {
+                WriteLinkRelationships(runtime, table);
+            }
+            output.WriteEndElement();
+            output.WriteEndElement();
+            if (notes) {
+                at(runtime, (double)sheet.Key);
+                WriteVmlDrawingPart(runtime, sheetNumber);
+                aw(runtime, table, (double)sheet.Key, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
+            }
+            if (frames) {
+                ay(runtime, table, (double)sheet.Key);
+                av(runtime, table, (double)sheet.Key);
             }
         }
     }
