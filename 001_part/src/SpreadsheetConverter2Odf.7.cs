@@ -53,10 +53,6 @@ public static partial class SpreadsheetConverter2Odf {
         ElementContentIterator drawingIterator = default(ElementContentIterator);
         ElementContentIterator wsDrIterator = default(ElementContentIterator);
         ElementContentIterator anchorIterator = default(ElementContentIterator);
-        ElementContentIterator frameIterator = default(ElementContentIterator);
-        ElementContentIterator graphicIterator = default(ElementContentIterator);
-        ElementContentIterator dataIterator = default(ElementContentIterator);
-        ElementContentIterator chartIterator = default(ElementContentIterator);
         FollowingSiblingIterator nextIterator = default(FollowingSiblingIterator);
         XmlQueryOutput output = runtime.Output;
 
@@ -92,19 +88,7 @@ public static partial class SpreadsheetConverter2Odf {
                     while (wsDrIterator.MoveNext()) {
                         anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
                         while (anchorIterator.MoveNext()) {
-                            bool hasChart = false;
-                            frameIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
-                            while (!hasChart && frameIterator.MoveNext()) {
-                                graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
-                                while (!hasChart && graphicIterator.MoveNext()) {
-                                    dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
-                                    while (!hasChart && dataIterator.MoveNext()) {
-                                        chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
-                                        hasChart = chartIterator.MoveNext();
-                                    }
-                                }
-                            }
-                            if (hasChart) {
+                            if (AnchorChart(runtime, anchorIterator.Current) != null) {
                                 charts = (charts + 1d);
                             }
                         }
@@ -428,10 +412,6 @@ public static partial class SpreadsheetConverter2Odf {
         XPathNavigator targetNavigator = default(XPathNavigator);
         ElementContentIterator wsDrIterator = default(ElementContentIterator);
         ElementContentIterator anchorIterator = default(ElementContentIterator);
-        ElementContentIterator frameIterator = default(ElementContentIterator);
-        ElementContentIterator graphicIterator = default(ElementContentIterator);
-        ElementContentIterator dataIterator = default(ElementContentIterator);
-        ElementContentIterator chartIterator = default(ElementContentIterator);
         ElementContentIterator fromIterator = default(ElementContentIterator);
         ElementContentIterator toIterator = default(ElementContentIterator);
         ElementContentIterator cellIterator = default(ElementContentIterator);
@@ -450,19 +430,7 @@ public static partial class SpreadsheetConverter2Odf {
         while (wsDrIterator.MoveNext()) {
             anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
             while (anchorIterator.MoveNext()) {
-                bool hasChart = false;
-                frameIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
-                while (!hasChart && frameIterator.MoveNext()) {
-                    graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
-                    while (!hasChart && graphicIterator.MoveNext()) {
-                        dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
-                        while (!hasChart && dataIterator.MoveNext()) {
-                            chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
-                            hasChart = chartIterator.MoveNext();
-                        }
-                    }
-                }
-                if (!hasChart) continue;
+                if (AnchorChart(runtime, anchorIterator.Current) == null) continue;
                 number = (number + 1d);
                 if (number == 1d) {
                     output.WriteStartElement("table", "shapes", TableNamespace);
@@ -526,5 +494,28 @@ public static partial class SpreadsheetConverter2Odf {
         if (number > 0d) {
             output.WriteEndElement();
         }
+    }
+
+    /// <summary>
+    /// The c:chart of an xdr:twoCellAnchor (xdr:graphicFrame/a:graphic/a:graphicData/c:chart), or
+    /// null when the anchor holds no chart.
+    /// </summary>
+    private static XPathNavigator AnchorChart(XmlQueryRuntime runtime, XPathNavigator anchor) {
+        ElementContentIterator frameIterator = default(ElementContentIterator);
+        ElementContentIterator graphicIterator = default(ElementContentIterator);
+        ElementContentIterator dataIterator = default(ElementContentIterator);
+        ElementContentIterator chartIterator = default(ElementContentIterator);
+        frameIterator.Create(anchor, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
+        while (frameIterator.MoveNext()) {
+            graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
+            while (graphicIterator.MoveNext()) {
+                dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
+                while (dataIterator.MoveNext()) {
+                    chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
+                    if (chartIterator.MoveNext()) return chartIterator.Current.Clone();
+                }
+            }
+        }
+        return null;
     }
 }

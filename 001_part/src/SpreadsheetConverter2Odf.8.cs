@@ -25,10 +25,6 @@ public static partial class SpreadsheetConverter2Odf {
         ElementContentIterator drawingIterator = default(ElementContentIterator);
         ElementContentIterator wsDrIterator = default(ElementContentIterator);
         ElementContentIterator anchorIterator = default(ElementContentIterator);
-        ElementContentIterator frameIterator = default(ElementContentIterator);
-        ElementContentIterator graphicIterator = default(ElementContentIterator);
-        ElementContentIterator dataIterator = default(ElementContentIterator);
-        ElementContentIterator chartIterator = default(ElementContentIterator);
         XPathNavigator idNavigator = default(XPathNavigator);
         XPathNavigator targetNavigator = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -67,20 +63,7 @@ public static partial class SpreadsheetConverter2Odf {
                             while (wsDrIterator.MoveNext()) {
                                 anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
                                 while (anchorIterator.MoveNext()) {
-                                    XPathNavigator chart = null;
-                                    frameIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(410), runtime.GetAtomizedName(402));
-                                    while (chart == null && frameIterator.MoveNext()) {
-                                        graphicIterator.Create(frameIterator.Current, runtime.GetAtomizedName(411), runtime.GetAtomizedName(54));
-                                        while (chart == null && graphicIterator.MoveNext()) {
-                                            dataIterator.Create(graphicIterator.Current, runtime.GetAtomizedName(412), runtime.GetAtomizedName(54));
-                                            while (chart == null && dataIterator.MoveNext()) {
-                                                chartIterator.Create(dataIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(5));
-                                                if (chartIterator.MoveNext()) {
-                                                    chart = chartIterator.Current.Clone();
-                                                }
-                                            }
-                                        }
-                                    }
+                                    XPathNavigator chart = AnchorChart(runtime, anchorIterator.Current);
                                     if (chart == null) continue;
                                     number = (number + 1d);
                                     // The chart part: the target of the c:chart's r:id in the drawing's relationships.
