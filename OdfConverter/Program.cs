@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Net;
+using System.Security;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -78,9 +80,9 @@ namespace OdfConverter {
                 using (XmlWriter writer = result.CreateNavigator().AppendChild()) {
                     transform.Transform(source, arguments, writer, resolver);
                 }
+                PlaceCommentMarks(result);
+                WriteArchive(result, outputPath, input);
             }
-            PlaceCommentMarks(result);
-            WriteArchive(result, outputPath);
         }
 
         /// <summary>
@@ -103,8 +105,14 @@ namespace OdfConverter {
                 foreach (XmlElement mark in sheet.SelectNodes(".//comments:commentmark | .//drawings:commentDrawingMark", namespaces)) marks.Add(mark);
                 foreach (XmlElement mark in marks) {
                     if (mark.NamespaceURI == DrawingsNamespace && drawing != null) {
+                        // The shape takes the next id of the drawing's block (sheet N's ids follow
+                        // N * 1024), after the shapes of the sheet's OLE objects.
+                        int id = 1024 * int.Parse(Path.GetFileNameWithoutExtension(drawingTarget).Substring("vmlDrawing".Length), System.Globalization.CultureInfo.InvariantCulture);
+                        foreach (XmlElement other in drawing.ChildNodes.OfType<XmlElement>().Where(child => child.LocalName == "shape")) {
+                            id = Math.Max(id, int.Parse(other.GetAttribute("id").Substring("_x0000_s".Length), System.Globalization.CultureInfo.InvariantCulture));
+                        }
                         XmlElement shape = result.CreateElement("v", "shape", "urn:schemas-microsoft-com:vml");
-                        shape.SetAttribute("id", "_x0000_s" + (1024 + int.Parse(mark.GetAttribute("noteId"), System.Globalization.CultureInfo.InvariantCulture)));
+                        shape.SetAttribute("id", "_x0000_s" + (id + 1));
                         shape.SetAttribute("type", "#_x0000_t202");
                         shape.SetAttribute("style", "position:absolute;margin-left:60pt;margin-top:2pt;width:100pt;height:60pt;z-index:1;visibility:hidden");
                         shape.SetAttribute("fillcolor", "#ffffe1");
@@ -121,9 +129,10 @@ namespace OdfConverter {
 
         /// <summary>
         /// Writes every pzip:entry of the archive into the output zip under its pzip:target: an
-        /// element as an XML part, text as it is. A mimetype entry goes first and is stored.
+        /// element as an XML part, an entry with pzip:source as the package of that folder of the
+        /// input (PackFolder), text as it is. A mimetype entry goes first and is stored.
         /// </summary>
-        private static void WriteArchive(XmlDocument result, string outputPath) {
+        private static void WriteArchive(XmlDocument result, string outputPath, ZipArchive input) {
             XmlNamespaceManager namespaces = new XmlNamespaceManager(result.NameTable);
             namespaces.AddNamespace("pzip", ZipNamespace);
             List<XmlElement> entries = new List<XmlElement>();
@@ -142,7 +151,11 @@ namespace OdfConverter {
                         }
                     }
                     MemoryStream part = new MemoryStream();
-                    if (content == null) {
+                    if (entry.HasAttribute("source", ZipNamespace)) {
+                        byte[] package = PackFolder(input, entry.GetAttribute("source", ZipNamespace), entry.GetAttribute("media-type", ZipNamespace));
+                        part.Write(package, 0, package.Length);
+                    }
+                    else if (content == null) {
                         byte[] text = new UTF8Encoding(false).GetBytes(entry.InnerText);
                         part.Write(text, 0, text.Length);
                     }
@@ -156,6 +169,33 @@ namespace OdfConverter {
                     output.Add(target, part.ToArray(), target != "mimetype");
                 }
             }
+        }
+
+        /// <summary>
+        /// The package of an embedded object: the folder of the input that pzip:source names, as an
+        /// ODF package of its own: its media type (pzip:media-type) as the mimetype, first and
+        /// stored, the folder's entries, and a manifest that lists them.
+        /// </summary>
+        private static byte[] PackFolder(ZipArchive input, string source, string mediaType) {
+            const string ManifestNamespace = "urn:oasis:names:tc:opendocument:xmlns:manifest:1.0";
+            string folder = source.TrimEnd('/') + "/";
+            StringBuilder manifest = new StringBuilder("<manifest:manifest xmlns:manifest=\"" + ManifestNamespace + "\" manifest:version=\"1.2\">");
+            manifest.Append("<manifest:file-entry manifest:full-path=\"/\" manifest:media-type=\"" + SecurityElement.Escape(mediaType) + "\"/>");
+            MemoryStream package = new MemoryStream();
+            using (ZipWriter writer = new ZipWriter(package)) {
+                writer.Add("mimetype", Encoding.ASCII.GetBytes(mediaType), false);
+                foreach (ZipArchiveEntry entry in input.Entries) {
+                    if (!entry.FullName.StartsWith(folder, StringComparison.Ordinal) || entry.FullName == folder) continue;
+                    string name = entry.FullName.Substring(folder.Length);
+                    MemoryStream data = new MemoryStream();
+                    using (Stream stream = entry.Open()) stream.CopyTo(data);
+                    writer.Add(name, data.ToArray(), true);
+                    manifest.Append("<manifest:file-entry manifest:full-path=\"" + SecurityElement.Escape(name) + "\" manifest:media-type=\"" + (name.EndsWith(".xml", StringComparison.Ordinal) ? "text/xml" : "") + "\"/>");
+                }
+                manifest.Append("</manifest:manifest>");
+                writer.Add("META-INF/manifest.xml", new UTF8Encoding(false).GetBytes(manifest.ToString()), true);
+            }
+            return package.ToArray();
         }
 
         /// <summary>

@@ -404,12 +404,12 @@ public static partial class SpreadsheetConverter2Oox {
         // indexes of 1024 or more collide with the next sheet's ids.
         output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(sheetId) * 1024 + XsltConvert.ToDouble(objectIndex.Value)));
         output.WriteEndAttributeUnchecked();
-        output.WriteStartAttributeUnchecked("progId");
+        output.WriteStartAttribute("r", "id", RelationshipsNamespace);
         {
             concat.Clear();
             int seqNumber8 = 0;
-            // Only the first matching child contributes an id. If there is none, the attribute
-            // value is empty.
+            // The relationship id of the object's embedded package is the generate-id of the first
+            // matching child. If there is none, the attribute value is empty.
             iter3.Create(node, runtime.GetAtomizedName(59), runtime.GetAtomizedName(53));
             while (iter3.MoveNext()) {
                 XPathNavigator node6 = iter3.Current;
@@ -419,12 +419,12 @@ public static partial class SpreadsheetConverter2Oox {
                     concat.Concat(runtime.GenerateId(node6));
                 }
             }
-            output.WriteStringUnchecked(concat.GetResult());
+            output.WriteString(concat.GetResult());
         }
-        output.WriteEndAttributeUnchecked();
+        output.WriteEndAttribute();
         output.WriteEndElement();
-        // Recurses only into the immediately next matching sibling, giving it object index + 1.
-        // The sequence number passed is always 1 here.
+        // Recurses only into the next sibling frame that holds an object, giving it object index
+        // + 1. The sequence number passed is always 1 here.
         iter5.Create(node, runtime.GetNameFilter(30));
         if (iter5.MoveNext()) {
             int seqNumber10 = 0;
@@ -432,6 +432,7 @@ public static partial class SpreadsheetConverter2Oox {
             iter7.Create(node, runtime.GetNameFilter(30));
             while (iter7.MoveNext()) {
                 XPathNavigator node10 = iter7.Current;
+                if (FrameObject(runtime, node10) == null) continue;
                 seqNumber11++;
                 if (seqNumber11 > 1) break;
                 if (seqNumber11 == 1) {

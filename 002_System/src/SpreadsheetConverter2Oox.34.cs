@@ -466,6 +466,10 @@ public static partial class SpreadsheetConverter2Oox {
         /* 452 */ "start-color",
         /* 453 */ "end-color",
         /* 454 */ "angle",
+        /* 455 */ "file-entry",
+        /* 456 */ "urn:oasis:names:tc:opendocument:xmlns:manifest:1.0",
+        /* 457 */ "full-path",
+        /* 458 */ "media-type",
     };
 
     // Name filters: local-name index, namespace index.
@@ -540,6 +544,7 @@ public static partial class SpreadsheetConverter2Oox {
         /* 67 */ { 352, 10 },
         /* 68 */ { 271, 270 },
         /* 69 */ { 433, 6 },
+        /* 70 */ { 455, 456 },
     };
 
     // One name per global slot (IsGlobalComputed/SetGlobalValue); slot 0 is the outputFile

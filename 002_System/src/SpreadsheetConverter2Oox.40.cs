@@ -36,8 +36,10 @@ public static partial class SpreadsheetConverter2Oox {
         InsertHyperlinks(runtime, contextNode);
         // The header and footer of the table's page style (after pageSetup's place).
         InsertHeaderFooter(runtime, contextNode);
-        // Last, the drawing and legacyDrawing of the table's shapes and notes.
+        // Last, the drawing and legacyDrawing of the table's shapes, notes and OLE objects, and
+        // the OLE objects themselves.
         InsertDrawingReferences(runtime, contextNode);
+        InsertOleObjects(runtime, contextNode, sheetId);
         output.WriteEndElement();
     }
 

@@ -22,12 +22,18 @@ public static partial class SpreadsheetConverter2Oox {
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
         foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
             string sheetNumber = XsltConvert.ToString((double)sheet.Key);
+            bool objects = OleObjectStarts(runtime, sheet.Value).Count != 0;
             if (HasNotes(runtime, sheet.Value)) {
                 WriteOverride(runtime, String.Concat("/xl/comments", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.spreadsheetml.comments+xml");
+            }
+            if (HasNotes(runtime, sheet.Value) || objects) {
                 WriteOverride(runtime, String.Concat("/xl/drawings/vmlDrawing", sheetNumber, ".vml"), "application/vnd.openxmlformats-officedocument.vmlDrawing");
             }
             if (HasFrames(runtime, sheet.Value)) {
                 WriteOverride(runtime, String.Concat("/xl/drawings/drawing", sheetNumber, ".xml"), "application/vnd.openxmlformats-officedocument.drawing+xml");
+            }
+            if (objects) {
+                WriteOleObjectParts(runtime, sheet.Value, true);
             }
         }
     }
@@ -46,7 +52,8 @@ public static partial class SpreadsheetConverter2Oox {
             bool notes = HasNotes(runtime, table);
             bool frames = HasFrames(runtime, table);
             bool links = HasExternalLinks(runtime, table);
-            if (!notes && !frames && !links) continue;
+            bool objects = OleObjectStarts(runtime, table).Count != 0;
+            if (!notes && !frames && !links && !objects) continue;
             string sheetNumber = XsltConvert.ToString((double)sheet.Key);
             output.WriteStartElement("pzip", "entry", ZipNamespace);
             output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
@@ -55,6 +62,8 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
             if (notes) {
                 WriteRelationship(runtime, "rIdComments", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/comments", String.Concat("../comments", sheetNumber, ".xml"));
+            }
+            if (notes || objects) {
                 WriteRelationship(runtime, "rIdVmlDrawing", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/vmlDrawing", String.Concat("../drawings/vmlDrawing", sheetNumber, ".vml"));
             }
             if (frames) {
@@ -64,11 +73,19 @@ public static partial class SpreadsheetConverter2Oox {
             if (links) {
                 WriteLinkRelationships(runtime, table);
             }
+            if (objects) {
+                WriteOleObjectRelationships(runtime, table);
+            }
             output.WriteEndElement();
             output.WriteEndElement();
+            if (notes || objects) {
+                WriteVmlDrawingPart(runtime, table, (double)sheet.Key);
+            }
+            if (objects) {
+                WriteOleObjectParts(runtime, table, false);
+            }
             if (notes) {
                 at(runtime, (double)sheet.Key);
-                WriteVmlDrawingPart(runtime, sheetNumber);
                 aw(runtime, table, (double)sheet.Key, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
             }
             if (frames) {
@@ -79,12 +96,14 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The VML drawing of sheet sheetNumber's notes: the layout and the text-box shape type that
-    /// note shapes use. The shapes themselves come from the notes' drawing marks
-    /// (InsertCommentMarks), which the program's post-processing moves here from the sheet.
+    /// The VML drawing of sheet sheetId's notes and OLE objects: the layout (shape ids of block
+    /// sheetId), the text-box shape type that note shapes use and the objects' shapes. The notes'
+    /// shapes come from their drawing marks (InsertCommentMarks), which the program's
+    /// post-processing moves here from the sheet.
     /// </summary>
-    private static void WriteVmlDrawingPart(XmlQueryRuntime runtime, string sheetNumber) {
+    private static void WriteVmlDrawingPart(XmlQueryRuntime runtime, XPathNavigator table, double sheetId) {
         XmlQueryOutput output = runtime.Output;
+        string sheetNumber = XsltConvert.ToString(sheetId);
         output.WriteStartElement("pzip", "entry", ZipNamespace);
         output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
         output.WriteStringUnchecked(String.Concat("xl/drawings/vmlDrawing", sheetNumber, ".vml"));
@@ -102,7 +121,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteString("edit");
         output.WriteEndAttribute();
         output.WriteStartAttributeUnchecked("data");
-        output.WriteStringUnchecked("1");
+        output.WriteStringUnchecked(sheetNumber);
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         output.WriteEndElement();
@@ -120,13 +139,14 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("m,l,21600r21600,l21600,xe");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
+        WriteOleObjectShapes(runtime, table, sheetId);
         output.WriteEndElement();
         output.WriteEndElement();
     }
 
     /// <summary>
     /// The sheet's references to its drawings, after its other children: drawing for draw:frame
-    /// shapes, legacyDrawing for the notes' VML drawing (the ids of SheetParts' relationships).
+    /// shapes, legacyDrawing for the VML drawing of notes and OLE objects (the ids of SheetParts' relationships).
     /// </summary>
     private static void InsertDrawingReferences(XmlQueryRuntime runtime, XPathNavigator table) {
         XmlQueryOutput output = runtime.Output;
@@ -137,7 +157,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteEndAttribute();
             output.WriteEndElement();
         }
-        if (HasNotes(runtime, table)) {
+        if (HasNotes(runtime, table) || OleObjectStarts(runtime, table).Count != 0) {
             output.WriteStartElement("", "legacyDrawing", MainNamespace);
             output.WriteStartAttribute("r", "id", RelationshipsNamespace);
             output.WriteString("rIdVmlDrawing");
