@@ -204,23 +204,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// example "DD.MM.YYYY", then goes on to the next date style with numId + 1.
     /// </summary>
     private static void fr(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
-        FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
-        XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "numFmt", MainNamespace);
-        output.WriteStartAttributeUnchecked("numFmtId");
-        output.WriteStringUnchecked(XsltConvert.ToString(numId));
-        output.WriteEndAttributeUnchecked();
-        output.WriteStartAttributeUnchecked("formatCode");
-        XmlQueryOutput attrOutput = output;
-        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
-        fg(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
-        attrOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
-        output.WriteEndAttributeUnchecked();
-        output.WriteEndElement();
-        siblings.Create(current, runtime.GetNameFilter(14));
-        if (siblings.MoveNext()) {
-            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
-        }
+        WriteStyleNumFmt(runtime, current, numId, 14);
     }
 
     /// <summary>
@@ -228,6 +212,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// example "HH:MM:SS", then goes on to the next time style with numId + 1.
     /// </summary>
     private static void fs(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
+        WriteStyleNumFmt(runtime, current, numId, 15);
+    }
+
+    /// <summary>
+    /// The numFmt entry numId of a date or time style (fr, fs), with the code fg builds, then the
+    /// next style of name filter filter after it, with numId + 1.
+    /// </summary>
+    private static void WriteStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, int filter) {
         FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "numFmt", MainNamespace);
@@ -241,7 +233,7 @@ public static partial class SpreadsheetConverter2Oox {
         attrOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
-        siblings.Create(current, runtime.GetNameFilter(15));
+        siblings.Create(current, runtime.GetNameFilter(filter));
         if (siblings.MoveNext()) {
             st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
         }
