@@ -12,25 +12,11 @@ public static partial class SpreadsheetConverter2Oox {
     private const string NumberFormatXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl";
 
     /// <summary>
-    /// The style:style elements of root's document whose style:name is key0, under index id 32.
+    /// The style:style elements of root's document whose style:name is key0: the "style" key j,
+    /// whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> stylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 32, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 32, ind);
-        }
-        return ind.Lookup(key0);
+        return j(runtime, root, key0);
     }
 
     /// <summary>
@@ -102,25 +88,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as referencedStylesContext_at_odf2oox_styles, cached separately under id 36.
+    /// Same definition as referencedStylesContext_at_odf2oox_styles, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> referencedStylespageContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 36, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(16), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 36, ind);
-        }
-        return ind.Lookup(key0);
+        return referencedStylesContext_at_odf2oox_styles(runtime, root, key0);
     }
 
     /// <summary>

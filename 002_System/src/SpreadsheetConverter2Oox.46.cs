@@ -7,21 +7,29 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Key "chart": writes the chart:chart elements (filter 0) of the document, but only
+    /// The lookup of the keys below: writes the document's elements of name filter filter, but only
     /// when key0 is ""; like al, no index is built.
     /// </summary>
-    private static void b(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyElements(XmlQueryRuntime runtime, XPathNavigator root, string key0, int filter) {
         DescendantIterator descendants = default(DescendantIterator);
         XPathNavigator nav = null;
         XmlQueryOutput output = runtime.Output;
         if (string.Equals("", key0)) {
             nav = SyncToNavigator(nav, root);
             nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(0), false);
+            descendants.Create(nav, runtime.GetNameFilter(filter), false);
             while (descendants.MoveNext()) {
                 output.WriteItem(descendants.Current);
             }
         }
+    }
+
+    /// <summary>
+    /// Key "chart": writes the chart:chart elements (filter 0) of the document, but only
+    /// when key0 is ""; like al, no index is built.
+    /// </summary>
+    private static void b(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        KeyElements(runtime, root, key0, 0);
     }
 
     /// <summary>
@@ -29,17 +37,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void c(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(1), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 1);
     }
 
     /// <summary>
@@ -47,17 +45,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void d(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(2), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 2);
     }
 
     /// <summary>
@@ -65,17 +53,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void e(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(3), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 3);
     }
 
     /// <summary>
@@ -105,17 +83,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void g(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(4), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 4);
     }
 
     /// <summary>
@@ -123,17 +91,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void h(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(5), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 5);
     }
 
     /// <summary>
@@ -141,17 +99,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// when key0 is ""; like al, no index is built.
     /// </summary>
     private static void i(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        DescendantIterator descendants = default(DescendantIterator);
-        XPathNavigator nav = null;
-        XmlQueryOutput output = runtime.Output;
-        if (string.Equals("", key0)) {
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            descendants.Create(nav, runtime.GetNameFilter(6), false);
-            while (descendants.MoveNext()) {
-                output.WriteItem(descendants.Current);
-            }
-        }
+        KeyElements(runtime, root, key0, 6);
     }
 
     /// <summary>
@@ -177,25 +125,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as m, cached separately under id 5.
+    /// Same definition as m, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> n(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 5, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 5, ind);
-        }
-        return ind.Lookup(key0);
+        return m(runtime, root, key0);
     }
 
     /// <summary>
@@ -221,25 +154,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as o, cached separately under id 7.
+    /// Same definition as o, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> p(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 7, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(9), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 7, ind);
-        }
-        return ind.Lookup(key0);
+        return o(runtime, root, key0);
     }
 
     /// <summary>
@@ -265,69 +183,24 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as q, cached separately under id 9.
+    /// Same definition as q, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> r(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 9, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 9, ind);
-        }
-        return ind.Lookup(key0);
+        return q(runtime, root, key0);
     }
 
     /// <summary>
-    /// Same definition as q, cached separately under id 10.
+    /// Same definition as q, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> s(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 10, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 10, ind);
-        }
-        return ind.Lookup(key0);
+        return q(runtime, root, key0);
     }
 
     /// <summary>
-    /// Same definition as q, cached separately under id 11.
+    /// Same definition as q, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> t(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 11, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(10), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 11, ind);
-        }
-        return ind.Lookup(key0);
+        return q(runtime, root, key0);
     }
 
     /// <summary>
@@ -353,25 +226,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as u, cached separately under id 13.
+    /// Same definition as u, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> v(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 13, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(11), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 13, ind);
-        }
-        return ind.Lookup(key0);
+        return u(runtime, root, key0);
     }
 
     /// <summary>
@@ -397,25 +255,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as w, cached separately under id 15.
+    /// Same definition as w, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> x(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 15, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(12), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 15, ind);
-        }
-        return ind.Lookup(key0);
+        return w(runtime, root, key0);
     }
 
     /// <summary>
@@ -441,25 +284,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as y, cached separately under id 17.
+    /// Same definition as y, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> z(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 17, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(13), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 17, ind);
-        }
-        return ind.Lookup(key0);
+        return y(runtime, root, key0);
     }
 
     /// <summary>
@@ -485,25 +313,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as aa, cached separately under id 19.
+    /// Same definition as aa, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> ab(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 19, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = null, attrNav = null;
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(14), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 19, ind);
-        }
-        return ind.Lookup(key0);
+        return aa(runtime, root, key0);
     }
 
     /// <summary>

@@ -223,47 +223,17 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as j, cached separately under id 2.
+    /// Same definition as j, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> k(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 2, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 2, ind);
-        }
-        return ind.Lookup(key0);
+        return j(runtime, root, key0);
     }
 
     /// <summary>
-    /// Same definition as j, cached separately under id 3.
+    /// Same definition as j, whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> l(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 3, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
-            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
-                }
-            }
-            runtime.AddNewIndex(root, 3, ind);
-        }
-        return ind.Lookup(key0);
+        return j(runtime, root, key0);
     }
 
     /// <summary>
