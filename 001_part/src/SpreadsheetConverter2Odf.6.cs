@@ -429,6 +429,10 @@ public static partial class SpreadsheetConverter2Odf {
         /* 415 */ "numRef",
         /* 416 */ "f",
         /* 417 */ "crossAx",
+        /* 418 */ "oneCellAnchor",
+        /* 419 */ "ext",
+        /* 420 */ "cx",
+        /* 421 */ "cy",
     };
 
     // GetNameFilter(k): { local-name index, namespace index }.

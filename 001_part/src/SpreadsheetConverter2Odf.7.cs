@@ -51,8 +51,6 @@ public static partial class SpreadsheetConverter2Odf {
         XPathNavigator drawingTargetNavigator = default(XPathNavigator);
         ContentIterator rootIterator = default(ContentIterator);
         ElementContentIterator drawingIterator = default(ElementContentIterator);
-        ElementContentIterator wsDrIterator = default(ElementContentIterator);
-        ElementContentIterator anchorIterator = default(ElementContentIterator);
         FollowingSiblingIterator nextIterator = default(FollowingSiblingIterator);
         XmlQueryOutput output = runtime.Output;
 
@@ -67,11 +65,12 @@ public static partial class SpreadsheetConverter2Odf {
             targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
             target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
         }
-        // $charts: the xdr:twoCellAnchor elements with a c:chart in the drawing of the sheet part.
+        // $charts: the anchors with a c:chart (ChartAnchors) in the drawing of the sheet part.
         double charts = 0d;
-        XPathNavigator sheetPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", target), MainXslUri);
+        string sheetName = PartName(relsNode, target);
+        XPathNavigator sheetPart = runtime.ExternalContext.GetDataSource(sheetName, MainXslUri);
         if (sheetPart != null) {
-            XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(target, "/"), "/_rels/", XsltFunctions.SubstringAfter(target, "/"), ".rels"), MainXslUri);
+            XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(RelsName(sheetName), MainXslUri);
             rootIterator.Create(sheetPart);
             while (rootIterator.MoveNext()) {
                 if (rootIterator.Current.NodeType != XPathNodeType.Element || sheetRels == null) continue;
@@ -82,16 +81,10 @@ public static partial class SpreadsheetConverter2Odf {
                     if (drawingRelationships.Count == 0) continue;
                     drawingTargetNavigator = SyncToNavigator(drawingTargetNavigator, drawingRelationships[0]);
                     string drawingTarget = drawingTargetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? drawingTargetNavigator.Value : "";
-                    XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringAfter(drawingTarget, "../")), MainXslUri);
+                    XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(PartName(sheetRels, drawingTarget), MainXslUri);
                     if (drawingPart == null) continue;
-                    wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
-                    while (wsDrIterator.MoveNext()) {
-                        anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
-                        while (anchorIterator.MoveNext()) {
-                            if (AnchorChart(runtime, anchorIterator.Current) != null) {
-                                charts = (charts + 1d);
-                            }
-                        }
+                    foreach (XPathNavigator anchor in ChartAnchors(runtime, drawingPart)) {
+                        charts = (charts + 1d);
                     }
                 }
             }
@@ -155,7 +148,7 @@ public static partial class SpreadsheetConverter2Odf {
                 }
             }
         }
-        XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(target, "/"), "/_rels/", XsltFunctions.SubstringAfter(target, "/"), ".rels"), MainXslUri);
+        XPathNavigator sheetRels = (rels != null) ? runtime.ExternalContext.GetDataSource(RelsName(PartName(rels, target)), MainXslUri) : null;
         XPathNavigator strings = runtime.ExternalContext.GetDataSource("xl/sharedStrings.xml", MainXslUri);
 
         // The last cell of e:dimension/@ref ("A1:C3" gives C3) gives the number of columns.
@@ -402,19 +395,19 @@ public static partial class SpreadsheetConverter2Odf {
 
     /// <summary>
     /// Template for e:drawing (mode uk/ul): in the drawing part that its r:id names in sheetRels,
-    /// each xdr:twoCellAnchor holding a c:chart becomes a draw:frame placed by its xdr:from and
-    /// xdr:to cells (at the default column width 2.258cm and row height 0.452cm, plus the offsets
-    /// in EMU) with a draw:object for "Object N", N counting on from objects. The frames stand in
+    /// each anchor holding a c:chart (ChartAnchors) becomes a draw:frame placed by its xdr:from
+    /// and xdr:to cells (at the default column width 2.258cm and row height 0.452cm, plus the
+    /// offsets in EMU; a oneCellAnchor's size is its xdr:ext) with a draw:object for "Object N", N counting on from objects. The frames stand in
     /// one table:shapes; a drawing without charts writes nothing.
     /// </summary>
     private static void kd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> objects, IList<XPathItem> sheetRels) {
         XPathNavigator idNavigator = default(XPathNavigator);
         XPathNavigator targetNavigator = default(XPathNavigator);
-        ElementContentIterator wsDrIterator = default(ElementContentIterator);
-        ElementContentIterator anchorIterator = default(ElementContentIterator);
         ElementContentIterator fromIterator = default(ElementContentIterator);
         ElementContentIterator toIterator = default(ElementContentIterator);
         ElementContentIterator cellIterator = default(ElementContentIterator);
+        ElementContentIterator extIterator = default(ElementContentIterator);
+        XPathNavigator extNavigator = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
 
         idNavigator = SyncToNavigator(idNavigator, context);
@@ -422,74 +415,79 @@ public static partial class SpreadsheetConverter2Odf {
         if (relationships.Count == 0) return;
         targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
         string target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
-        XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringAfter(target, "../")), MainXslUri);
+        XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(PartName(XsltConvert.ToNode(sheetRels), target), MainXslUri);
         if (drawingPart == null) return;
         double objectsBefore = XsltConvert.ToDouble(objects);
         double number = 0d;
-        wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
-        while (wsDrIterator.MoveNext()) {
-            anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
-            while (anchorIterator.MoveNext()) {
-                if (AnchorChart(runtime, anchorIterator.Current) == null) continue;
-                number = (number + 1d);
-                if (number == 1d) {
-                    output.WriteStartElement("table", "shapes", TableNamespace);
-                }
-                // xdr:from and xdr:to: col, colOff, row, rowOff.
-                double fromColumn = 0d, fromColumnOffset = 0d, fromRow = 0d, fromRowOffset = 0d;
-                double toColumn = 0d, toColumnOffset = 0d, toRow = 0d, toRowOffset = 0d;
-                fromIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(405), runtime.GetAtomizedName(402));
-                if (fromIterator.MoveNext()) {
-                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
-                    fromColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
-                    fromColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
-                    fromRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
-                    fromRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                }
-                toIterator.Create(anchorIterator.Current, runtime.GetAtomizedName(406), runtime.GetAtomizedName(402));
-                if (toIterator.MoveNext()) {
-                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
-                    toColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
-                    toColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
-                    toRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                    cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
-                    toRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
-                }
-                // Lengths in cm through the "##.###cm" formats.
-                output.WriteStartElement("draw", "frame", DrawNamespace);
-                output.WriteStartAttribute("svg", "width", SvgNamespace);
-                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic((((toColumn - fromColumn) * 2.258d) + ((toColumnOffset - fromColumnOffset) / 360000d)), wk(runtime)));
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("svg", "height", SvgNamespace);
-                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic((((toRow - fromRow) * 0.452d) + ((toRowOffset - fromRowOffset) / 360000d)), wl(runtime)));
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("svg", "x", SvgNamespace);
-                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromColumn * 2.258d) + (fromColumnOffset / 360000d)), wk(runtime)));
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("svg", "y", SvgNamespace);
-                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromRow * 0.452d) + (fromRowOffset / 360000d)), wl(runtime)));
-                output.WriteEndAttribute();
-                output.WriteStartElement("draw", "object", DrawNamespace);
-                output.WriteStartAttribute("xlink", "href", XlinkNamespace);
-                output.WriteString(String.Concat("./Object ", XsltConvert.ToString((objectsBefore + number))));
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("xlink", "type", XlinkNamespace);
-                output.WriteStringUnchecked("simple");
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("xlink", "show", XlinkNamespace);
-                output.WriteStringUnchecked("embed");
-                output.WriteEndAttribute();
-                output.WriteStartAttribute("xlink", "actuate", XlinkNamespace);
-                output.WriteStringUnchecked("onLoad");
-                output.WriteEndAttribute();
-                output.WriteEndElement();
-                output.WriteEndElement();
+        foreach (XPathNavigator anchor in ChartAnchors(runtime, drawingPart)) {
+            number = (number + 1d);
+            if (number == 1d) {
+                output.WriteStartElement("table", "shapes", TableNamespace);
             }
+            // xdr:from and xdr:to: col, colOff, row, rowOff.
+            double fromColumn = 0d, fromColumnOffset = 0d, fromRow = 0d, fromRowOffset = 0d;
+            double toColumn = 0d, toColumnOffset = 0d, toRow = 0d, toRowOffset = 0d;
+            fromIterator.Create(anchor, runtime.GetAtomizedName(405), runtime.GetAtomizedName(402));
+            if (fromIterator.MoveNext()) {
+                cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
+                fromColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
+                fromColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
+                fromRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(fromIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
+                fromRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+            }
+            toIterator.Create(anchor, runtime.GetAtomizedName(406), runtime.GetAtomizedName(402));
+            if (toIterator.MoveNext()) {
+                cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(402));
+                toColumn = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(408), runtime.GetAtomizedName(402));
+                toColumnOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(40), runtime.GetAtomizedName(402));
+                toRow = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+                cellIterator.Create(toIterator.Current, runtime.GetAtomizedName(409), runtime.GetAtomizedName(402));
+                toRowOffset = cellIterator.MoveNext() ? XsltConvert.ToDouble(cellIterator.Current.Value) : 0d;
+            }
+            double width = (((toColumn - fromColumn) * 2.258d) + ((toColumnOffset - fromColumnOffset) / 360000d));
+            double height = (((toRow - fromRow) * 0.452d) + ((toRowOffset - fromRowOffset) / 360000d));
+            // xdr:oneCellAnchor: its size is xdr:ext/@cx and @cy in EMU.
+            extIterator.Create(anchor, runtime.GetAtomizedName(419), runtime.GetAtomizedName(402));
+            if (extIterator.MoveNext()) {
+                extNavigator = SyncToNavigator(extNavigator, extIterator.Current);
+                width = (XsltConvert.ToDouble(extNavigator.MoveToAttribute(runtime.GetAtomizedName(420), runtime.GetAtomizedName(18)) ? extNavigator.Value : "") / 360000d);
+                extNavigator = SyncToNavigator(extNavigator, extIterator.Current);
+                height = (XsltConvert.ToDouble(extNavigator.MoveToAttribute(runtime.GetAtomizedName(421), runtime.GetAtomizedName(18)) ? extNavigator.Value : "") / 360000d);
+            }
+            // Lengths in cm through the "##.###cm" formats.
+            output.WriteStartElement("draw", "frame", DrawNamespace);
+            output.WriteStartAttribute("svg", "width", SvgNamespace);
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(width, wk(runtime)));
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("svg", "height", SvgNamespace);
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(height, wl(runtime)));
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("svg", "x", SvgNamespace);
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromColumn * 2.258d) + (fromColumnOffset / 360000d)), wk(runtime)));
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("svg", "y", SvgNamespace);
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromRow * 0.452d) + (fromRowOffset / 360000d)), wl(runtime)));
+            output.WriteEndAttribute();
+            output.WriteStartElement("draw", "object", DrawNamespace);
+            output.WriteStartAttribute("xlink", "href", XlinkNamespace);
+            output.WriteString(String.Concat("./Object ", XsltConvert.ToString((objectsBefore + number))));
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("xlink", "type", XlinkNamespace);
+            output.WriteStringUnchecked("simple");
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("xlink", "show", XlinkNamespace);
+            output.WriteStringUnchecked("embed");
+            output.WriteEndAttribute();
+            output.WriteStartAttribute("xlink", "actuate", XlinkNamespace);
+            output.WriteStringUnchecked("onLoad");
+            output.WriteEndAttribute();
+            output.WriteEndElement();
+            output.WriteEndElement();
         }
         if (number > 0d) {
             output.WriteEndElement();
@@ -497,7 +495,53 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// The c:chart of an xdr:twoCellAnchor (xdr:graphicFrame/a:graphic/a:graphicData/c:chart), or
+    /// The package name of the part that a Relationship's target names, rels being the
+    /// relationships part (its document, named by what follows "oox2odf/" in its URI): a target
+    /// starting with "/" names it from the package root; any other is relative to the folder of
+    /// the part that owns rels ("xl/" for "xl/_rels/workbook.xml.rels"), each "../" one folder up.
+    /// </summary>
+    private static string PartName(XPathNavigator rels, string target) {
+        if (target.StartsWith("/", StringComparison.Ordinal)) return target.Substring(1);
+        string uri = Uri.UnescapeDataString(rels.BaseURI);
+        string folder = XsltFunctions.SubstringAfter(uri, "oox2odf/");
+        folder = folder.Substring(0, Math.Max(folder.LastIndexOf("_rels/", StringComparison.Ordinal), 0));
+        for (; target.StartsWith("../", StringComparison.Ordinal); target = target.Substring(3)) {
+            folder = folder.Substring(0, folder.TrimEnd('/').LastIndexOf('/') + 1);
+        }
+        return String.Concat(folder, target);
+    }
+
+    /// <summary>
+    /// The name of the relationships part of a part: "xl/worksheets/_rels/sheet1.xml.rels" for
+    /// "xl/worksheets/sheet1.xml".
+    /// </summary>
+    private static string RelsName(string part) {
+        int slash = part.LastIndexOf('/');
+        return String.Concat(part.Substring(0, slash + 1), "_rels/", part.Substring(slash + 1), ".rels");
+    }
+
+    /// <summary>
+    /// The anchors of a drawing part, xdr:wsDr/xdr:twoCellAnchor or xdr:oneCellAnchor, that hold a
+    /// c:chart, in document order.
+    /// </summary>
+    private static List<XPathNavigator> ChartAnchors(XmlQueryRuntime runtime, XPathNavigator drawingPart) {
+        ElementContentIterator wsDrIterator = default(ElementContentIterator);
+        XPathNavigator anchor = default(XPathNavigator);
+        List<XPathNavigator> anchors = new List<XPathNavigator>();
+        wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
+        while (wsDrIterator.MoveNext()) {
+            anchor = SyncToNavigator(anchor, wsDrIterator.Current);
+            for (bool more = anchor.MoveToFirstChild(); more; more = anchor.MoveToNext()) {
+                if ((runtime.IsQNameEqual(anchor, 404, 402) || runtime.IsQNameEqual(anchor, 418, 402)) && AnchorChart(runtime, anchor) != null) {
+                    anchors.Add(anchor.Clone());
+                }
+            }
+        }
+        return anchors;
+    }
+
+    /// <summary>
+    /// The c:chart of an anchor (xdr:graphicFrame/a:graphic/a:graphicData/c:chart), or
     /// null when the anchor holds no chart.
     /// </summary>
     private static XPathNavigator AnchorChart(XmlQueryRuntime runtime, XPathNavigator anchor) {

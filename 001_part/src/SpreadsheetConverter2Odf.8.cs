@@ -13,7 +13,7 @@ public static partial class SpreadsheetConverter2Odf {
 
     /// <summary>
     /// Walks the charts of the sheets' drawings in the order the sheet mode numbers their objects
-    /// (sheet by sheet, then xdr:twoCellAnchor by xdr:twoCellAnchor holding a c:chart) and writes
+    /// (sheet by sheet, then anchor by anchor holding a c:chart) and writes
     /// for chart N either its manifest entries, "Object N/" and "Object N/content.xml" (part
     /// "manifest"), or the pzip:entry "Object N/content.xml" with the chart document (db).
     /// </summary>
@@ -23,8 +23,6 @@ public static partial class SpreadsheetConverter2Odf {
         ElementContentIterator sheetIterator = default(ElementContentIterator);
         ContentIterator rootIterator = default(ContentIterator);
         ElementContentIterator drawingIterator = default(ElementContentIterator);
-        ElementContentIterator wsDrIterator = default(ElementContentIterator);
-        ElementContentIterator anchorIterator = default(ElementContentIterator);
         XPathNavigator idNavigator = default(XPathNavigator);
         XPathNavigator targetNavigator = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -43,8 +41,9 @@ public static partial class SpreadsheetConverter2Odf {
                     if (relationships.Count == 0) continue;
                     targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
                     string target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
-                    XPathNavigator sheetPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", target), MainXslUri);
-                    XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(target, "/"), "/_rels/", XsltFunctions.SubstringAfter(target, "/"), ".rels"), MainXslUri);
+                    string sheetName = PartName(rels, target);
+                    XPathNavigator sheetPart = runtime.ExternalContext.GetDataSource(sheetName, MainXslUri);
+                    XPathNavigator sheetRels = runtime.ExternalContext.GetDataSource(RelsName(sheetName), MainXslUri);
                     if (sheetPart == null || sheetRels == null) continue;
                     rootIterator.Create(sheetPart);
                     while (rootIterator.MoveNext()) {
@@ -55,53 +54,49 @@ public static partial class SpreadsheetConverter2Odf {
                             IList<XPathNavigator> drawingRelationships = ab(runtime, sheetRels, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
                             if (drawingRelationships.Count == 0) continue;
                             targetNavigator = SyncToNavigator(targetNavigator, drawingRelationships[0]);
-                            string drawingPath = XsltFunctions.SubstringAfter(targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "", "../");
-                            XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(String.Concat("xl/", drawingPath), MainXslUri);
-                            XPathNavigator drawingRels = runtime.ExternalContext.GetDataSource(String.Concat("xl/", XsltFunctions.SubstringBefore(drawingPath, "/"), "/_rels/", XsltFunctions.SubstringAfter(drawingPath, "/"), ".rels"), MainXslUri);
+                            string drawingPath = PartName(sheetRels, targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "");
+                            XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(drawingPath, MainXslUri);
+                            XPathNavigator drawingRels = runtime.ExternalContext.GetDataSource(RelsName(drawingPath), MainXslUri);
                             if (drawingPart == null) continue;
-                            wsDrIterator.Create(drawingPart, runtime.GetAtomizedName(403), runtime.GetAtomizedName(402));
-                            while (wsDrIterator.MoveNext()) {
-                                anchorIterator.Create(wsDrIterator.Current, runtime.GetAtomizedName(404), runtime.GetAtomizedName(402));
-                                while (anchorIterator.MoveNext()) {
-                                    XPathNavigator chart = AnchorChart(runtime, anchorIterator.Current);
-                                    if (chart == null) continue;
-                                    number = (number + 1d);
-                                    // The chart part: the target of the c:chart's r:id in the drawing's relationships.
-                                    string chartPath = "";
-                                    idNavigator = SyncToNavigator(idNavigator, chart);
-                                    IList<XPathNavigator> chartRelationships = ab(runtime, (drawingRels != null) ? drawingRels : runtime.TextRtfConstruction("", MainXslUri), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
-                                    if (chartRelationships.Count > 0) {
-                                        targetNavigator = SyncToNavigator(targetNavigator, chartRelationships[0]);
-                                        chartPath = String.Concat("xl/", XsltFunctions.SubstringAfter(targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "", "../"));
-                                    }
-                                    XPathNavigator chartPart = runtime.ExternalContext.GetDataSource(chartPath, ChartXslUri);
-                                    if (chartPart == null) continue;
-                                    string objectName = String.Concat("Object ", XsltConvert.ToString(number));
-                                    if (String.Equals(part, "manifest")) {
-                                        output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
-                                        output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
-                                        output.WriteStringUnchecked("application/vnd.oasis.opendocument.chart");
-                                        output.WriteEndAttributeUnchecked();
-                                        output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
-                                        output.WriteStringUnchecked(String.Concat(objectName, "/"));
-                                        output.WriteEndAttributeUnchecked();
-                                        output.WriteEndElement();
-                                        output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
-                                        output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
-                                        output.WriteStringUnchecked("text/xml");
-                                        output.WriteEndAttributeUnchecked();
-                                        output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
-                                        output.WriteStringUnchecked(String.Concat(objectName, "/content.xml"));
-                                        output.WriteEndAttributeUnchecked();
-                                        output.WriteEndElement();
-                                    } else {
-                                        output.WriteStartElement("pzip", "entry", ZipNamespace);
-                                        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
-                                        output.WriteStringUnchecked(String.Concat(objectName, "/content.xml"));
-                                        output.WriteEndAttributeUnchecked();
-                                        db(runtime, chartPart);
-                                        output.WriteEndElement();
-                                    }
+                            foreach (XPathNavigator anchor in ChartAnchors(runtime, drawingPart)) {
+                                XPathNavigator chart = AnchorChart(runtime, anchor);
+                                if (chart == null) continue;
+                                number = (number + 1d);
+                                // The chart part: the target of the c:chart's r:id in the drawing's relationships.
+                                string chartPath = "";
+                                idNavigator = SyncToNavigator(idNavigator, chart);
+                                IList<XPathNavigator> chartRelationships = ab(runtime, (drawingRels != null) ? drawingRels : runtime.TextRtfConstruction("", MainXslUri), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+                                if (chartRelationships.Count > 0) {
+                                    targetNavigator = SyncToNavigator(targetNavigator, chartRelationships[0]);
+                                    chartPath = PartName(drawingRels, targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "");
+                                }
+                                XPathNavigator chartPart = runtime.ExternalContext.GetDataSource(chartPath, ChartXslUri);
+                                if (chartPart == null) continue;
+                                string objectName = String.Concat("Object ", XsltConvert.ToString(number));
+                                if (String.Equals(part, "manifest")) {
+                                    output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
+                                    output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
+                                    output.WriteStringUnchecked("application/vnd.oasis.opendocument.chart");
+                                    output.WriteEndAttributeUnchecked();
+                                    output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
+                                    output.WriteStringUnchecked(String.Concat(objectName, "/"));
+                                    output.WriteEndAttributeUnchecked();
+                                    output.WriteEndElement();
+                                    output.WriteStartElement("manifest", "file-entry", ManifestNamespace);
+                                    output.WriteStartAttributeUnchecked("manifest", "media-type", ManifestNamespace);
+                                    output.WriteStringUnchecked("text/xml");
+                                    output.WriteEndAttributeUnchecked();
+                                    output.WriteStartAttributeUnchecked("manifest", "full-path", ManifestNamespace);
+                                    output.WriteStringUnchecked(String.Concat(objectName, "/content.xml"));
+                                    output.WriteEndAttributeUnchecked();
+                                    output.WriteEndElement();
+                                } else {
+                                    output.WriteStartElement("pzip", "entry", ZipNamespace);
+                                    output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
+                                    output.WriteStringUnchecked(String.Concat(objectName, "/content.xml"));
+                                    output.WriteEndAttributeUnchecked();
+                                    db(runtime, chartPart);
+                                    output.WriteEndElement();
                                 }
                             }
                         }

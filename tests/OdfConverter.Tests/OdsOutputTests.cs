@@ -15,18 +15,23 @@ namespace OdfConverter.Tests {
         /// <summary>
         /// An .xlsx with the sheets "Data" and "More" (their sheetData content; null leaves the
         /// part out) and shared strings; "Data" has a drawing with one bar chart of the given axes.
+        /// openpyxl: the relationships name their parts from the package root ("/xl/...") and the
+        /// chart stands in a oneCellAnchor, as openpyxl writes them.
         /// </summary>
-        private static string Xlsx(string data, string more, string catAx, string valAx) {
+        private static string Xlsx(string data, string more, string catAx, string valAx, bool openpyxl = false) {
+            string root = openpyxl ? "/xl/" : "", up = openpyxl ? "/xl/" : "../";
+            string anchor = openpyxl ? "oneCellAnchor" : "twoCellAnchor";
+            string size = openpyxl ? "<xdr:ext cx='5400000' cy='2700000'/>" : "<xdr:to><xdr:col>8</xdr:col><xdr:colOff>360000</xdr:colOff><xdr:row>11</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:to>";
             var entries = new Dictionary<string, string> {
                 { "xl/workbook.xml", "<workbook xmlns='" + Package.Main + "' xmlns:r='" + R + "'><sheets><sheet name='Data' sheetId='1' r:id='rId1'/><sheet name='More' sheetId='2' r:id='rId2'/></sheets></workbook>" },
-                { "xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='worksheets/sheet1.xml'/><Relationship Id='rId2' Target='worksheets/sheet2.xml'/></Relationships>" },
+                { "xl/_rels/workbook.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='" + root + "worksheets/sheet1.xml'/><Relationship Id='rId2' Target='" + root + "worksheets/sheet2.xml'/></Relationships>" },
                 { "xl/sharedStrings.xml", "<sst xmlns='" + Package.Main + "'><si><t>Name</t></si><si><r><t>Ri</t></r><r><t>ch</t></r></si></sst>" },
                 { "xl/worksheets/sheet1.xml", "<worksheet xmlns='" + Package.Main + "' xmlns:r='" + R + "'><dimension ref='A1:C3'/><sheetData>" + data + "</sheetData><drawing r:id='rId1'/></worksheet>" },
-                { "xl/worksheets/_rels/sheet1.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='../drawings/drawing1.xml'/></Relationships>" },
-                { "xl/drawings/drawing1.xml", "<xdr:wsDr xmlns:xdr='http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><xdr:twoCellAnchor>" +
-                    "<xdr:from><xdr:col>4</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>1</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:from><xdr:to><xdr:col>8</xdr:col><xdr:colOff>360000</xdr:colOff><xdr:row>11</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:to>" +
-                    "<xdr:graphicFrame><a:graphic><a:graphicData><c:chart xmlns:c='http://schemas.openxmlformats.org/drawingml/2006/chart' xmlns:r='" + R + "' r:id='rId1'/></a:graphicData></a:graphic></xdr:graphicFrame></xdr:twoCellAnchor></xdr:wsDr>" },
-                { "xl/drawings/_rels/drawing1.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='../charts/chart1.xml'/></Relationships>" },
+                { "xl/worksheets/_rels/sheet1.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='" + up + "drawings/drawing1.xml'/></Relationships>" },
+                { "xl/drawings/drawing1.xml", "<xdr:wsDr xmlns:xdr='http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><xdr:" + anchor + ">" +
+                    "<xdr:from><xdr:col>4</xdr:col><xdr:colOff>0</xdr:colOff><xdr:row>1</xdr:row><xdr:rowOff>0</xdr:rowOff></xdr:from>" + size +
+                    "<xdr:graphicFrame><a:graphic><a:graphicData><c:chart xmlns:c='http://schemas.openxmlformats.org/drawingml/2006/chart' xmlns:r='" + R + "' r:id='rId1'/></a:graphicData></a:graphic></xdr:graphicFrame></xdr:" + anchor + "></xdr:wsDr>" },
+                { "xl/drawings/_rels/drawing1.xml.rels", "<Relationships xmlns='" + Rels + "'><Relationship Id='rId1' Target='" + up + "charts/chart1.xml'/></Relationships>" },
                 { "xl/charts/chart1.xml", "<c:chartSpace xmlns:c='http://schemas.openxmlformats.org/drawingml/2006/chart' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><c:chart><c:plotArea>" +
                     "<c:barChart><c:barDir val='bar'/><c:grouping val='clustered'/><c:ser><c:idx val='0'/><c:val><c:numRef><c:f>Data!$C$1:$C$3</c:f></c:numRef></c:val></c:ser><c:ser><c:idx val='7'/></c:ser><c:axId val='10'/><c:axId val='20'/></c:barChart>" +
                     "<c:catAx><c:axId val='10'/>" + catAx + "<c:crossAx val='20'/></c:catAx><c:valAx><c:axId val='20'/>" + valAx + "<c:crossAx val='10'/></c:valAx></c:plotArea></c:chart></c:chartSpace>" },
@@ -86,6 +91,18 @@ namespace OdfConverter.Tests {
             var colours = chart.Descendants(Style + "graphic-properties").Select(g => (string)g.Attribute(Draw + "fill-color"));
             Assert.Equal(new[] { "#345b89", "#8b3533" }, colours);
             Assert.Equal("Data.C1:Data.C3", (string)chart.Descendants(Chart + "series").First().Attribute(Chart + "values-cell-range-address"));
+        }
+
+        [Fact]
+        public void AbsoluteTargetsAndAOneCellAnchorGiveTheTablesAndTheChart() {
+            string output = Package.Convert(Xlsx("<row r='1'><c r='A1' t='s'><v>0</v></c></row>", "<row r='2'><c r='B2'><v>7</v></c></row>", "", "", true), ".ods");
+
+            var tables = Package.Part(output, "content.xml").Descendants(Table + "table").ToList();
+            Assert.Equal(new[] { "Name" }, Grid(tables[0])[0]);
+            Assert.Equal("7", Grid(tables[1])[1][1]);
+            XElement frame = tables[0].Element(Table + "shapes").Element(Draw + "frame");
+            Assert.Equal(new[] { "15cm", "7.5cm", "9.032cm" }, new[] { "width", "height", "x" }.Select(a => (string)frame.Attribute(XName.Get(a, "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0"))));
+            Assert.Equal("chart:bar", (string)Package.Part(output, "Object 1/content.xml").Descendants(Chart + "chart").Single().Attribute(Chart + "class"));
         }
 
         [Fact]
