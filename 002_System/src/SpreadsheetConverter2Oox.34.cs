@@ -470,6 +470,8 @@ public static partial class SpreadsheetConverter2Oox {
         /* 456 */ "urn:oasis:names:tc:opendocument:xmlns:manifest:1.0",
         /* 457 */ "full-path",
         /* 458 */ "media-type",
+        /* 459 */ "scientific-number",
+        /* 460 */ "min-exponent-digits",
     };
 
     // Name filters: local-name index, namespace index.

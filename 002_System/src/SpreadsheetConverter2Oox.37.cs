@@ -70,8 +70,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the body of one revision log: revisions with the record of the change node, numbered
-    /// rId. A cell-content-change gives an rcc whose oc holds the cell's old text (the first text:p
-    /// of table:previous) and whose nc holds its current text, found by ny. An insertion or
+    /// rId. A cell-content-change gives an rcc whose oc holds the cell's old content (the number of
+    /// a float, percentage or currency of table:previous, else its first text:p) and whose nc
+    /// holds its current text, found by ny. An insertion or
     /// deletion of rows or columns gives an rrc over the whole rows or columns, and a movement an rm
     /// from its source range to its target range. ODF counts sheets, rows and columns from 0:
     /// table:table="0" is sheet 1, and column 1, row 4 is cell B5.
@@ -111,27 +112,42 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteStartAttributeUnchecked("sId");
                 output.WriteStringUnchecked(sheet.Value);
                 output.WriteEndAttributeUnchecked();
-                // oc and nc differ only in where the text comes from, so one loop writes both.
+                // The old cell: table:previous/table:change-track-table-cell. A float, percentage
+                // or currency keeps its office:value as a number; other cells their first text:p.
+                string previousText = "", previousValue = "";
+                previousIterator.Create(node, runtime.GetAtomizedName(406), runtime.GetAtomizedName(10));
+                if (previousIterator.MoveNext()) {
+                    cellIterator.Create(previousIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(10));
+                    if (cellIterator.MoveNext()) {
+                        paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
+                        previousText = ! paragraphIterator.MoveNext() ? "" : paragraphIterator.Current.Value;
+                        attribute = SyncToNavigator(attribute, cellIterator.Current);
+                        if (IsNumberValueType(attribute.MoveToAttribute(runtime.GetAtomizedName(140), runtime.GetAtomizedName(1)) ? attribute.Value : "")) {
+                            attribute = SyncToNavigator(attribute, cellIterator.Current);
+                            previousValue = attribute.MoveToAttribute(runtime.GetAtomizedName(382), runtime.GetAtomizedName(1)) ? attribute.Value : "";
+                        }
+                    }
+                }
+                // oc and nc differ only in where the content comes from, so one loop writes both.
                 for (int cellCount = 0; cellCount < 2; cellCount++) {
+                    bool number = (cellCount == 0) && previousValue.Length != 0;
                     output.WriteStartElement("", (cellCount == 0) ? "oc" : "nc", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                     output.WriteStartAttributeUnchecked("r");
                     output.WriteStringUnchecked(cellReference.Value);
                     output.WriteEndAttributeUnchecked();
                     output.WriteStartAttributeUnchecked("t");
-                    output.WriteStringUnchecked("inlineStr");
+                    output.WriteStringUnchecked(number ? "n" : "inlineStr");
                     output.WriteEndAttributeUnchecked();
+                    if (number) {
+                        output.WriteStartElement("", "v", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                        output.WriteString(previousValue);
+                        output.WriteEndElement();
+                        output.WriteEndElement();
+                        continue;
+                    }
                     output.WriteStartElement("", "is", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                     output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                     if (cellCount == 0) {
-                        string previousText = "";
-                        previousIterator.Create(node, runtime.GetAtomizedName(406), runtime.GetAtomizedName(10));
-                        if (previousIterator.MoveNext()) {
-                            cellIterator.Create(previousIterator.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(10));
-                            if (cellIterator.MoveNext()) {
-                                paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
-                                previousText = ! paragraphIterator.MoveNext() ? "" : paragraphIterator.Current.Value;
-                            }
-                        }
                         output.WriteString(previousText);
                     } else {
                         ny(runtime, sheet, column, row);

@@ -132,7 +132,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes one c element per repetition of a cell with content, at colNumber (zero-based) and
     /// rowNumber. A text cell that InsertSheetContent counts refers to shared string cellNumber
-    /// (t="s"); a boolean is t="b"; a number, percentage or currency keeps office:value; a date or
+    /// (t="s"); a boolean is t="b"; a float, percentage or currency keeps office:value; a date or
     /// time becomes its serial number; other text that reads as a number is that number. A cell
     /// with a style refers to its cellXfs entry (s).
     /// </summary>
@@ -168,8 +168,11 @@ public static partial class SpreadsheetConverter2Oox {
         }
         else {
             valueNav = SyncToNavigator(valueNav, contextNode);
-            value = valueNav.MoveToAttribute(runtime.GetAtomizedName(382), runtime.GetAtomizedName(1)) ? valueNav.Value : text;
-            if (double.IsNaN(XsltConvert.ToDouble(value))) type = "str";
+            bool hasValue = valueNav.MoveToAttribute(runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
+            value = hasValue ? valueNav.Value : text;
+            // A float, percentage or currency keeps its office:value, also in exponent form
+            // ("1E+020"), which XPath's number() does not read.
+            if (!(hasValue && IsNumberValueType(valueType)) && double.IsNaN(XsltConvert.ToDouble(value))) type = "str";
         }
         double column = XsltConvert.ToDouble(colNumber.Value);
         double repeat = ColumnsRepeated(runtime, contextNode);
@@ -207,6 +210,11 @@ public static partial class SpreadsheetConverter2Oox {
             }
             output.WriteEndElement();
         }
+    }
+
+    /// <summary>Whether an office:value-type is a float, percentage or currency, whose office:value is a number.</summary>
+    private static bool IsNumberValueType(string valueType) {
+        return String.Equals(valueType, "float") || String.Equals(valueType, "percentage") || String.Equals(valueType, "currency");
     }
 
     /// <summary>

@@ -241,7 +241,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the format code of a number style from its children, in order: number:number gives
-    /// the digits ("#,##0.00" from grouping, min-integer-digits and decimal-places), number:text
+    /// the digits ("#,##0.00" from grouping, min-integer-digits and decimal-places; "General"
+    /// without decimal-places), number:scientific-number "0.00E+00" (min-integer-digits,
+    /// decimal-places, min-exponent-digits), number:text
     /// its text (quoted unless it is only spaces, signs and separators; in a percentage style the
     /// "%" is left to fe), number:currency-symbol the symbol code in currency (as fp built it) or
     /// else the quoted symbol, number:text-content "@", and number:day, month, year, day-of-week,
@@ -253,6 +255,7 @@ public static partial class SpreadsheetConverter2Oox {
         XPathNavigator attributeNav = null;
         XmlQueryOutput output = runtime.Output;
         const string zeros = "000000000000000";
+        string code = "";
         children.Create(current);
         while (children.MoveNext()) {
             XPathNavigator part = children.Current;
@@ -262,53 +265,62 @@ public static partial class SpreadsheetConverter2Oox {
             attributeNav = SyncToNavigator(attributeNav, part);
             double decimals = attributeNav.MoveToAttribute(runtime.GetAtomizedName(415), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 0;
             string fraction = decimals > 0 ? String.Concat(".", XsltFunctions.Substring(zeros, 1, decimals)) : "";
+            attributeNav = SyncToNavigator(attributeNav, part);
+            double digits = attributeNav.MoveToAttribute(runtime.GetAtomizedName(416), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
             if (runtime.IsQNameEqual(part, 414, 22)) {
-                attributeNav = SyncToNavigator(attributeNav, part);
-                double digits = attributeNav.MoveToAttribute(runtime.GetAtomizedName(416), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
                 attributeNav = SyncToNavigator(attributeNav, part);
                 bool grouping = attributeNav.MoveToAttribute(runtime.GetAtomizedName(417), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
                 string integer = grouping ? (digits > 0 ? "#,##0" : "#,###") : (digits > 0 ? XsltFunctions.Substring(zeros, 1, digits) : "#");
-                output.WriteStringUnchecked(String.Concat(integer, fraction));
+                // Without number:decimal-places it is the General format.
+                attributeNav = SyncToNavigator(attributeNav, part);
+                code = String.Concat(code, attributeNav.MoveToAttribute(runtime.GetAtomizedName(415), runtime.GetAtomizedName(22)) ? String.Concat(integer, fraction) : "General");
+            }
+            else if (runtime.IsQNameEqual(part, 459, 22)) {
+                attributeNav = SyncToNavigator(attributeNav, part);
+                double exponent = attributeNav.MoveToAttribute(runtime.GetAtomizedName(460), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
+                code = String.Concat(code, digits > 0 ? XsltFunctions.Substring(zeros, 1, digits) : "#", fraction, String.Concat("E+", XsltFunctions.Substring(zeros, 1, exponent)));
             }
             else if (runtime.IsQNameEqual(part, 418, 22)) {
                 string text = runtime.IsQNameEqual(current, 24, 22) ? XsltFunctions.Translate(part.Value, "%", "") : part.Value;
                 if (text.Length == 0) continue;
                 // "-" and " " stay as they are; "EUR" is written "\"EUR\"".
-                output.WriteStringUnchecked(XsltFunctions.Translate(text, " -/:.,()+$", "").Length == 0 ? text : String.Concat("\"", text, "\""));
+                code = String.Concat(code, XsltFunctions.Translate(text, " -/:.,()+$", "").Length == 0 ? text : String.Concat("\"", text, "\""));
             }
             else if (runtime.IsQNameEqual(part, 205, 22)) {
-                output.WriteStringUnchecked(XsltConvert.ToString(currency).Length != 0 ? XsltConvert.ToString(currency) : String.Concat("\"", part.Value, "\""));
+                code = String.Concat(code, XsltConvert.ToString(currency).Length != 0 ? XsltConvert.ToString(currency) : String.Concat("\"", part.Value, "\""));
             }
             else if (runtime.IsQNameEqual(part, 419, 22)) {
-                output.WriteStringUnchecked("@");
+                code = String.Concat(code, "@");
             }
             else if (runtime.IsQNameEqual(part, 420, 22)) {
-                output.WriteStringUnchecked(isLong ? "DD" : "D");
+                code = String.Concat(code, isLong ? "DD" : "D");
             }
             else if (runtime.IsQNameEqual(part, 421, 22)) {
                 attributeNav = SyncToNavigator(attributeNav, part);
                 bool textual = attributeNav.MoveToAttribute(runtime.GetAtomizedName(428), runtime.GetAtomizedName(22)) && String.Equals(attributeNav.Value, "true");
-                output.WriteStringUnchecked(textual ? (isLong ? "MMMM" : "MMM") : (isLong ? "MM" : "M"));
+                code = String.Concat(code, textual ? (isLong ? "MMMM" : "MMM") : (isLong ? "MM" : "M"));
             }
             else if (runtime.IsQNameEqual(part, 422, 22)) {
-                output.WriteStringUnchecked(isLong ? "YYYY" : "YY");
+                code = String.Concat(code, isLong ? "YYYY" : "YY");
             }
             else if (runtime.IsQNameEqual(part, 423, 22)) {
-                output.WriteStringUnchecked(isLong ? "DDDD" : "DDD");
+                code = String.Concat(code, isLong ? "DDDD" : "DDD");
             }
             else if (runtime.IsQNameEqual(part, 424, 22)) {
-                output.WriteStringUnchecked(isLong ? "HH" : "H");
+                code = String.Concat(code, isLong ? "HH" : "H");
             }
             else if (runtime.IsQNameEqual(part, 425, 22)) {
-                output.WriteStringUnchecked(isLong ? "MM" : "M");
+                code = String.Concat(code, isLong ? "MM" : "M");
             }
             else if (runtime.IsQNameEqual(part, 426, 22)) {
-                output.WriteStringUnchecked(String.Concat(isLong ? "SS" : "S", fraction));
+                code = String.Concat(code, isLong ? "SS" : "S", fraction);
             }
             else if (runtime.IsQNameEqual(part, 427, 22)) {
-                output.WriteStringUnchecked("AM/PM");
+                code = String.Concat(code, "AM/PM");
             }
         }
+        // A style none of whose parts gives a code is General: no numFmt has an empty code.
+        output.WriteStringUnchecked(code.Length != 0 ? code : "General");
     }
 
     /// <summary>

@@ -64,6 +64,15 @@ namespace OdfConverter.Tests {
         }
 
         [Fact]
+        public void PercentagesAndCurrenciesInExponentFormStayNumbersButExponentTextIsText() {
+            string input = Package.Ods("<table:table table:name='T'><table:table-row>" +
+                Cell("percentage", "5E-01", "50%") + Cell("currency", "1E+020", "$1E+20") + Cell(null, null, "1E+2") + "</table:table-row></table:table>");
+            string output = Package.Convert(input, ".xlsx");
+
+            Assert.Equal(new[] { "A1=:5E-01", "B1=:1E+020", "C1=s:0" }, Cells(output, 1));
+        }
+
+        [Fact]
         public void RowsCarryHeightVisibilityAndOutlineAndColumnsTheirDefaultStyle() {
             string input = Package.Write(".ods", new System.Collections.Generic.Dictionary<string, string> {
                 { "content.xml", "<office:document-content xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +

@@ -46,6 +46,18 @@ namespace OdfConverter.Tests {
             Assert.Contains("revisions/revisionHeaders.xml", Package.Part(output, "xl/_rels/workbook.xml.rels").ToString());
         }
 
+        [Fact]
+        public void ChangedNumberKeepsItsOldValueAsANumber() {
+            string output = Package.Convert(Package.Ods(
+                "<table:tracked-changes><table:cell-content-change table:id='c1'><table:cell-address table:column='0' table:row='0' table:table='0'/>" +
+                "<table:previous><table:change-track-table-cell office:value-type='float' office:value='7'/></table:previous></table:cell-content-change></table:tracked-changes>" +
+                "<table:table table:name='S'><table:table-row><table:table-cell office:value-type='float' office:value='8'><text:p>8</text:p></table:table-cell></table:table-row></table:table>"), ".xlsx");
+
+            string log = (string)Package.Part(output, "xl/revisions/revisionHeaders.xml").Root.Element(Main + "header").Attribute(R + "id");
+            XElement old = Package.Part(output, "xl/revisions/revisionLog" + log + ".xml").Descendants(Main + "oc").Single();
+            Assert.Equal(new[] { "n", "7" }, new[] { (string)old.Attribute("t"), (string)old.Element(Main + "v") });
+        }
+
         [Theory]
         [InlineData("$S.$C$3", "'S'!$C$3")]
         [InlineData("S.B2", "'S'!$B$2")]

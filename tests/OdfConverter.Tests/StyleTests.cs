@@ -102,6 +102,34 @@ namespace OdfConverter.Tests {
         }
 
         [Fact]
+        public void ExponentValuesStayNumbersWithGeneralAndScientificFormats() {
+            string input = Ods(
+                "<number:number-style style:name='N0'><number:number number:min-integer-digits='1'/></number:number-style>" +
+                "<number:number-style style:name='N1'><number:scientific-number number:decimal-places='2' number:min-integer-digits='1' number:min-exponent-digits='2'/></number:number-style>" +
+                CellStyle("ce1", "Default", "N0", "") + CellStyle("ce2", "Default", "N1", ""),
+                Cell("ce1", "float", "1.5") + Cell("ce2", "float", "4.44089209850063E-016"), "");
+            string output = Package.Convert(input, ".xlsx");
+
+            var cells = Package.Part(output, "xl/worksheets/sheet1.xml").Descendants(Main + "c").Select(c => (string)c.Attribute("t") + ":" + (string)c.Element(Main + "v"));
+            Assert.Equal(new[] { ":1.5", ":4.44089209850063E-016" }, cells);
+            XElement[] formats = CellFormats(output);
+            Assert.Equal("General", FormatCode(output, formats[0]));
+            Assert.Equal("0.00E+00", FormatCode(output, formats[1]));
+        }
+
+        [Theory]
+        [InlineData("<number:number number:decimal-places='0' number:min-integer-digits='1'/>", "0")]
+        [InlineData("<number:number number:min-integer-digits='1'/><number:text> kg</number:text>", "General\" kg\"")]
+        [InlineData("<number:scientific-number number:decimal-places='1' number:min-integer-digits='2'/>", "00.0E+0")]
+        // A style of which no part gives a code (a fraction) is General, never an empty code.
+        [InlineData("<number:fraction number:min-numerator-digits='1' number:min-denominator-digits='1'/>", "General")]
+        public void NumberStylePartsGiveTheFormatCode(string parts, string code) {
+            string input = Ods("<number:number-style style:name='N1'>" + parts + "</number:number-style>" + CellStyle("ce1", "Default", "N1", ""), Cell("ce1", "float", "2"), "");
+            string output = Package.Convert(input, ".xlsx");
+            Assert.Equal(code, FormatCode(output, CellFormats(output)[0]));
+        }
+
+        [Fact]
         public void SizeAndFontNameComeThroughTheParentStyle() {
             string input = Ods(
                 CellStyle("ce1", "Heading", null, "<style:text-properties fo:font-weight='bold'/>") + CellStyle("ce2", "Heading", null, ""),
