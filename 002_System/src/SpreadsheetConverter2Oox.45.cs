@@ -345,8 +345,8 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the solid pattern fill of a background colour given as six hex digits: "ffff00"
-    /// gives fgColor FFFFFF00, over the automatic background colour 64. Object is the caller's and
-    /// changes nothing here.
+    /// gives fgColor and bgColor FFFFFF00 (a cell format paints a solid fill in fgColor, a dxf of
+    /// a conditional format in bgColor). Object is the caller's and changes nothing here.
     /// </summary>
     private static void gl(XmlQueryRuntime runtime, XPathNavigator color, XPathNavigator Object) {
         XmlQueryOutput output = runtime.Output;
@@ -354,16 +354,13 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("patternType");
         output.WriteStringUnchecked("solid");
         output.WriteEndAttributeUnchecked();
-        output.WriteStartElement("", "fgColor", MainNamespace);
-        output.WriteStartAttributeUnchecked("rgb");
-        output.WriteStringUnchecked(String.Concat("FF", XsltFunctions.Translate(color.Value, "abcdef", "ABCDEF")));
-        output.WriteEndAttributeUnchecked();
-        output.WriteEndElement();
-        output.WriteStartElement("", "bgColor", MainNamespace);
-        output.WriteStartAttributeUnchecked("indexed");
-        output.WriteStringUnchecked("64");
-        output.WriteEndAttributeUnchecked();
-        output.WriteEndElement();
+        foreach (string name in new string[] { "fgColor", "bgColor" }) {
+            output.WriteStartElement("", name, MainNamespace);
+            output.WriteStartAttributeUnchecked("rgb");
+            output.WriteStringUnchecked(String.Concat("FF", XsltFunctions.Translate(color.Value, "abcdef", "ABCDEF")));
+            output.WriteEndAttributeUnchecked();
+            output.WriteEndElement();
+        }
         output.WriteEndElement();
     }
 
@@ -465,8 +462,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// border; cellStyleXfs (a default, then the xf mode td gives each styles.xml cell style);
     /// cellXfs (a default, then the xf of each content.xml cell style through ActionPostParagraphs,
     /// then td's of each styles.xml cell style); cellStyles (Normal, then it's of each styles.xml
-    /// cell style). The counts that gv and hv number fonts, fills and number formats by are worked
-    /// out here the way gh counts.
+    /// cell style); the dxfs of the conditions' styles (WriteDxfs). The counts that gv and hv
+    /// number fonts, fills and number formats by are worked out here the way gh counts.
     /// </summary>
     private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);
@@ -616,6 +613,7 @@ public static partial class SpreadsheetConverter2Oox {
             it(runtime, namedStyles[index], index + 1);
         }
         output.WriteEndElement();
+        WriteDxfs(runtime);
         output.WriteEndElement();
         output.WriteEndElement();
     }

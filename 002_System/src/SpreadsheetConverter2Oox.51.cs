@@ -43,7 +43,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// (from colNumber, zero-based, over its table:number-columns-repeated columns, and from
     /// rowNumber over its row's table:number-rows-repeated rows), with one cfRule per style:map in
     /// map order (priority 1, 2, …): type "cellIs" with the operator of the style:condition
-    /// ("expression" for is-true-formula), and the formulas that qp writes. Then the walk goes on
+    /// ("expression" for is-true-formula), the dxfId of its style:apply-style-name (the place of
+    /// that name in ConditionStyles) and the formulas that qp writes. Then the walk goes on
     /// to the next cell of the row (ProcessNextCell).
     /// </summary>
     private static void vw(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> tableName) {
@@ -134,6 +135,14 @@ public static partial class SpreadsheetConverter2Oox {
                         output.WriteStringUnchecked(conditionOperator);
                         output.WriteEndAttributeUnchecked();
                     }
+                    // The dxf of the style the condition applies (WriteDxfs).
+                    conditionNav = SyncToNavigator(conditionNav, mapIterator.Current);
+                    int dxfId = ConditionStyles(runtime).IndexOf(conditionNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? conditionNav.Value : "");
+                    if (dxfId >= 0) {
+                        output.WriteStartAttributeUnchecked("dxfId");
+                        output.WriteStringUnchecked(XsltConvert.ToString((double)dxfId));
+                        output.WriteEndAttributeUnchecked();
+                    }
                     qp(runtime, mapIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(tableName), ConditionalXslUri));
                     output.WriteEndElement();
                 }
@@ -141,6 +150,60 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         ProcessNextCell(runtime, contextNode, XmlQueryNodeSequence.CreateOrReuse(null, colNumber), XmlQueryNodeSequence.CreateOrReuse(null, rowNumber), TableColumnTagNum, MergeCell, tableName);
+    }
+
+    /// <summary>
+    /// The names of the cell styles that the style:map children of content.xml's automatic cell
+    /// styles apply (style:apply-style-name), each once, in document order: dxf n of styles.xml is
+    /// the format of the n-th (from 0).
+    /// </summary>
+    private static List<string> ConditionStyles(XmlQueryRuntime runtime) {
+        ElementContentIterator mapIterator = default(ElementContentIterator);
+        XPathNavigator nameNav = null;
+        List<string> names = new List<string>();
+        foreach (XPathNavigator style in CellStyles(runtime, false)) {
+            mapIterator.Create(style, runtime.GetAtomizedName(41), runtime.GetAtomizedName(6));
+            while (mapIterator.MoveNext()) {
+                nameNav = SyncToNavigator(nameNav, mapIterator.Current);
+                string name = nameNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? nameNav.Value : "";
+                if (!names.Contains(name)) names.Add(name);
+            }
+        }
+        return names;
+    }
+
+    /// <summary>
+    /// Writes the dxfs of styles.xml (WriteStylesPart), when a condition applies a style: one dxf
+    /// per name of ConditionStyles with the font (sz) of the style's style:text-properties and the
+    /// fill (tc) of its style:table-cell-properties, the style being the cell style of that name in
+    /// styles.xml, else in content.xml's automatic styles.
+    /// </summary>
+    private static void WriteDxfs(XmlQueryRuntime runtime) {
+        ElementContentIterator properties = default(ElementContentIterator);
+        XPathNavigator nameNav = null;
+        XmlQueryOutput output = runtime.Output;
+        List<string> names = ConditionStyles(runtime);
+        if (names.Count == 0) return;
+        List<XPathNavigator> styles = new List<XPathNavigator>(CellStyles(runtime, true));
+        styles.AddRange(CellStyles(runtime, false));
+        output.WriteStartElement("", "dxfs", MainNamespace);
+        output.WriteStartAttributeUnchecked("count");
+        output.WriteStringUnchecked(XsltConvert.ToString((double)names.Count));
+        output.WriteEndAttributeUnchecked();
+        foreach (string name in names) {
+            output.WriteStartElement("", "dxf", MainNamespace);
+            foreach (XPathNavigator style in styles) {
+                nameNav = SyncToNavigator(nameNav, style);
+                if (!nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) || !String.Equals(nameNav.Value, name)) continue;
+                properties.Create(style, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
+                if (properties.MoveNext()) sz(runtime, properties.Current);
+                properties.Create(style, runtime.GetAtomizedName(214), runtime.GetAtomizedName(6));
+                if (properties.MoveNext()) tc(runtime, properties.Current);
+                break;
+            }
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
     }
 
     /// <summary>

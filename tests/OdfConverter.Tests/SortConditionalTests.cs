@@ -7,12 +7,19 @@ namespace OdfConverter.Tests {
     public class SortConditionalTests {
         private static readonly XNamespace Main = Package.Main;
 
-        /// <summary>An .ods whose content.xml holds the given automatic styles and spreadsheet body.</summary>
-        private static string Ods(string styles, string spreadsheet) {
+        private const string Style = "urn:oasis:names:tc:opendocument:xmlns:style:1.0";
+
+        /// <summary>
+        /// An .ods whose content.xml holds the given automatic styles and spreadsheet body, and
+        /// whose styles.xml holds the common styles.
+        /// </summary>
+        private static string Ods(string styles, string spreadsheet, string commonStyles = "") {
             return Package.Write(".ods", new Dictionary<string, string> {
                 { "mimetype", "application/vnd.oasis.opendocument.spreadsheet" },
+                { "styles.xml", "<office:document-styles xmlns:office='" + Package.Office + "' xmlns:style='" + Style +
+                    "' xmlns:fo='urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0'><office:styles>" + commonStyles + "</office:styles></office:document-styles>" },
                 { "content.xml", "<office:document-content xmlns:office='" + Package.Office + "' xmlns:table='" + Package.Table +
-                    "' xmlns:style='urn:oasis:names:tc:opendocument:xmlns:style:1.0' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' office:version='1.1'>" +
+                    "' xmlns:style='" + Style + "' xmlns:text='urn:oasis:names:tc:opendocument:xmlns:text:1.0' office:version='1.1'>" +
                     "<office:automatic-styles>" + styles + "</office:automatic-styles><office:body><office:spreadsheet>" +
                     spreadsheet + "</office:spreadsheet></office:body></office:document-content>" },
             });
@@ -118,6 +125,26 @@ namespace OdfConverter.Tests {
             Assert.Equal(new[] {
                 "B2:C3 1 cellIs lessThanOrEqual 2", "B2:C3 2 cellIs notEqual \"x\"", "B2:C3 3 cellIs equal $A$1",
                 "B2:C3 4 cellIs lessThan 'Other'!B2", "B2:C3 5 cellIs notBetween 0;9", "B2:C3 6 expression  " }, Rules(sheet));
+        }
+
+        [Fact]
+        public void EachConditionAppliesTheDxfOfItsStyle() {
+            string input = Ods(
+                "<style:style style:name='ce1' style:family='table-cell'><style:map style:condition='cell-content()&gt;50' style:apply-style-name='Good'/>" +
+                    "<style:map style:condition='cell-content()&lt;10' style:apply-style-name='Bad'/></style:style>" +
+                "<style:style style:name='ce2' style:family='table-cell'><style:map style:condition='cell-content()=0' style:apply-style-name='Good'/></style:style>",
+                "<table:table table:name='T'>" + Row(Number("60", " table:style-name='ce1'") + Number("0", " table:style-name='ce2'")) + "</table:table>",
+                "<style:style style:name='Good' style:family='table-cell'><style:table-cell-properties fo:background-color='#ccffcc'/><style:text-properties fo:color='#006600' fo:font-weight='bold'/></style:style>" +
+                "<style:style style:name='Bad' style:family='table-cell'><style:table-cell-properties fo:background-color='#ffcccc'/><style:text-properties fo:color='#cc0000'/></style:style>");
+            string output = Package.Convert(input, ".xlsx");
+
+            // Good's dxf is shared by the two conditions that apply it.
+            var ids = Sheet(output, 1).Descendants(Main + "cfRule").Select(r => (string)r.Attribute("dxfId"));
+            Assert.Equal(new[] { "0", "1", "0" }, ids);
+            var dxfs = Package.Part(output, "xl/styles.xml").Root.Element(Main + "dxfs").Elements(Main + "dxf").Select(d =>
+                (string)d.Element(Main + "font").Element(Main + "color").Attribute("rgb") + (d.Element(Main + "font").Element(Main + "b") == null ? "" : " b") + " " +
+                (string)d.Element(Main + "fill").Descendants(Main + "bgColor").Single().Attribute("rgb"));
+            Assert.Equal(new[] { "FF006600 b FFCCFFCC", "FFCC0000 FFFFCCCC" }, dxfs);
         }
 
         [Fact]
