@@ -83,9 +83,7 @@ public static partial class SpreadsheetConverter2Odf {
                     string drawingTarget = drawingTargetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? drawingTargetNavigator.Value : "";
                     XPathNavigator drawingPart = runtime.ExternalContext.GetDataSource(PartName(sheetRels, drawingTarget), MainXslUri);
                     if (drawingPart == null) continue;
-                    foreach (XPathNavigator anchor in ChartAnchors(runtime, drawingPart)) {
-                        charts = (charts + 1d);
-                    }
+                    charts = (charts + (double)ChartAnchors(runtime, drawingPart).Count);
                 }
             }
             // document($path)/*: the part's root element, position 1.

@@ -60,7 +60,6 @@ public static partial class SpreadsheetConverter2Odf {
                             if (drawingPart == null) continue;
                             foreach (XPathNavigator anchor in ChartAnchors(runtime, drawingPart)) {
                                 XPathNavigator chart = AnchorChart(runtime, anchor);
-                                if (chart == null) continue;
                                 number = (number + 1d);
                                 // The chart part: the target of the c:chart's r:id in the drawing's relationships.
                                 string chartPath = "";

@@ -278,7 +278,7 @@ public static partial class SpreadsheetConverter2Oox {
             else if (runtime.IsQNameEqual(part, 459, 22)) {
                 attributeNav = SyncToNavigator(attributeNav, part);
                 double exponent = attributeNav.MoveToAttribute(runtime.GetAtomizedName(460), runtime.GetAtomizedName(22)) ? XsltConvert.ToDouble(attributeNav.Value) : 1;
-                code = String.Concat(code, digits > 0 ? XsltFunctions.Substring(zeros, 1, digits) : "#", fraction, String.Concat("E+", XsltFunctions.Substring(zeros, 1, exponent)));
+                code = String.Concat(code, digits > 0 ? XsltFunctions.Substring(zeros, 1, digits) : "#", fraction, "E+", XsltFunctions.Substring(zeros, 1, exponent));
             }
             else if (runtime.IsQNameEqual(part, 418, 22)) {
                 string text = runtime.IsQNameEqual(current, 24, 22) ? XsltFunctions.Translate(part.Value, "%", "") : part.Value;

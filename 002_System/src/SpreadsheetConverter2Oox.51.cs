@@ -106,6 +106,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteStringUnchecked(sqref);
                 output.WriteEndAttributeUnchecked();
                 int priority = 0;
+                List<string> dxfNames = ConditionStyles(runtime);
                 mapIterator.Create(cellStyle, runtime.GetAtomizedName(41), runtime.GetAtomizedName(6));
                 while (mapIterator.MoveNext()) {
                     priority++;
@@ -137,7 +138,7 @@ public static partial class SpreadsheetConverter2Oox {
                     }
                     // The dxf of the style the condition applies (WriteDxfs).
                     conditionNav = SyncToNavigator(conditionNav, mapIterator.Current);
-                    int dxfId = ConditionStyles(runtime).IndexOf(conditionNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? conditionNav.Value : "");
+                    int dxfId = dxfNames.IndexOf(conditionNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? conditionNav.Value : "");
                     if (dxfId >= 0) {
                         output.WriteStartAttributeUnchecked("dxfId");
                         output.WriteStringUnchecked(XsltConvert.ToString((double)dxfId));
