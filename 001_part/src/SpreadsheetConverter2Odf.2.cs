@@ -364,10 +364,7 @@ public static partial class SpreadsheetConverter2Odf {
                         if (((((1 << ((int)(context.NodeType)))
                                     & 395) 
                                     == 0))) {
-                            // This branch writes with WriteStringUnchecked, while the other
-                            // built-in walks here use WriteString. Keep that in mind when merging
-                            // the two methods.
-                            output.WriteStringUnchecked(context.Value);
+                            output.WriteString(context.Value);
                         }
                     }
                     return;
