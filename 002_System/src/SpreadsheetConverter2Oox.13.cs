@@ -69,7 +69,7 @@ public static partial class SpreadsheetConverter2Oox
     if (XsltFunctions.Contains(navigator1.Value, ":"))
     {
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-      item = XmlQueryItemSequence.CreateOrReuse(item, XmlILStorageConverter.StringToAtomicValue(String.Concat(XsltFunctions.SubstringAfter(firstRef, "."), XsltFunctions.SubstringBefore(firstRef, ":")), 1, runtime));
+      item = XmlQueryItemSequence.CreateOrReuse(item, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), ":"), 1, runtime));
       cp(runtime, item);
       XPathNavigator navigator2 = runtime.EndRtfConstruction(out output);
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);

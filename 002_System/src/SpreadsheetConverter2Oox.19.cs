@@ -14,6 +14,8 @@ public static partial class SpreadsheetConverter2Oox {
 		XPathNavigator refErrorNav = null, trueFormulaNav = null;
 		XPathNavigator lessEqualNav = null, lessEqualQuoteNav = null, lessEqualBracketNav = null, lessEqualNumberNav = null, lessEqualValueNav = null;
 		XmlQueryNodeSequence lessEqualTable = null;
+		XPathNavigator lessEqualApostropheNav = null, lessEqualReferenceNav = null, lessEqualLiteralNav = null;
+		XmlQueryNodeSequence lessEqualReferenceTable = null;
 		XPathNavigator lessNav = null, lessQuoteNav = null, lessBracketNav = null, lessNumberNav = null, lessValueNav = null;
 		XmlQueryNodeSequence lessTable = null;
 		XPathNavigator lessApostropheNav = null, lessReferenceNav = null;
@@ -118,9 +120,8 @@ public static partial class SpreadsheetConverter2Oox {
 							lessEqualIsZero = !(lessEqualNumber < 0) && !(lessEqualNumber > 0);
 						}
 					}
-					// Only operands that are nonzero numbers are passed to the translator. When
-					// the flag is set, the "<=" branch writes nothing, so the formula element is
-					// left empty.
+					// Only operands that are nonzero numbers are passed to the translator. Zero and
+					// non-numeric operands take the reference-or-literal path, as with "<".
 					if (!lessEqualIsZero) {
 						lessEqualValueNav = SyncToNavigator(lessEqualValueNav, context);
 						string lessEqualValue = XsltFunctions.SubstringAfter(!lessEqualValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualValueNav.Value, "<=");
@@ -131,6 +132,20 @@ public static partial class SpreadsheetConverter2Oox {
 						// The empty string in the fourth argument is passed unchanged in every
 						// call in this method.
 						qq(runtime, context, lessEqualValue, "", lessEqualTable);
+					}
+					else {
+						lessEqualApostropheNav = SyncToNavigator(lessEqualApostropheNav, context);
+						if (string.Equals(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(!lessEqualApostropheNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualApostropheNav.Value, "<="), apostrophe.Value), "[")) {
+							lessEqualReferenceNav = SyncToNavigator(lessEqualReferenceNav, context);
+							string lessEqualReference = XsltFunctions.SubstringAfter(!lessEqualReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualReferenceNav.Value, "<=");
+							lessEqualReferenceTable = XmlQueryNodeSequence.CreateOrReuse(lessEqualReferenceTable, tableName);
+							qq(runtime, context, lessEqualReference, "", lessEqualReferenceTable);
+						}
+						else {
+							output.StartElementContentUnchecked();
+							lessEqualLiteralNav = SyncToNavigator(lessEqualLiteralNav, context);
+							output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(XsltFunctions.SubstringAfter(!lessEqualLiteralNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualLiteralNav.Value, "<="))));
+						}
 					}
 					output.WriteEndElement();
 				}

@@ -29,8 +29,7 @@ public static partial class SpreadsheetConverter2Oox {
       if (node0.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53))) {
         node1 = SyncToNavigator(node1, navigator);
         // The branches are tested in order, and the first match returns. This 100/100 pair is
-        // tested before the general "both above zero" branch, so it produces the centred 50000
-        // rectangle instead of the 100000 one.
+        // tested before the general "both above zero" branch, so it gets its own corner.
         if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node1.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(53)) ? node1.Value : ""), "%")) == 100.0) {
           node2 = SyncToNavigator(node2, navigator);
           if (XsltConvert.ToDouble(XsltFunctions.SubstringBefore((node2.MoveToAttribute(runtime.GetAtomizedName(203), runtime.GetAtomizedName(53)) ? node2.Value : ""), "%")) == 100.0) {
@@ -49,19 +48,19 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
             output.WriteNamespaceDeclarationUnchecked("v", "urn:schemas-microsoft-com:vml");
             output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-            // For a 100/100 pair, all four edges are set to 50000, which puts the fill rectangle
-            // at the centre.
+            // For a 100/100 pair, l and t are set to 100000, which puts the fill rectangle at the
+            // bottom-right corner.
             output.WriteStartAttributeUnchecked("l");
-            output.WriteStringUnchecked("50000");
+            output.WriteStringUnchecked("100000");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("t");
-            output.WriteStringUnchecked("50000");
+            output.WriteStringUnchecked("100000");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("r");
-            output.WriteStringUnchecked("50000");
+            output.WriteStringUnchecked("0");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("b");
-            output.WriteStringUnchecked("50000");
+            output.WriteStringUnchecked("0");
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
             return;

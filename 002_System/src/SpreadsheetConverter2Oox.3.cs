@@ -234,11 +234,10 @@ public static partial class SpreadsheetConverter2Oox {
                         System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
                         System.Xml.Xsl.Runtime.XmlQueryRuntime condTextRuntime = runtime;
                         styleNameNav = SyncToNavigator(styleNameNav, current);
-                        // Here styleName, not the style's own name, has its last two characters
-                        // trimmed, and it is compared with the full name. This is the reverse of
-                        // fc. An absent name attribute makes the test false. "%;" ends the percent
-                        // section.
-                        string condFormatText = (styleNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(styleNameNav.Value, System.Xml.Xsl.Runtime.XsltFunctions.Substring(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleName), 1, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleName).Length) - 2))) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + "%;" : formatCodeNav.Value + "%;";
+                        // As in fc, the style's own name without its last two characters is
+                        // compared with styleName. An absent name attribute makes the test false.
+                        // "%;" ends the percent section.
+                        string condFormatText = (styleNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(System.Xml.Xsl.Runtime.XsltFunctions.Substring(styleNameNav.Value, 1, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(styleNameNav.Value.Length) - 2), System.Xml.Xsl.Runtime.XsltConvert.ToString(styleName))) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + "%;" : formatCodeNav.Value + "%;";
                         System.Xml.XPath.XPathNavigator condFormatCode = condTextRuntime.TextRtfConstruction(condFormatText, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
                         System.Xml.Xsl.Runtime.XmlQueryRuntime nameRuntime = runtime;
                         condNameNav = SyncToNavigator(condNameNav, current);

@@ -35,34 +35,22 @@ public static partial class SpreadsheetConverter2Oox {
         string parentName = parentStyleName.Value;
 
         XmlQueryNodeSequence parentStyles = new XmlQueryNodeSequence();
-        XPathNavigator parent = null;
-        parent = SyncToNavigator(parent, root);
-        // The lookup uses the parent element's attribute value, not the style's own parent name,
-        // to decide whether styles are found locally.
-        if (parent.MoveToParent()) {
-            XPathNavigator parentAttribute = null;
-            parentAttribute = SyncToNavigator(parentAttribute, parent);
-            if (parentAttribute.MoveToAttribute(runtime.GetAtomizedName(234), runtime.GetAtomizedName(6))) {
-                string value = parentAttribute.Value;
-                // The three lookups are combined into one sequence so that a name found in any of
-                // them counts as a local hit.
-                foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-                    stylesContext_at_odf2oox_styles(runtime, root, value),
-                    stylespageContext_at_odf2oox_styles(runtime, root, value),
-                    graphicsDefaultContext_at_odf2oox_styles(runtime, root, value) }) {
-                    foreach (XPathNavigator style in styles) {
-                        parentStyles.AddClone(style);
-                    }
-                }
+        // The three lookups of the style's parent name in its own document are combined into one
+        // sequence so that a name found in any of them counts as a local hit.
+        foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
+            stylesContext_at_odf2oox_styles(runtime, root, parentName),
+            stylespageContext_at_odf2oox_styles(runtime, root, parentName),
+            graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
+            foreach (XPathNavigator style in styles) {
+                parentStyles.AddClone(style);
             }
         }
 
         // The candidates are deduplicated and put in document order before counting, so a style
         // returned by more than one lookup is not counted twice.
         if (runtime.DocOrderDistinct(parentStyles).Count == 0) {
-            // Reached only when the parent element carries no parent-style attribute or that name
-            // matches no style in the three lookups; the same names are then searched in the
-            // styles document loaded as a data source.
+            // Reached only when the parent name matches no style in the three lookups; the name is
+            // then searched in the styles document loaded as a data source.
             XPathNavigator stylesDocument = runtime.ExternalContext.GetDataSource("styles.xml", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
             // A missing styles document leaves the property unwritten.
             if (stylesDocument != null) {
@@ -155,21 +143,12 @@ public static partial class SpreadsheetConverter2Oox {
         string parentName = parentStyleName.Value;
 
         XmlQueryNodeSequence parentStyles = new XmlQueryNodeSequence();
-        XPathNavigator parent = null;
-        parent = SyncToNavigator(parent, root);
-        if (parent.MoveToParent()) {
-            XPathNavigator parentAttribute = null;
-            parentAttribute = SyncToNavigator(parentAttribute, parent);
-            if (parentAttribute.MoveToAttribute(runtime.GetAtomizedName(234), runtime.GetAtomizedName(6))) {
-                string value = parentAttribute.Value;
-                foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-                    stylesContext_at_odf2oox_styles(runtime, root, value),
-                    stylespageContext_at_odf2oox_styles(runtime, root, value),
-                    graphicsDefaultContext_at_odf2oox_styles(runtime, root, value) }) {
-                    foreach (XPathNavigator style in styles) {
-                        parentStyles.AddClone(style);
-                    }
-                }
+        foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
+            stylesContext_at_odf2oox_styles(runtime, root, parentName),
+            stylespageContext_at_odf2oox_styles(runtime, root, parentName),
+            graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
+            foreach (XPathNavigator style in styles) {
+                parentStyles.AddClone(style);
             }
         }
 

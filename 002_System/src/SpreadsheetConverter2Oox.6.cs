@@ -174,11 +174,11 @@ public static partial class SpreadsheetConverter2Oox {
                 il(runtime, rest, escaped);
                 return;
             }
-            // For a non-qualifying code, the text before the part after the closing underscore is
-            // carried over as is, and scanning continues after it.
+            // For a non-qualifying code, the text up to its closing underscore is carried over as
+            // is, and scanning continues after it.
             XPathNavigator remainder = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(afterMarker, "_"), SharedStringsXslUri);
             XmlQueryNodeSequence kept = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(
-                string.Concat(XsltConvert.ToString(result), XsltFunctions.SubstringBefore(value.Value, XsltFunctions.SubstringAfter(afterMarker, "_"))),
+                string.Concat(XsltConvert.ToString(result), XsltFunctions.SubstringBefore(value.Value, "_x"), "_x", XsltFunctions.SubstringBefore(afterMarker, "_"), "_"),
                 SharedStringsXslUri));
             il(runtime, remainder, kept);
             return;

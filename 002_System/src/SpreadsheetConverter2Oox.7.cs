@@ -140,11 +140,10 @@ public static partial class SpreadsheetConverter2Oox
                         XmlQueryRuntime codeTextRuntime = runtime;
                         matchNavigator = SyncToNavigator(matchNavigator, context);
                         string code;
-                        // styleName is compared after dropping its first and last characters, the
-                        // same as substring(styleName, 2, length - 2); for "'abc'" it compares
-                        // with "abc". Only on a match is the format prefix placed in front of the
-                        // code.
-                        if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(matchNavigator.Value, XsltFunctions.Substring(XsltConvert.ToString(styleName), 1d, XsltConvert.ToDouble(XsltConvert.ToString(styleName).Length) - 2d)))
+                        // The style's name without its two-character suffix is compared with
+                        // styleName; for "N12P1" it compares "N12". Only on a match is the format
+                        // prefix placed in front of the code.
+                        if (matchNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(XsltFunctions.Substring(matchNavigator.Value, 1d, XsltConvert.ToDouble(matchNavigator.Value.Length) - 2d), XsltConvert.ToString(styleName)))
                         {
                             // The trailing semicolon closes this section, so the sibling can add
                             // the next section of a multi-part format code after it.

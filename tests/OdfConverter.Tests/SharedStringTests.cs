@@ -66,12 +66,13 @@ namespace OdfConverter.Tests {
             string input = Ods("<table:table table:name='T'>" + Row(
                 "<text:p>a<text:s/>b<text:s text:c='2'/>c</text:p>",
                 "<text:p>_x0041_ _x00e9_ _xZZZZ_ or _x12_ end</text:p>",
-                "<text:p><text:span text:style-name='T1'>up</text:span></text:p><text:p>down</text:p>") + "</table:table>");
+                "<text:p><text:span text:style-name='T1'>up</text:span></text:p><text:p>down</text:p>",
+                "<text:p>end _xZZZZ_</text:p>", "<text:p>b _xZZZZ_b</text:p>") + "</table:table>");
             string output = Package.Convert(input, ".xlsx");
 
             // A marker that reads as a character code gets its underscore escaped, so it reads back
             // as written; anything else stays as it is.
-            Assert.Equal(new[] { "a b  c", "_x005F_x0041_ _x005F_x00e9_ _xZZZZ_ or _x12_ end", "up\ndown" }, CellTexts(output, 1));
+            Assert.Equal(new[] { "a b  c", "_x005F_x0041_ _x005F_x00e9_ _xZZZZ_ or _x12_ end", "up\ndown", "end _xZZZZ_", "b _xZZZZ_b" }, CellTexts(output, 1));
             // In rich text the line break is a run of its own.
             XElement lineBreak = Items(output)[2].Elements(Main + "r").ElementAt(1);
             Assert.Equal("\n", lineBreak.Element(Main + "t").Value);

@@ -112,6 +112,7 @@ namespace OdfConverter.Tests {
             string input = Ods(
                 "<style:style style:name='ce1' style:family='table-cell'>" +
                 "<style:map style:condition='cell-content()&lt;=2' style:apply-style-name='A'/>" +
+                "<style:map style:condition='cell-content()&lt;=0' style:apply-style-name='A'/>" +
                 "<style:map style:condition='cell-content()!=\"x\"' style:apply-style-name='A'/>" +
                 "<style:map style:condition='cell-content()=[$Data.$A$1]' style:apply-style-name='A'/>" +
                 "<style:map style:condition=\"cell-content()&lt;['Other'.B2]\" style:apply-style-name='A'/>" +
@@ -123,8 +124,8 @@ namespace OdfConverter.Tests {
             XElement sheet = Sheet(Package.Convert(input, ".xlsx"), 1);
 
             Assert.Equal(new[] {
-                "B2:C3 1 cellIs lessThanOrEqual 2", "B2:C3 2 cellIs notEqual \"x\"", "B2:C3 3 cellIs equal $A$1",
-                "B2:C3 4 cellIs lessThan 'Other'!B2", "B2:C3 5 cellIs notBetween 0;9", "B2:C3 6 expression  " }, Rules(sheet));
+                "B2:C3 1 cellIs lessThanOrEqual 2", "B2:C3 2 cellIs lessThanOrEqual 0", "B2:C3 3 cellIs notEqual \"x\"", "B2:C3 4 cellIs equal $A$1",
+                "B2:C3 5 cellIs lessThan 'Other'!B2", "B2:C3 6 cellIs notBetween 0;9", "B2:C3 7 expression  " }, Rules(sheet));
         }
 
         [Fact]

@@ -92,13 +92,26 @@ namespace OdfConverter.Tests {
                 "<number:number-style style:name='N5'><number:text>-</number:text><number:number number:decimal-places='1' number:min-integer-digits='1'/>" +
                     "<style:map style:condition='value()&gt;=0' style:apply-style-name='N5P0'/></number:number-style>" +
                 "<number:percentage-style style:name='N6'><number:number number:decimal-places='0' number:min-integer-digits='1'/><number:text> %</number:text></number:percentage-style>" +
-                CellStyle("ce1", "Default", "N5", "") + CellStyle("ce2", "Default", "N6", ""),
-                Cell("ce1", "float", "-2") + Cell("ce2", "percentage", "0.5"), "");
+                Sections("currency-style", "N7", "<number:currency-symbol>€</number:currency-symbol>") + Sections("percentage-style", "N8", "<number:text>%</number:text>") +
+                CellStyle("ce1", "Default", "N5", "") + CellStyle("ce2", "Default", "N6", "") + CellStyle("ce3", "Default", "N7", "") + CellStyle("ce4", "Default", "N8", ""),
+                Cell("ce1", "float", "-2") + Cell("ce2", "percentage", "0.5") + Cell("ce3", "currency", "0") + Cell("ce4", "percentage", "0"), "");
             string output = Package.Convert(input, ".xlsx");
 
             XElement[] formats = CellFormats(output);
             Assert.Equal("0.0\" EUR\";-0.0", FormatCode(output, formats[0]));
             Assert.Equal("0 %", FormatCode(output, formats[1]));
+            // Three sections: the positive one (P0) and the negative one (P1) both come before the zero one.
+            Assert.Equal("+0[$€];-0[$€];0[$€]", FormatCode(output, formats[2]));
+            Assert.Equal("+0%;-0%;0%", FormatCode(output, formats[3]));
+        }
+
+        /// <summary>A style with a positive (P0) and a negative (P1) section before its own, that of zero.</summary>
+        private static string Sections(string kind, string name, string symbol) {
+            string number = "<number:number number:decimal-places='0' number:min-integer-digits='1'/>";
+            return "<number:" + kind + " style:name='" + name + "P0'><number:text>+</number:text>" + number + symbol + "</number:" + kind + ">" +
+                "<number:" + kind + " style:name='" + name + "P1'><number:text>-</number:text>" + number + symbol + "</number:" + kind + ">" +
+                "<number:" + kind + " style:name='" + name + "'>" + number + symbol + "<style:map style:condition='value()&gt;0' style:apply-style-name='" + name + "P0'/>" +
+                "<style:map style:condition='value()&lt;0' style:apply-style-name='" + name + "P1'/></number:" + kind + ">";
         }
 
         [Fact]
@@ -132,8 +145,9 @@ namespace OdfConverter.Tests {
         [Fact]
         public void SizeAndFontNameComeThroughTheParentStyle() {
             string input = Ods(
-                CellStyle("ce1", "Heading", null, "<style:text-properties fo:font-weight='bold'/>") + CellStyle("ce2", "Heading", null, ""),
-                Cell("ce1", "string", "a") + Cell("ce2", "string", "b"),
+                CellStyle("ce1", "Heading", null, "<style:text-properties fo:font-weight='bold'/>") + CellStyle("ce2", "Heading", null, "") +
+                CellStyle("ce3", "ce4", null, "<style:text-properties fo:font-weight='bold'/>") + CellStyle("ce4", "Heading", null, "<style:text-properties fo:font-size='9pt'/>"),
+                Cell("ce1", "string", "a") + Cell("ce2", "string", "b") + Cell("ce3", "string", "c"),
                 CellStyle("Heading", "Default", null, "<style:text-properties fo:font-size='16pt' style:font-name='Serif'/>"));
             string output = Package.Convert(input, ".xlsx");
 
@@ -145,6 +159,8 @@ namespace OdfConverter.Tests {
             // Without text properties of its own, a style takes its parent's font.
             Assert.Null(Font(output, formats[1]).Element(Main + "b"));
             Assert.Equal("16", (string)Font(output, formats[1]).Element(Main + "sz").Attribute("val"));
+            // A parent among the automatic styles is found there.
+            Assert.Equal("9", (string)Font(output, formats[2]).Element(Main + "sz").Attribute("val"));
         }
 
         [Fact]

@@ -271,9 +271,7 @@
             FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
             FollowingSiblingIterator nextSiblings = default(FollowingSiblingIterator);
             XmlQueryOutput output = runtime.Output;
-            // This element is declared in the SpreadsheetML main namespace, not in the package
-            // relationships namespace that kq uses.
-            output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
             output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
             output.WriteNamespaceDeclarationUnchecked("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
             output.WriteStartAttributeUnchecked("Id");
