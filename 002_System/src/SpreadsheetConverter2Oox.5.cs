@@ -48,7 +48,8 @@ public static partial class SpreadsheetConverter2Oox {
 
         // The candidates are deduplicated and put in document order before counting, so a style
         // returned by more than one lookup is not counted twice.
-        if (runtime.DocOrderDistinct(parentStyles).Count == 0) {
+        IList<XPathNavigator> parents = runtime.DocOrderDistinct(parentStyles);
+        if (parents.Count == 0) {
             // Reached only when the parent name matches no style in the three lookups; the name is
             // then searched in the styles document loaded as a data source.
             XPathNavigator stylesDocument = runtime.ExternalContext.GetDataSource("styles.xml", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
@@ -76,18 +77,9 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         else {
-            XmlQueryNodeSequence namedStyles = new XmlQueryNodeSequence();
-            foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-                stylesContext_at_odf2oox_styles(runtime, root, parentName),
-                stylespageContext_at_odf2oox_styles(runtime, root, parentName),
-                graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
-                foreach (XPathNavigator style in styles) {
-                    namedStyles.AddClone(style);
-                }
-            }
             // Each distinct parent style is searched in document order, and each recursive call
             // may write, so several parents with the property would concatenate their values.
-            foreach (XPathNavigator style in runtime.DocOrderDistinct(namedStyles)) {
+            foreach (XPathNavigator style in parents) {
                 WriteInheritedStyleProperty(runtime, style);
             }
         }
@@ -152,7 +144,8 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
 
-        if (runtime.DocOrderDistinct(parentStyles).Count == 0) {
+        IList<XPathNavigator> parents = runtime.DocOrderDistinct(parentStyles);
+        if (parents.Count == 0) {
             XPathNavigator stylesDocument = runtime.ExternalContext.GetDataSource("styles.xml", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
             if (stylesDocument != null) {
                 ElementContentIterator documents = default, groups = default, elements = default;
@@ -176,16 +169,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         else {
-            XmlQueryNodeSequence namedStyles = new XmlQueryNodeSequence();
-            foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-                stylesContext_at_odf2oox_styles(runtime, root, parentName),
-                stylespageContext_at_odf2oox_styles(runtime, root, parentName),
-                graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
-                foreach (XPathNavigator style in styles) {
-                    namedStyles.AddClone(style);
-                }
-            }
-            foreach (XPathNavigator style in runtime.DocOrderDistinct(namedStyles)) {
+            foreach (XPathNavigator style in parents) {
                 // Each distinct local parent style is searched again in turn, and each match may
                 // write its own value.
                 WriteInheritedReferencedStyleProperty(runtime, style);
