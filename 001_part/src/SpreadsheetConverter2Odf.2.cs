@@ -1,7 +1,7 @@
 public static partial class SpreadsheetConverter2Odf {
     
     // Functions
-    private static void ug(
+    private static void ApplyTemplatesCell(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position, 
@@ -13,9 +13,9 @@ public static partial class SpreadsheetConverter2Odf {
                 System.Xml.XPath.XPathNavigator nodes6, 
                 System.Xml.XPath.XPathNavigator nodes7, 
                 System.Xml.XPath.XPathNavigator nodes8) {
-        // ug dispatches one node using the caller's eight node arguments. A matching element goes
-        // to jx with those arguments. Any other node gets the built-in treatment: Root and Element
-        // children are walked through uh, and text-like values are copied to the output.
+        // ApplyTemplatesCell dispatches one node using the caller's eight node arguments. A matching element goes
+        // to WriteTableCell with those arguments. Any other node gets the built-in treatment: Root and Element
+        // children are walked through ApplyTemplatesCellChildren, and text-like values are copied to the output.
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence1 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -51,10 +51,10 @@ public static partial class SpreadsheetConverter2Odf {
             sequence7 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence7, nodes7);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg7 = sequence7;
             sequence8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence8, nodes8);
-            // The ninth jx argument is a fixed empty string in both ug and uh. Only the other
+            // The ninth WriteTableCell argument is a fixed empty string in both ApplyTemplatesCell and ApplyTemplatesCellChildren. Only the other
             // eight arguments come from the caller, so keep their slot order the same in both
             // methods.
-            jx(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, sequence8);
+            WriteTableCell(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, sequence8);
             return;
         }
         int childPosition;
@@ -73,10 +73,10 @@ public static partial class SpreadsheetConverter2Odf {
                 // receives position 2. The count is converted to double because XPath positions
                 // are numbers.
                 childPosition = (childPosition + 1);
-                // Children go to uh, not back into ug. The caller's nodes therefore reach jx only
-                // when the context node itself matches, and a matching descendant gets uh's
+                // Children go to ApplyTemplatesCellChildren, not back into ApplyTemplatesCell. The caller's nodes therefore reach WriteTableCell only
+                // when the context node itself matches, and a matching descendant gets ApplyTemplatesCellChildren's
                 // empty-string defaults instead.
-                uh(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
+                ApplyTemplatesCellChildren(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
             }
         }
         else {
@@ -95,11 +95,11 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// uh does the same dispatch as ug but has no arguments to pass on. Every sequence parameter of
-    /// jx gets an empty-string default, and children recurse back into uh, so the whole subtree
+    /// ApplyTemplatesCellChildren does the same dispatch as ApplyTemplatesCell but has no arguments to pass on. Every sequence parameter of
+    /// WriteTableCell gets an empty-string default, and children recurse back into ApplyTemplatesCellChildren, so the whole subtree
     /// sees the defaults.
     /// </summary>
-    private static void uh(
+    private static void ApplyTemplatesCellChildren(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position) {
@@ -135,7 +135,7 @@ public static partial class SpreadsheetConverter2Odf {
             items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence arg7 = items7;
             items8 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items8, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            jx(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, items8);
+            WriteTableCell(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, items8);
             return;
         }
         int childPosition;
@@ -147,9 +147,9 @@ public static partial class SpreadsheetConverter2Odf {
             children.Create(context);
             for (; children.MoveNext(); ) {
                 childPosition = (childPosition + 1);
-                // The recursion stays in uh, so defaults persist at every depth. Recursion depth
+                // The recursion stays in ApplyTemplatesCellChildren, so defaults persist at every depth. Recursion depth
                 // equals the element nesting depth of the input.
-                uh(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
+                ApplyTemplatesCellChildren(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
             }
         }
         else {
@@ -162,11 +162,11 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// ui is the two-argument variant for elements matching name entries 33 and 14, and it forwards
-    /// both caller nodes to ka. No position is tracked here, so ka never receives one. Children are
-    /// walked through uj with empty defaults.
+    /// ApplyTemplatesSheetData is the two-argument variant for elements matching name entries 33 and 14, and it forwards
+    /// both caller nodes to WriteTableRows. No position is tracked here, so WriteTableRows never receives one. Children are
+    /// walked through ApplyTemplatesSheetDataChildren with empty defaults.
     /// </summary>
-    private static void ui(
+    private static void ApplyTemplatesSheetData(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 System.Xml.XPath.XPathNavigator nodes1, 
@@ -181,7 +181,7 @@ public static partial class SpreadsheetConverter2Odf {
             sequence1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence1, nodes1);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = sequence1;
             sequence2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence2, nodes2);
-            ka(callRuntime, callContext, arg1, sequence2);
+            WriteTableRows(callRuntime, callContext, arg1, sequence2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -190,9 +190,9 @@ public static partial class SpreadsheetConverter2Odf {
                     == 0))) {
             children.Create(context);
             for (; children.MoveNext(); ) {
-                // Unlike ug and uh, this loop keeps no child counter, because neither ka nor uj
+                // Unlike ApplyTemplatesCell and ApplyTemplatesCellChildren, this loop keeps no child counter, because neither WriteTableRows nor ApplyTemplatesSheetDataChildren
                 // takes a position.
-                uj(runtime, children.Current);
+                ApplyTemplatesSheetDataChildren(runtime, children.Current);
             }
         }
         else {
@@ -205,10 +205,10 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// uj is the default counterpart of ui. A matching element at any depth reaches ka with two
+    /// ApplyTemplatesSheetDataChildren is the default counterpart of ApplyTemplatesSheetData. A matching element at any depth reaches WriteTableRows with two
     /// empty-string defaults, and other nodes get the built-in walk.
     /// </summary>
-    private static void uj(
+    private static void ApplyTemplatesSheetDataChildren(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -221,7 +221,7 @@ public static partial class SpreadsheetConverter2Odf {
             items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = items1;
             items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            ka(callRuntime, callContext, arg1, items2);
+            WriteTableRows(callRuntime, callContext, arg1, items2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -230,7 +230,7 @@ public static partial class SpreadsheetConverter2Odf {
                     == 0))) {
             children.Create(context);
             for (; children.MoveNext(); ) {
-                uj(runtime, children.Current);
+                ApplyTemplatesSheetDataChildren(runtime, children.Current);
             }
         }
         else {
@@ -243,10 +243,10 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// uk is the same shape as ui, but for name entries 41 and 14, and it hands off to kd. Only the
-    /// context node receives the caller's nodes, and children go through ul.
+    /// ApplyTemplatesDrawing is the same shape as ApplyTemplatesSheetData, but for name entries 41 and 14, and it hands off to WriteChartFrames. Only the
+    /// context node receives the caller's nodes, and children go through ApplyTemplatesDrawingChildren.
     /// </summary>
-    private static void uk(
+    private static void ApplyTemplatesDrawing(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 System.Xml.XPath.XPathNavigator nodes1, 
@@ -261,7 +261,7 @@ public static partial class SpreadsheetConverter2Odf {
             sequence1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence1, nodes1);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = sequence1;
             sequence2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence2, nodes2);
-            kd(callRuntime, callContext, arg1, sequence2);
+            WriteChartFrames(callRuntime, callContext, arg1, sequence2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -270,7 +270,7 @@ public static partial class SpreadsheetConverter2Odf {
                     == 0))) {
             children.Create(context);
             for (; children.MoveNext(); ) {
-                ul(runtime, children.Current);
+                ApplyTemplatesDrawingChildren(runtime, children.Current);
             }
         }
         else {
@@ -283,10 +283,10 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// ul is the default counterpart of uk. It recurses into itself, so every matching element
-    /// below the starting node reaches kd with empty-string defaults.
+    /// ApplyTemplatesDrawingChildren is the default counterpart of ApplyTemplatesDrawing. It recurses into itself, so every matching element
+    /// below the starting node reaches WriteChartFrames with empty-string defaults.
     /// </summary>
-    private static void ul(
+    private static void ApplyTemplatesDrawingChildren(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -299,7 +299,7 @@ public static partial class SpreadsheetConverter2Odf {
             items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = items1;
             items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            kd(callRuntime, callContext, arg1, items2);
+            WriteChartFrames(callRuntime, callContext, arg1, items2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -308,7 +308,7 @@ public static partial class SpreadsheetConverter2Odf {
                     == 0))) {
             children.Create(context);
             for (; children.MoveNext(); ) {
-                ul(runtime, children.Current);
+                ApplyTemplatesDrawingChildren(runtime, children.Current);
             }
         }
         else {
@@ -321,12 +321,12 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// um routes three named elements. Entries 382 and 383 both go to ks with the caller's position
-    /// and two empty defaults. Entry 235 goes to kr with the caller's nodes, the number 1 and an
-    /// empty default. Other Root and Element nodes walk their children through un, so the caller's
+    /// ApplyTemplatesSheetWithRels routes three named elements. Entries 382 and 383 both go to WriteSheetTable with the caller's position
+    /// and two empty defaults. Entry 235 goes to ConvertSheet with the caller's nodes, the number 1 and an
+    /// empty default. Other Root and Element nodes walk their children through ApplyTemplatesSheetChildren, so the caller's
     /// nodes are used only for the context node itself.
     /// </summary>
-    private static void um(
+    private static void ApplyTemplatesSheetWithRels(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position, 
@@ -357,7 +357,7 @@ public static partial class SpreadsheetConverter2Odf {
                         children.Create(context);
                         for (; children.MoveNext(); ) {
                             childPosition = (childPosition + 1);
-                            un(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
+                            ApplyTemplatesSheetChildren(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
                         }
                     }
                     else {
@@ -371,16 +371,16 @@ public static partial class SpreadsheetConverter2Odf {
                 }
                 System.Xml.Xsl.Runtime.XmlQueryRuntime tableRuntime = runtime;
                 System.Xml.XPath.XPathNavigator tableContext = context;
-                // The caller's nodes go into the first kr slot. un passes an empty default in this
+                // The caller's nodes go into the first ConvertSheet slot. ApplyTemplatesSheetChildren passes an empty default in this
                 // slot instead.
                 nodeSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeSequence, nodes);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence tableNodes = nodeSequence;
-                // The number 1 is passed as a double atomic value, the same constant in um and un.
-                // Only kr's first argument differs between the two methods.
+                // The number 1 is passed as a double atomic value, the same constant in ApplyTemplatesSheetWithRels and ApplyTemplatesSheetChildren.
+                // Only ConvertSheet's first argument differs between the two methods.
                 items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence tableNumber = items1;
                 items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                kr(tableRuntime, tableContext, tableNodes, tableNumber, items2);
+                ConvertSheet(tableRuntime, tableContext, tableNodes, tableNumber, items2);
                 return;
             }
             System.Xml.Xsl.Runtime.XmlQueryRuntime rowRuntime = runtime;
@@ -392,10 +392,10 @@ public static partial class SpreadsheetConverter2Odf {
             items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence rowArg = items3;
             items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            ks(rowRuntime, rowContext, rowPosition, rowArg, items4);
+            WriteSheetTable(rowRuntime, rowContext, rowPosition, rowArg, items4);
             return;
         }
-        // This is reached only for an element matching entry 382. It makes the same ks call as the
+        // This is reached only for an element matching entry 382. It makes the same WriteSheetTable call as the
         // 383 branch, so a change to one usually belongs in both.
         System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
         System.Xml.XPath.XPathNavigator callContext = context;
@@ -403,15 +403,15 @@ public static partial class SpreadsheetConverter2Odf {
         items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
         System.Xml.Xsl.Runtime.XmlQueryItemSequence callArg = items5;
         items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        ks(callRuntime, callContext, callPosition, callArg, items6);
+        WriteSheetTable(callRuntime, callContext, callPosition, callArg, items6);
     }
     
     /// <summary>
-    /// un is the default counterpart of um. It routes the same three names to the same handlers,
-    /// but kr's first slot gets an empty-string default where um passes its nodes. Children recurse
-    /// into un, so defaults apply at every depth.
+    /// ApplyTemplatesSheetChildren is the default counterpart of ApplyTemplatesSheetWithRels. It routes the same three names to the same handlers,
+    /// but ConvertSheet's first slot gets an empty-string default where ApplyTemplatesSheetWithRels passes its nodes. Children recurse
+    /// into ApplyTemplatesSheetChildren, so defaults apply at every depth.
     /// </summary>
-    private static void un(
+    private static void ApplyTemplatesSheetChildren(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position) {
@@ -440,7 +440,7 @@ public static partial class SpreadsheetConverter2Odf {
                             childPosition = (childPosition + 1);
                             // The counter restarts at 0 for each parent, so positions are local to
                             // one parent's children and never carry over between subtrees.
-                            un(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
+                            ApplyTemplatesSheetChildren(runtime, children.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
                         }
                     }
                     else {
@@ -454,26 +454,26 @@ public static partial class SpreadsheetConverter2Odf {
                 }
                 System.Xml.Xsl.Runtime.XmlQueryRuntime tableRuntime = runtime;
                 System.Xml.XPath.XPathNavigator tableContext = context;
-                // The kr argument order here is empty default, 1, empty default. It must stay
-                // aligned with um's order of nodes, 1, empty default, because kr reads its
+                // The ConvertSheet argument order here is empty default, 1, empty default. It must stay
+                // aligned with ApplyTemplatesSheetWithRels's order of nodes, 1, empty default, because ConvertSheet reads its
                 // arguments by position.
                 items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence tableArg = items1;
                 items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence tableNumber = items2;
                 items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                kr(tableRuntime, tableContext, tableArg, tableNumber, items3);
+                ConvertSheet(tableRuntime, tableContext, tableArg, tableNumber, items3);
                 return;
             }
             System.Xml.Xsl.Runtime.XmlQueryRuntime rowRuntime = runtime;
             System.Xml.XPath.XPathNavigator rowContext = context;
-            // As in um, this forwards the caller's sibling position unchanged, so ks sees
+            // As in ApplyTemplatesSheetWithRels, this forwards the caller's sibling position unchanged, so WriteSheetTable sees
             // positions counted across every child node, not just elements.
             double rowPosition = position;
             items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence rowArg = items4;
             items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            ks(rowRuntime, rowContext, rowPosition, rowArg, items5);
+            WriteSheetTable(rowRuntime, rowContext, rowPosition, rowArg, items5);
             return;
         }
         System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
@@ -482,6 +482,6 @@ public static partial class SpreadsheetConverter2Odf {
         items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
         System.Xml.Xsl.Runtime.XmlQueryItemSequence callArg = items6;
         items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        ks(callRuntime, callContext, callPosition, callArg, items7);
+        WriteSheetTable(callRuntime, callContext, callPosition, callArg, items7);
     }
 }

@@ -1,6 +1,6 @@
 public static partial class SpreadsheetConverter2Odf
 {
-    private static void vt(System.Xml.Xsl.Runtime.XmlQueryRuntime w, System.Xml.XPath.XPathNavigator n)
+    private static void ApplyTemplatesRowChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime w, System.Xml.XPath.XPathNavigator n)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput q = w.Output;
 
@@ -8,7 +8,7 @@ public static partial class SpreadsheetConverter2Odf
         {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence query0102_itr = null;
             query0102_itr = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(query0102_itr, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, w));
-            oq(w, n, query0102_itr);
+            WriteTableRow(w, n, query0102_itr);
         }
 
         // Copy nodes, ignoring empty sequences
@@ -23,14 +23,14 @@ public static partial class SpreadsheetConverter2Odf
             {
                 content.Create(n);
                 while (content.MoveNext())
-                    vt(w, content.Current);
+                    ApplyTemplatesRowChildren(w, content.Current);
             }
             else if ((1 << (int)n.NodeType & 395) == 0)
                 q.WriteString(n.Value);
         }
     }
 
-    private static void vs(System.Xml.Xsl.Runtime.XmlQueryRuntime w, System.Xml.XPath.XPathNavigator n0, System.Xml.XPath.XPathNavigator nex1)
+    private static void ApplyTemplatesRow(System.Xml.Xsl.Runtime.XmlQueryRuntime w, System.Xml.XPath.XPathNavigator n0, System.Xml.XPath.XPathNavigator nex1)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput q = w.Output;
 
@@ -38,7 +38,7 @@ public static partial class SpreadsheetConverter2Odf
         {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence query0100_itr = null;
             query0100_itr = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(query0100_itr, nex1);
-            oq(w, n0, query0100_itr);
+            WriteTableRow(w, n0, query0100_itr);
         }
 
         // Copy nodes, ignoring empty sequences
@@ -48,9 +48,9 @@ public static partial class SpreadsheetConverter2Odf
             if ((1 << (int)n0.NodeType & 508) == 0)
             {
                 content.Create(n0);
-                // Children go through vt, not vs, so nex1 reaches oq only when n0 itself matches.
+                // Children go through ApplyTemplatesRowChildren, not ApplyTemplatesRow, so nex1 reaches WriteTableRow only when n0 itself matches.
                 while (content.MoveNext())
-                    vt(w, content.Current);
+                    ApplyTemplatesRowChildren(w, content.Current);
             }
             else if ((1 << (int)n0.NodeType & 395) == 0)
                 q.WriteStringUnchecked(n0.Value);

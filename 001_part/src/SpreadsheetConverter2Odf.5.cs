@@ -4,7 +4,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// kept in global slot 1 and reused after that. Callers get a navigator over the fragment, not
     /// a plain string.
     /// </summary>
-    private static System.Xml.XPath.XPathNavigator wd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator VersionText(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         // This guard stops the fragment being rebuilt on every reference. Every call after the
         // first returns the navigator already stored in slot 1.
         if ((runtime.IsGlobalComputed(1) == false)) {
@@ -23,7 +23,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// "#" a value is rounded to a whole number without grouping, so 3.7 gives "4" and 1234 gives
     /// "1234".
     /// </summary>
-    private static double we(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot2(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         // Without this guard, every reference would register another formatter. With it,
         // registration happens once and later calls reuse the stored handle. Each method reads and
         // writes only its own literal slot number. A new method must take an unused number,
@@ -44,39 +44,39 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// wf through wj (slots 3 to 7) repeat the "#" picture of slot 2. Each slot still holds its own
+    /// WholeNumberFormatSlot3 through WholeNumberFormatSlot7 (slots 3 to 7) repeat the "#" picture of slot 2. Each slot still holds its own
     /// registration, and each slot number is a literal, so removing one of these methods does not
     /// move the others.
     /// </summary>
-    private static double wf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot3(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(3) == false)) {
             runtime.SetGlobalValue(3, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(3)));
     }
     
-    private static double wg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot4(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(4) == false)) {
             runtime.SetGlobalValue(4, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(4)));
     }
     
-    private static double wh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot5(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(5) == false)) {
             runtime.SetGlobalValue(5, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(5)));
     }
     
-    private static double wi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot6(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(6) == false)) {
             runtime.SetGlobalValue(6, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(6)));
     }
     
-    private static double wj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatSlot7(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(7) == false)) {
             runtime.SetGlobalValue(7, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -90,7 +90,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// gives "123.4cm". The picture has no ';' negative sub-pattern, so the minus '-' is prefixed
     /// and -1.25 gives "-1.25cm".
     /// </summary>
-    private static double wk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double HorizontalCentimetreFormat(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(8) == false)) {
             runtime.SetGlobalValue(8, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -98,9 +98,9 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// wl (slot 9) repeats the centimetre picture of slot 8 as a separate registration.
+    /// VerticalCentimetreFormat (slot 9) repeats the centimetre picture of slot 8 as a separate registration.
     /// </summary>
-    private static double wl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double VerticalCentimetreFormat(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(9) == false)) {
             runtime.SetGlobalValue(9, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -112,7 +112,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// example, 12.3456 gives "12.346" and 2.5 gives "2.5". A value whose fraction rounds away
     /// shows no decimal point, so both 4 and 4.0002 give "4".
     /// </summary>
-    private static double wm(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot10(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(10) == false)) {
             runtime.SetGlobalValue(10, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -120,171 +120,171 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// Slots 11 to 34 (wn to xk) repeat the "#.###" picture of slot 10, each as its own
+    /// Slots 11 to 34 (ThreeDecimalFormatSlot11 to ThreeDecimalFormatSlot34) repeat the "#.###" picture of slot 10, each as its own
     /// registration.
     /// </summary>
-    private static double wn(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot11(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(11) == false)) {
             runtime.SetGlobalValue(11, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(11)));
     }
     
-    private static double wo(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot12(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(12) == false)) {
             runtime.SetGlobalValue(12, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(12)));
     }
     
-    private static double wp(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot13(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(13) == false)) {
             runtime.SetGlobalValue(13, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(13)));
     }
     
-    private static double wq(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot14(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(14) == false)) {
             runtime.SetGlobalValue(14, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(14)));
     }
     
-    private static double wr(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot15(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(15) == false)) {
             runtime.SetGlobalValue(15, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(15)));
     }
     
-    private static double ws(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot16(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(16) == false)) {
             runtime.SetGlobalValue(16, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(16)));
     }
     
-    private static double wt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot17(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(17) == false)) {
             runtime.SetGlobalValue(17, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(17)));
     }
     
-    private static double wu(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot18(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(18) == false)) {
             runtime.SetGlobalValue(18, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(18)));
     }
     
-    private static double wv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot19(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(19) == false)) {
             runtime.SetGlobalValue(19, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(19)));
     }
     
-    private static double ww(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot20(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(20) == false)) {
             runtime.SetGlobalValue(20, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(20)));
     }
     
-    private static double wx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot21(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(21) == false)) {
             runtime.SetGlobalValue(21, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(21)));
     }
     
-    private static double wy(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot22(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(22) == false)) {
             runtime.SetGlobalValue(22, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(22)));
     }
     
-    private static double wz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot23(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(23) == false)) {
             runtime.SetGlobalValue(23, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(23)));
     }
     
-    private static double xa(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot24(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(24) == false)) {
             runtime.SetGlobalValue(24, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(24)));
     }
     
-    private static double xb(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot25(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(25) == false)) {
             runtime.SetGlobalValue(25, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(25)));
     }
     
-    private static double xc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot26(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(26) == false)) {
             runtime.SetGlobalValue(26, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(26)));
     }
     
-    private static double xd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot27(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(27) == false)) {
             runtime.SetGlobalValue(27, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(27)));
     }
     
-    private static double xe(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot28(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(28) == false)) {
             runtime.SetGlobalValue(28, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(28)));
     }
     
-    private static double xf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot29(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(29) == false)) {
             runtime.SetGlobalValue(29, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(29)));
     }
     
-    private static double xg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot30(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(30) == false)) {
             runtime.SetGlobalValue(30, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(30)));
     }
     
-    private static double xh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot31(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(31) == false)) {
             runtime.SetGlobalValue(31, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(31)));
     }
     
-    private static double xi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot32(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(32) == false)) {
             runtime.SetGlobalValue(32, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(32)));
     }
     
-    private static double xj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot33(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(33) == false)) {
             runtime.SetGlobalValue(33, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(33)));
     }
     
-    private static double xk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot34(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(34) == false)) {
             runtime.SetGlobalValue(34, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -292,17 +292,17 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// xl (slot 35) and xm (slot 36) use "#.##", which is one decimal fewer than the slots on
+    /// TwoDecimalFormatSlot35 (slot 35) and TwoDecimalFormatSlot36 (slot 36) use "#.##", which is one decimal fewer than the slots on
     /// either side. So 12.3456 gives "12.35" here rather than "12.346", and 2.5 still gives "2.5".
     /// </summary>
-    private static double xl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalFormatSlot35(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(35) == false)) {
             runtime.SetGlobalValue(35, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(35)));
     }
     
-    private static double xm(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalFormatSlot36(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(36) == false)) {
             runtime.SetGlobalValue(36, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -310,74 +310,74 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// Slots 37 to 46 (xn to xw) go back to the three-decimal "#.###" picture. Because the "#.##"
+    /// Slots 37 to 46 (ThreeDecimalFormatSlot37 to ThreeDecimalFormatSlot46) go back to the three-decimal "#.###" picture. Because the "#.##"
     /// pair sits between two runs of it, the slot number alone does not tell which precision a
     /// formatter uses.
     /// </summary>
-    private static double xn(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot37(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(37) == false)) {
             runtime.SetGlobalValue(37, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(37)));
     }
     
-    private static double xo(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot38(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(38) == false)) {
             runtime.SetGlobalValue(38, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(38)));
     }
     
-    private static double xp(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot39(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(39) == false)) {
             runtime.SetGlobalValue(39, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(39)));
     }
     
-    private static double xq(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot40(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(40) == false)) {
             runtime.SetGlobalValue(40, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(40)));
     }
     
-    private static double xr(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot41(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(41) == false)) {
             runtime.SetGlobalValue(41, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(41)));
     }
     
-    private static double xs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot42(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(42) == false)) {
             runtime.SetGlobalValue(42, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(42)));
     }
     
-    private static double xt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot43(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(43) == false)) {
             runtime.SetGlobalValue(43, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(43)));
     }
     
-    private static double xu(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot44(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(44) == false)) {
             runtime.SetGlobalValue(44, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(44)));
     }
     
-    private static double xv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot45(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(45) == false)) {
             runtime.SetGlobalValue(45, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(45)));
     }
     
-    private static double xw(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double ThreeDecimalFormatSlot46(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(46) == false)) {
             runtime.SetGlobalValue(46, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -390,7 +390,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// not a maximum, so 123 gives "123" untruncated. Infinite input still yields "Infinity" and
     /// NaN yields "NaN", not two digits.
     /// </summary>
-    private static double xx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot47(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(47) == false)) {
             runtime.SetGlobalValue(47, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
@@ -398,283 +398,283 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// Slots 48 to 87 (xy to zl) repeat the "00" picture of slot 47, each as its own registration.
+    /// Slots 48 to 87 (TwoDigitFormatSlot48 to TwoDigitFormatSlot87) repeat the "00" picture of slot 47, each as its own registration.
     /// Slot 87 is the highest slot set up in this class.
     /// </summary>
-    private static double xy(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot48(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(48) == false)) {
             runtime.SetGlobalValue(48, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(48)));
     }
     
-    private static double xz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot49(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(49) == false)) {
             runtime.SetGlobalValue(49, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(49)));
     }
     
-    private static double ya(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot50(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(50) == false)) {
             runtime.SetGlobalValue(50, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(50)));
     }
     
-    private static double yb(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot51(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(51) == false)) {
             runtime.SetGlobalValue(51, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(51)));
     }
     
-    private static double yc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot52(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(52) == false)) {
             runtime.SetGlobalValue(52, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(52)));
     }
     
-    private static double yd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot53(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(53) == false)) {
             runtime.SetGlobalValue(53, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(53)));
     }
     
-    private static double ye(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot54(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(54) == false)) {
             runtime.SetGlobalValue(54, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(54)));
     }
     
-    private static double yf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot55(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(55) == false)) {
             runtime.SetGlobalValue(55, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(55)));
     }
     
-    private static double yg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot56(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(56) == false)) {
             runtime.SetGlobalValue(56, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(56)));
     }
     
-    private static double yh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot57(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(57) == false)) {
             runtime.SetGlobalValue(57, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(57)));
     }
     
-    private static double yi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot58(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(58) == false)) {
             runtime.SetGlobalValue(58, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(58)));
     }
     
-    private static double yj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot59(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(59) == false)) {
             runtime.SetGlobalValue(59, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(59)));
     }
     
-    private static double yk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot60(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(60) == false)) {
             runtime.SetGlobalValue(60, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(60)));
     }
     
-    private static double yl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot61(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(61) == false)) {
             runtime.SetGlobalValue(61, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(61)));
     }
     
-    private static double ym(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot62(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(62) == false)) {
             runtime.SetGlobalValue(62, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(62)));
     }
     
-    private static double yn(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot63(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(63) == false)) {
             runtime.SetGlobalValue(63, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(63)));
     }
     
-    private static double yo(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot64(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(64) == false)) {
             runtime.SetGlobalValue(64, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(64)));
     }
     
-    private static double yp(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot65(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(65) == false)) {
             runtime.SetGlobalValue(65, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(65)));
     }
     
-    private static double yq(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot66(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(66) == false)) {
             runtime.SetGlobalValue(66, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(66)));
     }
     
-    private static double yr(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot67(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(67) == false)) {
             runtime.SetGlobalValue(67, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(67)));
     }
     
-    private static double ys(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot68(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(68) == false)) {
             runtime.SetGlobalValue(68, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(68)));
     }
     
-    private static double yt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot69(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(69) == false)) {
             runtime.SetGlobalValue(69, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(69)));
     }
     
-    private static double yu(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot70(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(70) == false)) {
             runtime.SetGlobalValue(70, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(70)));
     }
     
-    private static double yv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot71(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(71) == false)) {
             runtime.SetGlobalValue(71, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(71)));
     }
     
-    private static double yw(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot72(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(72) == false)) {
             runtime.SetGlobalValue(72, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(72)));
     }
     
-    private static double yx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot73(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(73) == false)) {
             runtime.SetGlobalValue(73, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(73)));
     }
     
-    private static double yy(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot74(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(74) == false)) {
             runtime.SetGlobalValue(74, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(74)));
     }
     
-    private static double yz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot75(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(75) == false)) {
             runtime.SetGlobalValue(75, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(75)));
     }
     
-    private static double za(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot76(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(76) == false)) {
             runtime.SetGlobalValue(76, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(76)));
     }
     
-    private static double zb(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot77(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(77) == false)) {
             runtime.SetGlobalValue(77, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(77)));
     }
     
-    private static double zc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot78(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(78) == false)) {
             runtime.SetGlobalValue(78, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(78)));
     }
     
-    private static double zd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot79(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(79) == false)) {
             runtime.SetGlobalValue(79, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(79)));
     }
     
-    private static double ze(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot80(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(80) == false)) {
             runtime.SetGlobalValue(80, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(80)));
     }
     
-    private static double zf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot81(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(81) == false)) {
             runtime.SetGlobalValue(81, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(81)));
     }
     
-    private static double zg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot82(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(82) == false)) {
             runtime.SetGlobalValue(82, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(82)));
     }
     
-    private static double zh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot83(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(83) == false)) {
             runtime.SetGlobalValue(83, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(83)));
     }
     
-    private static double zi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot84(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(84) == false)) {
             runtime.SetGlobalValue(84, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(84)));
     }
     
-    private static double zj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot85(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(85) == false)) {
             runtime.SetGlobalValue(85, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(85)));
     }
     
-    private static double zk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot86(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(86) == false)) {
             runtime.SetGlobalValue(86, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(86)));
     }
     
-    private static double zl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDigitFormatSlot87(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(87) == false)) {
             runtime.SetGlobalValue(87, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }

@@ -443,16 +443,37 @@ public static partial class SpreadsheetConverter2Odf {
         /* 3 */ { 388, 386 },
     };
 
-    // One name per global slot; slots 1 to 87 are the global variables wd to zl.
+    // One name per global slot; slots 1 to 87 are the global variables VersionText to TwoDigitFormatSlot87.
     private static readonly string[] globalNames = {
-        "", "wd", "we", "wf", "wg", "wh", "wi", "wj", "wk", "wl", "wm", "wn",
-        "wo", "wp", "wq", "wr", "ws", "wt", "wu", "wv", "ww", "wx", "wy", "wz",
-        "xa", "xb", "xc", "xd", "xe", "xf", "xg", "xh", "xi", "xj", "xk", "xl",
-        "xm", "xn", "xo", "xp", "xq", "xr", "xs", "xt", "xu", "xv", "xw", "xx",
-        "xy", "xz", "ya", "yb", "yc", "yd", "ye", "yf", "yg", "yh", "yi", "yj",
-        "yk", "yl", "ym", "yn", "yo", "yp", "yq", "yr", "ys", "yt", "yu", "yv",
-        "yw", "yx", "yy", "yz", "za", "zb", "zc", "zd", "ze", "zf", "zg", "zh",
-        "zi", "zj", "zk", "zl",
+        "", "VersionText", "WholeNumberFormatSlot2", "WholeNumberFormatSlot3",
+        "WholeNumberFormatSlot4", "WholeNumberFormatSlot5", "WholeNumberFormatSlot6",
+        "WholeNumberFormatSlot7", "HorizontalCentimetreFormat", "VerticalCentimetreFormat",
+        "ThreeDecimalFormatSlot10", "ThreeDecimalFormatSlot11", "ThreeDecimalFormatSlot12",
+        "ThreeDecimalFormatSlot13", "ThreeDecimalFormatSlot14", "ThreeDecimalFormatSlot15",
+        "ThreeDecimalFormatSlot16", "ThreeDecimalFormatSlot17", "ThreeDecimalFormatSlot18",
+        "ThreeDecimalFormatSlot19", "ThreeDecimalFormatSlot20", "ThreeDecimalFormatSlot21",
+        "ThreeDecimalFormatSlot22", "ThreeDecimalFormatSlot23", "ThreeDecimalFormatSlot24",
+        "ThreeDecimalFormatSlot25", "ThreeDecimalFormatSlot26", "ThreeDecimalFormatSlot27",
+        "ThreeDecimalFormatSlot28", "ThreeDecimalFormatSlot29", "ThreeDecimalFormatSlot30",
+        "ThreeDecimalFormatSlot31", "ThreeDecimalFormatSlot32", "ThreeDecimalFormatSlot33",
+        "ThreeDecimalFormatSlot34", "TwoDecimalFormatSlot35", "TwoDecimalFormatSlot36",
+        "ThreeDecimalFormatSlot37", "ThreeDecimalFormatSlot38", "ThreeDecimalFormatSlot39",
+        "ThreeDecimalFormatSlot40", "ThreeDecimalFormatSlot41", "ThreeDecimalFormatSlot42",
+        "ThreeDecimalFormatSlot43", "ThreeDecimalFormatSlot44", "ThreeDecimalFormatSlot45",
+        "ThreeDecimalFormatSlot46", "TwoDigitFormatSlot47", "TwoDigitFormatSlot48",
+        "TwoDigitFormatSlot49", "TwoDigitFormatSlot50", "TwoDigitFormatSlot51",
+        "TwoDigitFormatSlot52", "TwoDigitFormatSlot53", "TwoDigitFormatSlot54",
+        "TwoDigitFormatSlot55", "TwoDigitFormatSlot56", "TwoDigitFormatSlot57",
+        "TwoDigitFormatSlot58", "TwoDigitFormatSlot59", "TwoDigitFormatSlot60",
+        "TwoDigitFormatSlot61", "TwoDigitFormatSlot62", "TwoDigitFormatSlot63",
+        "TwoDigitFormatSlot64", "TwoDigitFormatSlot65", "TwoDigitFormatSlot66",
+        "TwoDigitFormatSlot67", "TwoDigitFormatSlot68", "TwoDigitFormatSlot69",
+        "TwoDigitFormatSlot70", "TwoDigitFormatSlot71", "TwoDigitFormatSlot72",
+        "TwoDigitFormatSlot73", "TwoDigitFormatSlot74", "TwoDigitFormatSlot75",
+        "TwoDigitFormatSlot76", "TwoDigitFormatSlot77", "TwoDigitFormatSlot78",
+        "TwoDigitFormatSlot79", "TwoDigitFormatSlot80", "TwoDigitFormatSlot81",
+        "TwoDigitFormatSlot82", "TwoDigitFormatSlot83", "TwoDigitFormatSlot84",
+        "TwoDigitFormatSlot85", "TwoDigitFormatSlot86", "TwoDigitFormatSlot87",
     };
 
     private static byte[] staticData = StaticDataWriter.Build(names, filters, globalNames);
@@ -471,9 +492,9 @@ public static partial class SpreadsheetConverter2Odf {
     /// <summary>
     /// Writes the pzip:archive of the .ods: the mimetype entry first, META-INF/manifest.xml and
     /// content.xml with office:document-content/office:body/office:spreadsheet, which holds one
-    /// table per sheet of the input (xl/workbook.xml): the first sheet goes to the sheet mode (um)
+    /// table per sheet of the input (xl/workbook.xml): the first sheet goes to the sheet mode (ApplyTemplatesSheetWithRels)
     /// with the workbook's relationships, and each sheet hands on to the next. Each chart of the
-    /// sheets' drawings gets an "Object N" sub-document and its manifest entries (dc).
+    /// sheets' drawings gets an "Object N" sub-document and its manifest entries (WriteChartObjectEntries).
     /// </summary>
     private static void Root(XmlQueryRuntime runtime) {
         ElementContentIterator workbookIterator = default(ElementContentIterator);
@@ -512,7 +533,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteStringUnchecked("content.xml");
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
-        dc(runtime, contextNode, "manifest");
+        WriteChartObjectEntries(runtime, contextNode, "manifest");
         output.WriteEndElement();
         output.WriteEndElement();
 
@@ -531,7 +552,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("office", "body", OfficeNamespace);
         output.WriteStartElement("office", "spreadsheet", OfficeNamespace);
-        // e:workbook/e:sheets/e:sheet[1]: kr converts its part and applies the mode to the next sheet.
+        // e:workbook/e:sheets/e:sheet[1]: ConvertSheet converts its part and applies the mode to the next sheet.
         workbookIterator.Create(contextNode, runtime.GetAtomizedName(391), runtime.GetAtomizedName(14));
         while (workbookIterator.MoveNext()) {
             sheetsIterator.Create(workbookIterator.Current, runtime.GetAtomizedName(392), runtime.GetAtomizedName(14));
@@ -539,7 +560,7 @@ public static partial class SpreadsheetConverter2Odf {
                 sheetIterator.Create(sheetsIterator.Current, runtime.GetAtomizedName(235), runtime.GetAtomizedName(14));
                 if (sheetIterator.MoveNext()) {
                     XPathNavigator rels = runtime.ExternalContext.GetDataSource("xl/_rels/workbook.xml.rels", MainXslUri);
-                    um(runtime, sheetIterator.Current, 1d, rels != null ? rels : runtime.TextRtfConstruction("", MainXslUri));
+                    ApplyTemplatesSheetWithRels(runtime, sheetIterator.Current, 1d, rels != null ? rels : runtime.TextRtfConstruction("", MainXslUri));
                 }
             }
         }
@@ -548,7 +569,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteEndElement();
         output.WriteEndElement();
 
-        dc(runtime, contextNode, "objects");
+        WriteChartObjectEntries(runtime, contextNode, "objects");
         output.WriteEndElement();
         output.WriteEndRoot();
     }

@@ -17,7 +17,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// Key lookup over the Relationship elements of a relationships part by their Id (index 0):
     /// the index is built once per document and gives the relationships with the Id key0.
     /// </summary>
-    private static IList<XPathNavigator> ab(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyRelationshipById(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 0, out ind)) {
             DescendantIterator relationshipIterator = default(DescendantIterator);
@@ -37,14 +37,14 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// Template for e:sheet of xl/workbook.xml in the sheet mode (um/un/uy/uz). rels is the
+    /// Template for e:sheet of xl/workbook.xml in the sheet mode (ApplyTemplatesSheetWithRels/ApplyTemplatesSheetChildren/ApplyTemplatesSheetWithNumbering/ApplyTemplatesSheetWithRelsAndNumbering). rels is the
     /// workbook's relationships part, number the sheet's place (1 for the first) and objects the
     /// number of chart objects in the sheets before it ('' before the first). The root of the
-    /// sheet's part goes to the mode with number and objects (ks writes the table); then the next
+    /// sheet's part goes to the mode with number and objects (WriteSheetTable writes the table); then the next
     /// e:sheet gets number + 1 and objects plus the charts of this sheet's drawing, so that the
-    /// objects are numbered through the workbook as dc numbers them.
+    /// objects are numbered through the workbook as WriteChartObjectEntries numbers them.
     /// </summary>
-    private static void kr(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> rels, IList<XPathItem> number, IList<XPathItem> objects) {
+    private static void ConvertSheet(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> rels, IList<XPathItem> number, IList<XPathItem> objects) {
         XPathNavigator idNavigator = default(XPathNavigator);
         XPathNavigator targetNavigator = default(XPathNavigator);
         XPathNavigator drawingIdNavigator = default(XPathNavigator);
@@ -60,7 +60,7 @@ public static partial class SpreadsheetConverter2Odf {
         XPathNavigator relsNode = XsltConvert.ToNode(rels);
         idNavigator = SyncToNavigator(idNavigator, context);
         string target = "";
-        IList<XPathNavigator> relationships = ab(runtime, relsNode, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+        IList<XPathNavigator> relationships = KeyRelationshipById(runtime, relsNode, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
         if (relationships.Count > 0) {
             targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
             target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
@@ -77,7 +77,7 @@ public static partial class SpreadsheetConverter2Odf {
                 drawingIterator.Create(rootIterator.Current, runtime.GetAtomizedName(41), runtime.GetAtomizedName(14));
                 while (drawingIterator.MoveNext()) {
                     drawingIdNavigator = SyncToNavigator(drawingIdNavigator, drawingIterator.Current);
-                    IList<XPathNavigator> drawingRelationships = ab(runtime, sheetRels, drawingIdNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? drawingIdNavigator.Value : "");
+                    IList<XPathNavigator> drawingRelationships = KeyRelationshipById(runtime, sheetRels, drawingIdNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? drawingIdNavigator.Value : "");
                     if (drawingRelationships.Count == 0) continue;
                     drawingTargetNavigator = SyncToNavigator(drawingTargetNavigator, drawingRelationships[0]);
                     string drawingTarget = drawingTargetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? drawingTargetNavigator.Value : "";
@@ -90,25 +90,25 @@ public static partial class SpreadsheetConverter2Odf {
             rootIterator.Create(sheetPart);
             while (rootIterator.MoveNext()) {
                 if (rootIterator.Current.NodeType == XPathNodeType.Element) {
-                    uy(runtime, rootIterator.Current, 1d, runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(objectsBefore), MainXslUri));
+                    ApplyTemplatesSheetWithNumbering(runtime, rootIterator.Current, 1d, runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(objectsBefore), MainXslUri));
                 }
             }
         }
         // following-sibling::e:sheet[1]
         nextIterator.Create(context, runtime.GetNameFilter(0));
         if (nextIterator.MoveNext()) {
-            uz(runtime, nextIterator.Current, 1d, relsNode, runtime.TextRtfConstruction(XsltConvert.ToString((sheetNumber + 1d)), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString((objectsBefore + charts)), MainXslUri));
+            ApplyTemplatesSheetWithRelsAndNumbering(runtime, nextIterator.Current, 1d, relsNode, runtime.TextRtfConstruction(XsltConvert.ToString((sheetNumber + 1d)), MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString((objectsBefore + charts)), MainXslUri));
         }
     }
 
     /// <summary>
     /// Template for the root of a sheet part, e:worksheet or e:chartsheet, in the sheet mode:
     /// writes the table:table of the number-th e:sheet of the workbook, named after it, with the
-    /// charts of its e:drawing (kd, the objects numbered on from objects), a table:table-column
-    /// repeated over the columns of e:dimension and the rows of e:sheetData (ka) with the shared
+    /// charts of its e:drawing (WriteChartFrames, the objects numbered on from objects), a table:table-column
+    /// repeated over the columns of e:dimension and the rows of e:sheetData (WriteTableRows) with the shared
     /// strings. A part without e:sheetData gets one empty row, as a table needs one.
     /// </summary>
-    private static void ks(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> number, IList<XPathItem> objects) {
+    private static void WriteSheetTable(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> number, IList<XPathItem> objects) {
         ElementContentIterator workbookIterator = default(ElementContentIterator);
         ElementContentIterator sheetsIterator = default(ElementContentIterator);
         ElementContentIterator sheetIterator = default(ElementContentIterator);
@@ -138,7 +138,7 @@ public static partial class SpreadsheetConverter2Odf {
                     sheetNavigator = SyncToNavigator(sheetNavigator, sheetIterator.Current);
                     name = sheetNavigator.MoveToAttribute(runtime.GetAtomizedName(393), runtime.GetAtomizedName(18)) ? sheetNavigator.Value : "";
                     sheetNavigator = SyncToNavigator(sheetNavigator, sheetIterator.Current);
-                    IList<XPathNavigator> relationships = ab(runtime, rels, sheetNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? sheetNavigator.Value : "");
+                    IList<XPathNavigator> relationships = KeyRelationshipById(runtime, rels, sheetNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? sheetNavigator.Value : "");
                     if (relationships.Count > 0) {
                         targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
                         target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
@@ -166,7 +166,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteEndAttribute();
         drawingIterator.Create(context, runtime.GetAtomizedName(41), runtime.GetAtomizedName(14));
         while (drawingIterator.MoveNext()) {
-            uk(runtime, drawingIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(objects), MainXslUri), (sheetRels != null) ? sheetRels : runtime.TextRtfConstruction("", MainXslUri));
+            ApplyTemplatesDrawing(runtime, drawingIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(objects), MainXslUri), (sheetRels != null) ? sheetRels : runtime.TextRtfConstruction("", MainXslUri));
         }
         output.WriteStartElement("table", "table-column", TableNamespace);
         if (columns > 1d) {
@@ -177,7 +177,7 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteEndElement();
         sheetDataIterator.Create(context, runtime.GetAtomizedName(33), runtime.GetAtomizedName(14));
         if (sheetDataIterator.MoveNext()) {
-            ui(runtime, sheetDataIterator.Current, (strings != null) ? strings : runtime.TextRtfConstruction("", MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(columns), MainXslUri));
+            ApplyTemplatesSheetData(runtime, sheetDataIterator.Current, (strings != null) ? strings : runtime.TextRtfConstruction("", MainXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(columns), MainXslUri));
         } else {
             output.WriteStartElement("table", "table-row", TableNamespace);
             output.WriteStartElement("table", "table-cell", TableNamespace);
@@ -188,17 +188,17 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// Template for e:sheetData (mode ui/uj): applies the row mode (vs) to each e:row with the
+    /// Template for e:sheetData (mode ApplyTemplatesSheetData/ApplyTemplatesSheetDataChildren): applies the row mode (ApplyTemplatesRow) to each e:row with the
     /// shared strings. Without rows it writes one empty table:table-row across the sheet's columns.
     /// </summary>
-    private static void ka(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings, IList<XPathItem> columns) {
+    private static void WriteTableRows(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings, IList<XPathItem> columns) {
         ElementContentIterator rowIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         bool hasRow = false;
         rowIterator.Create(context, runtime.GetAtomizedName(40), runtime.GetAtomizedName(14));
         while (rowIterator.MoveNext()) {
             hasRow = true;
-            vs(runtime, rowIterator.Current, XsltConvert.ToNode(strings));
+            ApplyTemplatesRow(runtime, rowIterator.Current, XsltConvert.ToNode(strings));
         }
         if (!hasRow) {
             output.WriteStartElement("table", "table-row", TableNamespace);
@@ -214,12 +214,12 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// Template for e:row (mode vs/vt): the rows missing between the previous e:row (or the top of
+    /// Template for e:row (mode ApplyTemplatesRow/ApplyTemplatesRowChildren): the rows missing between the previous e:row (or the top of
     /// the sheet) and this one become one repeated empty table:table-row; then this row's
-    /// table:table-row holds its e:c elements through the cell mode (ug) with the shared strings
+    /// table:table-row holds its e:c elements through the cell mode (ApplyTemplatesCell) with the shared strings
     /// and the row number. A row without cells gets one empty cell.
     /// </summary>
-    private static void oq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings) {
+    private static void WriteTableRow(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> strings) {
         XPathNavigator rowNavigator = default(XPathNavigator);
         XPathNavigator previousNavigator = default(XPathNavigator);
         PrecedingSiblingIterator previousIterator = default(PrecedingSiblingIterator);
@@ -253,7 +253,7 @@ public static partial class SpreadsheetConverter2Odf {
         cellIterator.Create(context, runtime.GetAtomizedName(190), runtime.GetAtomizedName(14));
         while (cellIterator.MoveNext()) {
             cellPosition = (cellPosition + 1);
-            ug(runtime, cellIterator.Current, XsltConvert.ToDouble(cellPosition), stringsNode, rowNumber, emptyText, emptyText, emptyText, emptyText, emptyText, emptyText);
+            ApplyTemplatesCell(runtime, cellIterator.Current, XsltConvert.ToDouble(cellPosition), stringsNode, rowNumber, emptyText, emptyText, emptyText, emptyText, emptyText, emptyText);
         }
         if (cellPosition == 0) {
             output.WriteStartElement("table", "table-cell", TableNamespace);
@@ -263,15 +263,15 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// Template for e:c (mode ug/uh): the columns missing between the previous e:c of the row
+    /// Template for e:c (mode ApplyTemplatesCell/ApplyTemplatesCellChildren): the columns missing between the previous e:c of the row
     /// (none before the first, by position) and this one become one repeated empty
     /// table:table-cell; then the cell: t="s" is the string of the e:si of index e:v in strings,
     /// t="inlineStr" the string of e:is, t="b" a boolean, no t or t="n" a float with e:v as
     /// office:value, any other t the string of e:v; a cell without a value is empty. The column
     /// comes from the letters of @r before rowNumber. The slots after rowNumber carry nothing in
-    /// this conversion (oq passes '').
+    /// this conversion (WriteTableRow passes '').
     /// </summary>
-    private static void jx(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> strings, IList<XPathItem> rowNumber, IList<XPathItem> slot3, IList<XPathItem> slot4, IList<XPathItem> slot5, string slot6, IList<XPathItem> slot7, IList<XPathItem> slot8, IList<XPathItem> slot9) {
+    private static void WriteTableCell(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathItem> strings, IList<XPathItem> rowNumber, IList<XPathItem> slot3, IList<XPathItem> slot4, IList<XPathItem> slot5, string slot6, IList<XPathItem> slot7, IList<XPathItem> slot8, IList<XPathItem> slot9) {
         XPathNavigator cellNavigator = default(XPathNavigator);
         XPathNavigator previousNavigator = default(XPathNavigator);
         PrecedingSiblingIterator previousIterator = default(PrecedingSiblingIterator);
@@ -392,13 +392,13 @@ public static partial class SpreadsheetConverter2Odf {
     }
 
     /// <summary>
-    /// Template for e:drawing (mode uk/ul): in the drawing part that its r:id names in sheetRels,
+    /// Template for e:drawing (mode ApplyTemplatesDrawing/ApplyTemplatesDrawingChildren): in the drawing part that its r:id names in sheetRels,
     /// each anchor holding a c:chart (ChartAnchors) becomes a draw:frame placed by its xdr:from
     /// and xdr:to cells (at the default column width 2.258cm and row height 0.452cm, plus the
     /// offsets in EMU; a oneCellAnchor's size is its xdr:ext) with a draw:object for "Object N", N counting on from objects. The frames stand in
     /// one table:shapes; a drawing without charts writes nothing.
     /// </summary>
-    private static void kd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> objects, IList<XPathItem> sheetRels) {
+    private static void WriteChartFrames(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> objects, IList<XPathItem> sheetRels) {
         XPathNavigator idNavigator = default(XPathNavigator);
         XPathNavigator targetNavigator = default(XPathNavigator);
         ElementContentIterator fromIterator = default(ElementContentIterator);
@@ -409,7 +409,7 @@ public static partial class SpreadsheetConverter2Odf {
         XmlQueryOutput output = runtime.Output;
 
         idNavigator = SyncToNavigator(idNavigator, context);
-        IList<XPathNavigator> relationships = ab(runtime, XsltConvert.ToNode(sheetRels), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+        IList<XPathNavigator> relationships = KeyRelationshipById(runtime, XsltConvert.ToNode(sheetRels), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
         if (relationships.Count == 0) return;
         targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
         string target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
@@ -460,16 +460,16 @@ public static partial class SpreadsheetConverter2Odf {
             // Lengths in cm through the "##.###cm" formats.
             output.WriteStartElement("draw", "frame", DrawNamespace);
             output.WriteStartAttribute("svg", "width", SvgNamespace);
-            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(width, wk(runtime)));
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(width, HorizontalCentimetreFormat(runtime)));
             output.WriteEndAttribute();
             output.WriteStartAttribute("svg", "height", SvgNamespace);
-            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(height, wl(runtime)));
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(height, VerticalCentimetreFormat(runtime)));
             output.WriteEndAttribute();
             output.WriteStartAttribute("svg", "x", SvgNamespace);
-            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromColumn * 2.258d) + (fromColumnOffset / 360000d)), wk(runtime)));
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromColumn * 2.258d) + (fromColumnOffset / 360000d)), HorizontalCentimetreFormat(runtime)));
             output.WriteEndAttribute();
             output.WriteStartAttribute("svg", "y", SvgNamespace);
-            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromRow * 0.452d) + (fromRowOffset / 360000d)), wl(runtime)));
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(((fromRow * 0.452d) + (fromRowOffset / 360000d)), VerticalCentimetreFormat(runtime)));
             output.WriteEndAttribute();
             output.WriteStartElement("draw", "object", DrawNamespace);
             output.WriteStartAttribute("xlink", "href", XlinkNamespace);

@@ -15,9 +15,9 @@ public static partial class SpreadsheetConverter2Odf {
     /// Walks the charts of the sheets' drawings in the order the sheet mode numbers their objects
     /// (sheet by sheet, then anchor by anchor holding a c:chart) and writes
     /// for chart N either its manifest entries, "Object N/" and "Object N/content.xml" (part
-    /// "manifest"), or the pzip:entry "Object N/content.xml" with the chart document (db).
+    /// "manifest"), or the pzip:entry "Object N/content.xml" with the chart document (WriteChartContent).
     /// </summary>
-    private static void dc(XmlQueryRuntime runtime, XPathNavigator context, string part) {
+    private static void WriteChartObjectEntries(XmlQueryRuntime runtime, XPathNavigator context, string part) {
         ElementContentIterator workbookIterator = default(ElementContentIterator);
         ElementContentIterator sheetsIterator = default(ElementContentIterator);
         ElementContentIterator sheetIterator = default(ElementContentIterator);
@@ -37,7 +37,7 @@ public static partial class SpreadsheetConverter2Odf {
                 sheetIterator.Create(sheetsIterator.Current, runtime.GetAtomizedName(235), runtime.GetAtomizedName(14));
                 while (sheetIterator.MoveNext()) {
                     idNavigator = SyncToNavigator(idNavigator, sheetIterator.Current);
-                    IList<XPathNavigator> relationships = ab(runtime, rels, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+                    IList<XPathNavigator> relationships = KeyRelationshipById(runtime, rels, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
                     if (relationships.Count == 0) continue;
                     targetNavigator = SyncToNavigator(targetNavigator, relationships[0]);
                     string target = targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "";
@@ -51,7 +51,7 @@ public static partial class SpreadsheetConverter2Odf {
                         drawingIterator.Create(rootIterator.Current, runtime.GetAtomizedName(41), runtime.GetAtomizedName(14));
                         while (drawingIterator.MoveNext()) {
                             idNavigator = SyncToNavigator(idNavigator, drawingIterator.Current);
-                            IList<XPathNavigator> drawingRelationships = ab(runtime, sheetRels, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+                            IList<XPathNavigator> drawingRelationships = KeyRelationshipById(runtime, sheetRels, idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
                             if (drawingRelationships.Count == 0) continue;
                             targetNavigator = SyncToNavigator(targetNavigator, drawingRelationships[0]);
                             string drawingPath = PartName(sheetRels, targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "");
@@ -64,7 +64,7 @@ public static partial class SpreadsheetConverter2Odf {
                                 // The chart part: the target of the c:chart's r:id in the drawing's relationships.
                                 string chartPath = "";
                                 idNavigator = SyncToNavigator(idNavigator, chart);
-                                IList<XPathNavigator> chartRelationships = ab(runtime, (drawingRels != null) ? drawingRels : runtime.TextRtfConstruction("", MainXslUri), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
+                                IList<XPathNavigator> chartRelationships = KeyRelationshipById(runtime, (drawingRels != null) ? drawingRels : runtime.TextRtfConstruction("", MainXslUri), idNavigator.MoveToAttribute(runtime.GetAtomizedName(385), runtime.GetAtomizedName(384)) ? idNavigator.Value : "");
                                 if (chartRelationships.Count > 0) {
                                     targetNavigator = SyncToNavigator(targetNavigator, chartRelationships[0]);
                                     chartPath = PartName(drawingRels, targetNavigator.MoveToAttribute(runtime.GetAtomizedName(390), runtime.GetAtomizedName(18)) ? targetNavigator.Value : "");
@@ -94,7 +94,7 @@ public static partial class SpreadsheetConverter2Odf {
                                     output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
                                     output.WriteStringUnchecked(String.Concat(objectName, "/content.xml"));
                                     output.WriteEndAttributeUnchecked();
-                                    db(runtime, chartPart);
+                                    WriteChartContent(runtime, chartPart);
                                     output.WriteEndElement();
                                 }
                             }
@@ -108,13 +108,13 @@ public static partial class SpreadsheetConverter2Odf {
     /// <summary>
     /// Writes the content.xml of a chart object from a chart part (context: its document node).
     /// In office:automatic-styles: a chart style per axis of c:plotArea, the first two (x, then
-    /// y), with the axis attributes of cy (axisXId: the id of the axis it crosses, c:crossAx);
-    /// a style per c:ser with its default colour (cz by c:idx) as fill and stroke; for a bar chart
-    /// the plot area's chart:vertical from the grouping flags (da). In office:chart: chart:chart
+    /// y), with the axis attributes of WriteAxisProperties (axisXId: the id of the axis it crosses, c:crossAx);
+    /// a style per c:ser with its default colour (WriteDefaultSeriesColor by c:idx) as fill and stroke; for a bar chart
+    /// the plot area's chart:vertical from the grouping flags (WriteChartVertical). In office:chart: chart:chart
     /// with the class of the chart type (bar, line or scatter; bar otherwise), its axes and its
     /// series with the ranges of their c:val/c:numRef/c:f as cell range addresses.
     /// </summary>
-    private static void db(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteChartContent(XmlQueryRuntime runtime, XPathNavigator context) {
         ElementContentIterator chartSpaceIterator = default(ElementContentIterator);
         ElementContentIterator chartIterator = default(ElementContentIterator);
         ElementContentIterator plotAreaIterator = default(ElementContentIterator);
@@ -174,7 +174,7 @@ public static partial class SpreadsheetConverter2Odf {
             int axisPosition = 0;
             axisIterator.Create(plotArea);
             while (axisIterator.MoveNext()) {
-                // The axes: the children whose name holds "Ax", as cy picks the crossing axis.
+                // The axes: the children whose name holds "Ax", as WriteAxisProperties picks the crossing axis.
                 if (axisIterator.Current.NodeType != XPathNodeType.Element || !XsltFunctions.Contains((axisIterator.Current.Prefix.Length != 0 ? String.Concat(axisIterator.Current.Prefix, ":", axisIterator.Current.LocalName) : axisIterator.Current.LocalName), "Ax")) continue;
                 axisPosition = (axisPosition + 1);
                 if (axisPosition > 2) continue;
@@ -196,7 +196,7 @@ public static partial class SpreadsheetConverter2Odf {
                 output.WriteStringUnchecked("chart");
                 output.WriteEndAttribute();
                 output.WriteStartElement("style", "chart-properties", StyleNamespace);
-                cy(runtime, axisIterator.Current, crossIds);
+                WriteAxisProperties(runtime, axisIterator.Current, crossIds);
                 output.WriteEndElement();
                 output.WriteEndElement();
             }
@@ -226,10 +226,10 @@ public static partial class SpreadsheetConverter2Odf {
                     output.WriteEndAttribute();
                     output.WriteStartElement("style", "graphic-properties", StyleNamespace);
                     output.WriteStartAttribute("draw", "fill-color", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
-                    cz(runtime, seriesIndex);
+                    WriteDefaultSeriesColor(runtime, seriesIndex);
                     output.WriteEndAttribute();
                     output.WriteStartAttribute("svg", "stroke-color", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
-                    cz(runtime, seriesIndex);
+                    WriteDefaultSeriesColor(runtime, seriesIndex);
                     output.WriteEndAttribute();
                     output.WriteEndElement();
                     output.WriteEndElement();
@@ -245,7 +245,7 @@ public static partial class SpreadsheetConverter2Odf {
                 output.WriteEndAttribute();
                 output.WriteStartElement("style", "chart-properties", StyleNamespace);
                 output.WriteStartAttribute("chart", "vertical", ChartNamespace);
-                da(runtime, context);
+                WriteChartVertical(runtime, context);
                 output.WriteEndAttribute();
                 output.WriteEndElement();
                 output.WriteEndElement();

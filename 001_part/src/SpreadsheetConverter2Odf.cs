@@ -13,7 +13,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// attributes only, so it has to run before any child content is written to the current output
     /// element.
     /// </summary>
-    private static void cx(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
+    private static void WriteTextOrientation(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         System.Xml.XPath.XPathNavigator rotationCheck = default(System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator zeroCheck = default(System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator negativeCheck = default(System.Xml.XPath.XPathNavigator);
@@ -72,7 +72,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// ID values that sibling axes are compared against to find the origin. Only attributes are
     /// written, so the call must come before any child content of the current output element.
     /// </summary>
-    private static void cy(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<XPathItem> axisXId) {
+    private static void WriteAxisProperties(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<XPathItem> axisXId) {
         ElementContentIterator labelIterator = default(ElementContentIterator);
         System.Xml.XPath.XPathNavigator labelNavigator = default(System.Xml.XPath.XPathNavigator);
         ElementContentIterator textPropertiesIterator = default(ElementContentIterator);
@@ -149,13 +149,13 @@ public static partial class SpreadsheetConverter2Odf {
             output.WriteEndAttribute();
         }
         
-        // Each nested properties element is passed to cx. Its rotation and direction attributes
+        // Each nested properties element is passed to WriteTextOrientation. Its rotation and direction attributes
         // therefore land on the same output element as the axis attributes written here.
         textPropertiesIterator.Create(context, runtime.GetAtomizedName(100), runtime.GetAtomizedName(5));
         while (textPropertiesIterator.MoveNext()) {
             bodyPropertiesIterator.Create(textPropertiesIterator.Current, runtime.GetAtomizedName(0x67), runtime.GetAtomizedName(0x36));
             while (bodyPropertiesIterator.MoveNext()) {
-                cx(runtime, bodyPropertiesIterator.Current);
+                WriteTextOrientation(runtime, bodyPropertiesIterator.Current);
             }
         }
         
@@ -522,7 +522,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// Picks one of six default series colours by the number modulo 6. Both 0 and 6 give #345b89, 7
     /// gives #8b3533 and 11 gives #b56a2c.
     /// </summary>
-    private static void cz(XmlQueryRuntime runtime, IList<XPathItem> number) {
+    private static void WriteDefaultSeriesColor(XmlQueryRuntime runtime, IList<XPathItem> number) {
         XmlQueryOutput output = runtime.Output;
         // XPath mod keeps the sign and the fraction of the dividend. So -1, 2.5 or a non-numeric
         // number give a remainder outside the whole numbers 0 to 5, and then nothing is written.
@@ -560,7 +560,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// separator, so two charts yield "truefalse". It writes text rather than an attribute, so the
     /// caller must already have an attribute or element open to receive it.
     /// </summary>
-    private static void da(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
+    private static void WriteChartVertical(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         ElementContentIterator outerIterator = default(ElementContentIterator);
         ElementContentIterator middleIterator = default(ElementContentIterator);
         ElementContentIterator chartIterator = default(ElementContentIterator);
