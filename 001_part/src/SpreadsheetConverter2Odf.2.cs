@@ -383,16 +383,16 @@ public static partial class SpreadsheetConverter2Odf {
                 ConvertSheet(tableRuntime, tableContext, tableNodes, tableNumber, items2);
                 return;
             }
-            System.Xml.Xsl.Runtime.XmlQueryRuntime rowRuntime = runtime;
-            System.Xml.XPath.XPathNavigator rowContext = context;
+            System.Xml.Xsl.Runtime.XmlQueryRuntime sheetRuntime = runtime;
+            System.Xml.XPath.XPathNavigator sheetContext = context;
             // The position is the caller's index among all of the parent's children, counting text
             // and comments, so it can exceed the number of elements. For children text, element,
             // text, element, the second element receives 4, not 2.
-            double rowPosition = position;
+            double sheetPosition = position;
             items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence rowArg = items3;
+            System.Xml.Xsl.Runtime.XmlQueryItemSequence sheetArg = items3;
             items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteSheetTable(rowRuntime, rowContext, rowPosition, rowArg, items4);
+            WriteSheetTable(sheetRuntime, sheetContext, sheetPosition, sheetArg, items4);
             return;
         }
         // This is reached only for an element matching entry 382. It makes the same WriteSheetTable call as the
@@ -465,15 +465,15 @@ public static partial class SpreadsheetConverter2Odf {
                 ConvertSheet(tableRuntime, tableContext, tableArg, tableNumber, items3);
                 return;
             }
-            System.Xml.Xsl.Runtime.XmlQueryRuntime rowRuntime = runtime;
-            System.Xml.XPath.XPathNavigator rowContext = context;
+            System.Xml.Xsl.Runtime.XmlQueryRuntime sheetRuntime = runtime;
+            System.Xml.XPath.XPathNavigator sheetContext = context;
             // As in ApplyTemplatesSheetWithRels, this forwards the caller's sibling position unchanged, so WriteSheetTable sees
             // positions counted across every child node, not just elements.
-            double rowPosition = position;
+            double sheetPosition = position;
             items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence rowArg = items4;
+            System.Xml.Xsl.Runtime.XmlQueryItemSequence sheetArg = items4;
             items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteSheetTable(rowRuntime, rowContext, rowPosition, rowArg, items5);
+            WriteSheetTable(sheetRuntime, sheetContext, sheetPosition, sheetArg, items5);
             return;
         }
         System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
