@@ -13,7 +13,7 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox
 {
-    private static void jy(XmlQueryRuntime queryRuntime, XPathNavigator rowStart, XPathNavigator rowEnd, XPathNavigator colStart, XPathNavigator colEnd, IList<XPathItem> _row)
+    private static void WriteRangeCellCoordinates(XmlQueryRuntime queryRuntime, XPathNavigator rowStart, XPathNavigator rowEnd, XPathNavigator colStart, XPathNavigator colEnd, IList<XPathItem> _row)
     {
         XmlQueryOutput output = queryRuntime.Output;
         XmlQueryRuntime runtime = queryRuntime;
@@ -22,7 +22,7 @@ public static partial class SpreadsheetConverter2Oox
         XPathNavigator navigator2 = colEnd;
         XmlQueryNodeSequence sequence = null;
         sequence = XmlQueryNodeSequence.CreateOrReuse(sequence, colStart);
-        jz(runtime, row, navigator, navigator2, sequence);
+        WriteRowCellCoordinates(runtime, row, navigator, navigator2, sequence);
         XsltLibrary xsltFunctions = queryRuntime.XsltFunctions;
         double num = 1.0;
         IList<XPathItem> list2 = _row;
@@ -37,11 +37,11 @@ public static partial class SpreadsheetConverter2Oox
             XPathNavigator navigator5 = colStart;
             XPathNavigator navigator6 = colEnd;
             sequence3 = XmlQueryItemSequence.CreateOrReuse(sequence3, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(_row) + 1.0, 2, queryRuntime));
-            jy(runtime2, navigator3, navigator4, navigator5, navigator6, sequence3);
+            WriteRangeCellCoordinates(runtime2, navigator3, navigator4, navigator5, navigator6, sequence3);
         }
     }
 
-    private static void jz(XmlQueryRuntime queryRuntime, IList<XPathItem> _row, XPathNavigator colStart, XPathNavigator colEnd, IList<XPathItem> _column)
+    private static void WriteRowCellCoordinates(XmlQueryRuntime queryRuntime, IList<XPathItem> _row, XPathNavigator colStart, XPathNavigator colEnd, IList<XPathItem> _column)
     {
         XmlQueryOutput output = queryRuntime.Output;
         output.WriteString(XsltConvert.ToString(_column));
@@ -61,11 +61,11 @@ public static partial class SpreadsheetConverter2Oox
             XPathNavigator navigator = colStart;
             XPathNavigator navigator2 = colEnd;
             sequence2 = XmlQueryItemSequence.CreateOrReuse(sequence2, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(_column) + 1.0, 2, queryRuntime));
-            jz(runtime, row, navigator, navigator2, sequence2);
+            WriteRowCellCoordinates(runtime, row, navigator, navigator2, sequence2);
         }
     }
 
-    private static void ka(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
+    private static void WritePivotParagraphText(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
     {
         PrecedingSiblingIterator iterator = new PrecedingSiblingIterator();
         ContentIterator iterator2 = new ContentIterator();
@@ -78,33 +78,33 @@ public static partial class SpreadsheetConverter2Oox
         iterator2.Create(contextNode);
         while (iterator2.MoveNext())
         {
-            so(queryRuntime, iterator2.Current);
+            ApplyTemplatesPivotCellText(queryRuntime, iterator2.Current);
         }
     }
 
-    private static void kb(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
+    private static void WritePivotSpanText(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
     {
         ContentIterator iterator = new ContentIterator();
         XmlQueryOutput output = queryRuntime.Output;
         iterator.Create(contextNode);
         while (iterator.MoveNext())
         {
-            so(queryRuntime, iterator.Current);
+            ApplyTemplatesPivotCellText(queryRuntime, iterator.Current);
         }
     }
 
-    private static void kc(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
+    private static void WritePivotLinkText(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
     {
         ContentIterator iterator = new ContentIterator();
         XmlQueryOutput output = queryRuntime.Output;
         iterator.Create(contextNode);
         while (iterator.MoveNext())
         {
-            so(queryRuntime, iterator.Current);
+            ApplyTemplatesPivotCellText(queryRuntime, iterator.Current);
         }
     }
 
-    private static void kd(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
+    private static void WritePivotSpaces(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
     {
         XmlQueryOutput output = queryRuntime.Output;
         XmlQueryRuntime runtime = queryRuntime;
@@ -112,16 +112,16 @@ public static partial class SpreadsheetConverter2Oox
         XmlQueryRuntime runtime2 = queryRuntime;
         XPathNavigator _node = null;
         _node = SyncToNavigator(_node, contextNode);
-        ii(runtime, navigator, runtime2.TextRtfConstruction(!_node.MoveToAttribute(queryRuntime.GetAtomizedName(83), queryRuntime.GetAtomizedName(30)) ? "" : _node.Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+        WriteRepeatedSpaces(runtime, navigator, runtime2.TextRtfConstruction(!_node.MoveToAttribute(queryRuntime.GetAtomizedName(83), queryRuntime.GetAtomizedName(30)) ? "" : _node.Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
     }
 
-    private static void ke(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
+    private static void WritePivotTextNode(XmlQueryRuntime queryRuntime, XPathNavigator contextNode)
     {
         XmlQueryOutput output = queryRuntime.Output;
         output.WriteString(contextNode.Value);
     }
 
-    private static void kf(XmlQueryRuntime queryRuntime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd)
+    private static void CheckPivotRangeRow(XmlQueryRuntime queryRuntime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd)
     {
         ElementContentIterator iterator = new ElementContentIterator();
         FollowingSiblingIterator iterator2 = new FollowingSiblingIterator();
@@ -130,7 +130,7 @@ public static partial class SpreadsheetConverter2Oox
         iterator.Create(contextNode, queryRuntime.GetAtomizedName(19), queryRuntime.GetAtomizedName(10));
         if (iterator.MoveNext())
         {
-            tz(queryRuntime, iterator.Current, rowNumber, queryRuntime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), cellStart, cellEnd, queryRuntime.TextRtfConstruction("false", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+            ApplyTemplatesPivotCellsNextCell(queryRuntime, iterator.Current, rowNumber, queryRuntime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), cellStart, cellEnd, queryRuntime.TextRtfConstruction("false", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
         }
         XPathNavigator navigator = queryRuntime.EndRtfConstruction(out output);
         if (string.Equals(navigator.Value, "false"))
@@ -163,12 +163,12 @@ public static partial class SpreadsheetConverter2Oox
                     navigator4 = SyncToNavigator(navigator4, contextNode);
                     num3 = (num5 + XsltConvert.ToDouble(!navigator4.MoveToAttribute(queryRuntime.GetAtomizedName(136), queryRuntime.GetAtomizedName(10)) ? "" : navigator4.Value)) + 1.0;
                 }
-                ua(runtime, navigator2, runtime2.TextRtfConstruction(XsltConvert.ToString(num3), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), cellStart, cellEnd);
+                ApplyTemplatesPivotCellsNextRow(runtime, navigator2, runtime2.TextRtfConstruction(XsltConvert.ToString(num3), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), cellStart, cellEnd);
             }
         }
     }
 
-    private static void kg(XmlQueryRuntime queryRuntime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> colNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd, IList<XPathItem> isinPivotTable)
+    private static void CheckPivotRangeCell(XmlQueryRuntime queryRuntime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> colNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd, IList<XPathItem> isinPivotTable)
     {
         XmlQueryItemSequence sequence = null;
         XPathNavigator navigator = null;
@@ -177,7 +177,7 @@ public static partial class SpreadsheetConverter2Oox
         XmlQueryOutput output = queryRuntime.Output;
         XmlQueryRuntime runtime = queryRuntime;
         queryRuntime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl", out output);
-        cj(queryRuntime, colNumber);
+        WriteColumnLetters(queryRuntime, colNumber);
         XPathNavigator navigator2 = runtime.TextRtfConstruction(queryRuntime.EndRtfConstruction(out output).Value + XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl");
         XsltLibrary xsltFunctions = queryRuntime.XsltFunctions;
         double num = 0.0;
@@ -191,7 +191,7 @@ public static partial class SpreadsheetConverter2Oox
                 string str = navigator2.Value;
                 XmlQueryRuntime runtime2 = queryRuntime;
                 queryRuntime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl", out output);
-                kh(queryRuntime, queryRuntime.TextRtfConstruction(XsltConvert.ToString(cellEnd), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), queryRuntime.TextRtfConstruction("2", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+                CellColumnLetters(queryRuntime, queryRuntime.TextRtfConstruction(XsltConvert.ToString(cellEnd), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"), queryRuntime.TextRtfConstruction("2", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
                 if (string.Equals(str, runtime2.TextRtfConstruction(queryRuntime.EndRtfConstruction(out output).Value + XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl").Value))
                 {
                     output.WriteString("true");
@@ -239,7 +239,7 @@ public static partial class SpreadsheetConverter2Oox
                             nodeSequence = XmlQueryNodeSequence.CreateOrReuse(nodeSequence, navigator2);
                             str2 = library3.EqualityOperator(num7, nodeSequence, cellStart) ? "true" : "false";
                         }
-                        tz(runtime3, navigator3, list3, navigator6, list4, list5, runtime5.TextRtfConstruction(str2, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+                        ApplyTemplatesPivotCellsNextCell(runtime3, navigator3, list3, navigator6, list4, list5, runtime5.TextRtfConstruction(str2, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
                     }
                 }
             }
@@ -291,12 +291,12 @@ public static partial class SpreadsheetConverter2Oox
                     nodeSequence = XmlQueryNodeSequence.CreateOrReuse(nodeSequence, navigator2);
                     str3 = library5.EqualityOperator(num13, nodeSequence, cellStart) ? "true" : "false";
                 }
-                tz(runtime6, navigator7, list7, navigator10, list8, list9, runtime8.TextRtfConstruction(str3, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+                ApplyTemplatesPivotCellsNextCell(runtime6, navigator7, list7, navigator10, list8, list9, runtime8.TextRtfConstruction(str3, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
             }
         }
     }
 
-    private static void kh(XmlQueryRuntime queryRuntime, XPathNavigator endCell, XPathNavigator number)
+    private static void CellColumnLetters(XmlQueryRuntime queryRuntime, XPathNavigator endCell, XPathNavigator number)
     {
         XmlQueryOutput output = queryRuntime.Output;
         if (((XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "0") || XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "1")) || (XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "2") || XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "3"))) || ((XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "4") || XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "5")) || (XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "6") || XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "7"))) || (XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "8") || XsltFunctions.StartsWith(XsltFunctions.Substring(endCell.Value, XsltConvert.ToDouble(number.Value)), "9")))
@@ -305,7 +305,7 @@ public static partial class SpreadsheetConverter2Oox
         }
         else
         {
-            kh(queryRuntime, endCell, queryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(number.Value) + 1.0), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
+            CellColumnLetters(queryRuntime, endCell, queryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(number.Value) + 1.0), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/pivotTable.xsl"));
         }
     }
 }

@@ -8,7 +8,7 @@ public static partial class SpreadsheetConverter2Oox {
     private const string SpreadsheetMlNamespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
 
     // Template 1
-    private static void mu(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteSpanRun(XmlQueryRuntime runtime, XPathNavigator node) {
         XPathNavigator text = runtime.TextRtfConstruction(node.Value, SharedStringsXslUri);
         bool hasContent = !string.Equals(text.Value, "");
         if (!hasContent) {
@@ -25,25 +25,25 @@ public static partial class SpreadsheetConverter2Oox {
         // Cell text gets a run when it has a string value or qualifying child elements. Annotation
         // text gets a run only when its string value is non-empty. Anything else writes nothing.
         if (hasContent && !inAnnotation) {
-            WriteTextRun(runtime, node, HasNamedDescendantOrParent(runtime, node));
+            WriteTextRun(runtime, node, HasLinkDescendantOrParent(runtime, node));
         } else if (!string.Equals(text.Value, "") && inAnnotation) {
             WriteTextRun(runtime, node, false);
         }
     }
 
     // Template 2
-    private static void mw(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteEscapedTextNode(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         string parentName = GetAncestorName(node, 1);
         // Text whose parent is not one of these four elements is dropped.
         if (string.Equals(parentName, "text:p") || string.Equals(parentName, "text:a") || string.Equals(parentName, "text:span") || string.Equals(parentName, "office:annotation")) {
             XPathNavigator text = runtime.TextRtfConstruction(node.Value, SharedStringsXslUri);
-            // Text containing "_x" goes through il with an empty string argument. All other text
+            // Text containing "_x" goes through WriteEscapedHexCodes with an empty string argument. All other text
             // is written verbatim.
             if (XsltFunctions.Contains(text.Value, "_x")) {
                 XPathNavigator escapedText = runtime.TextRtfConstruction(text.Value, SharedStringsXslUri);
                 XmlQueryItemSequence arguments = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                il(runtime, escapedText, arguments);
+                WriteEscapedHexCodes(runtime, escapedText, arguments);
             } else {
                 output.WriteString(text.Value);
             }
@@ -51,17 +51,17 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     // Template 3
-    private static void mx(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteTextSpaces(XmlQueryRuntime runtime, XPathNavigator node) {
         // Outline levels start at "1". A missing level attribute yields an empty string rather
         // than a default.
         XPathNavigator startLevel = runtime.TextRtfConstruction("1", SharedStringsXslUri);
-        ii(runtime, startLevel, runtime.TextRtfConstruction(GetOutlineLevel(runtime, node), SharedStringsXslUri));
+        WriteRepeatedSpaces(runtime, startLevel, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
     }
 
     // Template 4
-    private static void my(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteTabAsSpace(XmlQueryRuntime runtime, XPathNavigator node) {
         XPathNavigator startLevel = runtime.TextRtfConstruction("1", SharedStringsXslUri);
-        ii(runtime, startLevel, runtime.TextRtfConstruction(GetOutlineLevel(runtime, node), SharedStringsXslUri));
+        WriteRepeatedSpaces(runtime, startLevel, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
     }
 
     private static void WriteTextRun(XmlQueryRuntime runtime, XPathNavigator node, bool useExtendedStyles) {
@@ -76,9 +76,9 @@ public static partial class SpreadsheetConverter2Oox {
             XPathNavigator cellStyle = runtime.TextRtfConstruction(FindAncestorAttributeValue(runtime, node, 9, 20, 10), SharedStringsXslUri);
             XPathNavigator defaultCellStyle = runtime.TextRtfConstruction(FindAncestorAttributeValue(runtime, node, 42, 133, 10), SharedStringsXslUri);
             if (useExtendedStyles) {
-                ts(runtime, style, cellStyle, defaultCellStyle, runtime.TextRtfConstruction("true", SharedStringsXslUri));
+                ApplyTemplatesTextStyleWithHyperlink(runtime, style, cellStyle, defaultCellStyle, runtime.TextRtfConstruction("true", SharedStringsXslUri));
             } else {
-                tr(runtime, style, cellStyle, defaultCellStyle);
+                ApplyTemplatesTextStyleNoHyperlink(runtime, style, cellStyle, defaultCellStyle);
             }
         }
 
@@ -91,14 +91,14 @@ public static partial class SpreadsheetConverter2Oox {
         ContentIterator content = default(ContentIterator);
         content.Create(node);
         while (content.MoveNext()) {
-            sx(runtime, content.Current);
+            ApplyTemplatesPlainText(runtime, content.Current);
         }
         // The first end closes t, the second closes r.
         output.WriteEndElement();
         output.WriteEndElement();
     }
 
-    private static bool HasNamedDescendantOrParent(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static bool HasLinkDescendantOrParent(XmlQueryRuntime runtime, XPathNavigator node) {
         DescendantIterator descendants = default(DescendantIterator);
         descendants.Create(node, runtime.GetNameFilter(17), false);
         if (descendants.MoveNext()) {
@@ -116,13 +116,13 @@ public static partial class SpreadsheetConverter2Oox {
         // text.
         if (attribute.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30))) {
             string styleName = attribute.Value;
-            foreach (XPathNavigator style in j(runtime, node, styleName)) {
+            foreach (XPathNavigator style in KeyStyleByName(runtime, node, styleName)) {
                 styles.AddClone(style);
             }
-            foreach (XPathNavigator style in k(runtime, node, styleName)) {
+            foreach (XPathNavigator style in KeyStyleByNameSecond(runtime, node, styleName)) {
                 styles.AddClone(style);
             }
-            foreach (XPathNavigator style in l(runtime, node, styleName)) {
+            foreach (XPathNavigator style in KeyStyleByNameThird(runtime, node, styleName)) {
                 styles.AddClone(style);
             }
         }
@@ -147,7 +147,7 @@ public static partial class SpreadsheetConverter2Oox {
         return "";
     }
 
-    private static string GetOutlineLevel(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static string SpaceCount(XmlQueryRuntime runtime, XPathNavigator node) {
         XPathNavigator attribute = node.Clone();
         return attribute.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(30)) ? attribute.Value : "";
     }

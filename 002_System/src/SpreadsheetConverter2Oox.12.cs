@@ -5,7 +5,7 @@ using System.Xml.XPath;
 using System.CodeDom.Compiler;
 
 public static partial class SpreadsheetConverter2Oox {
-  private static void ng(XmlQueryRuntime runtime, XPathNavigator cur_by, XPathNavigator var_name, XPathNavigator var_sheetNumber) {
+  private static void UniqueSheetName(XmlQueryRuntime runtime, XPathNavigator cur_by, XPathNavigator var_name, XPathNavigator var_sheetNumber) {
     ElementContentIterator loop357 = default(ElementContentIterator);
     ElementContentIterator loop359 = default(ElementContentIterator);
     ElementContentIterator loop364 = default(ElementContentIterator);

@@ -11,7 +11,7 @@ public static partial class SpreadsheetConverter2Oox
   /// definedNameLocalSheetId carries the text built so far, and refersTo carries the ranges still
   /// to do.
   /// </summary>
-  private static void ni(XmlQueryRuntime runtime, XPathNavigator contextNode, Double definedNameIndex, IList<XPathItem> definedNameLocalSheetId, IList<XPathNavigator> refersTo)
+  private static void ConvertRangeAddressList(XmlQueryRuntime runtime, XPathNavigator contextNode, Double definedNameIndex, IList<XPathItem> definedNameLocalSheetId, IList<XPathNavigator> refersTo)
   {
     XmlQueryItemSequence item = null;
     XmlQueryNodeSequence node = null;
@@ -70,7 +70,7 @@ public static partial class SpreadsheetConverter2Oox
     {
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       item = XmlQueryItemSequence.CreateOrReuse(item, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), ":"), 1, runtime));
-      cp(runtime, item);
+      WriteAddressRowNumber(runtime, item);
       XPathNavigator navigator2 = runtime.EndRtfConstruction(out output);
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
 
@@ -109,10 +109,10 @@ public static partial class SpreadsheetConverter2Oox
       // Any further ranges after a space are cut off so that only this range's end cell is split.
       String text = XsltFunctions.Contains(endRef, " ") ? XsltFunctions.SubstringBefore(endRef, " ") : endRef;
       node = XmlQueryNodeSequence.CreateOrReuse(node, runtime.TextRtfConstruction(text, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-      cp(runtime, node);
+      WriteAddressRowNumber(runtime, node);
       XPathNavigator navigator5 = runtime.EndRtfConstruction(out output);
       // navigator6 is the column letters of the end cell: the end text up to the part returned by
-      // cp in navigator5.
+      // WriteAddressRowNumber in navigator5.
       XPathNavigator navigator6 = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(endRef, navigator5.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
@@ -120,7 +120,7 @@ public static partial class SpreadsheetConverter2Oox
       navigator = SyncToNavigator(navigator, contextNode);
       // Characters that sheet names may not hold are stripped, and the name is cut to 31
       // characters. It is then wrapped in single quotes so names with spaces still parse.
-      ng(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!navigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : navigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      UniqueSheetName(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!navigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : navigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       output.WriteStringUnchecked("'");
       XPathNavigator navigator7 = runtime.EndRtfConstruction(out output);
 
@@ -231,7 +231,7 @@ public static partial class SpreadsheetConverter2Oox
       // Recursion is what walks multiple ranges. node2 holds the text after the first space
       // following the sheet dot, so each call consumes exactly one range and the chain ends when
       // nothing is left.
-      ni(runtime, contextNode, definedNameIndex, node1, node2);
+      ConvertRangeAddressList(runtime, contextNode, definedNameIndex, node1, node2);
       return;
     }
 
@@ -242,13 +242,13 @@ public static partial class SpreadsheetConverter2Oox
       xPathNavigator = SyncToNavigator(xPathNavigator, contextNode);
       // Same sheet-name cleaning as the range branch: invalid characters dropped, 31-character
       // limit, single quotes around the name.
-      ng(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : xPathNavigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      UniqueSheetName(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : xPathNavigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       output.WriteStringUnchecked("'");
       XPathNavigator navigator10 = runtime.EndRtfConstruction(out output);
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       item2 = XmlQueryItemSequence.CreateOrReuse(item2, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(navigator1.Value, "."), 1, runtime));
-      cp(runtime, item2);
+      WriteAddressRowNumber(runtime, item2);
       XPathNavigator navigator11 = runtime.EndRtfConstruction(out output);
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
@@ -298,7 +298,7 @@ public static partial class SpreadsheetConverter2Oox
       node4 = XmlQueryNodeSequence.CreateOrReuse(node4, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), " "), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       // Same recursion as the range branch: the single-cell result becomes the new accumulator and
       // the remaining ranges are passed on.
-      ni(runtime, contextNode, definedNameIndex, node3, node4);
+      ConvertRangeAddressList(runtime, contextNode, definedNameIndex, node3, node4);
       return;
     }
 
@@ -333,7 +333,7 @@ public static partial class SpreadsheetConverter2Oox
   /// Writes one _xlnm.Print_Titles definedName for each sheet that has at least one of the two
   /// child kinds tested below.
   /// </summary>
-  private static void nj(XmlQueryRuntime runtime, XPathNavigator contextNode)
+  private static void WritePrintTitles(XmlQueryRuntime runtime, XPathNavigator contextNode)
   {
     ElementContentIterator iterator = new ElementContentIterator();
     ElementContentIterator iterator1 = new ElementContentIterator();
@@ -383,20 +383,20 @@ public static partial class SpreadsheetConverter2Oox
       iterator3.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
       iterator4.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
 
-      // Only the child kind tested by iterator3 is present, so only nl writes a range.
+      // Only the child kind tested by iterator3 is present, so only PrintTitleColumnsRange writes a range.
       if (iterator3.MoveNext() && !iterator4.MoveNext())
       {
-        nl(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+        PrintTitleColumnsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
       }
       else
       {
         iterator5.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
         iterator6.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
 
-        // Only the child kind tested by iterator5 is present, so only nk writes a range.
+        // Only the child kind tested by iterator5 is present, so only PrintTitleRowsRange writes a range.
         if (iterator5.MoveNext() && !iterator6.MoveNext())
         {
-          nk(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+          PrintTitleRowsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
         }
         else
         {
@@ -404,12 +404,12 @@ public static partial class SpreadsheetConverter2Oox
           iterator8.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
 
           // When both child kinds are present, the two ranges go into one definedName as a
-          // comma-separated list, and the nl part always comes first.
+          // comma-separated list, and the PrintTitleColumnsRange part always comes first.
           if (iterator7.MoveNext() && iterator8.MoveNext())
           {
-            nl(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+            PrintTitleColumnsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
             output.WriteString(",");
-            nk(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+            PrintTitleRowsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
           }
         }
       }

@@ -8,7 +8,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Builds a whole-row range reference "'Sheet'!$first:$last" for the table. Example: first row
     /// 3 and a row count of 4 give "'Sheet'!$3:$6".
     /// </summary>
-    private static void nk(XmlQueryRuntime runtime, XPathNavigator table, double number) {
+    private static void PrintTitleRowsRange(XmlQueryRuntime runtime, XPathNavigator table, double number) {
         DescendantIterator rowIterator = default(DescendantIterator);
         StringConcat reference = default(StringConcat);
         XPathNavigator nameAttribute = default(XPathNavigator);
@@ -18,7 +18,7 @@ public static partial class SpreadsheetConverter2Oox {
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
         int rowCount = 0;
         // Only the first matching descendant is used; the loop stops as soon as a second one
-        // appears, so later matches never reach nm.
+        // appears, so later matches never reach RowNumberAfterSiblingRows.
         rowIterator.Create(table, runtime.GetNameFilter(27), false);
         while (true) {
             if (! rowIterator.MoveNext()) {
@@ -29,7 +29,7 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             }
             if (rowCount == 1) {
-                nm(runtime, rowIterator.Current, 0d);
+                RowNumberAfterSiblingRows(runtime, rowIterator.Current, 0d);
             }
         }
         XPathNavigator startRowRtf = runtime.EndRtfConstruction(out output);
@@ -41,9 +41,9 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("\'");
         nameAttribute = SyncToNavigator(nameAttribute, table);
         // The sheet name has the characters * \ / [ ] : ' ? removed and is cut to at most 31
-        // characters before ng sees it, so the quoted name matches the name limits of the target
+        // characters before UniqueSheetName sees it, so the quoted name matches the name limits of the target
         // workbook format.
-        ng(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
         output.WriteStringUnchecked("\'");
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         reference.Concat("!$");
@@ -53,8 +53,8 @@ public static partial class SpreadsheetConverter2Oox {
         // instead of string joining.
         double firstRow = XsltConvert.ToDouble(startRow.Value);
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-        // The nested loops hand pf only the first matching child of each matching column group;
-        // the text pf writes across every group is read as a single number below.
+        // The nested loops hand WriteHeaderRowCount only the first matching child of each matching column group;
+        // the text WriteHeaderRowCount writes across every group is read as a single number below.
         columnsIterator.Create(table, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
         while (columnsIterator.MoveNext()) {
             int columnCount = 0;
@@ -65,7 +65,7 @@ public static partial class SpreadsheetConverter2Oox {
                     break;
                 }
                 if (columnCount == 1) {
-                    pf(runtime, columnIterator.Current, 0d);
+                    WriteHeaderRowCount(runtime, columnIterator.Current, 0d);
                 }
             }
         }
@@ -76,10 +76,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Builds a column range reference "'Sheet'!$X:$Y" for the table. Unlike nk, it does not fall
+    /// Builds a column range reference "'Sheet'!$X:$Y" for the table. Unlike PrintTitleRowsRange, it does not fall
     /// back to a default when nothing is captured.
     /// </summary>
-    private static void nl(XmlQueryRuntime runtime, XPathNavigator table, double number) {
+    private static void PrintTitleColumnsRange(XmlQueryRuntime runtime, XPathNavigator table, double number) {
         ContentIterator childIterator = default(ContentIterator);
         StringConcat reference = default(StringConcat);
         XPathNavigator nameAttribute = default(XPathNavigator);
@@ -95,7 +95,7 @@ public static partial class SpreadsheetConverter2Oox {
             if (! childIterator.MoveNext()) {
                 break;
             }
-            // Only the first child that is not office:forms is passed to nn, so a leading forms
+            // Only the first child that is not office:forms is passed to ColumnNumberAfterSiblingColumns, so a leading forms
             // element does not move the start column.
             if (! string.Equals(((childIterator.Current.Prefix.Length != 0) ? string.Concat(childIterator.Current.Prefix, ":", childIterator.Current.LocalName) : childIterator.Current.LocalName), "office:forms")) {
                 childCount = childCount + 1;
@@ -103,7 +103,7 @@ public static partial class SpreadsheetConverter2Oox {
                     break;
                 }
                 if (childCount == 1) {
-                    nn(runtime, childIterator.Current, 0d);
+                    ColumnNumberAfterSiblingColumns(runtime, childIterator.Current, 0d);
                 }
             }
         }
@@ -112,15 +112,15 @@ public static partial class SpreadsheetConverter2Oox {
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
         output.WriteStringUnchecked("\'");
         nameAttribute = SyncToNavigator(nameAttribute, table);
-        ng(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
         output.WriteStringUnchecked("\'");
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         reference.Concat("!$");
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-        // cj gets a zero-based value, so one is subtracted from the one-based start column.
+        // WriteColumnLetters gets a zero-based value, so one is subtracted from the one-based start column.
         // Example: start column 1 is passed as 0.
         startSequence = XmlQueryItemSequence.CreateOrReuse(startSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(startColumnRtf.Value) - 1d, 2, runtime));
-        cj(runtime, startSequence);
+        WriteColumnLetters(runtime, startSequence);
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         reference.Concat(":$");
         // Two captures are opened here back to back, and two EndRtfConstruction calls follow
@@ -138,14 +138,14 @@ public static partial class SpreadsheetConverter2Oox {
                     break;
                 }
                 if (innerCount == 1) {
-                    pg(runtime, innerIterator.Current, 0d);
+                    WriteHeaderColumnCount(runtime, innerIterator.Current, 0d);
                 }
             }
         }
-        // The end column is first + count - 2. The -1 is the zero-based shift for cj, and the
-        // other -1 makes the range inclusive. Example: first 2 and count 3 give 3 before cj.
+        // The end column is first + count - 2. The -1 is the zero-based shift for WriteColumnLetters, and the
+        // other -1 makes the range inclusive. Example: first 2 and count 3 give 3 before WriteColumnLetters.
         endSequence = XmlQueryItemSequence.CreateOrReuse(endSequence, XmlILStorageConverter.DoubleToAtomicValue(firstColumn + XsltConvert.ToDouble(runtime.EndRtfConstruction(out output).Value) - 2d, 2, runtime));
-        cj(runtime, endSequence);
+        WriteColumnLetters(runtime, endSequence);
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         resultOutput.WriteStringUnchecked(reference.GetResult());
     }
@@ -155,7 +155,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// writes value + 1 when it reaches a node that is not a row. Example: rows repeated 2 and then
     /// 3, followed by a non-row, give 6. Recursion depth grows with the number of siblings.
     /// </summary>
-    private static void nm(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void RowNumberAfterSiblingRows(XmlQueryRuntime runtime, XPathNavigator by, double value) {
         FollowingSiblingIterator siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -187,7 +187,7 @@ public static partial class SpreadsheetConverter2Oox {
                     }
                     // The return keeps the loop from running again after the recursive call, so
                     // each level takes exactly one step.
-                    nm(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
+                    RowNumberAfterSiblingRows(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
                     return;
                 }
             }
@@ -197,10 +197,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Works the same way as nm but for table:table-column with its own repeat attribute, giving
+    /// Works the same way as RowNumberAfterSiblingRows but for table:table-column with its own repeat attribute, giving
     /// the one-based column just past the last column element.
     /// </summary>
-    private static void nn(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void ColumnNumberAfterSiblingColumns(XmlQueryRuntime runtime, XPathNavigator by, double value) {
         FollowingSiblingIterator siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -225,7 +225,7 @@ public static partial class SpreadsheetConverter2Oox {
                     } else {
                         repeated = "1";
                     }
-                    nn(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
+                    ColumnNumberAfterSiblingColumns(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
                     return;
                 }
             }
@@ -235,10 +235,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Passes the first matching child on to ui, together with the constants "1" and "0", number -
+    /// Passes the first matching child on to ApplyTemplatesRangeSourceFirstRow, together with the constants "1" and "0", number -
     /// 1, and the table's name attribute if it exists. If no child matches, nothing is output.
     /// </summary>
-    private static void no(XmlQueryRuntime runtime, XPathNavigator by, double number) {
+    private static void WriteTableRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, double number) {
         int childCount = 0;
         ElementContentIterator childIterator = default(ElementContentIterator);
         childIterator.Create(by, runtime.GetAtomizedName(44), runtime.GetAtomizedName(10));
@@ -260,11 +260,11 @@ public static partial class SpreadsheetConverter2Oox {
                 nameSequence = XmlQueryNodeSequence.CreateOrReuse(nameSequence);
                 nameAttribute = SyncToNavigator(nameAttribute, by);
                 if (nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) {
-                    // The sequence holds the name attribute only when it exists, so ui gets an
+                    // The sequence holds the name attribute only when it exists, so ApplyTemplatesRangeSourceFirstRow gets an
                     // empty sequence for a table with no name.
                     nameSequence.AddClone(nameAttribute);
                 }
-                ui(runtime, child, one, zero, previous, nameSequence);
+                ApplyTemplatesRangeSourceFirstRow(runtime, child, one, zero, previous, nameSequence);
                 return;
             }
         }
@@ -274,7 +274,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Handles the first cell of row by, starting its column count at 0, and then moves on to the
     /// next row with the row number increased by this row's repeat count.
     /// </summary>
-    private static void np(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteRowRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
         ContentIterator cellIterator = default(ContentIterator);
         FollowingSiblingIterator nextRowCheck = default(FollowingSiblingIterator), nextRowIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
@@ -296,7 +296,7 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             }
             if (cellCount == 1) {
-                uk(runtime, cellIterator.Current, runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                ApplyTemplatesRangeSourceFirstCell(runtime, cellIterator.Current, runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
             }
         }
         // The first pass only checks whether a following row exists. The second pass picks that
@@ -326,7 +326,7 @@ public static partial class SpreadsheetConverter2Oox {
                     } else {
                         nextRowNumber = XsltConvert.ToString(XsltConvert.ToDouble(rowNumber) + 1d);
                     }
-                    ul(runtime, nextRow, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextRow(runtime, nextRow, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }
@@ -337,7 +337,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Moves to the following cell, advancing the column by this cell's repeat count, or by 1 when
     /// the count is missing or empty. Example: column 2 with a repeat of 5 gives 7.
     /// </summary>
-    private static void nq(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteCoveredCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
         FollowingSiblingIterator nextCellCheck = default(FollowingSiblingIterator), siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         nextCellCheck.Create(by, runtime.GetNameFilter(9));
@@ -370,7 +370,7 @@ public static partial class SpreadsheetConverter2Oox {
                     } else {
                         nextColumnNumber = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
                     }
-                    um(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }
@@ -379,9 +379,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes one sheet-scoped definedName for each matching child range of the cell, then
-    /// continues to the next cell in the same way as nq.
+    /// continues to the next cell in the same way as WriteCoveredCellRangeSourceNames.
     /// </summary>
-    private static void ns(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
         ElementContentIterator rangeIterator = default(ElementContentIterator);
         StringConcat reference = default(StringConcat);
         XmlQueryNodeSequence startColumnSequence = default(XmlQueryNodeSequence), endColumnSequence = default(XmlQueryNodeSequence);
@@ -413,10 +413,10 @@ public static partial class SpreadsheetConverter2Oox {
             reference.Concat(XsltConvert.ToString(tableName));
             reference.Concat("!$");
             runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-            // cj receives the column as it stands here. It is zero-based, because np starts it at
-            // "0": the same base as nl's start column after its - 1.
+            // WriteColumnLetters receives the column as it stands here. It is zero-based, because WriteRowRangeSourceNames starts it at
+            // "0": the same base as PrintTitleColumnsRange's start column after its - 1.
             startColumnSequence = XmlQueryNodeSequence.CreateOrReuse(startColumnSequence, runtime.TextRtfConstruction(XsltConvert.ToString(colNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-            cj(runtime, startColumnSequence);
+            WriteColumnLetters(runtime, startColumnSequence);
             reference.Concat(runtime.EndRtfConstruction(out output).Value);
             reference.Concat("$");
             reference.Concat(XsltConvert.ToString(rowNumber));
@@ -426,7 +426,7 @@ public static partial class SpreadsheetConverter2Oox {
             columnSpan = SyncToNavigator(columnSpan, rangeIterator.Current);
             // The end column is start + span - 1. A missing span attribute converts to NaN.
             endColumnSequence = XmlQueryNodeSequence.CreateOrReuse(endColumnSequence, runtime.TextRtfConstruction(XsltConvert.ToString(firstColumn + XsltConvert.ToDouble((! columnSpan.MoveToAttribute(runtime.GetAtomizedName(292), runtime.GetAtomizedName(10))) ? "" : columnSpan.Value) - 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-            cj(runtime, endColumnSequence);
+            WriteColumnLetters(runtime, endColumnSequence);
             reference.Concat(runtime.EndRtfConstruction(out output).Value);
             reference.Concat("$");
             double firstRow = XsltConvert.ToDouble(rowNumber);
@@ -467,7 +467,7 @@ public static partial class SpreadsheetConverter2Oox {
                     } else {
                         nextColumnNumber = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
                     }
-                    um(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }

@@ -9,7 +9,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes one revisionHeaders.xml package entry for each element reached by the four nested
     /// child-name steps in content.xml. If content.xml cannot be loaded, nothing is written.
     /// </summary>
-    private static void nt(XmlQueryRuntime runtime) {
+    private static void WriteRevisionHeadersPart(XmlQueryRuntime runtime) {
         ElementContentIterator iter1 = new ElementContentIterator();
         ElementContentIterator iter3 = new ElementContentIterator();
         ElementContentIterator iter5 = new ElementContentIterator();
@@ -39,7 +39,7 @@ public static partial class SpreadsheetConverter2Oox {
                             output.WriteEndAttributeUnchecked();
                             // The header body goes inside the entry element, so it must be written
                             // between the target attribute and WriteEndElement.
-                            kz(runtime);
+                            WriteRevisionHeaders(runtime);
                             output.WriteEndElement();
                         }
                     }
@@ -51,7 +51,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Starts the revision-log chain at the first child node of each matched element.
     /// </summary>
-    private static void nu(XmlQueryRuntime runtime) {
+    private static void WriteRevisionLogParts(XmlQueryRuntime runtime) {
         ElementContentIterator iter1 = new ElementContentIterator();
         ElementContentIterator iter3 = new ElementContentIterator();
         ElementContentIterator iter5 = new ElementContentIterator();
@@ -89,7 +89,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     case "table:deletion":
                                     case "table:movement":
                                     case "table:insertion":
-                                        un(runtime, node11);
+                                        ApplyTemplatesRevisionLog(runtime, node11);
                                         break;
                                     }
                                 }
@@ -106,7 +106,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// change, the same method is invoked for it with rId + 1, so consecutive changes are numbered
     /// 1, 2, 3 and so on.
     /// </summary>
-    private static void nv(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> rId) {
+    private static void WriteRevisionLogPart(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> rId) {
         FollowingSiblingIterator iter1 = new FollowingSiblingIterator();
         FollowingSiblingIterator iter3 = new FollowingSiblingIterator();
         XmlQueryOutput output = runtime.Output;
@@ -121,7 +121,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         // The log body is written before the entry is closed. The recursion into the next change
         // happens only after the entry ends, so entries are never nested.
-        nx(runtime, node, runtime.TextRtfConstruction(XsltConvert.ToString(rId), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+        WriteRevisionLog(runtime, node, runtime.TextRtfConstruction(XsltConvert.ToString(rId), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
         output.WriteEndElement();
         bool followedByChange = false;
         int seqNumber5 = 0;
@@ -155,7 +155,7 @@ public static partial class SpreadsheetConverter2Oox {
                     case "table:insertion":
                         // The id is advanced numerically. For example, rId "4" becomes 5 for the
                         // next change. A non-numeric rId yields NaN.
-                        uo(runtime, node5, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(rId) + 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                        ApplyTemplatesNextRevisionLog(runtime, node5, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(rId) + 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                         break;
                     }
                 }
@@ -167,7 +167,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes userNames.xml with an empty users list. The count must stay "0" because no user
     /// elements are written.
     /// </summary>
-    private static void nw(XmlQueryRuntime runtime) {
+    private static void WriteUserNamesPart(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
         output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
@@ -188,7 +188,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Finds the table whose 1-based position among the matched children equals sheetId, then
     /// starts the cell search from its first matching child. Row and column both start at "0".
     /// </summary>
-    private static void ny(XmlQueryRuntime runtime, XPathNavigator sheetId, XPathNavigator SearchColNum, XPathNavigator SearchRowNum) {
+    private static void WriteSheetCellText(XmlQueryRuntime runtime, XPathNavigator sheetId, XPathNavigator SearchColNum, XPathNavigator SearchRowNum) {
         ElementContentIterator iter1 = new ElementContentIterator();
         ElementContentIterator iter3 = new ElementContentIterator();
         ElementContentIterator iter5 = new ElementContentIterator();
@@ -223,7 +223,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     // on. The rest are reached by walking following siblings.
                                     if (seqNumber11 > 1) break;
                                     if (seqNumber11 == 1) {
-                                        up(runtime, node11, runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(SearchColNum.Value, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(SearchRowNum.Value, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                                        ApplyTemplatesCellSearch(runtime, node11, runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(SearchColNum.Value, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(SearchRowNum.Value, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                                     }
                                 }
                             }
@@ -238,7 +238,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Handles one row during the cell search. It scans the row's first cell, then possibly moves
     /// on to the next row.
     /// </summary>
-    private static void nz(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> rowNumber, IList<XPathItem> colNumber, IList<XPathItem> SearchColNum, IList<XPathItem> SearchRowNum) {
+    private static void SearchRowForCellText(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> rowNumber, IList<XPathItem> colNumber, IList<XPathItem> SearchColNum, IList<XPathItem> SearchRowNum) {
         ContentIterator iter1 = new ContentIterator();
         FollowingSiblingIterator iter3 = new FollowingSiblingIterator();
         FollowingSiblingIterator iter5 = new FollowingSiblingIterator();
@@ -254,7 +254,7 @@ public static partial class SpreadsheetConverter2Oox {
                 seqNumber1++;
                 if (seqNumber1 > 1) break;
                 if (seqNumber1 == 1) {
-                    ur(runtime, node3, runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                    ApplyTemplatesCellSearchFirstCell(runtime, node3, runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                 }
             }
         }
@@ -295,7 +295,7 @@ public static partial class SpreadsheetConverter2Oox {
                         } else {
                             nextRowNumber = XsltConvert.ToString(XsltConvert.ToDouble(rowNumber) + 1);
                         }
-                        up(runtime, node7, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                        ApplyTemplatesCellSearch(runtime, node7, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction("0", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                     }
                 }
             }
@@ -306,7 +306,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Handles one cell during the search. When both coordinates match, it emits the cell's text.
     /// Otherwise it steps to the next cell.
     /// </summary>
-    private static void oa(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SearchColNum, IList<XPathItem> SearchRowNum) {
+    private static void SearchCellForCellText(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SearchColNum, IList<XPathItem> SearchRowNum) {
         ElementContentIterator iter1 = new ElementContentIterator();
         FollowingSiblingIterator iter3 = new FollowingSiblingIterator();
         FollowingSiblingIterator iter5 = new FollowingSiblingIterator();
@@ -344,7 +344,7 @@ public static partial class SpreadsheetConverter2Oox {
                             } else {
                                 nextColNumber = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1);
                             }
-                            up(runtime, node5, runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(nextColNumber, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                            ApplyTemplatesCellSearch(runtime, node5, runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(nextColNumber, "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchColNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SearchRowNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                         }
                     }
                 }
@@ -356,7 +356,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes an oleObject reference for an embedded object and then handles the next sibling
     /// object.
     /// </summary>
-    private static void oc(XmlQueryRuntime runtime, XPathNavigator node, double page, IList<XPathItem> sheetId) {
+    private static void WriteOleObject(XmlQueryRuntime runtime, XPathNavigator node, double page, IList<XPathItem> sheetId) {
         PrecedingSiblingDocOrderIterator iter1 = new PrecedingSiblingDocOrderIterator();
         ElementContentIterator iter3 = new ElementContentIterator();
         FollowingSiblingIterator iter5 = new FollowingSiblingIterator();
@@ -437,7 +437,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (seqNumber11 > 1) break;
                 if (seqNumber11 == 1) {
                     seqNumber10++;
-                    uu(runtime, node10, XsltConvert.ToDouble(seqNumber10), sheetId, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(objectIndex.Value) + 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/ole_objects.xsl"));
+                    ApplyTemplatesNextOleObject(runtime, node10, XsltConvert.ToDouble(seqNumber10), sheetId, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(objectIndex.Value) + 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/ole_objects.xsl"));
                 }
             }
         }

@@ -10,7 +10,7 @@ public static partial class SpreadsheetConverter2Oox {
 	/// <summary>
 	/// Writes one shared-string run for a paragraph break. Its run properties come from the styles
 	/// named on the first matching child of navRoot. Its text is a single carriage return, and it
-	/// is followed by the output of sy for every child of navRoot.
+	/// is followed by the output of ApplyTemplatesRichText for every child of navRoot.
 	/// </summary>
 	static void WriteParagraphBreakRun(XmlQueryRuntime runtime, XPathNavigator navRoot) {
 		ElementContentIterator elementContentIterator = default(ElementContentIterator);
@@ -93,8 +93,8 @@ public static partial class SpreadsheetConverter2Oox {
 						break;
 					}
 				}
-				// Both branches gather the same styles. They differ only in calling tr, or calling
-				// ts with an extra "true" argument.
+				// Both branches gather the same styles. They differ only in calling ApplyTemplatesTextStyleNoHyperlink, or calling
+				// ApplyTemplatesTextStyleWithHyperlink with an extra "true" argument.
 				if (!hasSpreadsheet)
 				{
 					sequence = XmlQueryNodeSequence.CreateOrReuse(sequence);
@@ -105,17 +105,17 @@ public static partial class SpreadsheetConverter2Oox {
 						// j, k and l all look up styles for the same style name, and their results
 						// are gathered into one sequence. If the attribute is missing, the
 						// sequence stays empty and no run properties are written.
-						IList<XPathNavigator> styles = j(runtime, elementContentIterator.Current, styleName);
+						IList<XPathNavigator> styles = KeyStyleByName(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence.AddClone(styles[index]);
 						}
-						styles = k(runtime, elementContentIterator.Current, styleName);
+						styles = KeyStyleByNameSecond(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence.AddClone(styles[index]);
 						}
-						styles = l(runtime, elementContentIterator.Current, styleName);
+						styles = KeyStyleByNameThird(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence.AddClone(styles[index]);
@@ -156,7 +156,7 @@ public static partial class SpreadsheetConverter2Oox {
 								break;
 							}
 						}
-						tr(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+						ApplyTemplatesTextStyleNoHyperlink(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
 					}
 				}
 				else
@@ -166,17 +166,17 @@ public static partial class SpreadsheetConverter2Oox {
 					if (bodyNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
 					{
 						string styleName = bodyNavigator1.Value;
-						IList<XPathNavigator> styles = j(runtime, elementContentIterator.Current, styleName);
+						IList<XPathNavigator> styles = KeyStyleByName(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence1.AddClone(styles[index]);
 						}
-						styles = k(runtime, elementContentIterator.Current, styleName);
+						styles = KeyStyleByNameSecond(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence1.AddClone(styles[index]);
 						}
-						styles = l(runtime, elementContentIterator.Current, styleName);
+						styles = KeyStyleByNameThird(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
 							sequence1.AddClone(styles[index]);
@@ -209,7 +209,7 @@ public static partial class SpreadsheetConverter2Oox {
 								break;
 							}
 						}
-						ts(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"), runtime.TextRtfConstruction("true", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+						ApplyTemplatesTextStyleWithHyperlink(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"), runtime.TextRtfConstruction("true", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
 					}
 				}
 			}
@@ -226,7 +226,7 @@ public static partial class SpreadsheetConverter2Oox {
 		output.WriteStringUnchecked("\r");
 		output.WriteEndElement();
 		output.WriteEndElement();
-		// The children of navRoot are passed to sy only if some text exists. That text can be a
+		// The children of navRoot are passed to ApplyTemplatesRichText only if some text exists. That text can be a
 		// direct text child, text inside a matching named child, or text anywhere under an element
 		// child. The checks run from cheapest to most expensive and stop at the first hit.
 		nodeKindContentIterator.Create(navRoot, XPathNodeType.Text);
@@ -254,12 +254,12 @@ public static partial class SpreadsheetConverter2Oox {
 				if (!contentIterator.MoveNext()) {
 					break;
 				}
-				sy(runtime, contentIterator.Current);
+				ApplyTemplatesRichText(runtime, contentIterator.Current);
 			}
 		}
 	}
 	/// <summary>
-	/// Writes a carriage return first, then hands every child of navRoot to sx in document order.
+	/// Writes a carriage return first, then hands every child of navRoot to ApplyTemplatesPlainText in document order.
 	/// </summary>
 	static void WriteLineBreak(XmlQueryRuntime runtime, XPathNavigator navRoot) {
 		XmlQueryOutput output = runtime.Output;
@@ -271,7 +271,7 @@ public static partial class SpreadsheetConverter2Oox {
 			if (!contentIterator.MoveNext()) {
 				break;
 			}
-			sx(runtime, contentIterator.Current);
+			ApplyTemplatesPlainText(runtime, contentIterator.Current);
 		}
 	}
 	/// <summary>

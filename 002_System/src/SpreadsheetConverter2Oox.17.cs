@@ -1,7 +1,7 @@
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Converts one table cell. The size and alignment are worked out first; then every child node
-    /// of the cell goes through the cell-content mode (sk) with the same column and row.
+    /// of the cell goes through the cell-content mode (ApplyTemplatesCellContent) with the same column and row.
     /// </summary>
     private static void ConvertCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> colNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> rowNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> TableColumnTagNum, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCell, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCellStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> multilines, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> hyperlinkStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> contentFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellFormats, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellStyles, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> CheckIfConditional, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> pivotCells) {
         System.Xml.Xsl.Runtime.FollowingSiblingIterator siblingIterator = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
@@ -14,16 +14,16 @@ public static partial class SpreadsheetConverter2Oox {
         // A progress message goes out for each cell before any output is written, so callers can
         // track how far the conversion has got.
         runtime.SendMessage(System.Xml.Xsl.Runtime.XsltFunctions.OuterXml(runtime.TextRtfConstruction("progress:table:table-cell", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
-        // Output is sent to a temporary tree here. AddCellSize writes into this tree rather than
+        // Output is sent to a temporary tree here. WriteColumnTagStyle writes into this tree rather than
         // into the result, and its text is only used as a test further down.
         runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl", out output);
-        // AddCellSize takes the column number and the column tag number, with both fixed arguments
+        // WriteColumnTagStyle takes the column number and the column tag number, with both fixed arguments
         // set to 1.
-        AddCellSize(runtime, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), 1, 1, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
-        // cellSizeTree holds whatever text AddCellSize produced. An empty value means it produced
+        WriteColumnTagStyle(runtime, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), 1, 1, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+        // cellSizeTree holds whatever text WriteColumnTagStyle produced. An empty value means it produced
         // nothing, and that alone does not ask for alignment.
         System.Xml.XPath.XPathNavigator cellSizeTree = runtime.EndRtfConstruction(out output);
-        // addAlignment decides whether CellAlignment runs. The checks below stop at the first one
+        // addAlignment decides whether WriteCellElements runs. The checks below stop at the first one
         // that sets it.
         bool addAlignment = false;
         // If a following sibling matches this filter, alignment is always written, without looking
@@ -40,7 +40,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             else {
                 firstAttrNav = SyncToNavigator(firstAttrNav, contextNode);
-                // This branch is taken when the attribute is present or when AddCellSize gave
+                // This branch is taken when the attribute is present or when WriteColumnTagStyle gave
                 // non-empty text.
                 if (firstAttrNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) || !System.String.Equals(cellSizeTree.Value, "")) {
                     double columnValue = System.Xml.Xsl.Runtime.XsltConvert.ToDouble(colNumber);
@@ -67,13 +67,13 @@ public static partial class SpreadsheetConverter2Oox {
         if (addAlignment) {
             // The format count is passed twice: once as given and once reduced by one. For
             // example, 12 formats pass 11 and 12.
-            CellAlignment(runtime, contextNode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("1", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCell), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCellStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellFormats) - 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(multilines), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(hyperlinkStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(contentFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellFormats), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellStyles), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(CheckIfConditional), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(pivotCells), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            WriteCellElements(runtime, contextNode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("1", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCell), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCellStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellFormats) - 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(multilines), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(hyperlinkStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(contentFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellFormats), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellStyles), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(CheckIfConditional), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(pivotCells), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
         }
         // All child nodes are handled, whether or not alignment was written. Each one gets the
         // cell's column and row again.
         contentIterator.Create(contextNode);
         while (contentIterator.MoveNext()) {
-            sk(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            ApplyTemplatesCellContent(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
         }
     }
     /// <summary>
@@ -108,8 +108,8 @@ public static partial class SpreadsheetConverter2Oox {
         // open, so the cell reference can be written back into it.
         System.Xml.Xsl.Runtime.XmlQueryOutput refOutput = output;
         runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl", out output);
-        cj(runtime, colNumber);
-        // ref is the text cj gives for the column, followed directly by the row number.
+        WriteColumnLetters(runtime, colNumber);
+        // ref is the text WriteColumnLetters gives for the column, followed directly by the row number.
         refOutput.WriteStringUnchecked(System.String.Concat(runtime.EndRtfConstruction(out output).Value, System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber)));
         // By this point EndRtfConstruction has put the attribute writer back into output, so the
         // attribute is closed on the same writer that opened it.
@@ -215,8 +215,8 @@ public static partial class SpreadsheetConverter2Oox {
             // xl/worksheets/sheet2.xml.
             output.WriteStringUnchecked(System.String.Concat(System.String.Concat("xl/worksheets/sheet", System.Xml.Xsl.Runtime.XsltConvert.ToString(sheetId)), ".xml"));
             output.WriteEndAttributeUnchecked();
-            // styleFile is passed in so that OpenFormulaArray can use the collected names.
-            OpenFormulaArray(runtime, contextNode, cellNumber, sheetId, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, styleFile);
+            // styleFile is passed in so that WriteWorksheet can use the collected names.
+            WriteWorksheet(runtime, contextNode, cellNumber, sheetId, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, styleFile);
             output.WriteEndElement();
         }
         // The rest runs only when a matching following sibling exists. The count below sets the
@@ -294,7 +294,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             // With a first cell number of 10 and 3 counted cells, the next sibling starts at 13
             // and receives sheet id + 1.
-            ParagraphContents(runtime, nextSibling, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(firstCellNumber + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellCount)), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl"), System.Xml.Xsl.Runtime.XsltConvert.ToDouble(sheetId) + 1, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
+            InsertNextSheetContent(runtime, nextSibling, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(firstCellNumber + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellCount)), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl"), System.Xml.Xsl.Runtime.XsltConvert.ToDouble(sheetId) + 1, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
         }
     }
 }

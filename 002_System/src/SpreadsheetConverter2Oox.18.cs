@@ -14,7 +14,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// reports collapse, hands on to the next column definition, or writes result when nothing
     /// follows.
     /// </summary>
-    private static void px(XmlQueryRuntime runtime, XPathNavigator navLow, IList<XPathItem> colNumber, IList<XPathItem> result) {
+    private static void IsColumn256Collapsed(XmlQueryRuntime runtime, XPathNavigator navLow, IList<XPathItem> colNumber, IList<XPathItem> result) {
         XPathNavigator navRepeatNum = null, navRepeatNum_S0 = null, nav_S0 = null, nav_S0_S0 = null, nav_S0_S2 = null;
         XPathNavigator nav_S0_S0_S0_S0 = null, nav_S0_S0_S0_S1 = null, nav_S0_S0_S1_S0 = null, nav_S0_S0_S1_S1 = null, nav_S0_S1_S0 = null, nav_S0_S1_S1 = null;
         XmlQueryOutput output = runtime.Output;
@@ -82,7 +82,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             // The fixed "false" argument goes along with the computed start column. The return
             // below skips writing result on this path, even when no following match was found.
-            px(runtime_11, navEnd_1, XmlQueryNodeSequence.CreateOrReuse(null, runtime_12.TextRtfConstruction(repeatNum_2_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+            IsColumn256Collapsed(runtime_11, navEnd_1, XmlQueryNodeSequence.CreateOrReuse(null, runtime_12.TextRtfConstruction(repeatNum_2_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
           }
           return;
         }
@@ -116,7 +116,7 @@ public static partial class SpreadsheetConverter2Oox {
               } else {
                 repeatNum_1_S0 = XsltConvert.ToString((XsltConvert.ToDouble(colNumber) + 1));
               }
-              px(runtime_7, navEnd_0, XmlQueryNodeSequence.CreateOrReuse(null, runtime_8.TextRtfConstruction(repeatNum_1_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+              IsColumn256Collapsed(runtime_7, navEnd_0, XmlQueryNodeSequence.CreateOrReuse(null, runtime_8.TextRtfConstruction(repeatNum_1_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
             }
           }
           return;
@@ -151,7 +151,7 @@ public static partial class SpreadsheetConverter2Oox {
                 } else {
                   repeatNum_0_S0 = XsltConvert.ToString((XsltConvert.ToDouble(colNumber) + 1));
                 }
-                px(runtime_3, navEnd, XmlQueryNodeSequence.CreateOrReuse(null, runtime_4.TextRtfConstruction(repeatNum_0_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+                IsColumn256Collapsed(runtime_3, navEnd, XmlQueryNodeSequence.CreateOrReuse(null, runtime_4.TextRtfConstruction(repeatNum_0_S0, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"false", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
               }
             }
             // Returns whenever the parent is a header-columns group, even if the group has no
@@ -166,9 +166,9 @@ public static partial class SpreadsheetConverter2Oox {
     
     /// <summary>
     /// Builds this column's style output into a fragment. It then either hands that fragment to the
-    /// next column definition through py itself, or writes it when no column follows.
+    /// next column definition through WriteColumnTagEntries itself, or writes it when no column follows.
     /// </summary>
-    private static void py(XmlQueryRuntime runtime, XPathNavigator navLow, double iterPos, IList<XPathItem> colNumber, IList<XPathItem> Tag) {
+    private static void WriteColumnTagEntries(XmlQueryRuntime runtime, XPathNavigator navLow, double iterPos, IList<XPathItem> colNumber, IList<XPathItem> Tag) {
         XPathNavigator navRepeatNum = null, navRepeatNum_0 = null, cond_0_S0 = null, cond_0_S1 = null, navCondRepeat = null, navStyleName = null;
         XPathNavigator obj = null, nav_S0_S2 = null, navColsBefore_1_S0 = null;
         XmlQueryNodeSequence ns_0 = null;
@@ -210,11 +210,11 @@ public static partial class SpreadsheetConverter2Oox {
           // The raw attribute value is passed as text, not the computed start column.
           XPathNavigator navWhenTrue = runtime_14.TextRtfConstruction((!cond_0_S1.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? @"" : cond_0_S1.Value), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl");
           ns_0 = XmlQueryNodeSequence.CreateOrReuse(ns_0, runtime.TextRtfConstruction(XsltConvert.ToString(colNumber), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
-          ChildCellStyleVisibilityConfig_1(runtime_13, navLow_0, navWhenTrue, ns_0, runtime.TextRtfConstruction(endTag.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Tag), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), 1);
+          WriteRepeatedColumnTag(runtime_13, navLow_0, navWhenTrue, ns_0, runtime.TextRtfConstruction(endTag.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Tag), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), 1);
         } else {
           navAttributePatterns_conditional_0 = SyncToNavigator(navAttributePatterns_conditional_0, navLow);
           if (navAttributePatterns_conditional_0.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)) && string.Equals(navAttributePatterns_conditional_0.Value, @"Default")) {
-            ChildCellStyleVisibility_1(runtime, navLow, runtime.TextRtfConstruction(XsltConvert.ToString(colNumber), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(endTag.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Tag), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(@"1", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            WriteDefaultColumnTag(runtime, navLow, runtime.TextRtfConstruction(XsltConvert.ToString(colNumber), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(endTag.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Tag), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(@"1", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
           } else {
             // Used when the style attribute is absent or not "Default" and no conditional path
             // applies. For example, colNumber 4, style "ce1" and Tag "x" write "K4:ce1;x". A
@@ -226,7 +226,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
         XPathNavigator end = runtime.EndRtfConstruction(out output);
 
-        // This uses the same first-sibling tests as px, but these branches pass the fragment on
+        // This uses the same first-sibling tests as IsColumn256Collapsed, but these branches pass the fragment on
         // instead of writing it.
         bool columnFollows = false;
         FollowingSiblingIterator iterFollowingSibling_var_42 = new FollowingSiblingIterator();
@@ -244,7 +244,7 @@ public static partial class SpreadsheetConverter2Oox {
             forEachVar_B1++;
             // The fragment's text and the next start column are passed as new text fragments. Only
             // string values move on, not the navigators themselves.
-            py(runtime, iterFollowingSibling_var_336.Current, XsltConvert.ToDouble(forEachVar_B1), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+            WriteColumnTagEntries(runtime, iterFollowingSibling_var_336.Current, XsltConvert.ToDouble(forEachVar_B1), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
           }
           return;
         }
@@ -264,7 +264,7 @@ public static partial class SpreadsheetConverter2Oox {
             iterElementContent_var_326.Create(iterFollowingSibling_var_322.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
             if (iterElementContent_var_326.MoveNext()) {
               forEachVar_D++;
-              py(runtime, iterElementContent_var_326.Current, XsltConvert.ToDouble(forEachVar_D), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+              WriteColumnTagEntries(runtime, iterElementContent_var_326.Current, XsltConvert.ToDouble(forEachVar_D), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
             }
           }
           return;
@@ -294,11 +294,11 @@ public static partial class SpreadsheetConverter2Oox {
                   iterFollowingSibling_var_320.Create(navColsBefore_1_S0, runtime.GetNameFilter(42));
                   if (iterFollowingSibling_var_320.MoveNext()) {
                     forEachVar++;
-                    py(runtime, iterFollowingSibling_var_320.Current, XsltConvert.ToDouble(forEachVar), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+                    WriteColumnTagEntries(runtime, iterFollowingSibling_var_320.Current, XsltConvert.ToDouble(forEachVar), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(repeatNum_1_S0.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(end.Value, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
                   }
                 }
                 // Returning here drops "end" without writing it. The fragment survives only
-                // through the recursive py call.
+                // through the recursive WriteColumnTagEntries call.
                 return;
               }
             }

@@ -10,7 +10,7 @@ public static partial class SpreadsheetConverter2Oox {
 	/// and ends in a single empty formula element. Each navigator is synced to the context afresh
 	/// before every read, so the tests do not depend on each other's position.
 	/// </summary>
-	private static void qp(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator tableName) {
+	private static void WriteConditionFormulas(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator tableName) {
 		XPathNavigator refErrorNav = null, trueFormulaNav = null;
 		XPathNavigator lessEqualNav = null, lessEqualQuoteNav = null, lessEqualBracketNav = null, lessEqualNumberNav = null, lessEqualValueNav = null;
 		XmlQueryNodeSequence lessEqualTable = null;
@@ -131,7 +131,7 @@ public static partial class SpreadsheetConverter2Oox {
 						lessEqualTable = XmlQueryNodeSequence.CreateOrReuse(lessEqualTable, tableName);
 						// The empty string in the fourth argument is passed unchanged in every
 						// call in this method.
-						qq(runtime, context, lessEqualValue, "", lessEqualTable);
+						ConvertConditionOperand(runtime, context, lessEqualValue, "", lessEqualTable);
 					}
 					else {
 						lessEqualApostropheNav = SyncToNavigator(lessEqualApostropheNav, context);
@@ -139,7 +139,7 @@ public static partial class SpreadsheetConverter2Oox {
 							lessEqualReferenceNav = SyncToNavigator(lessEqualReferenceNav, context);
 							string lessEqualReference = XsltFunctions.SubstringAfter(!lessEqualReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualReferenceNav.Value, "<=");
 							lessEqualReferenceTable = XmlQueryNodeSequence.CreateOrReuse(lessEqualReferenceTable, tableName);
-							qq(runtime, context, lessEqualReference, "", lessEqualReferenceTable);
+							ConvertConditionOperand(runtime, context, lessEqualReference, "", lessEqualReferenceTable);
 						}
 						else {
 							output.StartElementContentUnchecked();
@@ -177,7 +177,7 @@ public static partial class SpreadsheetConverter2Oox {
 							lessValueNav = SyncToNavigator(lessValueNav, context);
 							string lessValue = XsltFunctions.SubstringAfter(!lessValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessValueNav.Value, "<");
 							lessTable = XmlQueryNodeSequence.CreateOrReuse(lessTable, tableName);
-							qq(runtime, context, lessValue, "", lessTable);
+							ConvertConditionOperand(runtime, context, lessValue, "", lessTable);
 						}
 						else {
 							lessApostropheNav = SyncToNavigator(lessApostropheNav, context);
@@ -189,7 +189,7 @@ public static partial class SpreadsheetConverter2Oox {
 								lessReferenceNav = SyncToNavigator(lessReferenceNav, context);
 								string lessReference = XsltFunctions.SubstringAfter(!lessReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessReferenceNav.Value, "<");
 								lessReferenceTable = XmlQueryNodeSequence.CreateOrReuse(lessReferenceTable, tableName);
-								qq(runtime, context, lessReference, "", lessReferenceTable);
+								ConvertConditionOperand(runtime, context, lessReference, "", lessReferenceTable);
 							}
 							else {
 								// Ends the attribute and namespace part of the element so that
@@ -233,7 +233,7 @@ public static partial class SpreadsheetConverter2Oox {
 								greaterEqualValueNav = SyncToNavigator(greaterEqualValueNav, context);
 								string greaterEqualValue = XsltFunctions.SubstringAfter(!greaterEqualValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterEqualValueNav.Value, ">=");
 								greaterEqualTable = XmlQueryNodeSequence.CreateOrReuse(greaterEqualTable, tableName);
-								qq(runtime, context, greaterEqualValue, "", greaterEqualTable);
+								ConvertConditionOperand(runtime, context, greaterEqualValue, "", greaterEqualTable);
 							}
 							else {
 								greaterEqualApostropheNav = SyncToNavigator(greaterEqualApostropheNav, context);
@@ -243,7 +243,7 @@ public static partial class SpreadsheetConverter2Oox {
 									greaterEqualReferenceNav = SyncToNavigator(greaterEqualReferenceNav, context);
 									string greaterEqualReference = XsltFunctions.SubstringAfter(!greaterEqualReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterEqualReferenceNav.Value, ">=");
 									greaterEqualReferenceTable = XmlQueryNodeSequence.CreateOrReuse(greaterEqualReferenceTable, tableName);
-									qq(runtime, context, greaterEqualReference, "", greaterEqualReferenceTable);
+									ConvertConditionOperand(runtime, context, greaterEqualReference, "", greaterEqualReferenceTable);
 								}
 								else {
 									output.StartElementContentUnchecked();
@@ -282,7 +282,7 @@ public static partial class SpreadsheetConverter2Oox {
 									greaterValueNav = SyncToNavigator(greaterValueNav, context);
 									string greaterValue = XsltFunctions.SubstringAfter(!greaterValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterValueNav.Value, ">");
 									greaterTable = XmlQueryNodeSequence.CreateOrReuse(greaterTable, tableName);
-									qq(runtime, context, greaterValue, "", greaterTable);
+									ConvertConditionOperand(runtime, context, greaterValue, "", greaterTable);
 								}
 								else {
 									// Handles zero or non-numeric operands that begin with "['" in
@@ -292,7 +292,7 @@ public static partial class SpreadsheetConverter2Oox {
 										greaterReferenceNav = SyncToNavigator(greaterReferenceNav, context);
 										string greaterReference = XsltFunctions.SubstringAfter(!greaterReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterReferenceNav.Value, ">");
 										greaterReferenceTable = XmlQueryNodeSequence.CreateOrReuse(greaterReferenceTable, tableName);
-										qq(runtime, context, greaterReference, "", greaterReferenceTable);
+										ConvertConditionOperand(runtime, context, greaterReference, "", greaterReferenceTable);
 									}
 									else {
 										// This repeats the quote, bracket and number tests on the
@@ -313,7 +313,7 @@ public static partial class SpreadsheetConverter2Oox {
 											greaterValueNav2 = SyncToNavigator(greaterValueNav2, context);
 											string greaterValue2 = XsltFunctions.SubstringAfter(!greaterValueNav2.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterValueNav2.Value, ">");
 											greaterTable2 = XmlQueryNodeSequence.CreateOrReuse(greaterTable2, tableName);
-											qq(runtime, context, greaterValue2, "", greaterTable2);
+											ConvertConditionOperand(runtime, context, greaterValue2, "", greaterTable2);
 										}
 										else {
 											// Unlike the "<" and ">=" branches, ">" writes a
@@ -369,7 +369,7 @@ public static partial class SpreadsheetConverter2Oox {
 										notEqualValueNav = SyncToNavigator(notEqualValueNav, context);
 										string notEqualValue = XsltFunctions.SubstringAfter(!notEqualValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : notEqualValueNav.Value, "!=");
 										notEqualTable = XmlQueryNodeSequence.CreateOrReuse(notEqualTable, tableName);
-										qq(runtime, context, notEqualValue, "", notEqualTable);
+										ConvertConditionOperand(runtime, context, notEqualValue, "", notEqualTable);
 									}
 									output.WriteEndElement();
 								}
@@ -404,7 +404,7 @@ public static partial class SpreadsheetConverter2Oox {
 											equalValueNav = SyncToNavigator(equalValueNav, context);
 											string equalValue = XsltFunctions.SubstringAfter(!equalValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : equalValueNav.Value, "=");
 											equalTable = XmlQueryNodeSequence.CreateOrReuse(equalTable, tableName);
-											qq(runtime, context, equalValue, "", equalTable);
+											ConvertConditionOperand(runtime, context, equalValue, "", equalTable);
 										}
 										else {
 											equalDollarNav = SyncToNavigator(equalDollarNav, context);
@@ -415,7 +415,7 @@ public static partial class SpreadsheetConverter2Oox {
 												equalDollarReferenceNav = SyncToNavigator(equalDollarReferenceNav, context);
 												string equalDollarReference = XsltFunctions.SubstringAfter(!equalDollarReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : equalDollarReferenceNav.Value, "=");
 												equalDollarTable = XmlQueryNodeSequence.CreateOrReuse(equalDollarTable, tableName);
-												qq(runtime, context, equalDollarReference, "", equalDollarTable);
+												ConvertConditionOperand(runtime, context, equalDollarReference, "", equalDollarTable);
 											}
 											else {
 												equalApostropheNav = SyncToNavigator(equalApostropheNav, context);
@@ -424,7 +424,7 @@ public static partial class SpreadsheetConverter2Oox {
 													equalReferenceNav = SyncToNavigator(equalReferenceNav, context);
 													string equalReference = XsltFunctions.SubstringAfter(!equalReferenceNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : equalReferenceNav.Value, "=");
 													equalReferenceTable = XmlQueryNodeSequence.CreateOrReuse(equalReferenceTable, tableName);
-													qq(runtime, context, equalReference, "", equalReferenceTable);
+													ConvertConditionOperand(runtime, context, equalReference, "", equalReferenceTable);
 												}
 												else {
 													equalLengthNav = SyncToNavigator(equalLengthNav, context);
@@ -523,7 +523,7 @@ public static partial class SpreadsheetConverter2Oox {
 													// and the first ",". For between(1,5) this is "1".
 													string betweenStartValue = XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(!betweenStartValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : betweenStartValueNav.Value, "("), ",");
 													betweenStartTable = XmlQueryNodeSequence.CreateOrReuse(betweenStartTable, tableName);
-													qq(runtime, context, betweenStartValue, "", betweenStartTable);
+													ConvertConditionOperand(runtime, context, betweenStartValue, "", betweenStartTable);
 												}
 												else {
 													output.StartElementContentUnchecked();
@@ -565,7 +565,7 @@ public static partial class SpreadsheetConverter2Oox {
 													// cut.
 													string betweenEndValue = XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(!betweenEndValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : betweenEndValueNav.Value, ","), ")");
 													betweenEndTable = XmlQueryNodeSequence.CreateOrReuse(betweenEndTable, tableName);
-													qq(runtime, context, betweenEndValue, "", betweenEndTable);
+													ConvertConditionOperand(runtime, context, betweenEndValue, "", betweenEndTable);
 												}
 												else {
 													output.StartElementContentUnchecked();

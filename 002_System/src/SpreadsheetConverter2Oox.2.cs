@@ -15,7 +15,7 @@ public static partial class SpreadsheetConverter2Oox {
   /// as 100. The rectangle offsets are in thousandths of a percent, so 50000 means 50% and 100000
   /// means 100%.
   /// </summary>
-  private static void fa(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
+  private static void WriteGradientFillToRect(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
     XPathNavigator node = null, node0 = null, node1 = null, node2 = null;
     XPathNavigator node3 = null, node4 = null, node5 = null;
     XPathNavigator node6 = null, node7 = null, node8 = null, node9 = null;
@@ -210,11 +210,11 @@ public static partial class SpreadsheetConverter2Oox {
     output.WriteNamespaceDeclarationUnchecked("v", "urn:schemas-microsoft-com:vml");
     output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
     output.WriteEndElement();
-  } // fa
+  } // WriteGradientFillToRect
   /// <summary>
   /// Writes an a:alpha element from a transparency value. An empty string writes nothing.
   /// </summary>
-  private static void fb(XmlQueryRuntime runtime, string tranparency) {
+  private static void WriteColorAlpha(XmlQueryRuntime runtime, string tranparency) {
     XmlQueryOutput output = runtime.Output;
     // An exact "0" is written as the literal "0" and never goes through number formatting. Other
     // spellings of zero, such as "0.0", take the formatting path below.
@@ -252,12 +252,12 @@ public static partial class SpreadsheetConverter2Oox {
       output.WriteNamespaceDeclarationUnchecked("v", "urn:schemas-microsoft-com:vml");
       output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
       output.WriteStartAttributeUnchecked("val");
-      // The value is multiplied by 1000 and then formatted with the format returned by wi. For
+      // The value is multiplied by 1000 and then formatted with the format returned by AlphaValueFormatter. For
       // example, "50" becomes 50000 before formatting. Text that is not a number converts to NaN,
       // which is then formatted as it is.
-      output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(tranparency) * 1000, SpreadsheetConverter2Oox.wi(runtime)));
+      output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(tranparency) * 1000, SpreadsheetConverter2Oox.AlphaValueFormatter(runtime)));
       output.WriteEndAttributeUnchecked();
       output.WriteEndElement();
     }
-  } // fb
+  } // WriteColorAlpha
 }

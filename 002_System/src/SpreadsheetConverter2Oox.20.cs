@@ -9,7 +9,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// match its callee exactly. Each case hands on only the subset its callee takes, and every
     /// branch returns, so exactly one step runs per node.
     /// </summary>
-    private static void si(System.Xml.Xsl.Runtime.XmlQueryRuntime @as, System.Xml.XPath.XPathNavigator by, System.Xml.XPath.XPathNavigator @do, System.Xml.XPath.XPathNavigator @if, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> @in, System.Xml.XPath.XPathNavigator @is, System.Xml.XPath.XPathNavigator nr, System.Xml.XPath.XPathNavigator on, System.Xml.XPath.XPathNavigator @or, System.Xml.XPath.XPathNavigator wn, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> wo, System.Xml.XPath.XPathNavigator wp, System.Xml.XPath.XPathNavigator wq, System.Xml.XPath.XPathNavigator wr, System.Xml.XPath.XPathNavigator ws, System.Xml.XPath.XPathNavigator wt, System.Xml.XPath.XPathNavigator wu, System.Xml.XPath.XPathNavigator wv, System.Xml.XPath.XPathNavigator ww, System.Xml.XPath.XPathNavigator wx) {
+    private static void ApplyTemplatesSheetRowRepeat(System.Xml.Xsl.Runtime.XmlQueryRuntime @as, System.Xml.XPath.XPathNavigator by, System.Xml.XPath.XPathNavigator @do, System.Xml.XPath.XPathNavigator @if, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> @in, System.Xml.XPath.XPathNavigator @is, System.Xml.XPath.XPathNavigator nr, System.Xml.XPath.XPathNavigator on, System.Xml.XPath.XPathNavigator @or, System.Xml.XPath.XPathNavigator wn, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> wo, System.Xml.XPath.XPathNavigator wp, System.Xml.XPath.XPathNavigator wq, System.Xml.XPath.XPathNavigator wr, System.Xml.XPath.XPathNavigator ws, System.Xml.XPath.XPathNavigator wt, System.Xml.XPath.XPathNavigator wu, System.Xml.XPath.XPathNavigator wv, System.Xml.XPath.XPathNavigator ww, System.Xml.XPath.XPathNavigator wx) {
         // Output is fetched once here, but only the text branch of the default rule writes to it
         // directly; the other branches leave writing to their callees.
         System.Xml.Xsl.Runtime.XmlQueryOutput wy = @as.Output;
@@ -61,7 +61,7 @@ public static partial class SpreadsheetConverter2Oox {
                 wz = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(wz, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("http://schemas.microsoft.com/office/excel/oox/2004/main", 1, @as))));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence acv = wz;
                 xa = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(xa, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("http://schemas.microsoft.com/office/excel/oox/2004/main", 1, @as))));
-                pw(act, acu, acv, xa);
+                SkipSheetColumnLowPrecedence(act, acu, acv, xa);
                 return;
             case 1:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime acw = @as;
@@ -104,7 +104,7 @@ public static partial class SpreadsheetConverter2Oox {
                 xq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xq, wx);
                 // All eighteen forwarded values go over in the same order they arrived, after the
                 // runtime and the current node.
-                qa(acw, acx, acy, acz, ada, adb, adc, @add, ade, adf, adg, adh, adi, adj, adk, adl, adm, adn, ado, xq);
+                ConvertRowLowPrecedence(acw, acx, acy, acz, ada, adb, adc, @add, ade, adf, adg, adh, adi, adj, adk, adl, adm, adn, ado, xq);
                 return;
             case 2:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime adp = @as;
@@ -141,7 +141,7 @@ public static partial class SpreadsheetConverter2Oox {
                 ye = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ye, wx);
                 // The same fourteen values, in the same order, are built again in the next case
                 // for the same callee.
-                qb(adp, adq, adr, ads, adt, adu, adv, adw, adx, ady, adz, aea, aeb, aec, aed, ye);
+                ConvertCellLowPrecedence(adp, adq, adr, ads, adt, adu, adv, adw, adx, ady, adz, aea, aeb, aec, aed, ye);
                 return;
             case 3:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime aee = @as;
@@ -175,7 +175,7 @@ public static partial class SpreadsheetConverter2Oox {
                 ys = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ys, wx);
                 // The argument list is identical to the previous case, only built in a different
                 // set of variables.
-                qb(aee, aef, aeg, aeh, aei, aej, aek, ael, aem, aen, aeo, aep, aeq, aer, aes, ys);
+                ConvertCellLowPrecedence(aee, aef, aeg, aeh, aei, aej, aek, ael, aem, aen, aeo, aep, aeq, aer, aes, ys);
                 return;
             case 4:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime aet = @as;
@@ -204,7 +204,7 @@ public static partial class SpreadsheetConverter2Oox {
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence afd = zb;
                 zc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(zc, ww);
                 // Ten values follow the current node, the last being ww.
-                ow(aet, aeu, aev, aew, aex, aey, aez, afa, afb, afc, afd, zc);
+                WriteSheetData(aet, aeu, aev, aew, aex, aey, aez, afa, afb, afc, afd, zc);
                 return;
             case 5:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime afe = @as;
@@ -214,7 +214,7 @@ public static partial class SpreadsheetConverter2Oox {
                 zd = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(zd, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("http://schemas.microsoft.com/office/excel/oox/2004/main", 1, @as))));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence afg = zd;
                 ze = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ze, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("http://schemas.microsoft.com/office/excel/oox/2004/main", 1, @as))));
-                oo(afe, aff, afg, ze);
+                SkipSheetColumnMidPrecedence(afe, aff, afg, ze);
                 return;
             case 6:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime afh = @as;
@@ -254,7 +254,7 @@ public static partial class SpreadsheetConverter2Oox {
                 zu = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(zu, wx);
                 // All eighteen values go over in arrival order, as in case 1, but to a different
                 // callee.
-                ot(afh, afi, afj, afk, afl, afm, afn, afo, afp, afq, afr, afs, aft, afu, afv, afw, afx, afy, afz, zu);
+                ConvertRowMidPrecedence(afh, afi, afj, afk, afl, afm, afn, afo, afp, afq, afr, afs, aft, afu, afv, afw, afx, afy, afz, zu);
                 return;
             case 7:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime aga = @as;
@@ -288,7 +288,7 @@ public static partial class SpreadsheetConverter2Oox {
                 aah = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(aah, ww);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence ago = aah;
                 aai = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(aai, wx);
-                ou(aga, agb, agc, agd, age, agf, agg, agh, agi, agj, agk, agl, agm, agn, ago, aai);
+                ConvertCellMidPrecedence(aga, agb, agc, agd, age, agf, agg, agh, agi, agj, agk, agl, agm, agn, ago, aai);
                 return;
             case 8:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime agp = @as;
@@ -321,7 +321,7 @@ public static partial class SpreadsheetConverter2Oox {
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence ahd = aav;
                 aaw = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(aaw, wx);
                 // The argument list is identical to case 7 and goes to the same callee.
-                ou(agp, agq, agr, ags, agt, agu, agv, agw, agx, agy, agz, aha, ahb, ahc, ahd, aaw);
+                ConvertCellMidPrecedence(agp, agq, agr, ags, agt, agu, agv, agw, agx, agy, agz, aha, ahb, ahc, ahd, aaw);
                 return;
             case 9:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime ahe = @as;
@@ -330,7 +330,7 @@ public static partial class SpreadsheetConverter2Oox {
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence ahg = aax;
                 aay = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(aay, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("http://schemas.microsoft.com/office/excel/oox/2004/main", 1, @as))));
                 // As in case 5, the namespace value is sent as two separate sequences.
-                cx(ahe, ahf, ahg, aay);
+                SkipSheetColumn(ahe, ahf, ahg, aay);
                 return;
             case 10:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime ahh = @as;
@@ -370,7 +370,7 @@ public static partial class SpreadsheetConverter2Oox {
                 abo = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(abo, wx);
                 // Full eighteen-value forwarding in arrival order, the same shape as cases 1 and
                 // 6.
-                dd(ahh, ahi, ahj, ahk, ahl, ahm, ahn, aho, ahp, ahq, ahr, ahs, aht, ahu, ahv, ahw, ahx, ahy, ahz, abo);
+                ConvertRow(ahh, ahi, ahj, ahk, ahl, ahm, ahn, aho, ahp, ahq, ahr, ahs, aht, ahu, ahv, ahw, ahx, ahy, ahz, abo);
                 return;
             case 11:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime aia = @as;
@@ -404,7 +404,7 @@ public static partial class SpreadsheetConverter2Oox {
                 acc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(acc, wx);
                 // The fourteen-value pattern again. Case 12 sends the same list to this same
                 // callee.
-                df(aia, aib, aic, aid, aie, aif, aig, aih, aii, aij, aik, ail, aim, ain, aio, acc);
+                ConvertCellAndNext(aia, aib, aic, aid, aie, aif, aig, aih, aii, aij, aik, ail, aim, ain, aio, acc);
                 return;
             case 12:
                 System.Xml.Xsl.Runtime.XmlQueryRuntime aip = @as;
@@ -437,7 +437,7 @@ public static partial class SpreadsheetConverter2Oox {
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence ajd = acp;
                 acq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(acq, wx);
                 // The argument list is identical to case 11.
-                df(aip, aiq, air, ais, ait, aiu, aiv, aiw, aix, aiy, aiz, aja, ajb, ajc, ajd, acq);
+                ConvertCellAndNext(aip, aiq, air, ais, ait, aiu, aiv, aiw, aix, aiy, aiz, aja, ajb, ajc, ajd, acq);
                 return;
             // Reached by every node that is not an element and by elements matching none of the
             // five names. 1 << NodeType sets one bit per node type. 508 is 4+8+16+32+64+128+256,
@@ -455,7 +455,7 @@ public static partial class SpreadsheetConverter2Oox {
                     for (; acr.MoveNext(); ) {
                         // Each child is passed with only the runtime. None of the parameters given
                         // to this method reach the children along this path.
-                        sa(@as, acr.Current);
+                        ApplyTemplatesSheet(@as, acr.Current);
                     }
                 }
                 else {

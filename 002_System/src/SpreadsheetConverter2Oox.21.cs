@@ -1,6 +1,6 @@
 public static partial class SpreadsheetConverter2Oox {
     
-    private static void sk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam) {
+    private static void ApplyTemplatesCellContent(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcFirst = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcSecond = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -12,7 +12,7 @@ public static partial class SpreadsheetConverter2Oox {
         
         // The selector yields only 4, 5 or -1. Text, significant-whitespace and whitespace nodes
         // (mask 112, bits 4 to 6) give 4 and produce nothing. An element whose name matches QName
-        // 55 in namespace 1 gives 5 and goes to dg. Every other node gives -1.
+        // 55 in namespace 1 gives 5 and goes to ConvertNote. Every other node gives -1.
         switch (current.NodeType != System.Xml.XPath.XPathNodeType.Element ? (1 << (int) current.NodeType & 112) == 0 ? -1 : 4 : !runtime.IsQNameEqual(current, 55, 1) ? -1 : 5) {
             case 0:
             break;
@@ -23,7 +23,7 @@ public static partial class SpreadsheetConverter2Oox {
                 qcFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(qcFirst, firstParam);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcArg = qcFirst;
                 qcSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(qcSecond, secondParam);
-                qc(qcRuntime, qcNode, qcArg, qcSecond);
+                ConvertNoteLowPrecedence(qcRuntime, qcNode, qcArg, qcSecond);
                 return;
             }
             case 2:
@@ -35,7 +35,7 @@ public static partial class SpreadsheetConverter2Oox {
                 ovFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ovFirst, firstParam);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence ovArg = ovFirst;
                 ovSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ovSecond, secondParam);
-                ov(ovRuntime, ovNode, ovArg, ovSecond);
+                ConvertNoteMidPrecedence(ovRuntime, ovNode, ovArg, ovSecond);
                 return;
             }
             case 4:
@@ -44,13 +44,13 @@ public static partial class SpreadsheetConverter2Oox {
             {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime dgRuntime = runtime;
                 System.Xml.XPath.XPathNavigator dgNode = current;
-                // Both navigator parameters are wrapped as node sequences because dg takes
+                // Both navigator parameters are wrapped as node sequences because ConvertNote takes
                 // sequences. The locals start as default on every call, so CreateOrReuse has
                 // nothing to reuse here.
                 dgFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(dgFirst, firstParam);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence dgArg = dgFirst;
                 dgSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(dgSecond, secondParam);
-                dg(dgRuntime, dgNode, dgArg, dgSecond);
+                ConvertNote(dgRuntime, dgNode, dgArg, dgSecond);
                 return;
             }
             default:
@@ -64,10 +64,10 @@ public static partial class SpreadsheetConverter2Oox {
                         if ((!children.MoveNext())) {
                             break;
                         }
-                        // Children go through sl rather than sk, so firstParam and secondParam are
-                        // not carried below this node. sl passes its own atomic values to the
+                        // Children go through ApplyTemplatesCellContentChildren rather than ApplyTemplatesCellContent, so firstParam and secondParam are
+                        // not carried below this node. ApplyTemplatesCellContentChildren passes its own atomic values to the
                         // templates instead.
-                        sl(runtime, children.Current);
+                        ApplyTemplatesCellContentChildren(runtime, children.Current);
                     }
                     break;
                 }
@@ -84,11 +84,11 @@ public static partial class SpreadsheetConverter2Oox {
     }
     
     /// <summary>
-    /// Same dispatch as sk, used when no parameters are supplied: matched templates get atomic
-    /// values built in place of the navigator parameters. Descendants recurse through sl again, so
+    /// Same dispatch as ApplyTemplatesCellContent, used when no parameters are supplied: matched templates get atomic
+    /// values built in place of the navigator parameters. Descendants recurse through ApplyTemplatesCellContentChildren again, so
     /// the parameterless form holds for the whole subtree.
     /// </summary>
-    private static void sl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+    private static void ApplyTemplatesCellContentChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryItemSequence qcFirst = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence qcSecond = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -98,7 +98,7 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.XmlQueryItemSequence dgSecond = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
         
-        // Same selector as in sk: 4 for text and whitespace nodes (skipped), 5 for the matching
+        // Same selector as in ApplyTemplatesCellContent: 4 for text and whitespace nodes (skipped), 5 for the matching
         // element, -1 otherwise.
         switch (current.NodeType != System.Xml.XPath.XPathNodeType.Element ? (1 << (int) current.NodeType & 112) == 0 ? -1 : 4 : !runtime.IsQNameEqual(current, 55, 1) ? -1 : 5) {
             case 0:
@@ -110,7 +110,7 @@ public static partial class SpreadsheetConverter2Oox {
                 qcFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(qcFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence qcArg = qcFirst;
                 qcSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(qcSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                qc(qcRuntime, qcNode, qcArg, qcSecond);
+                ConvertNoteLowPrecedence(qcRuntime, qcNode, qcArg, qcSecond);
                 return;
             }
             case 2:
@@ -122,7 +122,7 @@ public static partial class SpreadsheetConverter2Oox {
                 ovFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ovFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence ovArg = ovFirst;
                 ovSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ovSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                ov(ovRuntime, ovNode, ovArg, ovSecond);
+                ConvertNoteMidPrecedence(ovRuntime, ovNode, ovArg, ovSecond);
                 return;
             }
             case 4:
@@ -136,7 +136,7 @@ public static partial class SpreadsheetConverter2Oox {
                 dgFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(dgFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence dgArg = dgFirst;
                 dgSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(dgSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                dg(dgRuntime, dgNode, dgArg, dgSecond);
+                ConvertNote(dgRuntime, dgNode, dgArg, dgSecond);
                 return;
             }
             default:
@@ -149,7 +149,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if ((!children.MoveNext())) {
                             break;
                         }
-                        sl(runtime, children.Current);
+                        ApplyTemplatesCellContentChildren(runtime, children.Current);
                     }
                     break;
                 }

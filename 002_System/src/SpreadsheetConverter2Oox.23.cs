@@ -1,6 +1,6 @@
 public static partial class SpreadsheetConverter2Oox
 {
-	private static void so(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node)
+	private static void ApplyTemplatesPivotCellText(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -11,21 +11,21 @@ public static partial class SpreadsheetConverter2Oox
 		switch (node.NodeType != System.Xml.XPath.XPathNodeType.Element ? ((1 << (int)node.NodeType) & 112) == 0 ? -1 : 0 : !runtime.IsQNameEqual(node, 57, 53) ? !runtime.IsQNameEqual(node, 55, 1) ? !runtime.IsQNameEqual(node, 80, 30) ? !runtime.IsQNameEqual(node, 29, 30) ? !runtime.IsQNameEqual(node, 81, 30) ? !runtime.IsQNameEqual(node, 54, 30) ? -1 : 1 : 2 : 3 : 4 : 5 : 6)
 		{
 		case 0:
-			// Text and whitespace nodes in this mode are all handled by ke rather than copied
+			// Text and whitespace nodes in this mode are all handled by WritePivotTextNode rather than copied
 			// through the default branch.
-			ke(runtime, node);
+			WritePivotTextNode(runtime, node);
 			break;
 		case 1:
-			ka(runtime, node);
+			WritePivotParagraphText(runtime, node);
 			break;
 		case 2:
-			kb(runtime, node);
+			WritePivotSpanText(runtime, node);
 			break;
 		case 3:
-			kc(runtime, node);
+			WritePivotLinkText(runtime, node);
 			break;
 		case 4:
-			kd(runtime, node);
+			WritePivotSpaces(runtime, node);
 			break;
 		// Cases 5 and 6 match elements but write nothing and do not visit their children, so
 		// everything beneath those elements is suppressed.
@@ -41,7 +41,7 @@ public static partial class SpreadsheetConverter2Oox
 				children.Create(node);
 				while (children.MoveNext())
 				{
-					so(runtime, children.Current);
+					ApplyTemplatesPivotCellText(runtime, children.Current);
 				}
 			}
 			else if (((1 << (int)node.NodeType) & 395) == 0)
@@ -68,7 +68,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// keyValue relative to context. Names are compared in the order listed, and the first equal
 	/// one is used.
 	/// </summary>
-	private static void key(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string keyName, System.Xml.XmlQualifiedName keyQName, string keyValue, System.Xml.XPath.XPathNavigator context)
+	private static void WriteKeyNodesByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string keyName, System.Xml.XmlQualifiedName keyQName, string keyValue, System.Xml.XPath.XPathNavigator context)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		System.Xml.Xsl.Runtime.XmlQuerySequence<string> messageArguments = default(System.Xml.Xsl.Runtime.XmlQuerySequence<string>);
@@ -76,127 +76,127 @@ public static partial class SpreadsheetConverter2Oox
 		{
 			// The NavigatorsToItems results are written straight to output, so duplicates are
 			// written as many times as they occur.
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ap(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTableStyleByName(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("StyleFamily", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ao(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByFamily(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table-row", "")))
 		{
 			// This branch writes nothing here. an is called for its own output, unlike the
 			// branches that pass a returned node list to WriteKeyItems.
-			an(runtime, context, keyValue);
+			KeyTableRow(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("OldValue", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(am(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellContentChangeById(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("styleMap", "")))
 		{
-			al(runtime, context, keyValue);
+			KeyStyleMap(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("pageStyle", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ak(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyMasterPageByName(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("ConfigItem", "")))
 		{
 			// When a key has several lookups, their results are appended one after another in call
 			// order, with no merging or removal of duplicates. Swapping these calls changes the
 			// order of the output.
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ai(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(aj(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyConfigItemByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyConfigItemByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("hyperlink", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ag(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ah(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyLinkByHref(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyLinkByHrefSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("font", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ae(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(af(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyFontFaceByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyFontFaceByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("time", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ac(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ad(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTimeStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTimeStyleByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("date", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(aa(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(ab(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyDateStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyDateStyleByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("currency", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(y(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(z(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCurrencyStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCurrencyStyleByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("percentage", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(w(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(x(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyPercentageStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyPercentageStyleByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("text", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(u(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(v(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTextStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTextStyleByNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("number", "")))
 		{
 			// The number key has four lookups, written q, r, s, t in that order.
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(q(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(r(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(s(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(t(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameSecond(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameThird(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameFourth(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table-cell", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(o(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(p(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellByStyleName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellByStyleNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("numtextStyle", "")))
 		{
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(m(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(n(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByDataStyleName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByDataStyleNameSecond(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("style", "")))
 		{
 			// The style key combines three lookups, and their results are concatenated in order j,
 			// k, l.
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(j(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(k(runtime, context, keyValue)));
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(l(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByName(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByNameSecond(runtime, context, keyValue)));
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByNameThird(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("series", "")))
 		{
-			i(runtime, context, keyValue);
+			KeyChartSeries(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("header", "")))
 		{
-			h(runtime, context, keyValue);
+			KeyTableHeaderRows(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("rows", "")))
 		{
-			g(runtime, context, keyValue);
+			KeyTableRowsElements(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table", "")))
 		{
-			// e writes directly, and then f's node list is appended after it. The order of these
+			// e writes directly, and then KeyTableByName's node list is appended after it. The order of these
 			// two calls fixes the output order.
-			e(runtime, context, keyValue);
-			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(f(runtime, context, keyValue)));
+			KeyAllTables(runtime, context, keyValue);
+			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTableByName(runtime, context, keyValue)));
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("pivot", "")))
 		{
-			d(runtime, context, keyValue);
+			KeyDataPilotTables(runtime, context, keyValue);
 		}
 		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("chart", "")))
 		{
 			// Both chart lookups write their own output, b before c.
-			b(runtime, context, keyValue);
-			c(runtime, context, keyValue);
+			KeyChartElements(runtime, context, keyValue);
+			KeyOfficeChartElements(runtime, context, keyValue);
 		}
 		else
 		{
@@ -208,7 +208,7 @@ public static partial class SpreadsheetConverter2Oox
 		}
 	}
 
-	private static void sp(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam, System.Xml.XPath.XPathNavigator thirdParam)
+	private static void ApplyTemplatesNumFmtsConditional(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam, System.Xml.XPath.XPathNavigator thirdParam)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		System.Xml.Xsl.Runtime.XmlQueryNodeSequence firstSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -223,72 +223,72 @@ public static partial class SpreadsheetConverter2Oox
 		case 0:
 			// Each CreateOrReuse starts from a default (null) sequence, so every call wraps its
 			// parameter in a new single-node sequence.
-			im(runtime, node,
+			WriteShadowedNumberNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		case 1:
-			io(runtime, node,
+			SkipShadowedTextNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, thirdParam));
 			break;
 		case 2:
-			ip(runtime, node,
+			WriteShadowedPercentNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		case 3:
-			iq(runtime, node,
+			WriteCurrencyNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		case 4:
-			// fr and fs receive only firstParam. secondParam and thirdParam are ignored for these
+			// WriteDateStyleNumFmt and WriteTimeStyleNumFmt receive only firstParam. secondParam and thirdParam are ignored for these
 			// elements.
-			fr(runtime, node,
+			WriteDateStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam));
 			break;
 		case 5:
-			fs(runtime, node,
+			WriteTimeStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam));
 			break;
 		case 6:
-			// fc, fe and ff receive all three parameters, in their original order.
-			fc(runtime, node,
+			// WriteNumberStyleNumFmt, WritePercentageStyleNumFmt and WriteCurrencyStyleNumFmt receive all three parameters, in their original order.
+			WriteNumberStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		case 7:
-			// fd gets thirdParam as its second argument, and secondParam is not passed.
-			fd(runtime, node,
+			// SkipTextStyleNumFmt gets thirdParam as its second argument, and secondParam is not passed.
+			SkipTextStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, thirdParam));
 			break;
 		case 8:
-			fe(runtime, node,
+			WritePercentageStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		case 9:
-			ff(runtime, node,
+			WriteCurrencyStyleNumFmt(runtime, node,
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
 			break;
 		default:
-			// Unmatched Root and Element nodes pass their children to sq rather than back into sp,
+			// Unmatched Root and Element nodes pass their children to ApplyTemplatesNumFmtsChildren rather than back into ApplyTemplatesNumFmtsConditional,
 			// so the three parameters are not carried down to descendants.
 			if (((1 << (int)node.NodeType) & 508) == 0)
 			{
 				children.Create(node);
 				while (children.MoveNext())
 				{
-					sq(runtime, children.Current);
+					ApplyTemplatesNumFmtsChildren(runtime, children.Current);
 				}
 			}
 			else if (((1 << (int)node.NodeType) & 395) == 0)

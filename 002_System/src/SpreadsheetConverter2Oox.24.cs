@@ -11,7 +11,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// rules: walk the children of root and element nodes, and copy the value of attribute and text
 	/// nodes.
 	/// </summary>
-	private static void sx(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesPlainText(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		PrecedingSiblingDocOrderIterator precedingSiblingDocOrderIterator0 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator1 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator2 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator3 = default(PrecedingSiblingDocOrderIterator);
 		ParentIterator parentIterator0 = default(ParentIterator);
@@ -29,37 +29,37 @@ public static partial class SpreadsheetConverter2Oox
 				precedingSiblingDocOrderIterator0.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator0.MoveNext())
 				{
-					ik(runtime, node);
+					WritePlainParagraphBreak(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator1.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator1.MoveNext())
 				{
-					ko(runtime, node);
+					WritePlainParagraphBreakCopy(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator2.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator2.MoveNext())
 				{
-					na(runtime, node);
+					WriteShadowedPlainParagraphBreak(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator3.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator3.MoveNext())
 				{
-					om(runtime, node);
+					WriteShadowedLineBreak(runtime, node);
 					return;
 				}
 			}
 			else if (runtime.IsQNameEqual(node, 80, 30))
 			{
-				ig(runtime, node);
+				WritePlainTextSpaces(runtime, node);
 				return;
 			}
 			else if (runtime.IsQNameEqual(node, 438, 30))
 			{
 				// A text:tab converts as a text:s without text:c: one space.
-				ig(runtime, node);
+				WritePlainTextSpaces(runtime, node);
 				return;
 			}
 		}
@@ -70,7 +70,7 @@ public static partial class SpreadsheetConverter2Oox
 			// dropped entirely.
 			if (!parentIterator0.MoveNext())
 			{
-				ie(runtime, node);
+				WriteParagraphText(runtime, node);
 			}
 			return;
 		}
@@ -83,7 +83,7 @@ public static partial class SpreadsheetConverter2Oox
 			{
 				// Recursion keeps the same mode, so descendants are matched by this method and not
 				// by the default templates.
-				sx(runtime, contentIterator0.Current);
+				ApplyTemplatesPlainText(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -93,10 +93,10 @@ public static partial class SpreadsheetConverter2Oox
 	}
 
 	/// <summary>
-	/// Same mode shape as sx, plus a template for elements named by 81. Text under a parent that
-	/// fails filter 68 goes to id instead of ie.
+	/// Same mode shape as ApplyTemplatesPlainText, plus a template for elements named by 81. Text under a parent that
+	/// fails filter 68 goes to WriteParagraphTextRun instead of WriteParagraphText.
 	/// </summary>
-	private static void sy(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesRichText(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		PrecedingSiblingDocOrderIterator precedingSiblingDocOrderIterator0 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator1 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator2 = default(PrecedingSiblingDocOrderIterator), precedingSiblingDocOrderIterator3 = default(PrecedingSiblingDocOrderIterator);
 		ParentIterator parentIterator0 = default(ParentIterator);
@@ -109,42 +109,42 @@ public static partial class SpreadsheetConverter2Oox
 				precedingSiblingDocOrderIterator0.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator0.MoveNext())
 				{
-					ij(runtime, node);
+					WriteStyledParagraphBreak(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator1.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator1.MoveNext())
 				{
-					kn(runtime, node);
+					WriteStyledParagraphBreakCopy(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator2.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator2.MoveNext())
 				{
-					mz(runtime, node);
+					WriteShadowedStyledParagraphBreak(runtime, node);
 					return;
 				}
 				precedingSiblingDocOrderIterator3.Create(node, runtime.GetNameFilter(35));
 				if (precedingSiblingDocOrderIterator3.MoveNext())
 				{
-					ol(runtime, node);
+					WriteShadowedParagraphBreakRun(runtime, node);
 					return;
 				}
 			}
 			else if (runtime.IsQNameEqual(node, 80, 30))
 			{
-				ih(runtime, node);
+				WriteRichTextSpaces(runtime, node);
 				return;
 			}
 			else if (runtime.IsQNameEqual(node, 438, 30))
 			{
 				// A text:tab converts as a text:s without text:c: one space.
-				ih(runtime, node);
+				WriteRichTextSpaces(runtime, node);
 				return;
 			}
 			else if (runtime.IsQNameEqual(node, 81, 30))
 			{
-				ic(runtime, node);
+				WriteSpanRunTemplate(runtime, node);
 				return;
 			}
 		}
@@ -153,7 +153,7 @@ public static partial class SpreadsheetConverter2Oox
 			parentIterator0.Create(node, runtime.GetNameFilter(68));
 			if (!parentIterator0.MoveNext())
 			{
-				id(runtime, node);
+				WriteParagraphTextRun(runtime, node);
 			}
 			return;
 		}
@@ -162,7 +162,7 @@ public static partial class SpreadsheetConverter2Oox
 			contentIterator0.Create(node);
 			while (contentIterator0.MoveNext())
 			{
-				sy(runtime, contentIterator0.Current);
+				ApplyTemplatesRichText(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -175,7 +175,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// Element 82 is handed to a template only when its parent's family-like attribute (names 45/6)
 	/// equals "table-cell". Element 221 and all text are suppressed in this mode.
 	/// </summary>
-	private static void sz(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesFonts(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator), xPathNavigator2 = default(XPathNavigator), xPathNavigator3 = default(XPathNavigator);
 		XmlQueryItemSequence xmlQueryItemSequence0 = default(XmlQueryItemSequence), xmlQueryItemSequence1 = default(XmlQueryItemSequence);
@@ -196,7 +196,7 @@ public static partial class SpreadsheetConverter2Oox
 						// The template's string parameter gets an empty string as its default
 						// value.
 						xmlQueryItemSequence1 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-						gr(runtime, node, xmlQueryItemSequence1);
+						WriteCellStyleFontTemplate(runtime, node, xmlQueryItemSequence1);
 						return;
 					}
 				}
@@ -207,7 +207,7 @@ public static partial class SpreadsheetConverter2Oox
 					if (xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator3.Value, "table-cell"))
 					{
 						xmlQueryItemSequence0 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence0, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-						iu(runtime, node, xmlQueryItemSequence0);
+						WriteCellStyleFont(runtime, node, xmlQueryItemSequence0);
 						return;
 					}
 				}
@@ -226,7 +226,7 @@ public static partial class SpreadsheetConverter2Oox
 			contentIterator0.Create(node);
 			while (contentIterator0.MoveNext())
 			{
-				sz(runtime, contentIterator0.Current);
+				ApplyTemplatesFonts(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -236,10 +236,10 @@ public static partial class SpreadsheetConverter2Oox
 	}
 
 	/// <summary>
-	/// Like sz, but it tests the parent attribute for "text". There is no text-suppression branch,
+	/// Like ApplyTemplatesFonts, but it tests the parent attribute for "text". There is no text-suppression branch,
 	/// so text nodes are copied through the fallback.
 	/// </summary>
-	private static void ta(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesTextStyleFonts(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator), xPathNavigator2 = default(XPathNavigator), xPathNavigator3 = default(XPathNavigator);
 		ContentIterator contentIterator0 = default(ContentIterator);
@@ -253,7 +253,7 @@ public static partial class SpreadsheetConverter2Oox
 				if (xPathNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator1.Value, "text"))
 				{
 					// An empty string is passed as the template parameter's default.
-					gs(runtime, node, "");
+					WriteTextStyleFontTemplate(runtime, node, "");
 					return;
 				}
 			}
@@ -263,7 +263,7 @@ public static partial class SpreadsheetConverter2Oox
 				xPathNavigator3 = SyncToNavigator(xPathNavigator3, xPathNavigator2);
 				if (xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator3.Value, "text"))
 				{
-					iv(runtime, node, "");
+					WriteTextStyleFont(runtime, node, "");
 					return;
 				}
 			}
@@ -273,7 +273,7 @@ public static partial class SpreadsheetConverter2Oox
 			contentIterator0.Create(node);
 			while (contentIterator0.MoveNext())
 			{
-				ta(runtime, contentIterator0.Current);
+				ApplyTemplatesTextStyleFonts(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -286,7 +286,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// Only element 214 has a template here. Every other node uses the built-in rules, so text
 	/// anywhere outside 214 is copied.
 	/// </summary>
-	private static void tb(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesFillsWithObject(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		XmlQueryOutput output = runtime.Output;
 		XmlQueryItemSequence xmlQueryItemSequence1 = default(XmlQueryItemSequence);
@@ -294,7 +294,7 @@ public static partial class SpreadsheetConverter2Oox
 		if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 214, 6))
 		{
 			xmlQueryItemSequence1 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-			gk(runtime, node, xmlQueryItemSequence1);
+			WriteCellFillWithObject(runtime, node, xmlQueryItemSequence1);
 			return;
 		}
 		if (((1 << (int)node.NodeType) & 0b111111100) == 0)
@@ -302,7 +302,7 @@ public static partial class SpreadsheetConverter2Oox
 			contentIterator0.Create(node);
 			while (contentIterator0.MoveNext())
 			{
-				tb(runtime, contentIterator0.Current);
+				ApplyTemplatesFillsWithObject(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -315,7 +315,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// Element 214 goes to re. Text-like nodes are dropped, so text is output only from inside a
 	/// matched template.
 	/// </summary>
-	private static void tc(XmlQueryRuntime runtime, XPathNavigator node)
+	private static void ApplyTemplatesFills(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		XmlQueryOutput output = runtime.Output;
 		ContentIterator contentIterator0 = default(ContentIterator);
@@ -323,7 +323,7 @@ public static partial class SpreadsheetConverter2Oox
 		{
 			if (runtime.IsQNameEqual(node, 214, 6))
 			{
-				re(runtime, node);
+				WriteCellFillWithoutObject(runtime, node);
 				return;
 			}
 		}
@@ -336,7 +336,7 @@ public static partial class SpreadsheetConverter2Oox
 			contentIterator0.Create(node);
 			while (contentIterator0.MoveNext())
 			{
-				tc(runtime, contentIterator0.Current);
+				ApplyTemplatesFills(runtime, contentIterator0.Current);
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)
@@ -350,7 +350,7 @@ public static partial class SpreadsheetConverter2Oox
 	/// templates. Position is the 1-based index of this node among its parent's content, as XPath
 	/// position() gives it.
 	/// </summary>
-	private static void td(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator styleNode, XPathNavigator numFmtNode, XPathNavigator maxLineCharsNode, XPathNavigator lineHeightNode, XPathNavigator linesPerPageNode, XPathNavigator defaultPageWidthNode, XPathNavigator defaultPageHeightNode, XPathNavigator leftMarginNode, XPathNavigator rightMarginNode, XPathNavigator topMarginNode, XPathNavigator bottomMarginNode, XPathNavigator headerMarginNode, XPathNavigator footerMarginNode, XPathNavigator currentSheetNode)
+	private static void ApplyTemplatesCellXfs(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator styleNode, XPathNavigator numFmtNode, XPathNavigator maxLineCharsNode, XPathNavigator lineHeightNode, XPathNavigator linesPerPageNode, XPathNavigator defaultPageWidthNode, XPathNavigator defaultPageHeightNode, XPathNavigator leftMarginNode, XPathNavigator rightMarginNode, XPathNavigator topMarginNode, XPathNavigator bottomMarginNode, XPathNavigator headerMarginNode, XPathNavigator footerMarginNode, XPathNavigator currentSheetNode)
 	{
 		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator);
 		ContentIterator contentIterator0 = default(ContentIterator);
@@ -401,7 +401,7 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence1.AddClone(elementContentIterator1.Current);
 					}
-					gu(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
+					WriteCellStyleXf(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
 					return;
 				}
 				xPathNavigator1 = SyncToNavigator(xPathNavigator1, node);
@@ -437,7 +437,7 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence1.AddClone(elementContentIterator1.Current);
 					}
-					iw(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
+					WriteCellXf(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
 					return;
 				}
 			}
@@ -456,9 +456,9 @@ public static partial class SpreadsheetConverter2Oox
 			while (contentIterator0.MoveNext())
 			{
 				childPosition++;
-				// Children are dispatched to te, not back into td, and the context parameters are
+				// Children are dispatched to ApplyTemplatesCellXfsChildren, not back into ApplyTemplatesCellXfs, and the context parameters are
 				// not passed down.
-				te(runtime, contentIterator0.Current, XsltConvert.ToDouble(childPosition));
+				ApplyTemplatesCellXfsChildren(runtime, contentIterator0.Current, XsltConvert.ToDouble(childPosition));
 			}
 		}
 		else if (((1 << (int)node.NodeType) & 0b110001011) == 0)

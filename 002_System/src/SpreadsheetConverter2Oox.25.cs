@@ -2,11 +2,11 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Handles one node of the source tree. Paragraph elements whose attribute equals "table-cell"
-    /// go to the xf writer iw, other matching paragraphs go to iw too, and every
+    /// go to the xf writer WriteCellXf, other matching paragraphs go to WriteCellXf too, and every
     /// other node follows XSLT's built-in rules. The parameter i is the node's 1-based position
     /// among its parent's children, counted by the caller.
     /// </summary>
-    private static void ActionParagraphs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator, double i) {
+    private static void ApplyTemplatesContentCellXfsChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator, double i) {
         System.Xml.XPath.XPathNavigator v4 = null;
         System.Xml.Xsl.Runtime.XmlQueryItemSequence v5 = null;
         System.Xml.XPath.XPathNavigator v6 = null;
@@ -151,9 +151,9 @@ public static partial class SpreadsheetConverter2Oox {
                 v95.AddClone(v52.Current);
                 v95 = v51;
             }
-            // The argument order must match iw exactly. Both the positional
+            // The argument order must match WriteCellXf exactly. Both the positional
             // sequences and the two child copies line up by position, not by name.
-            iw(v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v83, v84, v85, v86, v87, v88, v92, v93, v94, v51);
+            WriteCellXf(v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v83, v84, v85, v86, v87, v88, v92, v93, v94, v51);
             // The property writer takes over the whole element, so its children are not visited
             // here.
             return;
@@ -194,7 +194,7 @@ public static partial class SpreadsheetConverter2Oox {
             v44 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(v44, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence v112 = v44;
             // Same child collection as in the paragraph case, built with the same names and also
-            // built twice, this time for iw.
+            // built twice, this time for WriteCellXf.
             v47 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v47);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v114 = v47;
             v48.Create(navigator, runtime.GetAtomizedName(374), runtime.GetAtomizedName(290));
@@ -214,9 +214,9 @@ public static partial class SpreadsheetConverter2Oox {
                 v119.AddClone(v56.Current);
                 v119 = v55;
             }
-            // The argument order must match iw. The method returns afterwards, so
+            // The argument order must match WriteCellXf. The method returns afterwards, so
             // the cell's children are handled only by that routine.
-            iw(v96, v97, v98, v99, v100, v101, v102, v103, v104, v105, v106, v107, v108, v109, v110, v111, v112, v116, v117, v118, v55);
+            WriteCellXf(v96, v97, v98, v99, v100, v101, v102, v103, v104, v105, v106, v107, v108, v109, v110, v111, v112, v116, v117, v118, v55);
             return;
         }
         default: {
@@ -234,7 +234,7 @@ public static partial class SpreadsheetConverter2Oox {
                     // Recursion depth follows the document's nesting depth. Each child is
                     // classified again from scratch, so a paragraph nested at any depth is still
                     // found.
-                    ActionParagraphs(runtime, v69.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(v115));
+                    ApplyTemplatesContentCellXfsChildren(runtime, v69.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(v115));
                 }
             }
             else {
@@ -252,11 +252,11 @@ public static partial class SpreadsheetConverter2Oox {
 
 
     /// <summary>
-    /// Works like ActionParagraphs, but it passes the thirteen supplied navigators into the
+    /// Works like ApplyTemplatesContentCellXfsChildren, but it passes the thirteen supplied navigators into the
     /// property writers in place of some of the empty defaults. Each navigator becomes a one-node
     /// sequence.
     /// </summary>
-    private static void ActionPostParagraphs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator, double i, System.Xml.XPath.XPathNavigator v1, System.Xml.XPath.XPathNavigator v2, System.Xml.XPath.XPathNavigator v3, System.Xml.XPath.XPathNavigator v4, System.Xml.XPath.XPathNavigator v5, System.Xml.XPath.XPathNavigator v6, System.Xml.XPath.XPathNavigator v7, System.Xml.XPath.XPathNavigator v8, System.Xml.XPath.XPathNavigator v9, System.Xml.XPath.XPathNavigator v10, System.Xml.XPath.XPathNavigator v11, System.Xml.XPath.XPathNavigator v12, System.Xml.XPath.XPathNavigator v13) {
+    private static void ApplyTemplatesContentCellXfs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator, double i, System.Xml.XPath.XPathNavigator v1, System.Xml.XPath.XPathNavigator v2, System.Xml.XPath.XPathNavigator v3, System.Xml.XPath.XPathNavigator v4, System.Xml.XPath.XPathNavigator v5, System.Xml.XPath.XPathNavigator v6, System.Xml.XPath.XPathNavigator v7, System.Xml.XPath.XPathNavigator v8, System.Xml.XPath.XPathNavigator v9, System.Xml.XPath.XPathNavigator v10, System.Xml.XPath.XPathNavigator v11, System.Xml.XPath.XPathNavigator v12, System.Xml.XPath.XPathNavigator v13) {
         System.Xml.XPath.XPathNavigator v17 = null;
         System.Xml.XPath.XPathNavigator v18 = null;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence v19 = null;
@@ -300,7 +300,7 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.ContentIterator v61 = default(System.Xml.Xsl.Runtime.ContentIterator);
         System.Xml.Xsl.Runtime.XmlQueryOutput v38 = runtime.Output;
         int v62;
-        // The classification here is the same as in ActionParagraphs. Both methods must sort nodes
+        // The classification here is the same as in ApplyTemplatesContentCellXfsChildren. Both methods must sort nodes
         // the same way, so a change to one test belongs in both.
         if (navigator.NodeType == System.Xml.XPath.XPathNodeType.Element) {
             if (runtime.IsQNameEqual(navigator, 17, 6)) {
@@ -355,7 +355,7 @@ public static partial class SpreadsheetConverter2Oox {
             v27 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v27, v9);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v74 = v27;
             // These two positions have no matching navigator parameter, so they get the same
-            // one-item defaults that ActionParagraphs uses.
+            // one-item defaults that ApplyTemplatesContentCellXfsChildren uses.
             v28 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(v28, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence v75 = v28;
             v29 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(v29, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
@@ -381,7 +381,7 @@ public static partial class SpreadsheetConverter2Oox {
                 v83.AddClone(v37.Current);
                 v83 = v36;
             }
-            iw(v63, v64, v65, v66, v67, v68, v69, v70, v71, v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v36);
+            WriteCellXf(v63, v64, v65, v66, v67, v68, v69, v70, v71, v72, v73, v74, v75, v76, v77, v78, v79, v80, v81, v82, v36);
             return;
         }
         case 2: {
@@ -434,25 +434,25 @@ public static partial class SpreadsheetConverter2Oox {
                 v106.AddClone(v59.Current);
                 v106 = v58;
             }
-            iw(v84, v85, v86, v87, v88, v89, v90, v91, v92, v93, v94, v95, v96, v97, v98, v99, v100, v101, v104, v105, v58);
+            WriteCellXf(v84, v85, v86, v87, v88, v89, v90, v91, v92, v93, v94, v95, v96, v97, v98, v99, v100, v101, v104, v105, v58);
             return;
         }
         default: {
-            // The rule for Root and Element is the same as in ActionParagraphs.
+            // The rule for Root and Element is the same as in ApplyTemplatesContentCellXfsChildren.
             if ((1 << (int) navigator.NodeType & 508) == 0) {
                 int v107 = 0;
                 v61.Create(navigator);
                 while (v61.MoveNext()) {
                     v107++;
-                    // Children are passed to ActionParagraphs, not to this method. The supplied
+                    // Children are passed to ApplyTemplatesContentCellXfsChildren, not to this method. The supplied
                     // navigators v1 to v13 therefore apply only to the node given here, and any
                     // descendant paragraph or cell gets the defaults.
-                    ActionParagraphs(runtime, v61.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(v107));
+                    ApplyTemplatesContentCellXfsChildren(runtime, v61.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(v107));
                 }
             }
             else {
                 // The rule for which node types are written as text is the same as in
-                // ActionParagraphs.
+                // ApplyTemplatesContentCellXfsChildren.
                 if ((1 << (int) navigator.NodeType & 395) == 0) {
                     v38.WriteStringUnchecked(navigator.Value);
                 }

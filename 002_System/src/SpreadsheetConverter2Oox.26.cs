@@ -11,7 +11,7 @@ using System.Collections.Generic;
 
 public static partial class SpreadsheetConverter2Oox
  {
-    private static void ts(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesTextStyleWithHyperlink(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position,
       XPathNavigator d1Param, XPathNavigator dxfsParam)
     {
@@ -22,11 +22,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          gz(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryNodeSequence.CreateOrReuse(null, dxfsParam));
+          WriteStyleRunProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryNodeSequence.CreateOrReuse(null, dxfsParam));
           return;
         }
         case 3: {
-          ha(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -35,7 +35,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              tj(runtime, children.Current);
+              ApplyTemplatesTextStyleChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
               output.WriteString(_input.Value);
@@ -44,7 +44,7 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void tt(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesTextStyleDefaultOnly(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position)
     {
       XmlQueryOutput output = runtime.Output;
@@ -54,11 +54,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          gz(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
           return;
         }
         case 3: {
-          ha(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -67,7 +67,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              tj(runtime, children.Current);
+              ApplyTemplatesTextStyleChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
               output.WriteString(_input.Value);
@@ -76,7 +76,7 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void tu(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesTextStyleDefaultHyperlink(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position,
       XPathNavigator dblContentTypesParam)
     {
@@ -87,11 +87,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          gz(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, dblContentTypesParam));
+          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, dblContentTypesParam));
           return;
         }
         case 3: {
-          ha(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -100,7 +100,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              tj(runtime, children.Current);
+              ApplyTemplatesTextStyleChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
               output.WriteString(_input.Value);
@@ -109,12 +109,12 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void tv(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesMergeCells(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        jc(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+        WriteRowMergeCells(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -122,19 +122,19 @@ public static partial class SpreadsheetConverter2Oox
           ContentIterator children = new ContentIterator();
           children.Create(_input);
           while (children.MoveNext())
-            tw(runtime, children.Current);
+            ApplyTemplatesMergeCellsChildren(runtime, children.Current);
         }
         else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
       }
     }
     
-    private static void tw(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesMergeCellsChildren(XmlQueryRuntime runtime,
       XPathNavigator _input)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        jc(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+        WriteRowMergeCells(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -142,19 +142,19 @@ public static partial class SpreadsheetConverter2Oox
           ContentIterator children = new ContentIterator();
           children.Create(_input);
           while (children.MoveNext())
-            tw(runtime, children.Current);
+            ApplyTemplatesMergeCellsChildren(runtime, children.Current);
         }
         else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
       }
     }
     
-    private static void tx(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesMergeDuplicate(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        jl(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+        WriteRowMergeCellsDuplicate(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -162,19 +162,19 @@ public static partial class SpreadsheetConverter2Oox
           ContentIterator children = new ContentIterator();
           children.Create(_input);
           while (children.MoveNext())
-            ty(runtime, children.Current);
+            ApplyTemplatesMergeDuplicateChildren(runtime, children.Current);
         }
         else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
       }
     }
     
-    private static void ty(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesMergeDuplicateChildren(XmlQueryRuntime runtime,
       XPathNavigator _input)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        jl(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+        WriteRowMergeCellsDuplicate(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -182,14 +182,14 @@ public static partial class SpreadsheetConverter2Oox
           ContentIterator children = new ContentIterator();
           children.Create(_input);
           while (children.MoveNext())
-            ty(runtime, children.Current);
+            ApplyTemplatesMergeDuplicateChildren(runtime, children.Current);
         }
         else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
       }
     }
     
-    private static void tz(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesPivotCellsNextCell(XmlQueryRuntime runtime,
       XPathNavigator _input, IList<XPathItem> d0Pos, XPathNavigator d1ColsCollection, IList<XPathItem> d2ColspansList, IList<XPathItem> d3Position, XPathNavigator phExcel9Paragraphsv0000)
     {
       XmlQueryOutput output = runtime.Output;
@@ -200,11 +200,11 @@ public static partial class SpreadsheetConverter2Oox
         case 0:
           break;
         case 1: {
-          kf(runtime, _input, d0Pos, d2ColspansList, d3Position);
+          CheckPivotRangeRow(runtime, _input, d0Pos, d2ColspansList, d3Position);
           break;
         }
         case 2: {
-          kg(runtime, _input, d0Pos, XmlQueryNodeSequence.CreateOrReuse(null, d1ColsCollection), d2ColspansList, d3Position, XmlQueryNodeSequence.CreateOrReuse(null, phExcel9Paragraphsv0000));
+          CheckPivotRangeCell(runtime, _input, d0Pos, XmlQueryNodeSequence.CreateOrReuse(null, d1ColsCollection), d2ColspansList, d3Position, XmlQueryNodeSequence.CreateOrReuse(null, phExcel9Paragraphsv0000));
           break;
         }
         default: {
@@ -213,7 +213,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              rv(runtime, children.Current);
+              ApplyTemplatesPivotCellsChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
@@ -222,7 +222,7 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void ua(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesPivotCellsNextRow(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position, IList<XPathItem> d1ColsCollection, IList<XPathItem> d2ColspansList)
     {
       XmlQueryOutput output = runtime.Output;
@@ -233,11 +233,11 @@ public static partial class SpreadsheetConverter2Oox
         case 0:
           break;
         case 1: {
-          kf(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), d1ColsCollection, d2ColspansList);
+          CheckPivotRangeRow(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), d1ColsCollection, d2ColspansList);
           break;
         }
         case 2: {
-          kg(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), d1ColsCollection, d2ColspansList, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          CheckPivotRangeCell(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), d1ColsCollection, d2ColspansList, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           break;
         }
         default: {
@@ -246,7 +246,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              rv(runtime, children.Current);
+              ApplyTemplatesPivotCellsChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
             output.WriteString(_input.Value);
@@ -255,7 +255,7 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void ub(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesRevisionLogRelationship(XmlQueryRuntime runtime,
       XPathNavigator _input)
     {
       XmlQueryOutput output = runtime.Output;
@@ -265,15 +265,15 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 1: {
-          kr(runtime, _input);
+          WriteRevisionLogRelationship(runtime, _input);
           return;
         }
         case 2: {
-          kr(runtime, _input);
+          WriteRevisionLogRelationship(runtime, _input);
           return;
         }
         case 3: {
-          kr(runtime, _input);
+          WriteRevisionLogRelationship(runtime, _input);
           return;
         }
         default: {
@@ -282,7 +282,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              ub(runtime, children.Current);
+              ApplyTemplatesRevisionLogRelationship(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
               output.WriteString(_input.Value);
@@ -291,7 +291,7 @@ public static partial class SpreadsheetConverter2Oox
       }
     }
     
-    private static void uc(XmlQueryRuntime runtime,
+    private static void ApplyTemplatesRevisionHeader(XmlQueryRuntime runtime,
       XPathNavigator _input, XPathNavigator d0Position)
     {
       XmlQueryOutput output = runtime.Output;
@@ -301,19 +301,19 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 0: {
-          la(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
           return;
         }
         case 1: {
-          la(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
           return;
         }
         case 2: {
-          la(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
           return;
         }
         case 3: {
-          la(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
           return;
         }
         default: {
@@ -322,7 +322,7 @@ public static partial class SpreadsheetConverter2Oox
             ContentIterator children = new ContentIterator();
             children.Create(_input);
             while (children.MoveNext())
-              ud(runtime, children.Current);
+              ApplyTemplatesRevisionHeaderChildren(runtime, children.Current);
           }
           else if (0 == ((1 << (int)_input.NodeType) & 395))
               output.WriteString(_input.Value);

@@ -8,7 +8,7 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox {
   
-  private static void ui(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_key, XPathNavigator var_key_array, XPathNavigator var_levels, IList<XPathNavigator> var_element_list) {
+  private static void ApplyTemplatesRangeSourceFirstRow(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_key, XPathNavigator var_key_array, XPathNavigator var_levels, IList<XPathNavigator> var_element_list) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryNodeSequence keySequence0 = default(XmlQueryNodeSequence);
@@ -23,22 +23,22 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 19, 10) ? (2) : (runtime.IsQNameEqual(node, 77, 10) ? (1) : (runtime.IsQNameEqual(node, 44, 10) ? (0) : (-1))))) {
       case 0: {
-        np(runtime, node, (keySequence0 = XmlQueryNodeSequence.CreateOrReuse(keySequence0, var_key)), (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
+        WriteRowRangeSourceNames(runtime, node, (keySequence0 = XmlQueryNodeSequence.CreateOrReuse(keySequence0, var_key)), (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
         break;
       }
       case 1: {
-        nq(runtime, node, (emptySequence1 = XmlQueryItemSequence.CreateOrReuse(emptySequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keySequence1 = XmlQueryNodeSequence.CreateOrReuse(keySequence1, var_key)), (levelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence1, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
+        WriteCoveredCellRangeSourceNames(runtime, node, (emptySequence1 = XmlQueryItemSequence.CreateOrReuse(emptySequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keySequence1 = XmlQueryNodeSequence.CreateOrReuse(keySequence1, var_key)), (levelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence1, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
         break;
       }
       case 2: {
-        ns(runtime, node, (emptySequence2 = XmlQueryItemSequence.CreateOrReuse(emptySequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keySequence2 = XmlQueryNodeSequence.CreateOrReuse(keySequence2, var_key)), (levelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence2, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
+        WriteCellRangeSourceNames(runtime, node, (emptySequence2 = XmlQueryItemSequence.CreateOrReuse(emptySequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keySequence2 = XmlQueryNodeSequence.CreateOrReuse(keySequence2, var_key)), (levelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence2, var_levels)), XmlILStorageConverter.NavigatorsToItems(var_element_list));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            uj(runtime, contentIter.Current);
+            ApplyTemplatesRangeSourceChildren(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -49,7 +49,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void uj(XmlQueryRuntime runtime, XPathNavigator node) {
+  private static void ApplyTemplatesRangeSourceChildren(XmlQueryRuntime runtime, XPathNavigator node) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryItemSequence firstSequence0 = default(XmlQueryItemSequence);
@@ -67,22 +67,22 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 19, 10) ? (2) : (runtime.IsQNameEqual(node, 77, 10) ? (1) : (runtime.IsQNameEqual(node, 44, 10) ? (0) : (-1))))) {
       case 0: {
-        np(runtime, node, (firstSequence0 = XmlQueryItemSequence.CreateOrReuse(firstSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence0 = XmlQueryItemSequence.CreateOrReuse(secondSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence0 = XmlQueryItemSequence.CreateOrReuse(thirdSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence0 = XmlQueryItemSequence.CreateOrReuse(fourthSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+        WriteRowRangeSourceNames(runtime, node, (firstSequence0 = XmlQueryItemSequence.CreateOrReuse(firstSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence0 = XmlQueryItemSequence.CreateOrReuse(secondSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence0 = XmlQueryItemSequence.CreateOrReuse(thirdSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence0 = XmlQueryItemSequence.CreateOrReuse(fourthSequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
         break;
       }
       case 1: {
-        nq(runtime, node, (firstSequence1 = XmlQueryItemSequence.CreateOrReuse(firstSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence1 = XmlQueryItemSequence.CreateOrReuse(secondSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence1 = XmlQueryItemSequence.CreateOrReuse(thirdSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence1 = XmlQueryItemSequence.CreateOrReuse(fourthSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+        WriteCoveredCellRangeSourceNames(runtime, node, (firstSequence1 = XmlQueryItemSequence.CreateOrReuse(firstSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence1 = XmlQueryItemSequence.CreateOrReuse(secondSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence1 = XmlQueryItemSequence.CreateOrReuse(thirdSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence1 = XmlQueryItemSequence.CreateOrReuse(fourthSequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
         break;
       }
       case 2: {
-        ns(runtime, node, (firstSequence2 = XmlQueryItemSequence.CreateOrReuse(firstSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence2 = XmlQueryItemSequence.CreateOrReuse(secondSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence2 = XmlQueryItemSequence.CreateOrReuse(thirdSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence2 = XmlQueryItemSequence.CreateOrReuse(fourthSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+        WriteCellRangeSourceNames(runtime, node, (firstSequence2 = XmlQueryItemSequence.CreateOrReuse(firstSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (secondSequence2 = XmlQueryItemSequence.CreateOrReuse(secondSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (thirdSequence2 = XmlQueryItemSequence.CreateOrReuse(thirdSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (fourthSequence2 = XmlQueryItemSequence.CreateOrReuse(fourthSequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            uj(runtime, contentIter.Current);
+            ApplyTemplatesRangeSourceChildren(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -93,7 +93,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void uk(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_has_key_levels, IList<XPathItem> var_spreadsheet_key_array, XPathNavigator var_sheet_style_sheet, XPathNavigator var_body_style_sheet) {
+  private static void ApplyTemplatesRangeSourceFirstCell(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_has_key_levels, IList<XPathItem> var_spreadsheet_key_array, XPathNavigator var_sheet_style_sheet, XPathNavigator var_body_style_sheet) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryItemSequence emptySequence0 = default(XmlQueryItemSequence);
@@ -108,22 +108,22 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 19, 10) ? (2) : (runtime.IsQNameEqual(node, 77, 10) ? (1) : (runtime.IsQNameEqual(node, 44, 10) ? (0) : (-1))))) {
       case 0: {
-        np(runtime, node, var_spreadsheet_key_array, (emptySequence0 = XmlQueryItemSequence.CreateOrReuse(emptySequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (sheetStyleSequence0 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence0, var_sheet_style_sheet)), (bodyStyleSequence0 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence0, var_body_style_sheet)));
+        WriteRowRangeSourceNames(runtime, node, var_spreadsheet_key_array, (emptySequence0 = XmlQueryItemSequence.CreateOrReuse(emptySequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (sheetStyleSequence0 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence0, var_sheet_style_sheet)), (bodyStyleSequence0 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence0, var_body_style_sheet)));
         break;
       }
       case 1: {
-        nq(runtime, node, (keyLevelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(keyLevelsSequence1, var_has_key_levels)), var_spreadsheet_key_array, (sheetStyleSequence1 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence1, var_sheet_style_sheet)), (bodyStyleSequence1 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence1, var_body_style_sheet)));
+        WriteCoveredCellRangeSourceNames(runtime, node, (keyLevelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(keyLevelsSequence1, var_has_key_levels)), var_spreadsheet_key_array, (sheetStyleSequence1 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence1, var_sheet_style_sheet)), (bodyStyleSequence1 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence1, var_body_style_sheet)));
         break;
       }
       case 2: {
-        ns(runtime, node, (keyLevelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(keyLevelsSequence2, var_has_key_levels)), var_spreadsheet_key_array, (sheetStyleSequence2 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence2, var_sheet_style_sheet)), (bodyStyleSequence2 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence2, var_body_style_sheet)));
+        WriteCellRangeSourceNames(runtime, node, (keyLevelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(keyLevelsSequence2, var_has_key_levels)), var_spreadsheet_key_array, (sheetStyleSequence2 = XmlQueryNodeSequence.CreateOrReuse(sheetStyleSequence2, var_sheet_style_sheet)), (bodyStyleSequence2 = XmlQueryNodeSequence.CreateOrReuse(bodyStyleSequence2, var_body_style_sheet)));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            uj(runtime, contentIter.Current);
+            ApplyTemplatesRangeSourceChildren(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -134,7 +134,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void ul(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_key_array, XPathNavigator var_levels, XPathNavigator var_structure, XPathNavigator var_extend) {
+  private static void ApplyTemplatesRangeSourceNextRow(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_key_array, XPathNavigator var_levels, XPathNavigator var_structure, XPathNavigator var_extend) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryNodeSequence keyArraySequence0 = default(XmlQueryNodeSequence);
@@ -152,22 +152,22 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 19, 10) ? (2) : (runtime.IsQNameEqual(node, 77, 10) ? (1) : (runtime.IsQNameEqual(node, 44, 10) ? (0) : (-1))))) {
       case 0: {
-        np(runtime, node, (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), (structureSequence0 = XmlQueryNodeSequence.CreateOrReuse(structureSequence0, var_structure)), (extendSequence0 = XmlQueryNodeSequence.CreateOrReuse(extendSequence0, var_extend)));
+        WriteRowRangeSourceNames(runtime, node, (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), (structureSequence0 = XmlQueryNodeSequence.CreateOrReuse(structureSequence0, var_structure)), (extendSequence0 = XmlQueryNodeSequence.CreateOrReuse(extendSequence0, var_extend)));
         break;
       }
       case 1: {
-        nq(runtime, node, (emptySequence1 = XmlQueryItemSequence.CreateOrReuse(emptySequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence1 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence1, var_key_array)), (structureSequence1 = XmlQueryNodeSequence.CreateOrReuse(structureSequence1, var_structure)), (extendSequence1 = XmlQueryNodeSequence.CreateOrReuse(extendSequence1, var_extend)));
+        WriteCoveredCellRangeSourceNames(runtime, node, (emptySequence1 = XmlQueryItemSequence.CreateOrReuse(emptySequence1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence1 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence1, var_key_array)), (structureSequence1 = XmlQueryNodeSequence.CreateOrReuse(structureSequence1, var_structure)), (extendSequence1 = XmlQueryNodeSequence.CreateOrReuse(extendSequence1, var_extend)));
         break;
       }
       case 2: {
-        ns(runtime, node, (emptySequence2 = XmlQueryItemSequence.CreateOrReuse(emptySequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence2 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence2, var_key_array)), (structureSequence2 = XmlQueryNodeSequence.CreateOrReuse(structureSequence2, var_structure)), (extendSequence2 = XmlQueryNodeSequence.CreateOrReuse(extendSequence2, var_extend)));
+        WriteCellRangeSourceNames(runtime, node, (emptySequence2 = XmlQueryItemSequence.CreateOrReuse(emptySequence2, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence2 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence2, var_key_array)), (structureSequence2 = XmlQueryNodeSequence.CreateOrReuse(structureSequence2, var_structure)), (extendSequence2 = XmlQueryNodeSequence.CreateOrReuse(extendSequence2, var_extend)));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            uj(runtime, contentIter.Current);
+            ApplyTemplatesRangeSourceChildren(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -178,7 +178,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void um(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_structure, XPathNavigator var_levels, XPathNavigator var_key_array, XPathNavigator var_extend) {
+  private static void ApplyTemplatesRangeSourceNextCell(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_structure, XPathNavigator var_levels, XPathNavigator var_key_array, XPathNavigator var_extend) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryNodeSequence levelsSequence0 = default(XmlQueryNodeSequence);
@@ -196,22 +196,22 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 19, 10) ? (2) : (runtime.IsQNameEqual(node, 77, 10) ? (1) : (runtime.IsQNameEqual(node, 44, 10) ? (0) : (-1))))) {
       case 0: {
-        np(runtime, node, (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), (emptySequence0 = XmlQueryItemSequence.CreateOrReuse(emptySequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (extendSequence0 = XmlQueryNodeSequence.CreateOrReuse(extendSequence0, var_extend)));
+        WriteRowRangeSourceNames(runtime, node, (levelsSequence0 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence0, var_levels)), (emptySequence0 = XmlQueryItemSequence.CreateOrReuse(emptySequence0, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 1, runtime))), (keyArraySequence0 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence0, var_key_array)), (extendSequence0 = XmlQueryNodeSequence.CreateOrReuse(extendSequence0, var_extend)));
         break;
       }
       case 1: {
-        nq(runtime, node, (structureSequence1 = XmlQueryNodeSequence.CreateOrReuse(structureSequence1, var_structure)), (levelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence1, var_levels)), (keyArraySequence1 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence1, var_key_array)), (extendSequence1 = XmlQueryNodeSequence.CreateOrReuse(extendSequence1, var_extend)));
+        WriteCoveredCellRangeSourceNames(runtime, node, (structureSequence1 = XmlQueryNodeSequence.CreateOrReuse(structureSequence1, var_structure)), (levelsSequence1 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence1, var_levels)), (keyArraySequence1 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence1, var_key_array)), (extendSequence1 = XmlQueryNodeSequence.CreateOrReuse(extendSequence1, var_extend)));
         break;
       }
       case 2: {
-        ns(runtime, node, (structureSequence2 = XmlQueryNodeSequence.CreateOrReuse(structureSequence2, var_structure)), (levelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence2, var_levels)), (keyArraySequence2 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence2, var_key_array)), (extendSequence2 = XmlQueryNodeSequence.CreateOrReuse(extendSequence2, var_extend)));
+        WriteCellRangeSourceNames(runtime, node, (structureSequence2 = XmlQueryNodeSequence.CreateOrReuse(structureSequence2, var_structure)), (levelsSequence2 = XmlQueryNodeSequence.CreateOrReuse(levelsSequence2, var_levels)), (keyArraySequence2 = XmlQueryNodeSequence.CreateOrReuse(keyArraySequence2, var_key_array)), (extendSequence2 = XmlQueryNodeSequence.CreateOrReuse(extendSequence2, var_extend)));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            uj(runtime, contentIter.Current);
+            ApplyTemplatesRangeSourceChildren(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -222,7 +222,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void un(XmlQueryRuntime runtime, XPathNavigator node) {
+  private static void ApplyTemplatesRevisionLog(XmlQueryRuntime runtime, XPathNavigator node) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryItemSequence oneSequence0 = default(XmlQueryItemSequence);
@@ -233,30 +233,30 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 376, 10) ? (4) : (runtime.IsQNameEqual(node, 42, 10) ? (3) : (runtime.IsQNameEqual(node, 375, 10) ? (2) : (runtime.IsQNameEqual(node, 377, 10) ? (1) : (-1)))))) {
       case 0: {
-        nv(runtime, node, (oneSequence0 = XmlQueryItemSequence.CreateOrReuse(oneSequence0, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
+        WriteRevisionLogPart(runtime, node, (oneSequence0 = XmlQueryItemSequence.CreateOrReuse(oneSequence0, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
         break;
       }
       case 1: {
-        nv(runtime, node, (oneSequence1 = XmlQueryItemSequence.CreateOrReuse(oneSequence1, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
+        WriteRevisionLogPart(runtime, node, (oneSequence1 = XmlQueryItemSequence.CreateOrReuse(oneSequence1, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
         break;
       }
       case 2: {
-        nv(runtime, node, (oneSequence2 = XmlQueryItemSequence.CreateOrReuse(oneSequence2, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
+        WriteRevisionLogPart(runtime, node, (oneSequence2 = XmlQueryItemSequence.CreateOrReuse(oneSequence2, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
         break;
       }
       case 3: {
-        nv(runtime, node, (oneSequence3 = XmlQueryItemSequence.CreateOrReuse(oneSequence3, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
+        WriteRevisionLogPart(runtime, node, (oneSequence3 = XmlQueryItemSequence.CreateOrReuse(oneSequence3, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
         break;
       }
       case 4: {
-        nv(runtime, node, (oneSequence4 = XmlQueryItemSequence.CreateOrReuse(oneSequence4, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
+        WriteRevisionLogPart(runtime, node, (oneSequence4 = XmlQueryItemSequence.CreateOrReuse(oneSequence4, (XPathItem) XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            un(runtime, contentIter.Current);
+            ApplyTemplatesRevisionLog(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {
@@ -267,7 +267,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
   }
   
-  private static void uo(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_offset) {
+  private static void ApplyTemplatesNextRevisionLog(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator var_offset) {
     
     XmlQueryOutput output = runtime.Output;
     XmlQueryNodeSequence offsetSequence0 = default(XmlQueryNodeSequence);
@@ -278,30 +278,30 @@ public static partial class SpreadsheetConverter2Oox {
     ContentIterator contentIter = default(ContentIterator);
     switch ((node.NodeType != XPathNodeType.Element) ? (-1) : (runtime.IsQNameEqual(node, 376, 10) ? (4) : (runtime.IsQNameEqual(node, 42, 10) ? (3) : (runtime.IsQNameEqual(node, 375, 10) ? (2) : (runtime.IsQNameEqual(node, 377, 10) ? (1) : (-1)))))) {
       case 0: {
-        nv(runtime, node, (offsetSequence0 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence0, var_offset)));
+        WriteRevisionLogPart(runtime, node, (offsetSequence0 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence0, var_offset)));
         break;
       }
       case 1: {
-        nv(runtime, node, (offsetSequence1 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence1, var_offset)));
+        WriteRevisionLogPart(runtime, node, (offsetSequence1 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence1, var_offset)));
         break;
       }
       case 2: {
-        nv(runtime, node, (offsetSequence2 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence2, var_offset)));
+        WriteRevisionLogPart(runtime, node, (offsetSequence2 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence2, var_offset)));
         break;
       }
       case 3: {
-        nv(runtime, node, (offsetSequence3 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence3, var_offset)));
+        WriteRevisionLogPart(runtime, node, (offsetSequence3 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence3, var_offset)));
         break;
       }
       case 4: {
-        nv(runtime, node, (offsetSequence4 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence4, var_offset)));
+        WriteRevisionLogPart(runtime, node, (offsetSequence4 = XmlQueryNodeSequence.CreateOrReuse(offsetSequence4, var_offset)));
         break;
       }
       default: {
         if ((508 & (1 << ((int) node.NodeType))) == 0) {
           contentIter.Create(node);
           while (contentIter.MoveNext()) {
-            un(runtime, contentIter.Current);
+            ApplyTemplatesRevisionLog(runtime, contentIter.Current);
           }
         }
         else if ((395 & (1 << ((int) node.NodeType))) == 0) {

@@ -4,7 +4,7 @@ public static partial class SpreadsheetConverter2Oox {
 		/// navigators on. Each one is wrapped as a one-node sequence. Elements that match none of
 		/// the names get the built-in rule: walk the children, or copy the text.
 		/// </summary>
-		static void up (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Xml.XPath.XPathNavigator second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
+		static void ApplyTemplatesCellSearch (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Xml.XPath.XPathNavigator second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq1 = null;
@@ -47,14 +47,14 @@ public static partial class SpreadsheetConverter2Oox {
 				seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq3, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA3 = seq3;
 				seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq4, fourth);
-				nz(runtimeA, nodeA, argA1, argA2, argA3, seq4);
+				SearchRowForCellText(runtimeA, nodeA, argA1, argA2, argA3, seq4);
 
 				break;
 			case 1:
 				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeB = runtime;
 				global::System.Xml.XPath.XPathNavigator nodeB = node;
-				// The oa call takes second before first, while nz takes first then second. The
-				// order of the wrapped sequences must keep each value in the parameter slot oa
+				// The SearchCellForCellText call takes second before first, while SearchRowForCellText takes first then second. The
+				// order of the wrapped sequences must keep each value in the parameter slot SearchCellForCellText
 				// expects.
 				seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq5, second);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB1 = seq5;
@@ -63,7 +63,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq7 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq7, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB3 = seq7;
 				seq8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq8, fourth);
-				oa(runtimeB, nodeB, argB1, argB2, argB3, seq8);
+				SearchCellForCellText(runtimeB, nodeB, argB1, argB2, argB3, seq8);
 
 				break;
 			case 2:
@@ -76,7 +76,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq11 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq11, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC3 = seq11;
 				seq12 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq12, fourth);
-				oa(runtimeC, nodeC, argC1, argC2, argC3, seq12);
+				SearchCellForCellText(runtimeC, nodeC, argC1, argC2, argC3, seq12);
 
 				break;
 			default:
@@ -90,10 +90,10 @@ public static partial class SpreadsheetConverter2Oox {
 					while (true)
 					{
 						if (!iterator.MoveNext()) break;
-						// Children are handled through uq, not through this method. So the
+						// Children are handled through ApplyTemplatesCellSearchChildren, not through this method. So the
 						// supplied parameters reach only the node itself, and its descendants get
-						// uq's empty-string defaults.
-						uq(runtime, iterator.Current);
+						// ApplyTemplatesCellSearchChildren's empty-string defaults.
+						ApplyTemplatesCellSearchChildren(runtime, iterator.Current);
 					}
 					break;
 				} else if (0 == ((1 << (int)node.NodeType) & 395))
@@ -106,10 +106,10 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Same dispatch as up, for callers with no parameters to pass. Every template parameter
+		/// Same dispatch as ApplyTemplatesCellSearch, for callers with no parameters to pass. Every template parameter
 		/// gets an empty-string atomic value instead.
 		/// </summary>
-		static void uq (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node)
+		static void ApplyTemplatesCellSearchChildren (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq1 = null;
@@ -152,7 +152,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq3, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
 				System.Xml.Xsl.Runtime.XmlQueryItemSequence argA3 = seq3;
 				seq4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq4, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				nz(runtimeA, nodeA, argA1, argA2, argA3, seq4);
+				SearchRowForCellText(runtimeA, nodeA, argA1, argA2, argA3, seq4);
 
 				break;
 			case 1:
@@ -165,7 +165,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq7, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
 				System.Xml.Xsl.Runtime.XmlQueryItemSequence argB3 = seq7;
 				seq8 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq8, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				oa(runtimeB, nodeB, argB1, argB2, argB3, seq8);
+				SearchCellForCellText(runtimeB, nodeB, argB1, argB2, argB3, seq8);
 
 				break;
 			case 2:
@@ -178,7 +178,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq11 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq11, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
 				System.Xml.Xsl.Runtime.XmlQueryItemSequence argC3 = seq11;
 				seq12 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq12, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				oa(runtimeC, nodeC, argC1, argC2, argC3, seq12);
+				SearchCellForCellText(runtimeC, nodeC, argC1, argC2, argC3, seq12);
 
 				break;
 			default:
@@ -191,7 +191,7 @@ public static partial class SpreadsheetConverter2Oox {
 					while (true)
 					{
 						if (!iterator.MoveNext()) break;
-						uq(runtime, iterator.Current);
+						ApplyTemplatesCellSearchChildren(runtime, iterator.Current);
 					}
 					break;
 				} else if (0 == ((1 << (int)node.NodeType) & 395))
@@ -207,7 +207,7 @@ public static partial class SpreadsheetConverter2Oox {
 		/// Variant of up whose second argument is an already built item list. That list is handed
 		/// on as it is, while the other three navigators are wrapped as one-node sequences.
 		/// </summary>
-		static void ur (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
+		static void ApplyTemplatesCellSearchFirstCell (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq1 = null;
@@ -238,7 +238,7 @@ public static partial class SpreadsheetConverter2Oox {
 			case 0:
 				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeA = runtime;
 				global::System.Xml.XPath.XPathNavigator nodeA = node;
-				// For nz the list goes first, ahead of first, third and fourth. For oa it goes
+				// For SearchRowForCellText the list goes first, ahead of first, third and fourth. For SearchCellForCellText it goes
 				// second, after first.
 				global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> listA = second;
 				seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq1, first);
@@ -246,7 +246,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq2, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA2 = seq2;
 				seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq3, fourth);
-				nz(runtimeA, nodeA, listA, argA1, argA2, seq3);
+				SearchRowForCellText(runtimeA, nodeA, listA, argA1, argA2, seq3);
 
 				break;
 			case 1:
@@ -258,8 +258,8 @@ public static partial class SpreadsheetConverter2Oox {
 				seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq5, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB2 = seq5;
 				seq6 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq6, fourth);
-				// The list is passed here in the second slot, unlike the nz call above.
-				oa(runtimeB, nodeB, argB1, listB, argB2, seq6);
+				// The list is passed here in the second slot, unlike the SearchRowForCellText call above.
+				SearchCellForCellText(runtimeB, nodeB, argB1, listB, argB2, seq6);
 
 				break;
 			case 2:
@@ -271,7 +271,7 @@ public static partial class SpreadsheetConverter2Oox {
 				seq8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq8, third);
 				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC2 = seq8;
 				seq9 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq9, fourth);
-				oa(runtimeC, nodeC, argC1, listC, argC2, seq9);
+				SearchCellForCellText(runtimeC, nodeC, argC1, listC, argC2, seq9);
 
 				break;
 			default:
@@ -281,9 +281,9 @@ public static partial class SpreadsheetConverter2Oox {
 					while (true)
 					{
 						if (!iterator.MoveNext()) break;
-						// Children go through uq, so the list and the navigators apply only to
+						// Children go through ApplyTemplatesCellSearchChildren, so the list and the navigators apply only to
 						// this node, never to its descendants.
-						uq(runtime, iterator.Current);
+						ApplyTemplatesCellSearchChildren(runtime, iterator.Current);
 					}
 					break;
 				} else if (0 == ((1 << (int)node.NodeType) & 395))
@@ -296,11 +296,11 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Calls oc only when the node matches the single name tested here, passing the caller's
+		/// Calls WriteOleObject only when the node matches the single name tested here, passing the caller's
 		/// position and parameters. Any other Root or Element node has its children numbered from 1
-		/// and sent to ut. Any other text-like node has its value written out.
+		/// and sent to ApplyTemplatesOleObjectChildren. Any other text-like node has its value written out.
 		/// </summary>
-		static void us (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters)
+		static void ApplyTemplatesOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			if (((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
@@ -312,7 +312,7 @@ public static partial class SpreadsheetConverter2Oox {
 			) == 0)
 			{
 				// The position given here is the caller's, not one counted inside this method.
-				oc(runtime, node, position, parameters);
+				WriteOleObject(runtime, node, position, parameters);
 				return;
 			}
 			int count;
@@ -330,9 +330,9 @@ public static partial class SpreadsheetConverter2Oox {
 					// siblings also move the position up. A second element child that follows a
 					// text node gets position 3.
 					count++;
-					// Descendants get ut, not this method, so the caller's parameters are not
+					// Descendants get ApplyTemplatesOleObjectChildren, not this method, so the caller's parameters are not
 					// passed past this level.
-					ut(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
+					ApplyTemplatesOleObjectChildren(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
 				}
 			} else if (0 == ((1 << (int)node.NodeType) & 395))
 			{
@@ -341,10 +341,10 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Same as us, but with no parameters supplied. When the name matches, oc gets a one-item
+		/// Same as us, but with no parameters supplied. When the name matches, WriteOleObject gets a one-item
 		/// sequence that holds an empty string.
 		/// </summary>
-		static void ut (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position)
+		static void ApplyTemplatesOleObjectChildren (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			System.Xml.Xsl.Runtime.XmlQueryItemSequence sequence = null;
@@ -362,7 +362,7 @@ public static partial class SpreadsheetConverter2Oox {
 				// The default is built again at each match. CreateOrReuse gets null here because
 				// sequence is a fresh local in each call.
 				sequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(sequence, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				oc(runtimeArg, nodeArg, positionArg, sequence);
+				WriteOleObject(runtimeArg, nodeArg, positionArg, sequence);
 				return;
 			}
 			int count;
@@ -377,7 +377,7 @@ public static partial class SpreadsheetConverter2Oox {
 					count++;
 					// Each level starts its count again, so the position is always relative to the
 					// node's own parent.
-					ut(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
+					ApplyTemplatesOleObjectChildren(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
 				}
 			} else if (0 == ((1 << (int)node.NodeType) & 395))
 			{
@@ -387,9 +387,9 @@ public static partial class SpreadsheetConverter2Oox {
 
 		/// <summary>
 		/// Same logic as us. The matching node gets the caller's position and parameters, and its
-		/// children are numbered from 1 through ut.
+		/// children are numbered from 1 through ApplyTemplatesOleObjectChildren.
 		/// </summary>
-		static void uu (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters, global::System.Xml.XPath.XPathNavigator context)
+		static void ApplyTemplatesNextOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters, global::System.Xml.XPath.XPathNavigator context)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			if (((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
@@ -400,7 +400,7 @@ public static partial class SpreadsheetConverter2Oox {
 				)
 			) == 0)
 			{
-				oc(runtime, node, position, parameters);
+				WriteOleObject(runtime, node, position, parameters);
 				return;
 			}
 			int count;
@@ -413,9 +413,9 @@ public static partial class SpreadsheetConverter2Oox {
 				{
 					if (!iterator.MoveNext()) break;
 					count++;
-					// Descendants go through ut and get empty-string defaults, not the parameters
+					// Descendants go through ApplyTemplatesOleObjectChildren and get empty-string defaults, not the parameters
 					// given to this method.
-					ut(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
+					ApplyTemplatesOleObjectChildren(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
 				}
 			} else if (0 == ((1 << (int)node.NodeType) & 395))
 			{

@@ -6,7 +6,7 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
 public static partial class SpreadsheetConverter2Oox {
-    private static void uw(XmlQueryRuntime t, XPathNavigator by, XPathNavigator @do, IList<XPathItem> @if, XPathNavigator @in, XPathNavigator @is, XPathNavigator nr, XPathNavigator on, XPathNavigator @or, XPathNavigator wn, XPathNavigator wo, XPathNavigator wp, XPathNavigator wq, XPathNavigator wr, XPathNavigator ws, XPathNavigator wt, XPathNavigator wu) {
+    private static void ApplyTemplatesWithCellParams(XmlQueryRuntime t, XPathNavigator by, XPathNavigator @do, IList<XPathItem> @if, XPathNavigator @in, XPathNavigator @is, XPathNavigator nr, XPathNavigator on, XPathNavigator @or, XPathNavigator wn, XPathNavigator wo, XPathNavigator wp, XPathNavigator wq, XPathNavigator wr, XPathNavigator ws, XPathNavigator wt, XPathNavigator wu) {
       // The output writer is used only by the text-copy branch below.
       XmlQueryOutput wv = t.Output;
       // Every argument slot has its own variable, so no two arguments of one call share a sequence
@@ -48,7 +48,7 @@ public static partial class SpreadsheetConverter2Oox {
           ww = XmlQueryNodeSequence.CreateOrReuse(ww, @do);
           XmlQueryNodeSequence acp = ww;
           wx = XmlQueryItemSequence.CreateOrReuse(wx, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 1, t));
-          pw(acn, aco, acp, wx);
+          SkipSheetColumnLowPrecedence(acn, aco, acp, wx);
           break;
         }
         case 1: {
@@ -88,7 +88,7 @@ public static partial class SpreadsheetConverter2Oox {
           xn = XmlQueryNodeSequence.CreateOrReuse(xn, wt);
           XmlQueryNodeSequence adi = xn;
           xo = XmlQueryNodeSequence.CreateOrReuse(xo, wu);
-          qa(acq, acr, acs, act, acu, acv, acw, acx, acy, acz, ada, adb, adc, add, ade, adf, adg, adh, adi, xo);
+          ConvertRowLowPrecedence(acq, acr, acs, act, acu, acv, acw, acx, acy, acz, ada, adb, adc, add, ade, adf, adg, adh, adi, xo);
           break;
         }
         case 2: {
@@ -120,7 +120,7 @@ public static partial class SpreadsheetConverter2Oox {
           ya = XmlQueryNodeSequence.CreateOrReuse(ya, wt);
           XmlQueryNodeSequence adx = ya;
           yb = XmlQueryNodeSequence.CreateOrReuse(yb, wu);
-          qb(adj, adk, adl, adm, adn, ado, adp, adq, adr, ads, adt, adu, adv, adw, adx, yb);
+          ConvertCellLowPrecedence(adj, adk, adl, adm, adn, ado, adp, adq, adr, ads, adt, adu, adv, adw, adx, yb);
           break;
         }
         case 3: {
@@ -152,7 +152,7 @@ public static partial class SpreadsheetConverter2Oox {
           yn = XmlQueryNodeSequence.CreateOrReuse(yn, wt);
           XmlQueryNodeSequence aem = yn;
           yo = XmlQueryNodeSequence.CreateOrReuse(yo, wu);
-          qb(ady, adz, aea, aeb, aec, aed, aee, aef, aeg, aeh, aei, aej, aek, ael, aem, yo);
+          ConvertCellLowPrecedence(ady, adz, aea, aeb, aec, aed, aee, aef, aeg, aeh, aei, aej, aek, ael, aem, yo);
           break;
         }
         case 4: {
@@ -185,7 +185,7 @@ public static partial class SpreadsheetConverter2Oox {
           yx = XmlQueryNodeSequence.CreateOrReuse(yx, ws);
           XmlQueryNodeSequence aex = yx;
           yy = XmlQueryNodeSequence.CreateOrReuse(yy, wt);
-          ow(aen, aeo, aep, aeq, aer, aes, aet, aeu, aev, aew, aex, yy);
+          WriteSheetData(aen, aeo, aep, aeq, aer, aes, aet, aeu, aev, aew, aex, yy);
           break;
         }
         case 5: {
@@ -194,7 +194,7 @@ public static partial class SpreadsheetConverter2Oox {
           yz = XmlQueryNodeSequence.CreateOrReuse(yz, @do);
           XmlQueryNodeSequence afa = yz;
           za = XmlQueryItemSequence.CreateOrReuse(za, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 1, t));
-          oo(aey, aez, afa, za);
+          SkipSheetColumnMidPrecedence(aey, aez, afa, za);
           break;
         }
         case 6: {
@@ -234,7 +234,7 @@ public static partial class SpreadsheetConverter2Oox {
           zq = XmlQueryNodeSequence.CreateOrReuse(zq, wt);
           XmlQueryNodeSequence aft = zq;
           zr = XmlQueryNodeSequence.CreateOrReuse(zr, wu);
-          ot(afb, afc, afd, afe, aff, afg, afh, afi, afj, afk, afl, afm, afn, afo, afp, afq, afr, afs, aft, zr);
+          ConvertRowMidPrecedence(afb, afc, afd, afe, aff, afg, afh, afi, afj, afk, afl, afm, afn, afo, afp, afq, afr, afs, aft, zr);
           break;
         }
         case 7: {
@@ -266,7 +266,7 @@ public static partial class SpreadsheetConverter2Oox {
           aad = XmlQueryNodeSequence.CreateOrReuse(aad, wt);
           XmlQueryNodeSequence agi = aad;
           aae = XmlQueryNodeSequence.CreateOrReuse(aae, wu);
-          ou(afu, afv, afw, afx, afy, afz, aga, agb, agc, agd, age, agf, agg, agh, agi, aae);
+          ConvertCellMidPrecedence(afu, afv, afw, afx, afy, afz, aga, agb, agc, agd, age, agf, agg, agh, agi, aae);
           break;
         }
         case 8: {
@@ -298,7 +298,7 @@ public static partial class SpreadsheetConverter2Oox {
           aaq = XmlQueryNodeSequence.CreateOrReuse(aaq, wt);
           XmlQueryNodeSequence agx = aaq;
           aar = XmlQueryNodeSequence.CreateOrReuse(aar, wu);
-          ou(agj, agk, agl, agm, agn, ago, agp, agq, agr, ags, agt, agu, agv, agw, agx, aar);
+          ConvertCellMidPrecedence(agj, agk, agl, agm, agn, ago, agp, agq, agr, ags, agt, agu, agv, agw, agx, aar);
           break;
         }
         case 9: {
@@ -309,7 +309,7 @@ public static partial class SpreadsheetConverter2Oox {
           aas = XmlQueryNodeSequence.CreateOrReuse(aas, @do);
           XmlQueryNodeSequence aha = aas;
           aat = XmlQueryItemSequence.CreateOrReuse(aat, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 1, t));
-          cx(agy, agz, aha, aat);
+          SkipSheetColumn(agy, agz, aha, aat);
           break;
         }
         case 10: {
@@ -317,7 +317,7 @@ public static partial class SpreadsheetConverter2Oox {
           XPathNavigator ahc = by;
           // This rule gets @if and @in but not @do. nr, on and @or sit between two groups of fixed
           // atomic string items, and wn through wu follow. Nothing matches arguments by name, so
-          // their order must follow dd's parameter order exactly.
+          // their order must follow ConvertRow's parameter order exactly.
           IList<XPathItem> ahd = @if;
           aau = XmlQueryNodeSequence.CreateOrReuse(aau, @in);
           XmlQueryNodeSequence ahe = aau;
@@ -352,14 +352,14 @@ public static partial class SpreadsheetConverter2Oox {
           abj = XmlQueryNodeSequence.CreateOrReuse(abj, wt);
           XmlQueryNodeSequence aht = abj;
           abk = XmlQueryNodeSequence.CreateOrReuse(abk, wu);
-          dd(ahb, ahc, ahd, ahe, ahf, ahg, ahh, ahi, ahj, ahk, ahl, ahm, ahn, aho, ahp, ahq, ahr, ahs, aht, abk);
+          ConvertRow(ahb, ahc, ahd, ahe, ahf, ahg, ahh, ahi, ahj, ahk, ahl, ahm, ahn, aho, ahp, ahq, ahr, ahs, aht, abk);
           break;
         }
         case 11: {
           XmlQueryRuntime ahu = t;
           XPathNavigator ahv = by;
-          // Cases 11 and 12 send two element names to df with identical argument lists. Any
-          // difference in their output can only come from df reading by itself.
+          // Cases 11 and 12 send two element names to ConvertCellAndNext with identical argument lists. Any
+          // difference in their output can only come from ConvertCellAndNext reading by itself.
           abl = XmlQueryNodeSequence.CreateOrReuse(abl, @do);
           XmlQueryNodeSequence ahw = abl;
           IList<XPathItem> ahx = @if;
@@ -386,7 +386,7 @@ public static partial class SpreadsheetConverter2Oox {
           abw = XmlQueryNodeSequence.CreateOrReuse(abw, wt);
           XmlQueryNodeSequence aii = abw;
           abx = XmlQueryNodeSequence.CreateOrReuse(abx, wu);
-          df(ahu, ahv, ahw, ahx, ahy, ahz, aia, aib, aic, aid, aie, aif, aig, aih, aii, abx);
+          ConvertCellAndNext(ahu, ahv, ahw, ahx, ahy, ahz, aia, aib, aic, aid, aie, aif, aig, aih, aii, abx);
           break;
         }
         case 12: {
@@ -418,7 +418,7 @@ public static partial class SpreadsheetConverter2Oox {
           acj = XmlQueryNodeSequence.CreateOrReuse(acj, wt);
           XmlQueryNodeSequence aix = acj;
           ack = XmlQueryNodeSequence.CreateOrReuse(ack, wu);
-          df(aij, aik, ail, aim, ain, aio, aip, aiq, air, ais, ait, aiu, aiv, aiw, aix, ack);
+          ConvertCellAndNext(aij, aik, ail, aim, ain, aio, aip, aiq, air, ais, ait, aiu, aiv, aiw, aix, ack);
           break;
         }
         default: {
@@ -429,10 +429,10 @@ public static partial class SpreadsheetConverter2Oox {
           if (((1 << ((int)by.NodeType & 31)) & 508) == 0) {
             acl.Create(by);
             while (acl.MoveNext()) {
-              // sa receives only the runtime and the child, so none of this method's parameters
+              // ApplyTemplatesSheet receives only the runtime and the child, so none of this method's parameters
               // reach the children on this path, and each child has its rule chosen afresh. A node
               // with no children writes nothing here.
-              sa(t, acl.Current);
+              ApplyTemplatesSheet(t, acl.Current);
             }
           }
           else if (((1 << ((int)by.NodeType & 31)) & 395) == 0) {

@@ -1,10 +1,10 @@
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the number-format entry for the current ordinary number style, or hands its built
-    /// format code and name to sp when the style is a conditional variant. The conditional branch
+    /// format code and name to ApplyTemplatesNumFmtsConditional when the style is a conditional variant. The conditional branch
     /// and the plain branch are exclusive: each returns before the other runs.
     /// </summary>
-    private static void fc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
+    private static void WriteNumberStyleNumFmt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
         System.Xml.XPath.XPathNavigator suffixNav0 = default(System.Xml.XPath.XPathNavigator), lengthNav0 = default(System.Xml.XPath.XPathNavigator), suffixNav1 = default(System.Xml.XPath.XPathNavigator), lengthNav1 = default(System.Xml.XPath.XPathNavigator), suffixNav2 = default(System.Xml.XPath.XPathNavigator), lengthNav2 = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence cellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -40,7 +40,7 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
         }
-        // For a suffixed name, output comes from sp or from nothing at all. Such a style never
+        // For a suffixed name, output comes from ApplyTemplatesNumFmtsConditional or from nothing at all. Such a style never
         // produces its own numFmt element here.
         if (hasCondSuffix) {
             mapProbe.Create(current, runtime.GetNameFilter(10));
@@ -50,14 +50,14 @@ public static partial class SpreadsheetConverter2Oox {
             System.Xml.XPath.XPathNavigator formatCodeNav;
             bool hasNoMap = noMap != 0;
             if (!hasNoMap) {
-                // The format code is built by fg into a temporary fragment, so output has to be
+                // The format code is built by WriteNumberFormatCode into a temporary fragment, so output has to be
                 // redirected first. EndRtfConstruction then puts the writer back. Any write made
                 // between the two calls would end up in the fragment, not in the document.
                 runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
                 System.Xml.Xsl.Runtime.XmlQueryRuntime cellStylesRuntime = runtime;
                 System.Xml.XPath.XPathNavigator cellStylesNode = current;
                 cellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                fg(cellStylesRuntime, cellStylesNode, cellStylesArg);
+                WriteNumberFormatCode(cellStylesRuntime, cellStylesNode, cellStylesArg);
                 formatCodeNav = runtime.EndRtfConstruction(out output);
                 int mapIndex = 0;
                 mapIter.Create(current, runtime.GetNameFilter(10));
@@ -91,9 +91,9 @@ public static partial class SpreadsheetConverter2Oox {
                         string condSource = condNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condNameNav.Value : "";
                         double condStart = 1d;
                         condLengthNav = SyncToNavigator(condLengthNav, current);
-                        // sp receives the map sibling, the bumped id, the section text and the
+                        // ApplyTemplatesNumFmtsConditional receives the map sibling, the bumped id, the section text and the
                         // name without its suffix. These are the same trimming rules as above.
-                        sp(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        ApplyTemplatesNumFmtsConditional(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
                         return;
                     }
                 }
@@ -118,7 +118,7 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.XmlQueryRuntime fmtRuntime = runtime;
         System.Xml.XPath.XPathNavigator fmtNode = current;
         fmtCellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        fg(fmtRuntime, fmtNode, fmtCellStylesArg);
+        WriteNumberFormatCode(fmtRuntime, fmtNode, fmtCellStylesArg);
         System.Xml.XPath.XPathNavigator fmtCodeNav = runtime.EndRtfConstruction(out output);
         System.Xml.Xsl.Runtime.XsltLibrary fmtLib = runtime.XsltFunctions;
         double fmtEqOp = 0d;
@@ -138,7 +138,7 @@ public static partial class SpreadsheetConverter2Oox {
         // attrOutput wrote into.
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
-        // When a matching following sibling exists, a second entry is sent to sr after the numFmt
+        // When a matching following sibling exists, a second entry is sent to ApplyTemplatesNumFmtsWithFormat after the numFmt
         // element has been written. The order matters because both entries reach the same output.
         nextProbe.Create(current, runtime.GetNameFilter(10));
         if (!nextProbe.MoveNext()) return;
@@ -164,22 +164,22 @@ public static partial class SpreadsheetConverter2Oox {
                     nextNameSeqTail = nextNameSeq;
                 }
                 // The condition here is inverted compared with the formatCode above: format goes
-                // into the fragment only when the names differ. Otherwise sr receives an empty
+                // into the fragment only when the names differ. Otherwise ApplyTemplatesNumFmtsWithFormat receives an empty
                 // fragment.
                 if (!nextLib.EqualityOperator(nextEqOp, nextNameSeq, styleName)) output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(format));
-                // The fragment is closed inline, as an argument, so output is restored before sr
+                // The fragment is closed inline, as an argument, so output is restored before ApplyTemplatesNumFmtsWithFormat
                 // writes anything.
-                sr(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
+                ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
                 return;
             }
         }
     }
     /// <summary>
-    /// Percentage version of fc. It follows the same flow, but the code is followed by "%" and it
+    /// Percentage version of WriteNumberStyleNumFmt. It follows the same flow, but the code is followed by "%" and it
     /// looks for siblings with a different name filter. It also compares names differently on the
     /// conditional path.
     /// </summary>
-    private static void fe(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
+    private static void WritePercentageStyleNumFmt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
         System.Xml.XPath.XPathNavigator suffixNav0 = default(System.Xml.XPath.XPathNavigator), lengthNav0 = default(System.Xml.XPath.XPathNavigator), suffixNav1 = default(System.Xml.XPath.XPathNavigator), lengthNav1 = default(System.Xml.XPath.XPathNavigator), suffixNav2 = default(System.Xml.XPath.XPathNavigator), lengthNav2 = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence cellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -210,7 +210,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
         }
         if (hasCondSuffix) {
-            // This filter differs from the one fc uses. The two methods match different following
+            // This filter differs from the one WriteNumberStyleNumFmt uses. The two methods match different following
             // siblings.
             mapProbe.Create(current, runtime.GetNameFilter(12));
             int noMap = mapProbe.MoveNext() ? 0 : 1;
@@ -221,7 +221,7 @@ public static partial class SpreadsheetConverter2Oox {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime cellStylesRuntime = runtime;
                 System.Xml.XPath.XPathNavigator cellStylesNode = current;
                 cellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                fg(cellStylesRuntime, cellStylesNode, cellStylesArg);
+                WriteNumberFormatCode(cellStylesRuntime, cellStylesNode, cellStylesArg);
                 formatCodeNav = runtime.EndRtfConstruction(out output);
                 int mapIndex = 0;
                 mapIter.Create(current, runtime.GetNameFilter(12));
@@ -234,7 +234,7 @@ public static partial class SpreadsheetConverter2Oox {
                         System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
                         System.Xml.Xsl.Runtime.XmlQueryRuntime condTextRuntime = runtime;
                         styleNameNav = SyncToNavigator(styleNameNav, current);
-                        // As in fc, the style's own name without its last two characters is
+                        // As in WriteNumberStyleNumFmt, the style's own name without its last two characters is
                         // compared with styleName. An absent name attribute makes the test false.
                         // "%;" ends the percent section.
                         string condFormatText = (styleNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(System.Xml.Xsl.Runtime.XsltFunctions.Substring(styleNameNav.Value, 1, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(styleNameNav.Value.Length) - 2), System.Xml.Xsl.Runtime.XsltConvert.ToString(styleName))) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + "%;" : formatCodeNav.Value + "%;";
@@ -244,9 +244,9 @@ public static partial class SpreadsheetConverter2Oox {
                         string condSource = condNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condNameNav.Value : "";
                         double condStart = 1d;
                         condLengthNav = SyncToNavigator(condLengthNav, current);
-                        // The name passed to sp still has its two-character suffix dropped, as in
-                        // fc.
-                        sp(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        // The name passed to ApplyTemplatesNumFmtsConditional still has its two-character suffix dropped, as in
+                        // WriteNumberStyleNumFmt.
+                        ApplyTemplatesNumFmtsConditional(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
                         return;
                     }
                 }
@@ -265,7 +265,7 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.XmlQueryRuntime fmtRuntime = runtime;
         System.Xml.XPath.XPathNavigator fmtNode = current;
         fmtCellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        fg(fmtRuntime, fmtNode, fmtCellStylesArg);
+        WriteNumberFormatCode(fmtRuntime, fmtNode, fmtCellStylesArg);
         System.Xml.XPath.XPathNavigator fmtCodeNav = runtime.EndRtfConstruction(out output);
         System.Xml.Xsl.Runtime.XsltLibrary fmtLib = runtime.XsltFunctions;
         double fmtEqOp = 0d;
@@ -303,9 +303,9 @@ public static partial class SpreadsheetConverter2Oox {
                     nextNameSeqTail.AddClone(nextNameNav);
                     nextNameSeqTail = nextNameSeq;
                 }
-                // As in fc, format is sent to sr only when the name does not equal styleName.
+                // As in WriteNumberStyleNumFmt, format is sent to ApplyTemplatesNumFmtsWithFormat only when the name does not equal styleName.
                 if (!nextLib.EqualityOperator(nextEqOp, nextNameSeq, styleName)) output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(format));
-                sr(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
+                ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
                 return;
             }
         }

@@ -5,10 +5,10 @@ using System.Xml.Xsl.Runtime;
 public static partial class SpreadsheetConverter2Oox
 {
     /// <summary>
-    /// Dispatches one node. Only an element matching name 134 in namespace 10 gets the rule db.
+    /// Dispatches one node. Only an element matching name 134 in namespace 10 gets the rule WriteColumnStyle.
     /// Every other node gets the built-in fallback: walk children, or copy text.
     /// </summary>
-    private static void uz(XmlQueryRuntime runtime, XPathNavigator navBPara, double mode, XPathNavigator navR, XPathNavigator navT)
+    private static void ApplyTemplatesColumnStyle(XmlQueryRuntime runtime, XPathNavigator navBPara, double mode, XPathNavigator navR, XPathNavigator navT)
     {
         XmlQueryOutput output = runtime.Output;
         XmlQueryNodeSequence seqR = null;
@@ -21,12 +21,12 @@ public static partial class SpreadsheetConverter2Oox
         {
             case 2:
                 {
-                    // db takes its context as sequences. CreateOrReuse wraps navR as a one-item
+                    // WriteColumnStyle takes its context as sequences. CreateOrReuse wraps navR as a one-item
                     // sequence, and the second argument is a one-item literal string.
                     seqR = XmlQueryNodeSequence.CreateOrReuse(seqR, navR);
                     seq = XmlQueryItemSequence.CreateOrReuse(seq,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
-                    db(runtime, navBPara, mode, seqR, seq);
+                    WriteColumnStyle(runtime, navBPara, mode, seqR, seq);
                     break;
                 }
             default:
@@ -40,10 +40,10 @@ public static partial class SpreadsheetConverter2Oox
                         children.Create(navBPara);
                         while (children.MoveNext())
                         {
-                            // Incremented before the call, so se receives 1-based positions. For
+                            // Incremented before the call, so ApplyTemplatesColumnStyleNoParams receives 1-based positions. For
                             // three children it sees 1, 2 and 3, as position() would.
                             i++;
-                            se(runtime, children.Current, XsltConvert.ToDouble(i));
+                            ApplyTemplatesColumnStyleNoParams(runtime, children.Current, XsltConvert.ToDouble(i));
                         }
                     }
                     else
@@ -63,11 +63,11 @@ public static partial class SpreadsheetConverter2Oox
     }
 
     /// <summary>
-    /// Dispatches a node by element name to qk, ql or qm, passing the surrounding context nodes as
+    /// Dispatches a node by element name to WriteRowHeight, SkipCoveredCellHeight or SkipCellHeight, passing the surrounding context nodes as
     /// one-item sequences. The three names are tested in order 19, 77, 44, and the first match
     /// wins.
     /// </summary>
-    private static void va(XmlQueryRuntime runtime, XPathNavigator navP, XPathNavigator navB, XPathNavigator navPStyle, XPathNavigator navPr, XPathNavigator navRPr, XPathNavigator navDel)
+    private static void ApplyTemplatesRowHeight(XmlQueryRuntime runtime, XPathNavigator navP, XPathNavigator navB, XPathNavigator navPStyle, XPathNavigator navPr, XPathNavigator navRPr, XPathNavigator navDel)
     {
         XmlQueryOutput output = runtime.Output;
 
@@ -78,25 +78,25 @@ public static partial class SpreadsheetConverter2Oox
         {
             case 3:
                 {
-                    // qk takes no literal string argument. The order here is b, pStyle, rPr, del,
-                    // then pPr last, and it must match qk's parameter order.
+                    // WriteRowHeight takes no literal string argument. The order here is b, pStyle, rPr, del,
+                    // then pPr last, and it must match WriteRowHeight's parameter order.
                     XmlQueryNodeSequence seqB = XmlQueryNodeSequence.CreateOrReuse(null, navB);
                     XmlQueryNodeSequence seqPStyle = XmlQueryNodeSequence.CreateOrReuse(null, navPStyle);
                     XmlQueryNodeSequence seqRPr = XmlQueryNodeSequence.CreateOrReuse(null, navRPr);
                     XmlQueryNodeSequence seqDel = XmlQueryNodeSequence.CreateOrReuse(null, navDel);
-                    qk(runtime, navP, seqB, seqPStyle, seqRPr, seqDel, XmlQueryNodeSequence.CreateOrReuse(null, navPr));
+                    WriteRowHeight(runtime, navP, seqB, seqPStyle, seqRPr, seqDel, XmlQueryNodeSequence.CreateOrReuse(null, navPr));
                     break;
                 }
             case 4:
                 {
-                    // ql and qm take no pStyle context. A literal string stands in as their first
+                    // SkipCoveredCellHeight and SkipCellHeight take no pStyle context. A literal string stands in as their first
                     // sequence argument instead.
                     XmlQueryItemSequence seq = XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
                     XmlQueryNodeSequence seqB = XmlQueryNodeSequence.CreateOrReuse(null, navB);
                     XmlQueryNodeSequence seqRPr = XmlQueryNodeSequence.CreateOrReuse(null, navRPr);
                     XmlQueryNodeSequence seqDel = XmlQueryNodeSequence.CreateOrReuse(null, navDel);
-                    ql(runtime, navP, seq, seqB, seqRPr, seqDel, XmlQueryNodeSequence.CreateOrReuse(null, navPr));
+                    SkipCoveredCellHeight(runtime, navP, seq, seqB, seqRPr, seqDel, XmlQueryNodeSequence.CreateOrReuse(null, navPr));
                     break;
                 }
             case 5:
@@ -107,15 +107,15 @@ public static partial class SpreadsheetConverter2Oox
                     XmlQueryNodeSequence seqRPr = XmlQueryNodeSequence.CreateOrReuse(null, navRPr);
                     XmlQueryNodeSequence seqDel = XmlQueryNodeSequence.CreateOrReuse(null, navDel);
                     XmlQueryNodeSequence seqPr = XmlQueryNodeSequence.CreateOrReuse(null, navPr);
-                    // qm alone takes an extra literal string sequence and a trailing number,
+                    // SkipCellHeight alone takes an extra literal string sequence and a trailing number,
                     // passed here as 1.
-                    qm(runtime, navP, seq, seqB, seqRPr, seqDel, seqPr, XmlQueryItemSequence.CreateOrReuse(null,
+                    SkipCellHeight(runtime, navP, seq, seqB, seqRPr, seqDel, seqPr, XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime)), 1.00000000000000000000e+000);
                     break;
                 }
             default:
                 {
-                    // Same Root/Element test as in uz. Children are handed to vb, not va, so navB,
+                    // Same Root/Element test as in ApplyTemplatesColumnStyle. Children are handed to ApplyTemplatesRowHeightChildren, not ApplyTemplatesRowHeight, so navB,
                     // navPStyle, navPr, navRPr and navDel are not carried below this node.
                     if ((1 << (int) navP.NodeType & 0x1fc) == 0)
                     {
@@ -123,7 +123,7 @@ public static partial class SpreadsheetConverter2Oox
                         children.Create(navP);
                         while (children.MoveNext())
                         {
-                            vb(runtime, children.Current);
+                            ApplyTemplatesRowHeightChildren(runtime, children.Current);
                         }
                     }
                     else
@@ -140,10 +140,10 @@ public static partial class SpreadsheetConverter2Oox
     }
 
     /// <summary>
-    /// Same name dispatch as va, but used where no context nodes exist. Each sequence parameter of
-    /// qk, ql and qm is filled with a literal string item instead of a node.
+    /// Same name dispatch as ApplyTemplatesRowHeight, but used where no context nodes exist. Each sequence parameter of
+    /// WriteRowHeight, SkipCoveredCellHeight and SkipCellHeight is filled with a literal string item instead of a node.
     /// </summary>
-    private static void vb(XmlQueryRuntime runtime, XPathNavigator navPPr)
+    private static void ApplyTemplatesRowHeightChildren(XmlQueryRuntime runtime, XPathNavigator navPPr)
     {
         XmlQueryOutput output = runtime.Output;
         switch ((navPPr.NodeType != XPathNodeType.Element) ? -1 :
@@ -161,10 +161,10 @@ public static partial class SpreadsheetConverter2Oox
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
                     XmlQueryItemSequence seq4 = XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
-                    // The argument count differs per rule: five sequences for qk and ql, and six
-                    // plus a number for qm. Adding a parameter to a rule means updating both va
-                    // and vb.
-                    qk(runtime, navPPr, seq1, seq2, seq3, seq4, XmlQueryItemSequence.CreateOrReuse(null,
+                    // The argument count differs per rule: five sequences for WriteRowHeight and SkipCoveredCellHeight, and six
+                    // plus a number for SkipCellHeight. Adding a parameter to a rule means updating both ApplyTemplatesRowHeight
+                    // and ApplyTemplatesRowHeightChildren.
+                    WriteRowHeight(runtime, navPPr, seq1, seq2, seq3, seq4, XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime)));
                     break;
                 }
@@ -178,7 +178,7 @@ public static partial class SpreadsheetConverter2Oox
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
                     XmlQueryItemSequence seq4 = XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
-                    ql(runtime, navPPr, seq1, seq2, seq3, seq4, XmlQueryItemSequence.CreateOrReuse(null,
+                    SkipCoveredCellHeight(runtime, navPPr, seq1, seq2, seq3, seq4, XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime)));
                     break;
                 }
@@ -194,13 +194,13 @@ public static partial class SpreadsheetConverter2Oox
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
                     XmlQueryItemSequence seq5 = XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime));
-                    qm(runtime, navPPr, seq1, seq2, seq3, seq4, seq5, XmlQueryItemSequence.CreateOrReuse(null,
+                    SkipCellHeight(runtime, navPPr, seq1, seq2, seq3, seq4, seq5, XmlQueryItemSequence.CreateOrReuse(null,
                         XmlILStorageConverter.StringToAtomicValue(@"", 1, runtime)), 1.00000000000000000000e+000);
                     break;
                 }
             default:
                 {
-                    // Recursion stays in vb, so descendants of an unmatched element are matched
+                    // Recursion stays in ApplyTemplatesRowHeightChildren, so descendants of an unmatched element are matched
                     // against the same three names with literal context.
                     if ((1 << (int) navPPr.NodeType & 0x1fc) == 0)
                     {
@@ -208,7 +208,7 @@ public static partial class SpreadsheetConverter2Oox
                         children.Create(navPPr);
                         while (children.MoveNext())
                         {
-                            vb(runtime, children.Current);
+                            ApplyTemplatesRowHeightChildren(runtime, children.Current);
                         }
                     }
                     else

@@ -1,9 +1,9 @@
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Dispatches a node with five caller-supplied values. Three element names are forwarded to qf
-    /// or qg, and any other node falls back to copying its text or walking its children.
+    /// Dispatches a node with five caller-supplied values. Three element names are forwarded to WriteRowOutlineLevel
+    /// or SkipCellOutlineLevel, and any other node falls back to copying its text or walking its children.
     /// </summary>
-    private static void vc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Xml.XPath.XPathNavigator param1, System.Xml.XPath.XPathNavigator param2, System.Xml.XPath.XPathNavigator param3, System.Xml.XPath.XPathNavigator param4, System.Xml.XPath.XPathNavigator param5)
+    private static void ApplyTemplatesOutlineLevel(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Xml.XPath.XPathNavigator param1, System.Xml.XPath.XPathNavigator param2, System.Xml.XPath.XPathNavigator param3, System.Xml.XPath.XPathNavigator param4, System.Xml.XPath.XPathNavigator param5)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryNodeSequence case0Seq1 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence); System.Xml.Xsl.Runtime.XmlQueryNodeSequence case0Seq2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence); System.Xml.Xsl.Runtime.XmlQueryNodeSequence case0Seq3 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence); System.Xml.Xsl.Runtime.XmlQueryNodeSequence case0Seq4 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence); System.Xml.Xsl.Runtime.XmlQueryNodeSequence case0Seq5 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -20,7 +20,7 @@ public static partial class SpreadsheetConverter2Oox {
         {
           System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
           System.Xml.XPath.XPathNavigator callContext = context;
-          // The order of the arguments differs from the order of the parameters. qf receives
+          // The order of the arguments differs from the order of the parameters. WriteRowOutlineLevel receives
           // param1, param2, param4, param5 and then param3 last. Keep this mapping if a signature
           // changes.
           case0Seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq1, param1);
@@ -32,17 +32,17 @@ public static partial class SpreadsheetConverter2Oox {
           case0Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq4, param5);
           System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case0Seq4;
           case0Seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq5, param3);
-          // qf takes the arguments in the reordered sequence built above, not param1 to param5 in
+          // WriteRowOutlineLevel takes the arguments in the reordered sequence built above, not param1 to param5 in
           // order.
-          qf(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Seq5);
+          WriteRowOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Seq5);
           return;
         }
         case 1:
         {
           System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
           System.Xml.XPath.XPathNavigator callContext = context;
-          // The first argument to qg is always an empty string here. It is followed by param1,
-          // param4, param5 and then param3, so param2 never reaches qg.
+          // The first argument to SkipCellOutlineLevel is always an empty string here. It is followed by param1,
+          // param4, param5 and then param3, so param2 never reaches SkipCellOutlineLevel.
           case1Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case1Item;
           case1Seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq1, param1);
@@ -52,14 +52,14 @@ public static partial class SpreadsheetConverter2Oox {
           case1Seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq3, param5);
           System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case1Seq3;
           case1Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq4, param3);
-          qg(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Seq4);
+          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Seq4);
           return;
         }
         case 2:
         {
           System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
           System.Xml.XPath.XPathNavigator callContext = context;
-          // This is the same call shape as the branch above. Both names lead to qg with identical
+          // This is the same call shape as the branch above. Both names lead to SkipCellOutlineLevel with identical
           // arguments.
           case2Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case2Item;
@@ -70,19 +70,19 @@ public static partial class SpreadsheetConverter2Oox {
           case2Seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq3, param5);
           System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case2Seq3;
           case2Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq4, param3);
-          qg(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Seq4);
+          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Seq4);
           return;
         }
         default:
         {
           // Built-in rule for unmatched nodes. 508 sets bits 2 to 8 of XPathNodeType (Attribute
           // through Comment), so this test passes only for Root (0) and Element (1). Those are
-          // walked child by child through vd, not vc, so the caller's five parameters stop at this
+          // walked child by child through ApplyTemplatesOutlineLevelChildren, not ApplyTemplatesOutlineLevel, so the caller's five parameters stop at this
           // level and deeper matches get empty defaults.
           if ((1 << (int)context.NodeType & 508) == 0) {
             children.Create(context);
             while (children.MoveNext()) {
-              vd(runtime, children.Current);
+              ApplyTemplatesOutlineLevelChildren(runtime, children.Current);
             }
           }
           else if ((1 << (int)context.NodeType & 395) == 0) {
@@ -94,10 +94,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// This is the parameterless counterpart of vc, used for descendants. The same three names are
+    /// This is the parameterless counterpart of ApplyTemplatesOutlineLevel, used for descendants. The same three names are
     /// matched, but every argument is an empty string, so no value from an outer call is passed on.
     /// </summary>
-    private static void vd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
+    private static void ApplyTemplatesOutlineLevelChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence case0Item1 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence); System.Xml.Xsl.Runtime.XmlQueryItemSequence case0Item2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence); System.Xml.Xsl.Runtime.XmlQueryItemSequence case0Item3 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence); System.Xml.Xsl.Runtime.XmlQueryItemSequence case0Item4 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence); System.Xml.Xsl.Runtime.XmlQueryItemSequence case0Item5 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -120,7 +120,7 @@ public static partial class SpreadsheetConverter2Oox {
           case0Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case0Item4;
           case0Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          qf(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Item5);
+          WriteRowOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Item5);
           return;
         }
         case 1:
@@ -136,7 +136,7 @@ public static partial class SpreadsheetConverter2Oox {
           case1Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case1Item4;
           case1Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          qg(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Item5);
+          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Item5);
           return;
         }
         case 2:
@@ -152,17 +152,17 @@ public static partial class SpreadsheetConverter2Oox {
           case2Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case2Item4;
           case2Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          qg(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Item5);
+          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Item5);
           return;
         }
         default:
         {
-          // These are the same node-type masks as in vc. Root and Element recurse here, and
+          // These are the same node-type masks as in ApplyTemplatesOutlineLevel. Root and Element recurse here, and
           // Attribute, Text and whitespace are copied as text.
           if ((1 << (int)context.NodeType & 508) == 0) {
             children.Create(context);
             while (children.MoveNext()) {
-              vd(runtime, children.Current);
+              ApplyTemplatesOutlineLevelChildren(runtime, children.Current);
             }
           }
           else if ((1 << (int)context.NodeType & 395) == 0) {
@@ -174,10 +174,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Handles one name. A matching element is passed to pk with the caller's string, the number 0
+    /// Handles one name. A matching element is passed to WriteRowHidden with the caller's string, the number 0
     /// and an empty string. Any other node falls back to the built-in copy.
     /// </summary>
-    private static void ve(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
+    private static void ApplyTemplatesRepeatedRowAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -188,13 +188,13 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            // Children are dispatched through vf, so param applies only when this node itself
+            // Children are dispatched through ApplyTemplatesRowAttributesChildren, so param applies only when this node itself
             // matches. Matches found deeper receive an empty string instead.
-            vf(runtime, children.Current);
+            ApplyTemplatesRowAttributesChildren(runtime, children.Current);
           }
         }
         else if ((1 << (int)context.NodeType & 395) == 0) {
-          // Text here is written with WriteStringUnchecked, while vf uses WriteString. This is the
+          // Text here is written with WriteStringUnchecked, while ApplyTemplatesRowAttributesChildren uses WriteString. This is the
           // only difference in the copy path between the two methods.
           output.WriteStringUnchecked(context.Value);
         }
@@ -202,19 +202,19 @@ public static partial class SpreadsheetConverter2Oox {
       else {
         System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
         System.Xml.XPath.XPathNavigator callContext = context;
-        // This forwards the caller's string. vf passes an empty string in the same position.
+        // This forwards the caller's string. ApplyTemplatesRowAttributesChildren passes an empty string in the same position.
         string text = param;
         double number = 0d;
         itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        pk(callRuntime, callContext, text, number, itemSequence);
+        WriteRowHidden(callRuntime, callContext, text, number, itemSequence);
       }
     }
 
     /// <summary>
-    /// This is the recursive form of ve with no parameter. Matches found below the first level
-    /// always call pk with an empty string and 0.
+    /// This is the recursive form of ApplyTemplatesRepeatedRowAttributes with no parameter. Matches found below the first level
+    /// always call WriteRowHidden with an empty string and 0.
     /// </summary>
-    private static void vf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
+    private static void ApplyTemplatesRowAttributesChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -223,7 +223,7 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            vf(runtime, children.Current);
+            ApplyTemplatesRowAttributesChildren(runtime, children.Current);
           }
         }
         else if ((1 << (int)context.NodeType & 395) == 0) {
@@ -233,34 +233,34 @@ public static partial class SpreadsheetConverter2Oox {
       else {
         System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
         System.Xml.XPath.XPathNavigator callContext = context;
-        // The value is empty because the parameter is not carried down from ve.
+        // The value is empty because the parameter is not carried down from ApplyTemplatesRepeatedRowAttributes.
         string text = "";
         double number = 0d;
         itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        pk(callRuntime, callContext, text, number, itemSequence);
+        WriteRowHidden(callRuntime, callContext, text, number, itemSequence);
       }
     }
 
     /// <summary>
-    /// This mirrors ve for a different element name, with pn in place of pk. The caller's string
-    /// reaches pn only when this node itself matches.
+    /// This mirrors ApplyTemplatesRepeatedRowAttributes for a different element name, with WriteColumnAttributes in place of WriteRowHidden. The caller's string
+    /// reaches WriteColumnAttributes only when this node itself matches.
     /// </summary>
-    private static void vg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
+    private static void ApplyTemplatesTrailingColumnAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-      // The same name test is repeated in vh and vi. Change it in all three methods together.
+      // The same name test is repeated in ApplyTemplatesColumnAttributesChildren and ApplyTemplatesColumns. Change it in all three methods together.
       if ((context.NodeType != System.Xml.XPath.XPathNodeType.Element ? -1 : runtime.IsQNameEqual(context, 134, 10) ? 0 : -1) != 0) {
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            // Descendants go through vh, which passes an empty string rather than param.
-            vh(runtime, children.Current);
+            // Descendants go through ApplyTemplatesColumnAttributesChildren, which passes an empty string rather than param.
+            ApplyTemplatesColumnAttributesChildren(runtime, children.Current);
           }
         }
         else if ((1 << (int)context.NodeType & 395) == 0) {
-          // This is the unchecked write, as in ve. The recursive vh uses WriteString.
+          // This is the unchecked write, as in ApplyTemplatesRepeatedRowAttributes. The recursive ApplyTemplatesColumnAttributesChildren uses WriteString.
           output.WriteStringUnchecked(context.Value);
         }
       }
@@ -270,15 +270,15 @@ public static partial class SpreadsheetConverter2Oox {
         string text = param;
         double number = 0d;
         itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        pn(callRuntime, callContext, text, number, itemSequence);
+        WriteColumnAttributes(callRuntime, callContext, text, number, itemSequence);
       }
     }
 
     /// <summary>
-    /// This is the recursive form of vg. Any match below the first level calls pn with an empty
+    /// This is the recursive form of ApplyTemplatesTrailingColumnAttributes. Any match below the first level calls WriteColumnAttributes with an empty
     /// string and 0.
     /// </summary>
-    private static void vh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
+    private static void ApplyTemplatesColumnAttributesChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -287,7 +287,7 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            vh(runtime, children.Current);
+            ApplyTemplatesColumnAttributesChildren(runtime, children.Current);
           }
         }
         else if ((1 << (int)context.NodeType & 395) == 0) {
@@ -300,15 +300,15 @@ public static partial class SpreadsheetConverter2Oox {
         string text = "";
         double number = 0d;
         itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        pn(callRuntime, callContext, text, number, itemSequence);
+        WriteColumnAttributes(callRuntime, callContext, text, number, itemSequence);
       }
     }
 
     /// <summary>
-    /// This matches the same name as vg and vh but calls pe with no extra arguments. Other nodes
-    /// are copied or walked through vi itself.
+    /// This matches the same name as ApplyTemplatesTrailingColumnAttributes and ApplyTemplatesColumnAttributesChildren but calls WriteColumn with no extra arguments. Other nodes
+    /// are copied or walked through ApplyTemplatesColumns itself.
     /// </summary>
-    private static void vi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
+    private static void ApplyTemplatesColumns(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       if ((context.NodeType != System.Xml.XPath.XPathNodeType.Element ? -1 : runtime.IsQNameEqual(context, 134, 10) ? 0 : -1) != 0) {
@@ -316,8 +316,8 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            // The recursion stays in vi, so every matching descendant also goes to pe.
-            vi(runtime, children.Current);
+            // The recursion stays in ApplyTemplatesColumns, so every matching descendant also goes to WriteColumn.
+            ApplyTemplatesColumns(runtime, children.Current);
           }
         }
         else if ((1 << (int)context.NodeType & 395) == 0) {
@@ -325,7 +325,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
       }
       else {
-        pe(runtime, context);
+        WriteColumn(runtime, context);
       }
     }
 }

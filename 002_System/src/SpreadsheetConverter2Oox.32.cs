@@ -40,14 +40,14 @@ public static partial class SpreadsheetConverter2Oox {
         {
             if (runtime.IsQNameEqual(node, 11, 10))
             {
-                ow(runtime, node, firstList, secondList, thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList);
+                WriteSheetData(runtime, node, firstList, secondList, thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList);
                 return;
             }
             // Both element names share one template, and both get an empty string as the first
             // argument.
             if (runtime.IsQNameEqual(node, 19, 10) || runtime.IsQNameEqual(node, 77, 10))
             {
-                df(runtime, node, EmptyStringSequence(runtime), NodeSequence(firstNode), firstList,
+                ConvertCellAndNext(runtime, node, EmptyStringSequence(runtime), NodeSequence(firstNode), firstList,
                     NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
                     fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
                     NodeSequence(ninthNode));
@@ -55,7 +55,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             if (runtime.IsQNameEqual(node, 44, 10))
             {
-                dd(runtime, node, NodeSequence(firstNode), firstList, NodeSequence(secondNode),
+                ConvertRow(runtime, node, NodeSequence(firstNode), firstList, NodeSequence(secondNode),
                     NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
                     NodeSequence(sixthNode), NodeSequence(seventhNode), NodeSequence(eighthNode),
                     thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
@@ -64,7 +64,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             if (runtime.IsQNameEqual(node, 134, 10))
             {
-                cx(runtime, node, EmptyStringSequence(runtime), EmptyStringSequence(runtime));
+                SkipSheetColumn(runtime, node, EmptyStringSequence(runtime), EmptyStringSequence(runtime));
                 return;
             }
         }
@@ -75,7 +75,7 @@ public static partial class SpreadsheetConverter2Oox {
             iterator.Create(node);
             while (iterator.MoveNext())
             {
-                sa(runtime, iterator.Current);
+                ApplyTemplatesSheet(runtime, iterator.Current);
             }
         }
         else if ((1 << (int)node.NodeType & 395) == 0)
@@ -89,15 +89,15 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Same fallback rules as above, but only one element name is matched and children are visited
-    /// through vf.
+    /// through ApplyTemplatesRowAttributesChildren.
     /// </summary>
-    private static void ApplyTemplatesValue(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
+    private static void ApplyTemplatesRowAttributes(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
     {
         XmlQueryOutput output = runtime.Output;
         ContentIterator iterator = default(ContentIterator);
         if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 44, 10))
         {
-            pk(runtime, node, position, size, NodeSequence(contextNode));
+            WriteRowHidden(runtime, node, position, size, NodeSequence(contextNode));
             return;
         }
         if ((1 << (int)node.NodeType & 508) == 0)
@@ -105,7 +105,7 @@ public static partial class SpreadsheetConverter2Oox {
             iterator.Create(node);
             while (iterator.MoveNext())
             {
-                vf(runtime, iterator.Current);
+                ApplyTemplatesRowAttributesChildren(runtime, iterator.Current);
             }
         }
         else if ((1 << (int)node.NodeType & 395) == 0)
@@ -115,15 +115,15 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Mirrors the value variant: one name is sent to pn, and children are visited through vh.
+    /// Mirrors the value variant: one name is sent to WriteColumnAttributes, and children are visited through ApplyTemplatesColumnAttributesChildren.
     /// </summary>
-    private static void ApplyTemplatesFormula(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
+    private static void ApplyTemplatesColumnAttributes(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
     {
         XmlQueryOutput output = runtime.Output;
         ContentIterator iterator = default(ContentIterator);
         if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 134, 10))
         {
-            pn(runtime, node, position, size, NodeSequence(contextNode));
+            WriteColumnAttributes(runtime, node, position, size, NodeSequence(contextNode));
             return;
         }
         if ((1 << (int)node.NodeType & 508) == 0)
@@ -131,7 +131,7 @@ public static partial class SpreadsheetConverter2Oox {
             iterator.Create(node);
             while (iterator.MoveNext())
             {
-                vh(runtime, iterator.Current);
+                ApplyTemplatesColumnAttributesChildren(runtime, iterator.Current);
             }
         }
         else if ((1 << (int)node.NodeType & 395) == 0)

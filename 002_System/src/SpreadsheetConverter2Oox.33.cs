@@ -11,7 +11,7 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox {
     
-    private static void vz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, string commonComment) {
+    private static void ApplyTemplatesDefaultWithComment(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, string commonComment) {
         System.Xml.XPath.XPathNavigator nameNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator companyNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator managerNav = default (System.Xml.XPath.XPathNavigator);
@@ -86,49 +86,49 @@ public static partial class SpreadsheetConverter2Oox {
         switch (templateIndex) {
             case 0:
                 commentSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(commentSequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(commonComment, 1, runtime))));
-                qx(runtime, contextNode, commentSequence);
+                WriteFilterColumn(runtime, contextNode, commentSequence);
                 break;
             case 1:
-                nc(runtime, contextNode);
+                ConvertBody(runtime, contextNode);
                 break;
             case 2:
-                ne(runtime, contextNode);
+                ConvertSpreadsheetNotes(runtime, contextNode);
                 break;
             case 3:
-                mt(runtime, contextNode);
+                WriteCellComments(runtime, contextNode);
                 break;
             case 4:
-                ms(runtime);
+                WriteEmptyArchive(runtime);
                 break;
             case 5:
-                ly(runtime, contextNode);
+                WriteAppPages(runtime, contextNode);
                 break;
             case 6:
-                lz(runtime, contextNode);
+                WriteAppWords(runtime, contextNode);
                 break;
             case 7:
-                mc(runtime, contextNode);
+                WriteAppCharacters(runtime, contextNode);
                 break;
             case 8:
-                md(runtime, contextNode);
+                WriteDocumentStatistics(runtime, contextNode);
                 break;
             case 9:
-                me(runtime, contextNode);
+                WriteAppParagraphs(runtime, contextNode);
                 break;
             case 10:
-                mf(runtime, contextNode);
+                WriteAppHeadingPairs(runtime, contextNode);
                 break;
             case 11:
-                lx(runtime, contextNode, position);
+                WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
                 emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                gd(runtime, contextNode, emptySequence);
+                WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
                 break;
             case 14:
-                aq(runtime, contextNode);
+                WriteArchive(runtime, contextNode);
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
@@ -136,7 +136,7 @@ public static partial class SpreadsheetConverter2Oox {
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
                         i++;
-                        rw(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -145,7 +145,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
     
-    private static void wa(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> commonComment) {
+    private static void ApplyTemplatesDefaultWithCommentList(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> commonComment) {
         System.Xml.XPath.XPathNavigator nameNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator companyNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator managerNav = default (System.Xml.XPath.XPathNavigator);
@@ -218,49 +218,49 @@ public static partial class SpreadsheetConverter2Oox {
         }
         switch (templateIndex) {
             case 0:
-                qx(runtime, contextNode, commonComment);
+                WriteFilterColumn(runtime, contextNode, commonComment);
                 break;
             case 1:
-                nc(runtime, contextNode);
+                ConvertBody(runtime, contextNode);
                 break;
             case 2:
-                ne(runtime, contextNode);
+                ConvertSpreadsheetNotes(runtime, contextNode);
                 break;
             case 3:
-                mt(runtime, contextNode);
+                WriteCellComments(runtime, contextNode);
                 break;
             case 4:
-                ms(runtime);
+                WriteEmptyArchive(runtime);
                 break;
             case 5:
-                ly(runtime, contextNode);
+                WriteAppPages(runtime, contextNode);
                 break;
             case 6:
-                lz(runtime, contextNode);
+                WriteAppWords(runtime, contextNode);
                 break;
             case 7:
-                mc(runtime, contextNode);
+                WriteAppCharacters(runtime, contextNode);
                 break;
             case 8:
-                md(runtime, contextNode);
+                WriteDocumentStatistics(runtime, contextNode);
                 break;
             case 9:
-                me(runtime, contextNode);
+                WriteAppParagraphs(runtime, contextNode);
                 break;
             case 10:
-                mf(runtime, contextNode);
+                WriteAppHeadingPairs(runtime, contextNode);
                 break;
             case 11:
-                lx(runtime, contextNode, position);
+                WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
                 emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                gd(runtime, contextNode, emptySequence);
+                WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
                 break;
             case 14:
-                aq(runtime, contextNode);
+                WriteArchive(runtime, contextNode);
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
@@ -268,7 +268,7 @@ public static partial class SpreadsheetConverter2Oox {
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
                         i++;
-                        rw(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -277,7 +277,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
     
-    private static void wb(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, System.Xml.XPath.XPathNavigator commonComment) {
+    private static void ApplyTemplatesDefaultWithCommentNode(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, double position, System.Xml.XPath.XPathNavigator commonComment) {
         System.Xml.XPath.XPathNavigator nameNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator companyNav = default (System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator managerNav = default (System.Xml.XPath.XPathNavigator);
@@ -352,49 +352,49 @@ public static partial class SpreadsheetConverter2Oox {
         switch (templateIndex) {
             case 0:
                 commentSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(commentSequence, commonComment);
-                qx(runtime, contextNode, commentSequence);
+                WriteFilterColumn(runtime, contextNode, commentSequence);
                 break;
             case 1:
-                nc(runtime, contextNode);
+                ConvertBody(runtime, contextNode);
                 break;
             case 2:
-                ne(runtime, contextNode);
+                ConvertSpreadsheetNotes(runtime, contextNode);
                 break;
             case 3:
-                mt(runtime, contextNode);
+                WriteCellComments(runtime, contextNode);
                 break;
             case 4:
-                ms(runtime);
+                WriteEmptyArchive(runtime);
                 break;
             case 5:
-                ly(runtime, contextNode);
+                WriteAppPages(runtime, contextNode);
                 break;
             case 6:
-                lz(runtime, contextNode);
+                WriteAppWords(runtime, contextNode);
                 break;
             case 7:
-                mc(runtime, contextNode);
+                WriteAppCharacters(runtime, contextNode);
                 break;
             case 8:
-                md(runtime, contextNode);
+                WriteDocumentStatistics(runtime, contextNode);
                 break;
             case 9:
-                me(runtime, contextNode);
+                WriteAppParagraphs(runtime, contextNode);
                 break;
             case 10:
-                mf(runtime, contextNode);
+                WriteAppHeadingPairs(runtime, contextNode);
                 break;
             case 11:
-                lx(runtime, contextNode, position);
+                WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
                 emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                gd(runtime, contextNode, emptySequence);
+                WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
                 break;
             case 14:
-                aq(runtime, contextNode);
+                WriteArchive(runtime, contextNode);
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
@@ -402,7 +402,7 @@ public static partial class SpreadsheetConverter2Oox {
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
                         i++;
-                        rw(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -411,7 +411,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
     
-    private static void wc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
+    private static void ApplyTemplatesHeaderFooterField(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
         System.Xml.Xsl.Runtime.ParentIterator parentIterator = default (System.Xml.Xsl.Runtime.ParentIterator);
         System.Xml.Xsl.Runtime.ContentIterator contentIterator = default (System.Xml.Xsl.Runtime.ContentIterator);
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -426,37 +426,37 @@ public static partial class SpreadsheetConverter2Oox {
         }
         switch (templateIndex) {
             case 0:
-                rl(runtime, contextNode);
+                ConvertHeaderFooterSpan(runtime, contextNode);
                 break;
             case 1:
-                rm(runtime);
+                WriteTitleField(runtime);
                 break;
             case 2:
-                rn(runtime);
+                WriteSheetNameField(runtime);
                 break;
             case 3:
-                ro(runtime);
+                WritePageNumberField(runtime);
                 break;
             case 4:
-                rp(runtime);
+                WritePageCountField(runtime);
                 break;
             case 5:
-                rq(runtime);
+                WriteDateField(runtime);
                 break;
             case 6:
-                rr(runtime);
+                WriteTimeField(runtime);
                 break;
             case 7:
-                rs(runtime);
+                WriteFileNameField(runtime);
                 break;
             case 8:
-                rk(runtime, contextNode);
+                WriteEscapedHeaderFooterText(runtime, contextNode);
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
-                        wc(runtime, contentIterator.Current);
+                        ApplyTemplatesHeaderFooterField(runtime, contentIterator.Current);
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -465,7 +465,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
     
-    private static System.Xml.XPath.XPathNavigator wd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator ConverterVersion(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(1) == false)) {
             runtime.SetGlobalValue(1, runtime.TextRtfConstruction("1.00", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/" +
                         "odf2oox.xsl"));
@@ -473,7 +473,7 @@ public static partial class SpreadsheetConverter2Oox {
         return ((System.Xml.XPath.XPathNavigator)(runtime.GetGlobalValue(1)));
     }
     
-    private static System.Xml.XPath.XPathNavigator we(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator HasCustomProperties(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         System.Xml.Xsl.Runtime.ElementContentIterator documentIterator = default (System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.Xsl.Runtime.ElementContentIterator metaIterator = default (System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.Xsl.Runtime.ElementContentIterator userDefinedIterator = default (System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -516,56 +516,56 @@ public static partial class SpreadsheetConverter2Oox {
         return ((System.Xml.XPath.XPathNavigator)(runtime.GetGlobalValue(3)));
     }
     
-    private static double wf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatterSlot4(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(4) == false)) {
             runtime.SetGlobalValue(4, runtime.XsltFunctions.RegisterDecimalFormatter("#", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(4)));
     }
     
-    private static double wg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double WholeNumberFormatterSlot5(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(5) == false)) {
             runtime.SetGlobalValue(5, runtime.XsltFunctions.RegisterDecimalFormatter("#", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(5)));
     }
     
-    private static double wh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalsFormatterSlot6(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(6) == false)) {
             runtime.SetGlobalValue(6, runtime.XsltFunctions.RegisterDecimalFormatter("#.##", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(6)));
     }
     
-    private static double wi(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double AlphaValueFormatter(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(7) == false)) {
             runtime.SetGlobalValue(7, runtime.XsltFunctions.RegisterDecimalFormatter("#", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(7)));
     }
     
-    private static double wj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalsFormatterSlot8(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(8) == false)) {
             runtime.SetGlobalValue(8, runtime.XsltFunctions.RegisterDecimalFormatter("#.##", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(8)));
     }
     
-    private static double wk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalsFormatterSlot9(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(9) == false)) {
             runtime.SetGlobalValue(9, runtime.XsltFunctions.RegisterDecimalFormatter("#.##", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(9)));
     }
     
-    private static double wl(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalsFormatterSlot10(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(10) == false)) {
             runtime.SetGlobalValue(10, runtime.XsltFunctions.RegisterDecimalFormatter("#.##", "Infinity", "NaN", ".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(10)));
     }
     
-    private static double wm(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static double TwoDecimalsFormatterSlot11(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(11) == false)) {
             runtime.SetGlobalValue(11, runtime.XsltFunctions.RegisterDecimalFormatter("#.##", "Infinity", "NaN", ".,%‰0#;-"));
         }

@@ -552,8 +552,10 @@ public static partial class SpreadsheetConverter2Oox {
     // One name per global slot (IsGlobalComputed/SetGlobalValue); slot 0 is the outputFile
     // parameter.
     private static readonly string[] globalNames = {
-        "outputFile", "wd", "we", "StyleApplyStyleName", "wf", "wg", "wh", "wi", "wj", "wk", "wl", "wm",
-        "lv", "lw",
+        "outputFile", "ConverterVersion", "HasCustomProperties", "StyleApplyStyleName",
+        "WholeNumberFormatterSlot4", "WholeNumberFormatterSlot5", "TwoDecimalsFormatterSlot6",
+        "AlphaValueFormatter", "TwoDecimalsFormatterSlot8", "TwoDecimalsFormatterSlot9",
+        "TwoDecimalsFormatterSlot10", "TwoDecimalsFormatterSlot11", "CoreKeywords", "CoreVersion",
     };
 
     private static byte[] staticData = StaticDataWriter.Build(names, filters, globalNames);
@@ -566,7 +568,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Applies templates to the input document: its root element (names 360/361) goes through the
-    /// default mode rw to the main template aq, which writes the whole archive.
+    /// default mode ApplyTemplatesDefault to the main template WriteArchive, which writes the whole archive.
     /// </summary>
     private static void Root(XmlQueryRuntime runtime) {
         ElementContentIterator sourceIterator = default(ElementContentIterator);
@@ -576,7 +578,7 @@ public static partial class SpreadsheetConverter2Oox {
         sourceIterator.Create(runtime.ExternalContext.DefaultDataSource, runtime.GetAtomizedName(360), runtime.GetAtomizedName(361));
         while (sourceIterator.MoveNext()) {
             position++;
-            rw(runtime, sourceIterator.Current, XsltConvert.ToDouble(position));
+            ApplyTemplatesDefault(runtime, sourceIterator.Current, XsltConvert.ToDouble(position));
         }
         output.WriteEndRoot();
     }

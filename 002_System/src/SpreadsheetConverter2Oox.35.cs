@@ -16,12 +16,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The main template: writes the pzip:archive with the package's content types, its
     /// relationships, the workbook part listing one sheet per table:table of content.xml (named
-    /// through ng), the workbook's relationships, the styles part, one worksheet part per sheet
+    /// through UniqueSheetName), the workbook's relationships, the styles part, one worksheet part per sheet
     /// (whose cells refer to the content.xml cell styles by their count, cellFormats) and the shared
     /// strings the sheets' text cells refer to. A table that holds a table:scenario gets no sheet,
     /// but keeps its place in the sheet numbering.
     /// </summary>
-    private static void aq(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteArchive(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator bodyIterator = default(ElementContentIterator);
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
@@ -83,7 +83,7 @@ public static partial class SpreadsheetConverter2Oox {
                     spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
                     while (spreadsheetIterator.MoveNext()) {
                         // Tracked changes (change_tracking.xsl): the revision headers, the user names
-                        // and one revision log per change, named by its generated id as nv and kq do.
+                        // and one revision log per change, named by its generated id as WriteRevisionLogPart and WriteRevisionHeadersRelationships do.
                         changesIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(63), runtime.GetAtomizedName(10));
                         while (changesIterator.MoveNext()) {
                             trackedChanges = true;
@@ -98,8 +98,8 @@ public static partial class SpreadsheetConverter2Oox {
                                 output.WriteEndAttributeUnchecked();
                                 output.WriteEndElement();
                             }
-                            // Mode ug: each change's revision log (mq).
-                            ug(runtime, changesIterator.Current);
+                            // Mode ApplyTemplatesRevisionLogContentTypes: each change's revision log (WriteRevisionLogContentType).
+                            ApplyTemplatesRevisionLogContentTypes(runtime, changesIterator.Current);
                         }
                     }
                 }
@@ -144,11 +144,11 @@ public static partial class SpreadsheetConverter2Oox {
         foreach (KeyValuePair<int, XPathNavigator> sheet in SheetTables(runtime, content)) {
             string sheetNumber = XsltConvert.ToString((double)sheet.Key);
             nameNav = SyncToNavigator(nameNav, sheet.Value);
-            // The name is cleaned and cut as Excel allows; ng then numbers duplicates.
+            // The name is cleaned and cut as Excel allows; UniqueSheetName then numbers duplicates.
             string sheetName = XsltFunctions.Substring(XsltFunctions.Translate(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? nameNav.Value : "", @"*\/[]:'?", ""), 1, 31);
             output.WriteStartElement("", "sheet", MainNamespace);
             output.WriteStartAttributeUnchecked("name");
-            ng(runtime, sheet.Value, runtime.TextRtfConstruction(sheetName, MainXslUri), runtime.TextRtfConstruction(sheetNumber, MainXslUri));
+            UniqueSheetName(runtime, sheet.Value, runtime.TextRtfConstruction(sheetName, MainXslUri), runtime.TextRtfConstruction(sheetNumber, MainXslUri));
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("sheetId");
             output.WriteStringUnchecked(sheetNumber);
@@ -167,7 +167,7 @@ public static partial class SpreadsheetConverter2Oox {
                 while (bodyIterator.MoveNext()) {
                     spreadsheetIterator.Create(bodyIterator.Current, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
                     while (spreadsheetIterator.MoveNext()) {
-                        nh(runtime, spreadsheetIterator.Current);
+                        WriteDefinedNames(runtime, spreadsheetIterator.Current);
                     }
                 }
             }
@@ -238,10 +238,10 @@ public static partial class SpreadsheetConverter2Oox {
         // Tracked changes: xl/revisions/revisionHeaders.xml, one revisionLog per change, userNames.xml,
         // and the headers' relationships to their logs.
         if (trackedChanges) {
-            nt(runtime);
-            nu(runtime);
-            nw(runtime);
-            az(runtime);
+            WriteRevisionHeadersPart(runtime);
+            WriteRevisionLogParts(runtime);
+            WriteUserNamesPart(runtime);
+            WriteRevisionHeadersRelationshipsPart(runtime);
         }
 
         // docProps/app.xml, docProps/core.xml and docProps/custom.xml.

@@ -9,7 +9,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// dropped until what is left reads as a number, so a longer text gives the digits at its end:
     /// "A1:Sheet1.C5Sheet1.A1" gives "1". An empty text writes nothing.
     /// </summary>
-    private static void cp(XmlQueryRuntime runtime, IList<XPathItem> cell) {
+    private static void WriteAddressRowNumber(XmlQueryRuntime runtime, IList<XPathItem> cell) {
         XmlQueryItemSequence restSequence = default(XmlQueryItemSequence);
         XmlQueryOutput output = runtime.Output;
         string value = XsltConvert.ToString(cell);
@@ -19,7 +19,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteString(value);
             } else {
                 restSequence = XmlQueryItemSequence.CreateOrReuse(restSequence, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(value, 2d), 1, runtime));
-                cp(runtime, restSequence);
+                WriteAddressRowNumber(runtime, restSequence);
             }
         }
     }
@@ -29,7 +29,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// table-row sibling, each counted by its number-rows-repeated (1 without it). value carries the
     /// rows counted so far. Example: rows repeated 2 and then 1 give 3.
     /// </summary>
-    private static void pf(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void WriteHeaderRowCount(XmlQueryRuntime runtime, XPathNavigator by, double value) {
         FollowingSiblingIterator nextRowCheck = default(FollowingSiblingIterator), nextRowIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -44,7 +44,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (rowCount > 1) {
                     break;
                 }
-                pf(runtime, nextRowIterator.Current, rows);
+                WriteHeaderRowCount(runtime, nextRowIterator.Current, rows);
             }
         } else {
             output.WriteString(XsltConvert.ToString(rows));
@@ -52,10 +52,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Works the same way as pf for the header columns: table-column siblings counted by their
+    /// Works the same way as WriteHeaderRowCount for the header columns: table-column siblings counted by their
     /// number-columns-repeated.
     /// </summary>
-    private static void pg(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void WriteHeaderColumnCount(XmlQueryRuntime runtime, XPathNavigator by, double value) {
         FollowingSiblingIterator nextColumnCheck = default(FollowingSiblingIterator), nextColumnIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
@@ -70,7 +70,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (columnCount > 1) {
                     break;
                 }
-                pg(runtime, nextColumnIterator.Current, columns);
+                WriteHeaderColumnCount(runtime, nextColumnIterator.Current, columns);
             }
         } else {
             output.WriteString(XsltConvert.ToString(columns));
@@ -80,11 +80,11 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes workbook.xml's definedNames for the spreadsheet: one per table:named-range, on the
     /// table that its cell-range-address names; a sheet-scoped _xlnm.Print_Area per table with
-    /// table:print-ranges; the _xlnm.Print_Titles (nj) and the cell-range sources of each table
-    /// (no). The names are built first, and the definedNames element is written only when their
+    /// table:print-ranges; the _xlnm.Print_Titles (WritePrintTitles) and the cell-range sources of each table
+    /// (WriteTableRangeSourceNames). The names are built first, and the definedNames element is written only when their
     /// text is not empty.
     /// </summary>
-    private static void nh(XmlQueryRuntime runtime, XPathNavigator spreadsheet) {
+    private static void WriteDefinedNames(XmlQueryRuntime runtime, XPathNavigator spreadsheet) {
         ElementContentIterator expressionsIterator = default(ElementContentIterator), rangeIterator = default(ElementContentIterator), tableIterator = default(ElementContentIterator);
         XPathNavigator rangeName = default(XPathNavigator), rangeAddress = default(XPathNavigator), tableName = default(XPathNavigator), printRanges = default(XPathNavigator);
         XmlQueryItemSequence emptySequence = default(XmlQueryItemSequence);
@@ -117,7 +117,7 @@ public static partial class SpreadsheetConverter2Oox {
                     output.WriteEndAttributeUnchecked();
                     emptySequence = XmlQueryItemSequence.CreateOrReuse(emptySequence, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                     addressSequence = XmlQueryNodeSequence.CreateOrReuse(addressSequence, rangeAddress);
-                    ni(runtime, tableIterator.Current, XsltConvert.ToDouble(position), emptySequence, addressSequence);
+                    ConvertRangeAddressList(runtime, tableIterator.Current, XsltConvert.ToDouble(position), emptySequence, addressSequence);
                     output.WriteEndElement();
                     break;
                 }
@@ -138,16 +138,16 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteEndAttributeUnchecked();
                 emptySequence = XmlQueryItemSequence.CreateOrReuse(emptySequence, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 addressSequence = XmlQueryNodeSequence.CreateOrReuse(addressSequence, printRanges);
-                ni(runtime, tableIterator.Current, XsltConvert.ToDouble(tablePosition), emptySequence, addressSequence);
+                ConvertRangeAddressList(runtime, tableIterator.Current, XsltConvert.ToDouble(tablePosition), emptySequence, addressSequence);
                 output.WriteEndElement();
             }
         }
-        nj(runtime, spreadsheet);
+        WritePrintTitles(runtime, spreadsheet);
         tablePosition = 0;
         tableIterator.Create(spreadsheet, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
         while (tableIterator.MoveNext()) {
             tablePosition++;
-            no(runtime, tableIterator.Current, XsltConvert.ToDouble(tablePosition));
+            WriteTableRangeSourceNames(runtime, tableIterator.Current, XsltConvert.ToDouble(tablePosition));
         }
         XPathNavigator definedNames = runtime.EndRtfConstruction(out output);
         if (! string.Equals(definedNames.Value, "")) {

@@ -6,10 +6,10 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the body of xl/revisions/revisionHeaders.xml: one header per tracked change of
     /// content.xml (cell-content-change, deletion, movement, insertion), in document order, that
-    /// mode uc writes (la) from the change's place. The guids count the changes: the first header
+    /// mode ApplyTemplatesRevisionHeader writes (WriteRevisionHeader) from the change's place. The guids count the changes: the first header
     /// is "{00000000-0000-0000-0000-000000000001}", and headers carries the last one.
     /// </summary>
-    private static void kz(XmlQueryRuntime runtime) {
+    private static void WriteRevisionHeaders(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator), bodyIterator = default(ElementContentIterator), spreadsheetIterator = default(ElementContentIterator);
         ElementContentIterator changesIterator = default(ElementContentIterator);
         ContentIterator changeIterator = default(ContentIterator);
@@ -47,7 +47,7 @@ public static partial class SpreadsheetConverter2Oox {
                         output.WriteStartAttributeUnchecked("version");
                         output.WriteStringUnchecked("2");
                         output.WriteEndAttributeUnchecked();
-                        // Each change in mode uc: its header (la), numbered by its place.
+                        // Each change in mode ApplyTemplatesRevisionHeader: its header (WriteRevisionHeader), numbered by its place.
                         int position = 0;
                         changesIterator.Create(spreadsheetIterator.Current, runtime.GetAtomizedName(63), runtime.GetAtomizedName(10));
                         while (changesIterator.MoveNext()) {
@@ -58,7 +58,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     continue;
                                 }
                                 position++;
-                                uc(runtime, change, runtime.TextRtfConstruction(XsltConvert.ToString((double)position), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
+                                ApplyTemplatesRevisionHeader(runtime, change, runtime.TextRtfConstruction(XsltConvert.ToString((double)position), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl"));
                             }
                         }
                     }
@@ -71,13 +71,13 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the body of one revision log: revisions with the record of the change node, numbered
     /// rId. A cell-content-change gives an rcc whose oc holds the cell's old content (the number of
-    /// a float, percentage or currency of table:previous, else its first text:p) and whose nc
-    /// holds its current text, found by ny. An insertion or
-    /// deletion of rows or columns gives an rrc over the whole rows or columns, and a movement an rm
+    /// a float, percentage or currency of table:previous, else its first text:p) and whose ConvertBody
+    /// holds its current text, found by WriteSheetCellText. An insertion or
+    /// deletion of rows or columns gives an rrc over the whole rows or columns, and a movement an WriteTitleField
     /// from its source range to its target range. ODF counts sheets, rows and columns from 0:
     /// table:table="0" is sheet 1, and column 1, row 4 is cell B5.
     /// </summary>
-    private static void nx(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator rId) {
+    private static void WriteRevisionLog(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator rId) {
         ElementContentIterator addressIterator = default(ElementContentIterator), previousIterator = default(ElementContentIterator), cellIterator = default(ElementContentIterator);
         ElementContentIterator paragraphIterator = default(ElementContentIterator), rangeIterator = default(ElementContentIterator);
         XPathNavigator attribute = default(XPathNavigator);
@@ -103,7 +103,7 @@ public static partial class SpreadsheetConverter2Oox {
                 XPathNavigator sheet = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName(11), runtime.GetAtomizedName(10)) ? attribute.Value : "") + 1d), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
                 runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl", out output);
                 columnSequence = XmlQueryItemSequence.CreateOrReuse(columnSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(column.Value), 2, runtime));
-                cj(runtime, columnSequence);
+                WriteColumnLetters(runtime, columnSequence);
                 XPathNavigator cellReference = runtime.TextRtfConstruction(String.Concat(runtime.EndRtfConstruction(out output).Value, XsltConvert.ToString(XsltConvert.ToDouble(row.Value) + 1d)), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
                 output.WriteStartElement("", "rcc", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
                 output.WriteStartAttributeUnchecked("rId");
@@ -150,7 +150,7 @@ public static partial class SpreadsheetConverter2Oox {
                     if (cellCount == 0) {
                         output.WriteString(previousText);
                     } else {
-                        ny(runtime, sheet, column, row);
+                        WriteSheetCellText(runtime, sheet, column, row);
                     }
                     output.WriteEndElement();
                     output.WriteEndElement();
@@ -180,7 +180,7 @@ public static partial class SpreadsheetConverter2Oox {
                     attribute = SyncToNavigator(attribute, range);
                     runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl", out output);
                     columnSequence = XmlQueryItemSequence.CreateOrReuse(columnSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName((corner == 0) ? 388 : 396), runtime.GetAtomizedName(10)) ? attribute.Value : ""), 2, runtime));
-                    cj(runtime, columnSequence);
+                    WriteColumnLetters(runtime, columnSequence);
                     reference.Concat(runtime.EndRtfConstruction(out output).Value);
                     attribute = SyncToNavigator(attribute, range);
                     reference.Concat(XsltConvert.ToString(XsltConvert.ToDouble(attribute.MoveToAttribute(runtime.GetAtomizedName((corner == 0) ? 389 : 397), runtime.GetAtomizedName(10)) ? attribute.Value : "") + 1d));
@@ -217,12 +217,12 @@ public static partial class SpreadsheetConverter2Oox {
                     // Column C (position 2, count 1) gives "C1:C1048576".
                     runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl", out output);
                     columnSequence = XmlQueryItemSequence.CreateOrReuse(columnSequence, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime));
-                    cj(runtime, columnSequence);
+                    WriteColumnLetters(runtime, columnSequence);
                     reference.Concat(runtime.EndRtfConstruction(out output).Value);
                     reference.Concat("1:");
                     runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl", out output);
                     columnSequence = XmlQueryItemSequence.CreateOrReuse(columnSequence, XmlILStorageConverter.DoubleToAtomicValue(position + count - 1d, 2, runtime));
-                    cj(runtime, columnSequence);
+                    WriteColumnLetters(runtime, columnSequence);
                     reference.Concat(runtime.EndRtfConstruction(out output).Value);
                     reference.Concat("1048576");
                 }

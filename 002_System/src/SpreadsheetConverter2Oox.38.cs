@@ -4,9 +4,9 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 //--------------------------
-// SpreadsheetConverter2Oox: the document properties (odf2oox.xsl): the default mode rw and its
-// templates, app.xml (ma, mb and the statistics), core.xml (mode ue), custom.xml (mode uf), and
-// the header/footer field mode wc
+// SpreadsheetConverter2Oox: the document properties (odf2oox.xsl): the default mode ApplyTemplatesDefault and its
+// templates, app.xml (WriteAppApplication, WriteAppUserDefinedFields and the statistics), core.xml (mode ApplyTemplatesCoreProperties), custom.xml (mode ApplyTemplatesCustomProperties), and
+// the header/footer field mode ApplyTemplatesHeaderFooterField
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     private const string ExtendedPropertiesNamespace = "http://schemas.openxmlformats.org/officeDocument/2006/extended-properties";
@@ -18,18 +18,18 @@ public static partial class SpreadsheetConverter2Oox {
     private const string XsiNamespace = "http://www.w3.org/2001/XMLSchema-instance";
 
     /// <summary>
-    /// The default mode without parameters: the same templates as vz, where the filter-condition
+    /// The default mode without parameters: the same templates as ApplyTemplatesDefaultWithComment, where the filter-condition
     /// template gets its commonComment default, the empty string.
     /// </summary>
-    private static void rw(XmlQueryRuntime runtime, XPathNavigator contextNode, double position) {
-        vz(runtime, contextNode, position, "");
+    private static void ApplyTemplatesDefault(XmlQueryRuntime runtime, XPathNavigator contextNode, double position) {
+        ApplyTemplatesDefaultWithComment(runtime, contextNode, position, "");
     }
 
     /// <summary>
-    /// The shadowed root template of the imported stylesheet (the main template aq takes its
+    /// The shadowed root template of the imported stylesheet (the main template WriteArchive takes its
     /// match): an empty archive.
     /// </summary>
-    private static void ms(XmlQueryRuntime runtime) {
+    private static void WriteEmptyArchive(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("pzip", "archive", ZipNamespace);
         output.WriteEndElement();
@@ -38,15 +38,15 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- the docProps parts of the archive ----
 
     /// <summary>
-    /// The content types of the docProps parts: app.xml always (ar writes it without meta.xml
+    /// The content types of the docProps parts: app.xml always (WriteExtendedProperties writes it without meta.xml
     /// too), core.xml when meta.xml has office:meta, custom.xml too when it has user-defined
-    /// fields (we).
+    /// fields (HasCustomProperties).
     /// </summary>
     private static void DocPropsContentTypes(XmlQueryRuntime runtime) {
         WriteOverride(runtime, "/docProps/app.xml", "application/vnd.openxmlformats-officedocument.extended-properties+xml");
         if (DocumentMeta(runtime) == null) return;
         WriteOverride(runtime, "/docProps/core.xml", "application/vnd.openxmlformats-package.core-properties+xml");
-        if (String.Equals(we(runtime).Value, "1")) {
+        if (String.Equals(HasCustomProperties(runtime).Value, "1")) {
             WriteOverride(runtime, "/docProps/custom.xml", "application/vnd.openxmlformats-officedocument.custom-properties+xml");
         }
     }
@@ -56,14 +56,14 @@ public static partial class SpreadsheetConverter2Oox {
         WriteRelationship(runtime, "rIdExtendedProperties", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/extended-properties", "docProps/app.xml");
         if (DocumentMeta(runtime) == null) return;
         WriteRelationship(runtime, "rIdCoreProperties", "http://schemas.openxmlformats.org/package/2006/relationships/metadata/core-properties", "docProps/core.xml");
-        if (String.Equals(we(runtime).Value, "1")) {
+        if (String.Equals(HasCustomProperties(runtime).Value, "1")) {
             WriteRelationship(runtime, "rIdCustomProperties", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/custom-properties", "docProps/custom.xml");
         }
     }
 
     /// <summary>
-    /// The docProps parts: app.xml is the extended properties that ar writes, core.xml is mode ue
-    /// over office:meta, custom.xml mode uf over it.
+    /// The docProps parts: app.xml is the extended properties that WriteExtendedProperties writes, core.xml is mode ApplyTemplatesCoreProperties
+    /// over office:meta, custom.xml mode ApplyTemplatesCustomProperties over it.
     /// </summary>
     private static void DocPropsParts(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
@@ -71,7 +71,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
         output.WriteStringUnchecked("docProps/app.xml");
         output.WriteEndAttributeUnchecked();
-        ar(runtime);
+        WriteExtendedProperties(runtime);
         output.WriteEndElement();
         XPathNavigator meta = DocumentMeta(runtime);
         if (meta == null) return;
@@ -79,14 +79,14 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
         output.WriteStringUnchecked("docProps/core.xml");
         output.WriteEndAttributeUnchecked();
-        ue(runtime, meta);
+        ApplyTemplatesCoreProperties(runtime, meta);
         output.WriteEndElement();
-        if (String.Equals(we(runtime).Value, "1")) {
+        if (String.Equals(HasCustomProperties(runtime).Value, "1")) {
             output.WriteStartElement("pzip", "entry", ZipNamespace);
             output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
             output.WriteStringUnchecked("docProps/custom.xml");
             output.WriteEndAttributeUnchecked();
-            uf(runtime, meta);
+            ApplyTemplatesCustomProperties(runtime, meta);
             output.WriteEndElement();
         }
     }
@@ -138,7 +138,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The user-defined fields that are extended properties: Company, Manager and HyperlinkBase of
     /// meta.xml, each as the app.xml element of the same name.
     /// </summary>
-    private static void mb(XmlQueryRuntime runtime) {
+    private static void WriteAppUserDefinedFields(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator metaIterator = default(ElementContentIterator);
         ElementContentIterator userDefinedIterator = default(ElementContentIterator);
@@ -168,7 +168,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Application: the meta:generator of meta.xml, the program that wrote the document.
     /// </summary>
-    private static void ma(XmlQueryRuntime runtime) {
+    private static void WriteAppApplication(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator metaIterator = default(ElementContentIterator);
         ElementContentIterator generatorIterator = default(ElementContentIterator);
@@ -194,7 +194,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// meta:document-statistic: applies the default mode to the statistics that app.xml keeps
     /// (page, word, character, paragraph and table counts); other statistics are left out.
     /// </summary>
-    private static void md(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteDocumentStatistics(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         AttributeIterator attributeIterator = default(AttributeIterator);
         int position = 0;
         attributeIterator.Create(contextNode);
@@ -202,13 +202,13 @@ public static partial class SpreadsheetConverter2Oox {
             XPathNavigator attribute = attributeIterator.Current;
             if (runtime.IsQNameEqual(attribute, 365, 4) || runtime.IsQNameEqual(attribute, 364, 4) || runtime.IsQNameEqual(attribute, 363, 4) || runtime.IsQNameEqual(attribute, 362, 4) || runtime.IsQNameEqual(attribute, 283, 4)) {
                 position++;
-                rw(runtime, attribute, XsltConvert.ToDouble(position));
+                ApplyTemplatesDefault(runtime, attribute, XsltConvert.ToDouble(position));
             }
         }
     }
 
     /// <summary>@meta:page-count: Pages.</summary>
-    private static void ly(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteAppPages(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Pages", ExtendedPropertiesNamespace);
         output.WriteString(contextNode.Value);
@@ -216,7 +216,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>@meta:word-count: Words.</summary>
-    private static void lz(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteAppWords(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Words", ExtendedPropertiesNamespace);
         output.WriteString(contextNode.Value);
@@ -224,7 +224,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>@meta:character-count: Characters.</summary>
-    private static void mc(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteAppCharacters(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Characters", ExtendedPropertiesNamespace);
         output.WriteString(contextNode.Value);
@@ -232,7 +232,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>@meta:paragraph-count: Paragraphs.</summary>
-    private static void me(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteAppParagraphs(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Paragraphs", ExtendedPropertiesNamespace);
         output.WriteString(contextNode.Value);
@@ -242,7 +242,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// @meta:table-count: HeadingPairs, the one heading "Worksheets" with the number of sheets.
     /// </summary>
-    private static void mf(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteAppHeadingPairs(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "HeadingPairs", ExtendedPropertiesNamespace);
         output.WriteStartElement("vt", "vector", VTypesNamespace);
@@ -269,11 +269,11 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- custom.xml ----
 
     /// <summary>
-    /// /office:document-meta/office:meta in mode uf: the custom-properties root, with the default
+    /// /office:document-meta/office:meta in mode ApplyTemplatesCustomProperties: the custom-properties root, with the default
     /// mode applied to each user-defined field that is not one of the app.xml or core.xml fields.
     /// The position among the fields numbers the property.
     /// </summary>
-    private static void lg(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCustomProperties(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator userDefinedIterator = default(ElementContentIterator);
         XPathNavigator nameNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -286,7 +286,7 @@ public static partial class SpreadsheetConverter2Oox {
             nameNav = SyncToNavigator(nameNav, userDefinedIterator.Current);
             string name = nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(4)) ? nameNav.Value : "";
             if (String.Equals(name, "") || String.Equals(name, "Company") || String.Equals(name, "Manager") || String.Equals(name, "HyperlinkBase") || String.Equals(name, "Category") || String.Equals(name, "Content Status")) continue;
-            rw(runtime, userDefinedIterator.Current, XsltConvert.ToDouble(position));
+            ApplyTemplatesDefault(runtime, userDefinedIterator.Current, XsltConvert.ToDouble(position));
         }
         output.WriteEndElement();
     }
@@ -296,7 +296,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// reserved), named by meta:name, typed by meta:value-type (float a vt:r8, boolean a vt:bool,
     /// anything else a vt:lpwstr).
     /// </summary>
-    private static void lx(XmlQueryRuntime runtime, XPathNavigator contextNode, double position) {
+    private static void WriteCustomProperty(XmlQueryRuntime runtime, XPathNavigator contextNode, double position) {
         XPathNavigator nameNav = null;
         XPathNavigator typeNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -323,13 +323,13 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- core.xml ----
 
     /// <summary>
-    /// /office:document-meta/office:meta in mode ue: the core-properties root. Mode ue goes to the
+    /// /office:document-meta/office:meta in mode ApplyTemplatesCoreProperties: the core-properties root. Mode ApplyTemplatesCoreProperties goes to the
     /// children that have a core property: every dc element, the meta elements of the core
     /// templates, the first meta:keyword (which writes all keywords) and the Category and Content
     /// Status fields. Other children (more keywords, printed-by, editing-duration, other fields)
     /// would only leave their text.
     /// </summary>
-    private static void lf(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreProperties(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ContentIterator childIterator = default(ContentIterator);
         XPathNavigator nameNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -357,73 +357,73 @@ public static partial class SpreadsheetConverter2Oox {
             else {
                 apply = String.Equals(child.NamespaceURI, runtime.GetAtomizedName(270)) || runtime.IsQNameEqual(child, 274, 4) || runtime.IsQNameEqual(child, 275, 4) || runtime.IsQNameEqual(child, 278, 4) || runtime.IsQNameEqual(child, 279, 4) || runtime.IsQNameEqual(child, 273, 4);
             }
-            if (apply) ue(runtime, child);
+            if (apply) ApplyTemplatesCoreProperties(runtime, child);
         }
         output.WriteEndElement();
     }
 
     /// <summary>meta:creation-date: dcterms:created.</summary>
-    private static void lh(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreCreated(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreDate(runtime, "dcterms", "created", DcTermsNamespace, contextNode.Value, true);
     }
 
     /// <summary>meta:initial-creator: dc:creator.</summary>
-    private static void li(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreCreator(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "creator", DcNamespace, contextNode.Value);
     }
 
     /// <summary>dc:description: dc:description.</summary>
-    private static void lj(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreDescription(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "description", DcNamespace, contextNode.Value);
     }
 
     /// <summary>dc:identifier: dc:identifier.</summary>
-    private static void lk(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreIdentifier(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "identifier", DcNamespace, contextNode.Value);
     }
 
     /// <summary>dc:language: dc:language.</summary>
-    private static void lm(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreLanguage(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "language", DcNamespace, contextNode.Value);
     }
 
     /// <summary>dc:creator, the last author: cp:lastModifiedBy.</summary>
-    private static void ln(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreLastModifiedBy(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "cp", "lastModifiedBy", CorePropertiesNamespace, contextNode.Value);
     }
 
     /// <summary>meta:print-date: cp:lastPrinted.</summary>
-    private static void lo(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreLastPrinted(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreDate(runtime, "cp", "lastPrinted", CorePropertiesNamespace, contextNode.Value, false);
     }
 
     /// <summary>dc:date: dcterms:modified.</summary>
-    private static void lp(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreModified(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreDate(runtime, "dcterms", "modified", DcTermsNamespace, contextNode.Value, true);
     }
 
     /// <summary>meta:editing-cycles: cp:revision.</summary>
-    private static void lq(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreRevision(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "cp", "revision", CorePropertiesNamespace, contextNode.Value);
     }
 
     /// <summary>dc:subject: dc:subject.</summary>
-    private static void lr(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreSubject(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "subject", DcNamespace, contextNode.Value);
     }
 
     /// <summary>dc:title: dc:title.</summary>
-    private static void ls(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreTitle(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "dc", "title", DcNamespace, contextNode.Value);
     }
 
     /// <summary>The user-defined field Category: cp:category.</summary>
-    private static void lt(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreCategory(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "cp", "category", CorePropertiesNamespace, contextNode.Value);
     }
 
     /// <summary>The user-defined field Content Status: cp:contentStatus.</summary>
-    private static void lu(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCoreContentStatus(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         WriteCoreProperty(runtime, "cp", "contentStatus", CorePropertiesNamespace, contextNode.Value);
     }
 
@@ -431,7 +431,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Global: cp:keywords, the meta:keyword values of meta.xml joined by ", " (no node without
     /// keywords). The keyword template writes it, so one element holds every keyword.
     /// </summary>
-    private static IList<XPathNavigator> lv(XmlQueryRuntime runtime) {
+    private static IList<XPathNavigator> CoreKeywords(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator metaIterator = default(ElementContentIterator);
         ElementContentIterator keywordIterator = default(ElementContentIterator);
@@ -463,14 +463,14 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Global: cp:version, the converter's version wd. The meta:generator template writes it.
+    /// Global: cp:version, the converter's version ConverterVersion. The meta:generator template writes it.
     /// </summary>
-    private static IList<XPathNavigator> lw(XmlQueryRuntime runtime) {
+    private static IList<XPathNavigator> CoreVersion(XmlQueryRuntime runtime) {
         XmlQueryOutput output;
         if (runtime.IsGlobalComputed(13) == false) {
             runtime.StartSequenceConstruction(out output);
             output.WriteStartElement("cp", "version", CorePropertiesNamespace);
-            output.WriteString(wd(runtime).Value);
+            output.WriteString(ConverterVersion(runtime).Value);
             output.WriteEndElement();
             runtime.SetGlobalValue(13, XsltConvert.EnsureNodeSet(runtime.EndSequenceConstruction(out output)));
         }
@@ -505,13 +505,13 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- the default mode over content.xml ----
 
     /// <summary>office:body in the default mode: goes on to office:spreadsheet.</summary>
-    private static void nc(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void ConvertBody(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
         int position = 0;
         spreadsheetIterator.Create(contextNode, runtime.GetAtomizedName(48), runtime.GetAtomizedName(1));
         while (spreadsheetIterator.MoveNext()) {
             position++;
-            rw(runtime, spreadsheetIterator.Current, XsltConvert.ToDouble(position));
+            ApplyTemplatesDefault(runtime, spreadsheetIterator.Current, XsltConvert.ToDouble(position));
         }
     }
 
@@ -519,7 +519,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// office:spreadsheet in the default mode: the cells that hold a note, whose template writes
     /// the note's comment.
     /// </summary>
-    private static void ne(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void ConvertSpreadsheetNotes(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         DescendantIterator cellIterator = default(DescendantIterator);
         ElementContentIterator noteIterator = default(ElementContentIterator);
         int position = 0;
@@ -528,7 +528,7 @@ public static partial class SpreadsheetConverter2Oox {
             noteIterator.Create(cellIterator.Current, runtime.GetAtomizedName(55), runtime.GetAtomizedName(1));
             if (noteIterator.MoveNext()) {
                 position++;
-                rw(runtime, cellIterator.Current, XsltConvert.ToDouble(position));
+                ApplyTemplatesDefault(runtime, cellIterator.Current, XsltConvert.ToDouble(position));
             }
         }
     }
@@ -540,7 +540,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// with one custom filter, table:operator as its operator (equal when it is none of the six
     /// comparisons) and table:value as its value.
     /// </summary>
-    private static void qx(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> commonComment) {
+    private static void WriteFilterColumn(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> commonComment) {
         XPathNavigator fieldNav = null;
         XPathNavigator operatorNav = null;
         XPathNavigator valueNav = null;
@@ -567,25 +567,25 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndElement();
     }
 
-    // ---- the header/footer field mode wc ----
+    // ---- the header/footer field mode ApplyTemplatesHeaderFooterField ----
 
     /// <summary>Text of a paragraph: its characters, with "&amp;" doubled as header codes need.</summary>
-    private static void rk(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteEscapedHeaderFooterText(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteString(contextNode.Value.Replace("&", "&&"));
     }
 
     /// <summary>text:span: its content in the same mode.</summary>
-    private static void rl(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void ConvertHeaderFooterSpan(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ContentIterator contentIterator = default(ContentIterator);
         contentIterator.Create(contextNode);
         while (contentIterator.MoveNext()) {
-            wc(runtime, contentIterator.Current);
+            ApplyTemplatesHeaderFooterField(runtime, contentIterator.Current);
         }
     }
 
     /// <summary>text:title: the document's dc:title from meta.xml, as text.</summary>
-    private static void rm(XmlQueryRuntime runtime) {
+    private static void WriteTitleField(XmlQueryRuntime runtime) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator metaIterator = default(ElementContentIterator);
         ElementContentIterator titleIterator = default(ElementContentIterator);
@@ -606,32 +606,32 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>text:sheet-name: the code of the sheet name.</summary>
-    private static void rn(XmlQueryRuntime runtime) {
+    private static void WriteSheetNameField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&A");
     }
 
     /// <summary>text:page-number: the code of the page number.</summary>
-    private static void ro(XmlQueryRuntime runtime) {
+    private static void WritePageNumberField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&P");
     }
 
     /// <summary>text:page-count: the code of the number of pages.</summary>
-    private static void rp(XmlQueryRuntime runtime) {
+    private static void WritePageCountField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&N");
     }
 
     /// <summary>text:date: the code of the date.</summary>
-    private static void rq(XmlQueryRuntime runtime) {
+    private static void WriteDateField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&D");
     }
 
     /// <summary>text:time: the code of the time.</summary>
-    private static void rr(XmlQueryRuntime runtime) {
+    private static void WriteTimeField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&T");
     }
 
     /// <summary>text:file-name: the code of the file name.</summary>
-    private static void rs(XmlQueryRuntime runtime) {
+    private static void WriteFileNameField(XmlQueryRuntime runtime) {
         runtime.Output.WriteString("&F");
     }
 }

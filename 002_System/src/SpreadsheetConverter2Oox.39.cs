@@ -20,7 +20,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// per note (its dc:creator), then the default mode over the sheet's cells that hold a note,
     /// whose template writes the comments.
     /// </summary>
-    private static void gc(XmlQueryRuntime runtime, double sheetId) {
+    private static void WriteSheetComments(XmlQueryRuntime runtime, double sheetId) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
         ElementContentIterator bodyIterator = default(ElementContentIterator);
         ElementContentIterator spreadsheetIterator = default(ElementContentIterator);
@@ -69,7 +69,7 @@ public static partial class SpreadsheetConverter2Oox {
                 cellNoteIterator.Create(cellIterator.Current, runtime.GetAtomizedName(55), runtime.GetAtomizedName(1));
                 if (cellNoteIterator.MoveNext()) {
                     position++;
-                    rw(runtime, cellIterator.Current, XsltConvert.ToDouble(position));
+                    ApplyTemplatesDefault(runtime, cellIterator.Current, XsltConvert.ToDouble(position));
                 }
             }
         }
@@ -79,9 +79,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// table:table-cell in the default mode: the comment of each office:annotation of the cell,
-    /// whose author is the note's place among the notes of its table (the authors of gc).
+    /// whose author is the note's place among the notes of its table (the authors of WriteSheetComments).
     /// </summary>
-    private static void mt(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteCellComments(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         ElementContentIterator noteIterator = default(ElementContentIterator);
         XPathPrecedingDocOrderIterator precedingIterator = default(XPathPrecedingDocOrderIterator);
         XPathNavigator table = contextNode.Clone();
@@ -93,7 +93,7 @@ public static partial class SpreadsheetConverter2Oox {
             while (precedingIterator.MoveNext()) {
                 if (table.IsDescendant(precedingIterator.Current)) authorId++;
             }
-            gd(runtime, noteIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltConvert.ToString(XsltConvert.ToDouble(authorId)), 1, runtime)));
+            WriteComment(runtime, noteIterator.Current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltConvert.ToString(XsltConvert.ToDouble(authorId)), 1, runtime)));
         }
     }
 
@@ -102,7 +102,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// before it, the rows of its table up to its row, both with their repetitions), by author
     /// authorId. Its text is the default mode over its paragraphs, one line each.
     /// </summary>
-    private static void gd(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> authorId) {
+    private static void WriteComment(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> authorId) {
         ElementContentIterator paragraphIterator = default(ElementContentIterator);
         XPathNavigator repeatNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -129,7 +129,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("ref");
         XmlQueryOutput refOutput = output;
         runtime.StartRtfConstruction(PartRelationshipsXslUri, out output);
-        cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
+        WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
         refOutput.WriteStringUnchecked(String.Concat(runtime.EndRtfConstruction(out output).Value, XsltConvert.ToString(rowNumber)));
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("authorId");
@@ -145,7 +145,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (paragraphIterator.MoveNext()) {
             position++;
             if (position > 1) output.WriteString("\n");
-            rw(runtime, paragraphIterator.Current, XsltConvert.ToDouble(position));
+            ApplyTemplatesDefault(runtime, paragraphIterator.Current, XsltConvert.ToDouble(position));
         }
         output.WriteEndElement();
         output.WriteEndElement();
@@ -156,7 +156,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The relationships of the VML drawing of sheet sheetNum: its note shapes refer to no other
     /// part, so the list is empty.
     /// </summary>
-    private static void kw(XmlQueryRuntime runtime, XPathNavigator root, XPathNavigator sheetNum) {
+    private static void WriteEmptyVmlDrawingRelationships(XmlQueryRuntime runtime, XPathNavigator root, XPathNavigator sheetNum) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
         output.WriteEndElement();
@@ -169,7 +169,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// table, at the frame's svg:x and svg:y with its svg:width and svg:height, named by draw:name
     /// and holding the frame's text.
     /// </summary>
-    private static void bj(XmlQueryRuntime runtime, XPathNavigator root) {
+    private static void WriteDrawingShapes(XmlQueryRuntime runtime, XPathNavigator root) {
         DescendantIterator frameIterator = default(DescendantIterator);
         DescendantIterator paragraphIterator = default(DescendantIterator);
         XPathNavigator attributeNav = null;
@@ -257,7 +257,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The relationships of drawing key0: its shapes refer to no other part, so the list is
     /// empty.
     /// </summary>
-    private static void kv(XmlQueryRuntime runtime, XPathNavigator root, double key0) {
+    private static void WriteEmptyDrawingRelationships(XmlQueryRuntime runtime, XPathNavigator root, double key0) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
         output.WriteEndElement();
@@ -276,12 +276,12 @@ public static partial class SpreadsheetConverter2Oox {
     // ---- the revision headers of the tracked changes ----
 
     /// <summary>
-    /// A tracked change in modes uc and ud: its header in revisionHeaders.xml. The header's guid
-    /// carries position, its relationship id is the change's generate-id (the one kq gives its
+    /// A tracked change in modes ApplyTemplatesRevisionHeader and ApplyTemplatesRevisionHeaderChildren: its header in revisionHeaders.xml. The header's guid
+    /// carries position, its relationship id is the change's generate-id (the one WriteRevisionHeadersRelationships gives its
     /// revision log), its author and time come from office:change-info, and its sheet map holds
-    /// the sheets that aq writes (no scenario tables), with their place among the tables as id.
+    /// the sheets that WriteArchive writes (no scenario tables), with their place among the tables as id.
     /// </summary>
-    private static void la(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> position) {
+    private static void WriteRevisionHeader(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> position) {
         ElementContentIterator infoIterator = default(ElementContentIterator);
         ElementContentIterator valueIterator = default(ElementContentIterator);
         ElementContentIterator documentIterator = default(ElementContentIterator);
@@ -352,10 +352,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// A tracked change in mode ug: the content type of its revision log,
-    /// xl/revisions/revisionLog{generate-id}.xml as kq and nv name it.
+    /// A tracked change in mode ApplyTemplatesRevisionLogContentTypes: the content type of its revision log,
+    /// xl/revisions/revisionLog{generate-id}.xml as WriteRevisionHeadersRelationships and WriteRevisionLogPart name it.
     /// </summary>
-    private static void mq(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteRevisionLogContentType(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
         output.WriteStartAttributeUnchecked("PartName");

@@ -11,12 +11,12 @@ public static partial class SpreadsheetConverter2Oox {
     
     /// <summary>
     /// Writes the workbook's numFmts element. It first warns about quarter and week date formats,
-    /// then writes a count attribute, then hands the first matching style of each kind to st with a
+    /// then writes a count attribute, then hands the first matching style of each kind to ApplyTemplatesNumFmtsWithId with a
     /// running start number. Reads "content.xml" and "styles.xml" through the external context.
     /// When a source is null, that source adds nothing to the warnings, the count or the emitted
     /// styles, but the numFmts element and its count attribute are still written.
     /// </summary>
-    private static void gh(XmlQueryRuntime xmlQueryRuntime) {
+    private static void WriteNumberFormats(XmlQueryRuntime xmlQueryRuntime) {
         ElementContentIterator elementContentIterator = default(ElementContentIterator);
         ElementContentIterator elementContentIterator2 = default(ElementContentIterator);
         ElementContentIterator elementContentIterator3 = default(ElementContentIterator);
@@ -354,7 +354,7 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (val13 == 1) {
                             // The first kind in "content.xml" starts numbering at 1.
-                            st(xmlQueryRuntime, elementContentIterator48.Current, xmlQueryRuntime.TextRtfConstruction("1", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, elementContentIterator48.Current, xmlQueryRuntime.TextRtfConstruction("1", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -377,7 +377,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if (val14 == 1) {
                             // This kind in "content.xml" also starts at "1" and is passed no
                             // offset from the other counters.
-                            st(xmlQueryRuntime, elementContentIterator51.Current, xmlQueryRuntime.TextRtfConstruction("1", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, elementContentIterator51.Current, xmlQueryRuntime.TextRtfConstruction("1", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -401,7 +401,7 @@ public static partial class SpreadsheetConverter2Oox {
                             // Start numbers run on from everything counted before them, in a fixed
                             // order of kind and document. Here the start is root4 + 1. Example: 3
                             // styles of the first kind in "content.xml" make this one start at 4.
-                            st(xmlQueryRuntime, elementContentIterator54.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, elementContentIterator54.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -425,7 +425,7 @@ public static partial class SpreadsheetConverter2Oox {
                             // Start is root4 + root6 + 1. Example: 3 and 2 make it start at 6. If
                             // the order of these blocks or of the summed terms changes, the start
                             // numbers stop lining up with the counts.
-                            st(xmlQueryRuntime, elementContentIterator57.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, elementContentIterator57.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -448,7 +448,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if (val17 == 1) {
                             // Adds root8, the count for this kind in "content.xml", to the running
                             // offset.
-                            st(xmlQueryRuntime, elementContentIterator60.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, elementContentIterator60.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -473,7 +473,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if (val18 == 1) {
                             // Adds root10 to the offset. Each later block adds exactly one more
                             // earlier counter.
-                            st(xmlQueryRuntime, val20.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val20.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -498,7 +498,7 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (val21 == 1) {
                             // Adds root12.
-                            st(xmlQueryRuntime, val24.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val24.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -523,7 +523,7 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (val25 == 1) {
                             // Adds root14.
-                            st(xmlQueryRuntime, val28.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val28.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -548,7 +548,7 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (val29 == 1) {
                             // Adds the count held in xPathNavigator.
-                            st(xmlQueryRuntime, val32.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val32.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -573,7 +573,7 @@ public static partial class SpreadsheetConverter2Oox {
                         }
                         if (val33 == 1) {
                             // Adds the count held in xPathNavigator2.
-                            st(xmlQueryRuntime, val36.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + XsltConvert.ToDouble(xPathNavigator2.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val36.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + XsltConvert.ToDouble(xPathNavigator2.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }
@@ -599,7 +599,7 @@ public static partial class SpreadsheetConverter2Oox {
                             // The last start number is 1 + the sum of the first nine counters,
                             // which is val11 + 1. Example: val11 = 10 gives 11. val12 counts this
                             // group's own styles, so it is left out of the offset.
-                            st(xmlQueryRuntime, val40.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + XsltConvert.ToDouble(xPathNavigator2.Value) + XsltConvert.ToDouble(xPathNavigator3.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
+                            ApplyTemplatesNumFmtsWithId(xmlQueryRuntime, val40.Current, xmlQueryRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(root4.Value) + XsltConvert.ToDouble(root6.Value) + XsltConvert.ToDouble(root8.Value) + XsltConvert.ToDouble(root10.Value) + XsltConvert.ToDouble(root12.Value) + XsltConvert.ToDouble(root14.Value) + XsltConvert.ToDouble(xPathNavigator.Value) + XsltConvert.ToDouble(xPathNavigator2.Value) + XsltConvert.ToDouble(xPathNavigator3.Value) + 1.0), "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), "");
                         }
                     }
                 }

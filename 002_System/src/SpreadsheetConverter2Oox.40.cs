@@ -14,7 +14,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Goes on to the next table: InsertSheetContent with the table's own generate-id as tableId.
     /// </summary>
-    private static void ParagraphContents(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator cellNumber, double sheetId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
+    private static void InsertNextSheetContent(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator cellNumber, double sheetId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
         InsertSheetContent(runtime, contextNode, XmlQueryNodeSequence.CreateOrReuse(null, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sheetId, 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(contextNode), 1, runtime)), multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
     }
 
@@ -23,11 +23,11 @@ public static partial class SpreadsheetConverter2Oox {
     /// to the table, which writes its sheetData. cellNumber is the shared-string index of the
     /// table's first text cell.
     /// </summary>
-    private static void OpenFormulaArray(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
+    private static void WriteWorksheet(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "worksheet", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         InsertColumns(runtime, contextNode);
-        uh(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
+        ApplyTemplatesSheetWithTableParams(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
         // After sheetData, in the worksheet's child order: sortState, mergeCells, then conditionalFormatting.
         InsertSortState(runtime, contextNode);
         InsertMergeCells(runtime, contextNode);
@@ -48,7 +48,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// as row 1 with the table's first shared-string index and column tags (ColumnTags). Each row
     /// goes on to the next one.
     /// </summary>
-    private static void ow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
+    private static void WriteSheetData(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator empty = runtime.TextRtfConstruction("", WorksheetsXslUri);
         output.WriteStartElement("", "sheetData", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
@@ -66,7 +66,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// this template, then the next row of the table follows with the row number advanced by the
     /// repetitions and the shared-string index advanced by the row's counted text cells.
     /// </summary>
-    private static void dd(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> rowParam7, IList<XPathItem> rowParam8, IList<XPathItem> rowParam9, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+    private static void ConvertRow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> rowParam7, IList<XPathItem> rowParam8, IList<XPathItem> rowParam9, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator repeatNav = null;
         ElementContentIterator cellIterator = default(ElementContentIterator);
@@ -82,7 +82,7 @@ public static partial class SpreadsheetConverter2Oox {
         cellIterator.Create(contextNode, runtime.GetAtomizedName(19), runtime.GetAtomizedName(10));
         while (cellIterator.MoveNext()) {
             if (HasCellContent(runtime, cellIterator.Current)) hasContent = true;
-            // A cell's note writes the row too, for the note's marks (dg).
+            // A cell's note writes the row too, for the note's marks (ConvertNote).
             noteIterator.Create(cellIterator.Current, runtime.GetAtomizedName(55), runtime.GetAtomizedName(1));
             if (noteIterator.MoveNext()) hasContent = true;
             if (IsSharedStringCell(runtime, cellIterator.Current)) countedCells++;
@@ -92,25 +92,25 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartAttributeUnchecked("r");
             output.WriteStringUnchecked(XsltConvert.ToString(row));
             output.WriteEndAttributeUnchecked();
-            if (instance == 1) ApplyTemplatesValue(runtime, contextNode, XsltConvert.ToString(row), repeat, contextNode);
-            else ve(runtime, contextNode, XsltConvert.ToString(row));
+            if (instance == 1) ApplyTemplatesRowAttributes(runtime, contextNode, XsltConvert.ToString(row), repeat, contextNode);
+            else ApplyTemplatesRepeatedRowAttributes(runtime, contextNode, XsltConvert.ToString(row));
             XPathNavigator none = runtime.TextRtfConstruction("", WorksheetsXslUri);
-            va(runtime, contextNode, none, none, none, none, none);
-            vc(runtime, contextNode, none, none, none, none, none);
+            ApplyTemplatesRowHeight(runtime, contextNode, none, none, none, none, none);
+            ApplyTemplatesOutlineLevel(runtime, contextNode, none, none, none, none, none);
             firstCell = NextCellOfRow(runtime, contextNode, true);
             if (firstCell != null) {
-                sh(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), rowParam9, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+                ApplyTemplatesSheetWithCellParams(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), rowParam9, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
             }
             output.WriteEndElement();
             if (instance < repeat) {
-                si(runtime, contextNode, runtime.TextRtfConstruction(XsltConvert.ToString(row + 1), WorksheetsXslUri), ToNavigator(runtime, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(instance + 1, 2, runtime)), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, rowParam7), ToNavigator(runtime, rowParam8), rowParam9, ToNavigator(runtime, tableId), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+                ApplyTemplatesSheetRowRepeat(runtime, contextNode, runtime.TextRtfConstruction(XsltConvert.ToString(row + 1), WorksheetsXslUri), ToNavigator(runtime, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(instance + 1, 2, runtime)), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, rowParam7), ToNavigator(runtime, rowParam8), rowParam9, ToNavigator(runtime, tableId), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
                 return;
             }
         }
         XPathNavigator nextRow = NextRowOfTable(runtime, contextNode, null);
         if (nextRow != null) {
             XPathNavigator empty = runtime.TextRtfConstruction("", WorksheetsXslUri);
-            sn(runtime, nextRow, empty, runtime.TextRtfConstruction(XsltConvert.ToString(row + repeat - instance + 1), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(cellNumber) + countedCells), WorksheetsXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+            ApplyTemplatesSheetNextRow(runtime, nextRow, empty, runtime.TextRtfConstruction(XsltConvert.ToString(row + repeat - instance + 1), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(cellNumber) + countedCells), WorksheetsXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
         }
     }
 
@@ -119,13 +119,13 @@ public static partial class SpreadsheetConverter2Oox {
     /// zero-based colNumber, then goes on to the next cell of the row, at colNumber plus the cell's
     /// table:number-columns-repeated, with the shared-string index advanced when this cell took one.
     /// </summary>
-    private static void df(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+    private static void ConvertCellAndNext(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
         ConvertCell(runtime, contextNode, colNumber, rowNumber, cellNumber, TableColumnTagNum, MergeCell, MergeCellStyle, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
         XPathNavigator nextCell = NextCellOfRow(runtime, contextNode, false);
         if (nextCell != null) {
             double next = XsltConvert.ToDouble(colNumber) + ColumnsRepeated(runtime, contextNode);
             double nextCellNumber = XsltConvert.ToDouble(cellNumber) + (IsSharedStringCell(runtime, contextNode) ? 1 : 0);
-            uw(runtime, nextCell, runtime.TextRtfConstruction(XsltConvert.ToString(next), CellXslUri), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(nextCellNumber), CellXslUri), runtime.TextRtfConstruction("", CellXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+            ApplyTemplatesWithCellParams(runtime, nextCell, runtime.TextRtfConstruction(XsltConvert.ToString(next), CellXslUri), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(nextCellNumber), CellXslUri), runtime.TextRtfConstruction("", CellXslUri), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
         }
     }
 
@@ -136,7 +136,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// time becomes its serial number; other text that reads as a number is that number. A cell
     /// with a style refers to its cellXfs entry (s).
     /// </summary>
-    private static void CellAlignment(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, XPathNavigator cellNumber, XPathNavigator position, XPathNavigator TableColumnTagNum, XPathNavigator MergeCell, XPathNavigator MergeCellStyle, XPathNavigator lastFormat, XPathNavigator multilines, XPathNavigator hyperlinkStyle, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator cellFormats, XPathNavigator cellStyles, XPathNavigator CheckIfConditional, XPathNavigator pivotCells) {
+    private static void WriteCellElements(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, XPathNavigator cellNumber, XPathNavigator position, XPathNavigator TableColumnTagNum, XPathNavigator MergeCell, XPathNavigator MergeCellStyle, XPathNavigator lastFormat, XPathNavigator multilines, XPathNavigator hyperlinkStyle, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator cellFormats, XPathNavigator cellStyles, XPathNavigator CheckIfConditional, XPathNavigator pivotCells) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator typeNav = null, valueNav = null, styleNav = null;
         ElementContentIterator paragraphIterator = default(ElementContentIterator);
@@ -181,7 +181,7 @@ public static partial class SpreadsheetConverter2Oox {
         string styleName = styleNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? styleNav.Value : "";
         if (styleName.Length == 0) {
             runtime.StartRtfConstruction(CellXslUri, out output);
-            AddCellSize(runtime, colNumber, 1, 1, TableColumnTagNum);
+            WriteColumnTagStyle(runtime, colNumber, 1, 1, TableColumnTagNum);
             styleName = runtime.EndRtfConstruction(out output).Value;
         }
         double format = CellFormatIndex(runtime, styleName, XsltConvert.ToDouble(cellFormats.Value));
@@ -190,7 +190,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartAttributeUnchecked("r");
             XmlQueryOutput refOutput = output;
             runtime.StartRtfConstruction(CellXslUri, out output);
-            cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + k, 2, runtime)));
+            WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + k, 2, runtime)));
             refOutput.WriteStringUnchecked(String.Concat(runtime.EndRtfConstruction(out output).Value, rowNumber.Value));
             output.WriteEndAttributeUnchecked();
             if (format > 0) {
@@ -220,7 +220,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the column letters of a zero-based column number: 0 gives "A", 25 "Z", 26 "AA".
     /// </summary>
-    private static void cj(XmlQueryRuntime runtime, IList<XPathItem> colNumber) {
+    private static void WriteColumnLetters(XmlQueryRuntime runtime, IList<XPathItem> colNumber) {
         XmlQueryOutput output = runtime.Output;
         double number = XsltConvert.ToDouble(colNumber);
         string letters = "";
@@ -233,11 +233,11 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the style that the column tags (TableColumnTagNum, entries "K&lt;column&gt;:&lt;style&gt;;"
-    /// that py builds from the table's columns, one-based and last column first) give to the
+    /// that WriteColumnTagEntries builds from the table's columns, one-based and last column first) give to the
     /// zero-based colNumber: the style of the nearest entry that starts at or before it, looked up
     /// from the entry at startColumn on. Writes nothing without tags.
     /// </summary>
-    private static void AddCellSize(XmlQueryRuntime runtime, XPathNavigator colNumber, double startColumn, double entry, XPathNavigator TableColumnTagNum) {
+    private static void WriteColumnTagStyle(XmlQueryRuntime runtime, XPathNavigator colNumber, double startColumn, double entry, XPathNavigator TableColumnTagNum) {
         XmlQueryOutput output = runtime.Output;
         double column = XsltConvert.ToDouble(colNumber.Value) + 1;
         double nearest = 0;
@@ -259,31 +259,31 @@ public static partial class SpreadsheetConverter2Oox {
     /// The parameterless form of the sheet mode (table, cells, row, column), used for nodes that
     /// the built-in rules reach: every parameter is an empty string.
     /// </summary>
-    private static void sa(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void ApplyTemplatesSheet(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator children = default(ContentIterator);
         IList<XPathItem> e = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         if (current.NodeType == XPathNodeType.Element) {
             if (runtime.IsQNameEqual(current, 11, 10)) {
-                ow(runtime, current, e, e, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)), e, e, e, e, e, e, e);
+                WriteSheetData(runtime, current, e, e, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)), e, e, e, e, e, e, e);
                 return;
             }
             if (runtime.IsQNameEqual(current, 19, 10) || runtime.IsQNameEqual(current, 77, 10)) {
-                df(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                ConvertCellAndNext(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
                 return;
             }
             if (runtime.IsQNameEqual(current, 44, 10)) {
-                dd(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                ConvertRow(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
                 return;
             }
             if (runtime.IsQNameEqual(current, 134, 10)) {
-                cx(runtime, current, e, e);
+                SkipSheetColumn(runtime, current, e, e);
                 return;
             }
         }
         if ((1 << (int)current.NodeType & 508) == 0) {
             children.Create(current);
-            while (children.MoveNext()) sa(runtime, children.Current);
+            while (children.MoveNext()) ApplyTemplatesSheet(runtime, children.Current);
         }
         else if ((1 << (int)current.NodeType & 395) == 0) {
             output.WriteString(current.Value);
@@ -293,60 +293,60 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The column template of the sheet mode: columns write nothing into sheetData.
     /// </summary>
-    private static void cx(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+    private static void SkipSheetColumn(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
     }
 
-    /// <summary>Rules of the sheet mode that no name test selects; they convert as cx does.</summary>
-    private static void pw(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
-        cx(runtime, contextNode, colNumber, result);
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as SkipSheetColumn does.</summary>
+    private static void SkipSheetColumnLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+        SkipSheetColumn(runtime, contextNode, colNumber, result);
     }
 
-    private static void oo(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
-        cx(runtime, contextNode, colNumber, result);
+    private static void SkipSheetColumnMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> result) {
+        SkipSheetColumn(runtime, contextNode, colNumber, result);
     }
 
-    /// <summary>Rules of the sheet mode that no name test selects; they convert as the row template dd does.</summary>
-    private static void qa(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
-        dd(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as the row template ConvertRow does.</summary>
+    private static void ConvertRowLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
+        ConvertRow(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
     }
 
-    private static void ot(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
-        dd(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    private static void ConvertRowMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
+        ConvertRow(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
     }
 
-    /// <summary>Rules of the sheet mode that no name test selects; they convert as the cell template df does.</summary>
-    private static void qb(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
-        df(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    /// <summary>Rules of the sheet mode that no name test selects; they convert as the cell template ConvertCellAndNext does.</summary>
+    private static void ConvertCellLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
+        ConvertCellAndNext(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
     }
 
-    private static void ou(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
-        df(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    private static void ConvertCellMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
+        ConvertCellAndNext(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
     }
 
     /// <summary>
-    /// The note template of the cell-content mode (sk): the note's marks at its cell
+    /// The note template of the cell-content mode (ApplyTemplatesCellContent): the note's marks at its cell
     /// (InsertCommentMarks), which the program's post-processing takes out of the sheet, turning
     /// the drawing mark into the note's shape in the sheet's VML drawing. The note's comment is in
-    /// the comments part (gc).
+    /// the comments part (WriteSheetComments).
     /// </summary>
-    private static void dg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+    private static void ConvertNote(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
         InsertCommentMarks(runtime, contextNode, colNumber, rowNumber);
     }
 
-    /// <summary>Rules of the cell-content mode that no name test selects; they convert as dg does.</summary>
-    private static void qc(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
-        dg(runtime, contextNode, colNumber, rowNumber);
+    /// <summary>Rules of the cell-content mode that no name test selects; they convert as ConvertNote does.</summary>
+    private static void ConvertNoteLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+        ConvertNote(runtime, contextNode, colNumber, rowNumber);
     }
 
-    private static void ov(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
-        dg(runtime, contextNode, colNumber, rowNumber);
+    private static void ConvertNoteMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber) {
+        ConvertNote(runtime, contextNode, colNumber, rowNumber);
     }
 
     /// <summary>
-    /// The row-attribute template (ApplyTemplatesValue, ve): a row with table:visibility="collapse"
+    /// The row-attribute template (ApplyTemplatesRowAttributes, ApplyTemplatesRepeatedRowAttributes): a row with table:visibility="collapse"
     /// is hidden.
     /// </summary>
-    private static void pk(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
+    private static void WriteRowHidden(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator visibilityNav = null;
         visibilityNav = SyncToNavigator(visibilityNav, contextNode);
@@ -358,10 +358,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The row template of the outline mode (vc): a row inside table:table-row-group elements gets
+    /// The row template of the outline mode (ApplyTemplatesOutlineLevel): a row inside table:table-row-group elements gets
     /// their number as its outlineLevel.
     /// </summary>
-    private static void qf(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    private static void WriteRowOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator ancestor = null;
         int level = 0;
@@ -377,23 +377,23 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The cell template of the outline mode (vc): outline levels belong to rows, so a cell writes
+    /// The cell template of the outline mode (ApplyTemplatesOutlineLevel): outline levels belong to rows, so a cell writes
     /// nothing.
     /// </summary>
-    private static void qg(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    private static void SkipCellOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
     }
 
     /// <summary>
-    /// The row template of the height mode (va): the row style's style:row-height (in points) as
+    /// The row template of the height mode (ApplyTemplatesRowHeight): the row style's style:row-height (in points) as
     /// ht, with customHeight unless the style asks for the optimal height.
     /// </summary>
-    private static void qk(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> b, IList<XPathItem> pStyle, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+    private static void WriteRowHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> b, IList<XPathItem> pStyle, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNameNav = null, familyNav = null, heightNav = null, optimalNav = null;
         ElementContentIterator propertiesIterator = default(ElementContentIterator);
         styleNameNav = SyncToNavigator(styleNameNav, contextNode);
         if (!styleNameNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) return;
-        foreach (XPathNavigator style in j(runtime, contextNode, styleNameNav.Value)) {
+        foreach (XPathNavigator style in KeyStyleByName(runtime, contextNode, styleNameNav.Value)) {
             familyNav = SyncToNavigator(familyNav, style);
             if (!(familyNav.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && String.Equals(familyNav.Value, "table-row"))) continue;
             propertiesIterator.Create(style, runtime.GetAtomizedName(435), runtime.GetAtomizedName(6));
@@ -417,21 +417,21 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The covered-cell (ql) and cell (qm) templates of the height mode (va): heights belong to
+    /// The covered-cell (SkipCoveredCellHeight) and cell (SkipCellHeight) templates of the height mode (ApplyTemplatesRowHeight): heights belong to
     /// rows, so a cell writes nothing.
     /// </summary>
-    private static void ql(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+    private static void SkipCoveredCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
     }
 
-    private static void qm(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr, IList<XPathItem> last, double position) {
+    private static void SkipCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr, IList<XPathItem> last, double position) {
     }
 
     /// <summary>
-    /// The column template of the column-style mode (uz): a column whose
+    /// The column template of the column-style mode (ApplyTemplatesColumnStyle): a column whose
     /// table:default-cell-style-name is not "Default" gets that style's cellXfs entry as style;
     /// cellFormats is the number of content.xml cell styles.
     /// </summary>
-    private static void db(XmlQueryRuntime runtime, XPathNavigator contextNode, double cellFormats, IList<XPathItem> r, IList<XPathItem> t) {
+    private static void WriteColumnStyle(XmlQueryRuntime runtime, XPathNavigator contextNode, double cellFormats, IList<XPathItem> r, IList<XPathItem> t) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNav = null;
         styleNav = SyncToNavigator(styleNav, contextNode);
@@ -444,9 +444,9 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
 
-    /// <summary>The parameterless form of the column-style mode uz, for nodes its built-in rule reaches.</summary>
-    private static void se(XmlQueryRuntime runtime, XPathNavigator current, double position) {
-        uz(runtime, current, 0, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
+    /// <summary>The parameterless form of the column-style mode ApplyTemplatesColumnStyle, for nodes its built-in rule reaches.</summary>
+    private static void ApplyTemplatesColumnStyleNoParams(XmlQueryRuntime runtime, XPathNavigator current, double position) {
+        ApplyTemplatesColumnStyle(runtime, current, 0, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
     }
 
     /// <summary>A length with the unit in, cm, mm, pt, pc or px, in points; NaN for other text.</summary>

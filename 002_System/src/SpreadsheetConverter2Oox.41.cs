@@ -8,13 +8,13 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// The attribute template of the column modes (ApplyTemplatesFormula, vg, vh), the columns'
-    /// counterpart of pk: writes on the open col element the width of the column's style
+    /// The attribute template of the column modes (ApplyTemplatesColumnAttributes, ApplyTemplatesTrailingColumnAttributes, ApplyTemplatesColumnAttributesChildren), the columns'
+    /// counterpart of WriteRowHidden: writes on the open col element the width of the column's style
     /// (style:table-column-properties/@style:column-width in characters, with customWidth),
     /// hidden for table:visibility="collapse" and outlineLevel for the table:table-column-group
     /// elements around the column. Everything comes from the column itself.
     /// </summary>
-    private static void pn(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
+    private static void WriteColumnAttributes(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNameNav = null, root = null, nameNav = null, familyNav = null, widthNav = null, visibilityNav = null, ancestor = null;
         ElementContentIterator contentIterator = default(ElementContentIterator);
@@ -75,12 +75,12 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The column template of the column walk (vi): writes the col element of one
+    /// The column template of the column walk (ApplyTemplatesColumns): writes the col element of one
     /// table:table-column, min and max the one-based first and last column it covers
-    /// (table:number-columns-repeated), and applies the attribute mode (ApplyTemplatesFormula) to
+    /// (table:number-columns-repeated), and applies the attribute mode (ApplyTemplatesColumnAttributes) to
     /// the column with its first column and repeat count.
     /// </summary>
-    private static void pe(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteColumn(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator table = null;
         table = SyncToNavigator(table, contextNode);
@@ -94,9 +94,9 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("max");
         output.WriteStringUnchecked(XsltConvert.ToString(first + repeat - 1));
         output.WriteEndAttributeUnchecked();
-        ApplyTemplatesFormula(runtime, contextNode, XsltConvert.ToString(first), repeat, table);
-        // The column's default cell style (uz): cellFormats is the number of content.xml cell styles.
-        uz(runtime, contextNode, CellStyles(runtime, false).Count, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
+        ApplyTemplatesColumnAttributes(runtime, contextNode, XsltConvert.ToString(first), repeat, table);
+        // The column's default cell style (ApplyTemplatesColumnStyle): cellFormats is the number of content.xml cell styles.
+        ApplyTemplatesColumnStyle(runtime, contextNode, CellStyles(runtime, false).Count, runtime.TextRtfConstruction("", CellXslUri), runtime.TextRtfConstruction("", CellXslUri));
         output.WriteEndElement();
     }
 }

@@ -8,11 +8,11 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Writes the cols element of a table's worksheet, before its sheetData: the column walk (vi)
+    /// Writes the cols element of a table's worksheet, before its sheetData: the column walk (ApplyTemplatesColumns)
     /// over the table's table:table-column, table:table-header-columns and
     /// table:table-column-group children gives one col per column. When the columns reach column
-    /// 256 with a collapsed one (px), the columns after the table's last, up to 16384, take the
-    /// last column's attributes (vg). A table without columns writes nothing.
+    /// 256 with a collapsed one (IsColumn256Collapsed), the columns after the table's last, up to 16384, take the
+    /// last column's attributes (ApplyTemplatesTrailingColumnAttributes). A table without columns writes nothing.
     /// </summary>
     private static void InsertColumns(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
@@ -21,14 +21,14 @@ public static partial class SpreadsheetConverter2Oox {
         XPathNavigator firstColumn = FirstColumnOfTable(runtime, contextNode);
         if (firstColumn == null) return;
         runtime.StartRtfConstruction(CellXslUri, out output);
-        px(runtime, firstColumn, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", CellXslUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", CellXslUri)));
+        IsColumn256Collapsed(runtime, firstColumn, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", CellXslUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", CellXslUri)));
         XPathNavigator lastCollapsed = runtime.EndRtfConstruction(out output);
         output.WriteStartElement("", "cols", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         childIterator.Create(contextNode);
         while (childIterator.MoveNext()) {
             XPathNavigator child = childIterator.Current;
             if (child.NodeType == XPathNodeType.Element && (runtime.IsQNameEqual(child, 134, 10) || runtime.IsQNameEqual(child, 291, 10) || runtime.IsQNameEqual(child, 386, 10))) {
-                vi(runtime, child);
+                ApplyTemplatesColumns(runtime, child);
             }
         }
         if (String.Equals(lastCollapsed.Value, "true")) {
@@ -47,7 +47,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteStartAttributeUnchecked("max");
                 output.WriteStringUnchecked("16384");
                 output.WriteEndAttributeUnchecked();
-                vg(runtime, lastColumn, XsltConvert.ToString(total + 1));
+                ApplyTemplatesTrailingColumnAttributes(runtime, lastColumn, XsltConvert.ToString(total + 1));
                 output.WriteEndElement();
             }
         }
@@ -56,7 +56,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The column tags of a table (TableColumnTagNum), which its rows carry down to the cells:
-    /// py's entries "K&lt;first column&gt;:&lt;default cell style&gt;;", one-based, from the
+    /// WriteColumnTagEntries's entries "K&lt;first column&gt;:&lt;default cell style&gt;;", one-based, from the
     /// table's first column on. Empty for a table without columns.
     /// </summary>
     private static XPathNavigator ColumnTags(XmlQueryRuntime runtime, XPathNavigator contextNode) {
@@ -64,18 +64,18 @@ public static partial class SpreadsheetConverter2Oox {
         XPathNavigator firstColumn = FirstColumnOfTable(runtime, contextNode);
         runtime.StartRtfConstruction(CellXslUri, out output);
         if (firstColumn != null) {
-            py(runtime, firstColumn, 1, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", CellXslUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("", CellXslUri)));
+            WriteColumnTagEntries(runtime, firstColumn, 1, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", CellXslUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("", CellXslUri)));
         }
         return runtime.EndRtfConstruction(out output);
     }
 
     /// <summary>
-    /// The column tag of a repeated column with a default cell style of its own (py): one entry at
+    /// The column tag of a repeated column with a default cell style of its own (WriteColumnTagEntries): one entry at
     /// its first column, "K&lt;colNumber&gt;:&lt;style&gt;;", before the tags of the columns before
     /// it (Tag). The entry stands for every column up to the next entry, so the repetitions take no
     /// entries of their own.
     /// </summary>
-    private static void ChildCellStyleVisibilityConfig_1(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator repeat, IList<XPathItem> colNumber, XPathNavigator endTag, XPathNavigator Tag, double position) {
+    private static void WriteRepeatedColumnTag(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator repeat, IList<XPathItem> colNumber, XPathNavigator endTag, XPathNavigator Tag, double position) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator navStyleName = null;
         navStyleName = SyncToNavigator(navStyleName, navLow);
@@ -83,11 +83,11 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The column tag of a column whose default cell style is "Default" (py): its cells take the
+    /// The column tag of a column whose default cell style is "Default" (WriteColumnTagEntries): its cells take the
     /// sheet's default format, so its entry "K&lt;colNumber&gt;:;" names no style; it still ends
     /// the style of the columns before it (Tag).
     /// </summary>
-    private static void ChildCellStyleVisibility_1(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator colNumber, XPathNavigator endTag, XPathNavigator Tag, XPathNavigator position) {
+    private static void WriteDefaultColumnTag(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator colNumber, XPathNavigator endTag, XPathNavigator Tag, XPathNavigator position) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStringUnchecked("K" + colNumber.Value + ":;" + Tag.Value);
     }

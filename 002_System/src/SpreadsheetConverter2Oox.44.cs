@@ -12,11 +12,11 @@ public static partial class SpreadsheetConverter2Oox {
     private const string NumberFormatXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl";
 
     /// <summary>
-    /// The style:style elements of root's document whose style:name is key0: the "style" key j,
+    /// The style:style elements of root's document whose style:name is key0: the "style" key KeyStyleByName,
     /// whose index serves it.
     /// </summary>
     private static IList<XPathNavigator> stylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return j(runtime, root, key0);
+        return KeyStyleByName(runtime, root, key0);
     }
 
     /// <summary>
@@ -103,7 +103,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// and, when that chain has none, taken from the style named parentCellStyleName, then from
     /// defaultCellStyleName. A hyperlink ("true") is underlined in the hyperlink colour.
     /// </summary>
-    private static void hb(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator category, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+    private static void WriteFontProperties(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator category, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
         XPathNavigator attributeNav = null, styleNav = null;
         XmlQueryOutput output = runtime.Output;
         bool isHyperlink = String.Equals(XsltConvert.ToString(hyperlink), "true");
@@ -187,8 +187,8 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Adds the font and the fill of the style at contextNode to the xf that iw has open: fontId
-    /// and fillId (this fillId replaces the "0" iw wrote), with applyFont and applyFill when they
+    /// Adds the font and the fill of the style at contextNode to the xf that WriteCellXf has open: fontId
+    /// and fillId (this fillId replaces the "0" WriteCellXf wrote), with applyFont and applyFill when they
     /// are not the defaults. The fonts are the default font 0, one per content.xml cell style with
     /// text properties (contentFontsCount of them), then one per styles.xml cell style with text
     /// properties; the fills are none, gray125, one per content.xml cell style with cell properties
@@ -196,7 +196,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// styles.xml one. A content.xml style without properties of its own takes those of its parent
     /// style in styles.xml.
     /// </summary>
-    private static void gv(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> multiLine, IList<XPathItem> FileName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFonts, IList<XPathItem> contentFillCount, IList<XPathItem> hyperlink, IList<XPathItem> hyperlinkId) {
+    private static void WriteXfFontAndFill(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> multiLine, IList<XPathItem> FileName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFonts, IList<XPathItem> contentFillCount, IList<XPathItem> hyperlink, IList<XPathItem> hyperlinkId) {
         XmlQueryOutput output = runtime.Output;
         bool named = String.Equals(XsltConvert.ToString(FileName), "styles");
         XPathNavigator parent = named ? null : ParentNamedStyle(runtime, contextNode);
@@ -236,7 +236,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes the xfId of a content.xml cell style: the place of its parent style among the
     /// styles.xml cell styles, which follow entry 0 of cellStyleXfs; 0 when it has none.
     /// </summary>
-    private static void gy(XmlQueryRuntime runtime, XPathNavigator contextNode) {
+    private static void WriteXfId(XmlQueryRuntime runtime, XPathNavigator contextNode) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator parent = ParentNamedStyle(runtime, contextNode);
         output.WriteStringUnchecked(XsltConvert.ToString(parent == null ? 0 : StylePosition(runtime, parent, -1)));
@@ -244,13 +244,13 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the numFmtId of the style at contextNode: 0 without a style:data-style-name, 49 (the
-    /// text format) for a number:text-style, else the id gh gave the number style of that name.
-    /// gh numbers the number, percentage, currency, date and time styles in that order, each kind
+    /// text format) for a number:text-style, else the id WriteNumberFormats gave the number style of that name.
+    /// WriteNumberFormats numbers the number, percentage, currency, date and time styles in that order, each kind
     /// first in content.xml then in styles.xml, so a style's id is its place among the styles of
     /// its kind and file plus the counts of all that come before. FileName "styles" looks the
     /// style up in styles.xml only, otherwise content.xml comes first.
     /// </summary>
-    private static void hv(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> FileName, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount) {
+    private static void WriteNumFmtId(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> FileName, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount) {
         ElementContentIterator documents = default(ElementContentIterator), containers = default(ElementContentIterator), styles = default(ElementContentIterator);
         XPathNavigator nameNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -291,12 +291,12 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The hyperlink form of the cell-format mode of ActionParagraphs: a table-cell style:style
-    /// goes to iw with the number-style, font and fill counts, the mark postStyleName and the
+    /// The hyperlink form of the cell-format mode of ApplyTemplatesContentCellXfsChildren: a table-cell style:style
+    /// goes to WriteCellXf with the number-style, font and fill counts, the mark postStyleName and the
     /// hyperlink flag; a number:boolean-style writes nothing; other nodes follow the built-in rules
-    /// through ActionParagraphs.
+    /// through ApplyTemplatesContentCellXfsChildren.
     /// </summary>
-    private static void tm(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator numStyleCount, XPathNavigator styleNumStyleCount, XPathNavigator percentStyleCount, XPathNavigator stylePercentStyleCount, XPathNavigator currencyStyleCount, XPathNavigator styleCurrencyStyleCount, XPathNavigator dateStyleCount, XPathNavigator styleDateStyleCount, XPathNavigator timeStyleCount, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator contentFillCount, XPathNavigator postStyleName, XPathNavigator hyperlink) {
+    private static void ApplyTemplatesHyperlinkXf(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator numStyleCount, XPathNavigator styleNumStyleCount, XPathNavigator percentStyleCount, XPathNavigator stylePercentStyleCount, XPathNavigator currencyStyleCount, XPathNavigator styleCurrencyStyleCount, XPathNavigator dateStyleCount, XPathNavigator styleDateStyleCount, XPathNavigator timeStyleCount, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator contentFillCount, XPathNavigator postStyleName, XPathNavigator hyperlink) {
         XPathNavigator familyNav = null;
         ElementContentIterator children = default(ElementContentIterator);
         ContentIterator content = default(ContentIterator);
@@ -311,7 +311,7 @@ public static partial class SpreadsheetConverter2Oox {
                     while (children.MoveNext()) {
                         multiLine.AddClone(children.Current);
                     }
-                    iw(runtime, node, position, XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount), empty, empty, XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount), XmlQueryNodeSequence.CreateOrReuse(null, postStyleName), XmlQueryNodeSequence.CreateOrReuse(null, hyperlink), empty, multiLine);
+                    WriteCellXf(runtime, node, position, XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount), empty, empty, XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount), XmlQueryNodeSequence.CreateOrReuse(null, postStyleName), XmlQueryNodeSequence.CreateOrReuse(null, hyperlink), empty, multiLine);
                     return;
                 }
             }
@@ -324,7 +324,7 @@ public static partial class SpreadsheetConverter2Oox {
             content.Create(node);
             while (content.MoveNext()) {
                 childPosition++;
-                ActionParagraphs(runtime, content.Current, XsltConvert.ToDouble(childPosition));
+                ApplyTemplatesContentCellXfsChildren(runtime, content.Current, XsltConvert.ToDouble(childPosition));
             }
         }
         else if ((1 << (int)node.NodeType & 395) == 0) {
@@ -333,21 +333,21 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The mode iz walks the cells with: a table:table-cell goes to iz with the counts, the
+    /// The mode WriteHyperlinkCellXfs walks the cells with: a table:table-cell goes to WriteHyperlinkCellXfs with the counts, the
     /// hyperlink mark as postStyleName and hyperlinkId; other nodes follow the built-in rules in
     /// this mode.
     /// </summary>
-    private static void tn(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numStyleCount, XPathNavigator styleNumStyleCount, XPathNavigator percentStyleCount, XPathNavigator stylePercentStyleCount, XPathNavigator currencyStyleCount, XPathNavigator styleCurrencyStyleCount, XPathNavigator dateStyleCount, XPathNavigator styleDateStyleCount, XPathNavigator timeStyleCount, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator contentFillCount, XPathNavigator isHyperlink, XPathNavigator hyperlinkId) {
+    private static void ApplyTemplatesHyperlinkCell(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numStyleCount, XPathNavigator styleNumStyleCount, XPathNavigator percentStyleCount, XPathNavigator stylePercentStyleCount, XPathNavigator currencyStyleCount, XPathNavigator styleCurrencyStyleCount, XPathNavigator dateStyleCount, XPathNavigator styleDateStyleCount, XPathNavigator timeStyleCount, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator contentFillCount, XPathNavigator isHyperlink, XPathNavigator hyperlinkId) {
         ContentIterator content = default(ContentIterator);
         XmlQueryOutput output = runtime.Output;
         if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 19, 10)) {
-            iz(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount), "", "", XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount), XmlQueryNodeSequence.CreateOrReuse(null, isHyperlink), XmlQueryNodeSequence.CreateOrReuse(null, hyperlinkId));
+            WriteHyperlinkCellXfs(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount), XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount), "", "", XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount), XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount), XmlQueryNodeSequence.CreateOrReuse(null, isHyperlink), XmlQueryNodeSequence.CreateOrReuse(null, hyperlinkId));
             return;
         }
         if ((1 << (int)node.NodeType & 508) == 0) {
             content.Create(node);
             while (content.MoveNext()) {
-                tn(runtime, content.Current, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount, contentFontsCount, styleFontsCount, contentFillCount, isHyperlink, hyperlinkId);
+                ApplyTemplatesHyperlinkCell(runtime, content.Current, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount, contentFontsCount, styleFontsCount, contentFillCount, isHyperlink, hyperlinkId);
             }
         }
         else if ((1 << (int)node.NodeType & 395) == 0) {

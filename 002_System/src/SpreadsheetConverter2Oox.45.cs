@@ -10,50 +10,50 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// The numFmts mode as gh applies it, with numId and styleName: the templates sp calls, with an
-    /// empty format. Children of other nodes go to sq.
+    /// The numFmts mode as WriteNumberFormats applies it, with numId and styleName: the templates ApplyTemplatesNumFmtsConditional calls, with an
+    /// empty format. Children of other nodes go to ApplyTemplatesNumFmtsChildren.
     /// </summary>
-    private static void st(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numId, string styleName) {
+    private static void ApplyTemplatesNumFmtsWithId(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numId, string styleName) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator children = default(ContentIterator);
         IList<XPathItem> format = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         IList<XPathItem> name = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(styleName, 1, runtime));
         switch (node.NodeType != XPathNodeType.Element ? -1 : !runtime.IsQNameEqual(node, 27, 22) ? !runtime.IsQNameEqual(node, 26, 22) ? !runtime.IsQNameEqual(node, 25, 22) ? !runtime.IsQNameEqual(node, 24, 22) ? !runtime.IsQNameEqual(node, 23, 22) ? !runtime.IsQNameEqual(node, 21, 22) ? -1 : 6 : 7 : 8 : 9 : 4 : 5) {
         case 0:
-            im(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WriteShadowedNumberNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         case 1:
-            io(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
+            SkipShadowedTextNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
             break;
         case 2:
-            ip(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WriteShadowedPercentNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         case 3:
-            iq(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WriteCurrencyNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         case 4:
-            fr(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
+            WriteDateStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
             break;
         case 5:
-            fs(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
+            WriteTimeStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
             break;
         case 6:
-            fc(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WriteNumberStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         case 7:
-            fd(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
+            SkipTextStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
             break;
         case 8:
-            fe(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WritePercentageStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         case 9:
-            ff(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
+            WriteCurrencyStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), format, name);
             break;
         default:
             if (((1 << (int)node.NodeType) & 508) == 0) {
                 children.Create(node);
                 while (children.MoveNext()) {
-                    sq(runtime, children.Current);
+                    ApplyTemplatesNumFmtsChildren(runtime, children.Current);
                 }
             }
             else if (((1 << (int)node.NodeType) & 395) == 0) {
@@ -64,48 +64,48 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The numFmts mode without parameters: the templates sp calls, each parameter empty.
+    /// The numFmts mode without parameters: the templates ApplyTemplatesNumFmtsConditional calls, each parameter empty.
     /// </summary>
-    private static void sq(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void ApplyTemplatesNumFmtsChildren(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator children = default(ContentIterator);
         IList<XPathItem> empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         switch (node.NodeType != XPathNodeType.Element ? -1 : !runtime.IsQNameEqual(node, 27, 22) ? !runtime.IsQNameEqual(node, 26, 22) ? !runtime.IsQNameEqual(node, 25, 22) ? !runtime.IsQNameEqual(node, 24, 22) ? !runtime.IsQNameEqual(node, 23, 22) ? !runtime.IsQNameEqual(node, 21, 22) ? -1 : 6 : 7 : 8 : 9 : 4 : 5) {
         case 0:
-            im(runtime, node, empty, empty, empty);
+            WriteShadowedNumberNumFmt(runtime, node, empty, empty, empty);
             break;
         case 1:
-            io(runtime, node, empty, empty);
+            SkipShadowedTextNumFmt(runtime, node, empty, empty);
             break;
         case 2:
-            ip(runtime, node, empty, empty, empty);
+            WriteShadowedPercentNumFmt(runtime, node, empty, empty, empty);
             break;
         case 3:
-            iq(runtime, node, empty, empty, empty);
+            WriteCurrencyNumFmt(runtime, node, empty, empty, empty);
             break;
         case 4:
-            fr(runtime, node, empty);
+            WriteDateStyleNumFmt(runtime, node, empty);
             break;
         case 5:
-            fs(runtime, node, empty);
+            WriteTimeStyleNumFmt(runtime, node, empty);
             break;
         case 6:
-            fc(runtime, node, empty, empty, empty);
+            WriteNumberStyleNumFmt(runtime, node, empty, empty, empty);
             break;
         case 7:
-            fd(runtime, node, empty, empty);
+            SkipTextStyleNumFmt(runtime, node, empty, empty);
             break;
         case 8:
-            fe(runtime, node, empty, empty, empty);
+            WritePercentageStyleNumFmt(runtime, node, empty, empty, empty);
             break;
         case 9:
-            ff(runtime, node, empty, empty, empty);
+            WriteCurrencyStyleNumFmt(runtime, node, empty, empty, empty);
             break;
         default:
             if (((1 << (int)node.NodeType) & 508) == 0) {
                 children.Create(node);
                 while (children.MoveNext()) {
-                    sq(runtime, children.Current);
+                    ApplyTemplatesNumFmtsChildren(runtime, children.Current);
                 }
             }
             else if (((1 << (int)node.NodeType) & 395) == 0) {
@@ -117,49 +117,49 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The numFmts mode as the templates hand on to the next style of their kind: numId, the
-    /// format carried so far and styleName go to the templates sp calls. Children of other nodes
-    /// go to sq.
+    /// format carried so far and styleName go to the templates ApplyTemplatesNumFmtsConditional calls. Children of other nodes
+    /// go to ApplyTemplatesNumFmtsChildren.
     /// </summary>
-    private static void sr(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numId, XPathNavigator format, string styleName) {
+    private static void ApplyTemplatesNumFmtsWithFormat(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator numId, XPathNavigator format, string styleName) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator children = default(ContentIterator);
         IList<XPathItem> name = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(styleName, 1, runtime));
         switch (node.NodeType != XPathNodeType.Element ? -1 : !runtime.IsQNameEqual(node, 27, 22) ? !runtime.IsQNameEqual(node, 26, 22) ? !runtime.IsQNameEqual(node, 25, 22) ? !runtime.IsQNameEqual(node, 24, 22) ? !runtime.IsQNameEqual(node, 23, 22) ? !runtime.IsQNameEqual(node, 21, 22) ? -1 : 6 : 7 : 8 : 9 : 4 : 5) {
         case 0:
-            im(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WriteShadowedNumberNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         case 1:
-            io(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
+            SkipShadowedTextNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
             break;
         case 2:
-            ip(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WriteShadowedPercentNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         case 3:
-            iq(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WriteCurrencyNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         case 4:
-            fr(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
+            WriteDateStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
             break;
         case 5:
-            fs(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
+            WriteTimeStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId));
             break;
         case 6:
-            fc(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WriteNumberStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         case 7:
-            fd(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
+            SkipTextStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), name);
             break;
         case 8:
-            fe(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WritePercentageStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         case 9:
-            ff(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
+            WriteCurrencyStyleNumFmt(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, numId), XmlQueryNodeSequence.CreateOrReuse(null, format), name);
             break;
         default:
             if (((1 << (int)node.NodeType) & 508) == 0) {
                 children.Create(node);
                 while (children.MoveNext()) {
-                    sq(runtime, children.Current);
+                    ApplyTemplatesNumFmtsChildren(runtime, children.Current);
                 }
             }
             else if (((1 << (int)node.NodeType) & 395) == 0) {
@@ -171,52 +171,52 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The number:text-style template of the numFmts mode: a text format is Excel's built-in text
-    /// format 49, which hv gives the cells, so it writes no numFmt entry.
+    /// format 49, which WriteNumFmtId gives the cells, so it writes no numFmt entry.
     /// </summary>
-    private static void fd(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> styleName) {
+    private static void SkipTextStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> styleName) {
     }
 
     /// <summary>
-    /// The number:currency-style template of the numFmts mode: it converts as iq does, the
-    /// currency symbol coded by fp.
+    /// The number:currency-style template of the numFmts mode: it converts as WriteCurrencyNumFmt does, the
+    /// currency symbol coded by WriteCurrencySymbolCode.
     /// </summary>
-    private static void ff(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
-        iq(runtime, current, numId, format, styleName);
+    private static void WriteCurrencyStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
+        WriteCurrencyNumFmt(runtime, current, numId, format, styleName);
     }
 
-    /// <summary>Rules of the numFmts mode that no name test selects; they convert as fc does.</summary>
-    private static void im(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
-        fc(runtime, current, numId, format, styleName);
+    /// <summary>Rules of the numFmts mode that no name test selects; they convert as WriteNumberStyleNumFmt does.</summary>
+    private static void WriteShadowedNumberNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
+        WriteNumberStyleNumFmt(runtime, current, numId, format, styleName);
     }
 
-    /// <summary>Rules of the numFmts mode that no name test selects; they convert as fd does.</summary>
-    private static void io(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> styleName) {
-        fd(runtime, current, numId, styleName);
+    /// <summary>Rules of the numFmts mode that no name test selects; they convert as SkipTextStyleNumFmt does.</summary>
+    private static void SkipShadowedTextNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> styleName) {
+        SkipTextStyleNumFmt(runtime, current, numId, styleName);
     }
 
-    /// <summary>Rules of the numFmts mode that no name test selects; they convert as fe does.</summary>
-    private static void ip(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
-        fe(runtime, current, numId, format, styleName);
+    /// <summary>Rules of the numFmts mode that no name test selects; they convert as WritePercentageStyleNumFmt does.</summary>
+    private static void WriteShadowedPercentNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName) {
+        WritePercentageStyleNumFmt(runtime, current, numId, format, styleName);
     }
 
     /// <summary>
-    /// The number:date-style template: writes the numFmt entry numId with the code fg builds, for
+    /// The number:date-style template: writes the numFmt entry numId with the code WriteNumberFormatCode builds, for
     /// example "DD.MM.YYYY", then goes on to the next date style with numId + 1.
     /// </summary>
-    private static void fr(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
+    private static void WriteDateStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
         WriteStyleNumFmt(runtime, current, numId, 14);
     }
 
     /// <summary>
-    /// The number:time-style template: writes the numFmt entry numId with the code fg builds, for
+    /// The number:time-style template: writes the numFmt entry numId with the code WriteNumberFormatCode builds, for
     /// example "HH:MM:SS", then goes on to the next time style with numId + 1.
     /// </summary>
-    private static void fs(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
+    private static void WriteTimeStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId) {
         WriteStyleNumFmt(runtime, current, numId, 15);
     }
 
     /// <summary>
-    /// The numFmt entry numId of a date or time style (fr, fs), with the code fg builds, then the
+    /// The numFmt entry numId of a date or time style (WriteDateStyleNumFmt, WriteTimeStyleNumFmt), with the code WriteNumberFormatCode builds, then the
     /// next style of name filter filter after it, with numId + 1.
     /// </summary>
     private static void WriteStyleNumFmt(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> numId, int filter) {
@@ -229,13 +229,13 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("formatCode");
         XmlQueryOutput attrOutput = output;
         runtime.StartRtfConstruction(NumberFormatXslUri, out output);
-        fg(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+        WriteNumberFormatCode(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
         attrOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         siblings.Create(current, runtime.GetNameFilter(filter));
         if (siblings.MoveNext()) {
-            st(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
+            ApplyTemplatesNumFmtsWithId(runtime, siblings.Current, runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri), "");
         }
     }
 
@@ -245,12 +245,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// without decimal-places), number:scientific-number "0.00E+00" (min-integer-digits,
     /// decimal-places, min-exponent-digits), number:text
     /// its text (quoted unless it is only spaces, signs and separators; in a percentage style the
-    /// "%" is left to fe), number:currency-symbol the symbol code in currency (as fp built it) or
+    /// "%" is left to WritePercentageStyleNumFmt), number:currency-symbol the symbol code in currency (as WriteCurrencySymbolCode built it) or
     /// else the quoted symbol, number:text-content "@", and number:day, month, year, day-of-week,
     /// hours, minutes, seconds and am-pm their date and time codes, long or short after
     /// number:style ("DD" or "D").
     /// </summary>
-    private static void fg(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> currency) {
+    private static void WriteNumberFormatCode(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathItem> currency) {
         ContentIterator children = default(ContentIterator);
         XPathNavigator attributeNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -328,7 +328,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// number:language and number:country (de, DE), or "[$€]" when they are missing or name no
     /// locale.
     /// </summary>
-    private static void fp(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator symbol, IList<XPathItem> country, IList<XPathItem> language) {
+    private static void WriteCurrencySymbolCode(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator symbol, IList<XPathItem> country, IList<XPathItem> language) {
         XmlQueryOutput output = runtime.Output;
         string locale = "";
         if (country.Count > 0 && language.Count > 0) {
@@ -348,7 +348,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// gives fgColor and bgColor FFFFFF00 (a cell format paints a solid fill in fgColor, a dxf of
     /// a conditional format in bgColor). Object is the caller's and changes nothing here.
     /// </summary>
-    private static void gl(XmlQueryRuntime runtime, XPathNavigator color, XPathNavigator Object) {
+    private static void WriteSolidPatternFill(XmlQueryRuntime runtime, XPathNavigator color, XPathNavigator Object) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "patternFill", MainNamespace);
         output.WriteStartAttributeUnchecked("patternType");
@@ -365,11 +365,11 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The fonts mode with the hyperlink flag (ja): the style:text-properties of a table-cell style
-    /// go to iu, which writes their font; a number:boolean-style and text write nothing; other
-    /// nodes follow the built-in rules through sz.
+    /// The fonts mode with the hyperlink flag (WriteCellHyperlinkFonts): the style:text-properties of a table-cell style
+    /// go to WriteCellStyleFont, which writes their font; a number:boolean-style and text write nothing; other
+    /// nodes follow the built-in rules through ApplyTemplatesFonts.
     /// </summary>
-    private static void tq(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator hyperlink) {
+    private static void ApplyTemplatesFontsWithHyperlink(XmlQueryRuntime runtime, XPathNavigator node, XPathNavigator hyperlink) {
         XPathNavigator parentNav = null, familyNav = null;
         ContentIterator children = default(ContentIterator);
         XmlQueryOutput output = runtime.Output;
@@ -379,7 +379,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (parentNav.MoveToParent()) {
                     familyNav = SyncToNavigator(familyNav, parentNav);
                     if (familyNav.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && String.Equals(familyNav.Value, "table-cell")) {
-                        iu(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, hyperlink));
+                        WriteCellStyleFont(runtime, node, XmlQueryNodeSequence.CreateOrReuse(null, hyperlink));
                         return;
                     }
                 }
@@ -394,7 +394,7 @@ public static partial class SpreadsheetConverter2Oox {
         if (((1 << (int)node.NodeType) & 508) == 0) {
             children.Create(node);
             while (children.MoveNext()) {
-                sz(runtime, children.Current);
+                ApplyTemplatesFonts(runtime, children.Current);
             }
         }
         else if (((1 << (int)node.NodeType) & 395) == 0) {
@@ -404,19 +404,19 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the mergeCell of a spanned cell from its zero-based start and end columns (as
-    /// letters, through cj) and its start and end rows: columns 1 to 2 of rows 2 to 3 give
+    /// letters, through WriteColumnLetters) and its start and end rows: columns 1 to 2 of rows 2 to 3 give
     /// "B2:C3".
     /// </summary>
-    private static void je(XmlQueryRuntime runtime, XPathNavigator startRow, XPathNavigator startColumn, XPathNavigator endRow, XPathNavigator endColumn, XPathNavigator styleName, IList<XPathItem> mergeStyle) {
+    private static void WriteMergeCell(XmlQueryRuntime runtime, XPathNavigator startRow, XPathNavigator startColumn, XPathNavigator endRow, XPathNavigator endColumn, XPathNavigator styleName, IList<XPathItem> mergeStyle) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "mergeCell", MainNamespace);
         output.WriteStartAttributeUnchecked("ref");
         XmlQueryOutput refOutput = output;
         runtime.StartRtfConstruction(MergeRangeXslUri, out output);
-        cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(startColumn.Value), 2, runtime)));
+        WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(startColumn.Value), 2, runtime)));
         string start = runtime.EndRtfConstruction(out output).Value;
         runtime.StartRtfConstruction(MergeRangeXslUri, out output);
-        cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(endColumn.Value), 2, runtime)));
+        WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(endColumn.Value), 2, runtime)));
         string end = runtime.EndRtfConstruction(out output).Value;
         refOutput.WriteStringUnchecked(String.Concat(start, startRow.Value, ":", end, endRow.Value));
         output.WriteEndAttributeUnchecked();
@@ -425,7 +425,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     private const string MergeRangeXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
 
-    /// <summary>The [Content_Types].xml override of the styles part (aq).</summary>
+    /// <summary>The [Content_Types].xml override of the styles part (WriteArchive).</summary>
     private static void WriteStylesContentType(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Override", "http://schemas.openxmlformats.org/package/2006/content-types");
@@ -438,7 +438,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndElement();
     }
 
-    /// <summary>The workbook's relationship to the styles part (aq).</summary>
+    /// <summary>The workbook's relationship to the styles part (WriteArchive).</summary>
     private static void WriteStylesRelationship(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
@@ -455,15 +455,15 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes the xl/styles.xml entry (aq): numFmts from gh; fonts (a default font, then the font
-    /// mode sz gives the text properties of each content.xml, then each styles.xml cell style, then
-    /// the fonts of hyperlinked text, HyperlinkFonts); fills (none, gray125, then the fill mode tc
+    /// Writes the xl/styles.xml entry (WriteArchive): numFmts from WriteNumberFormats; fonts (a default font, then the font
+    /// mode ApplyTemplatesFonts gives the text properties of each content.xml, then each styles.xml cell style, then
+    /// the fonts of hyperlinked text, HyperlinkFonts); fills (none, gray125, then the fill mode ApplyTemplatesFills
     /// gives the cell properties of each content.xml, then each styles.xml cell style); one empty
-    /// border; cellStyleXfs (a default, then the xf mode td gives each styles.xml cell style);
-    /// cellXfs (a default, then the xf of each content.xml cell style through ActionPostParagraphs,
-    /// then td's of each styles.xml cell style); cellStyles (Normal, then it's of each styles.xml
-    /// cell style); the dxfs of the conditions' styles (WriteDxfs). The counts that gv and hv
-    /// number fonts, fills and number formats by are worked out here the way gh counts.
+    /// border; cellStyleXfs (a default, then the xf mode ApplyTemplatesCellXfs gives each styles.xml cell style);
+    /// cellXfs (a default, then the xf of each content.xml cell style through ApplyTemplatesContentCellXfs,
+    /// then ApplyTemplatesCellXfs's of each styles.xml cell style); cellStyles (Normal, then WriteCellStyle's of each styles.xml
+    /// cell style); the dxfs of the conditions' styles (WriteDxfs). The counts that WriteXfFontAndFill and WriteNumFmtId
+    /// number fonts, fills and number formats by are worked out here the way WriteNumberFormats counts.
     /// </summary>
     private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);
@@ -482,7 +482,7 @@ public static partial class SpreadsheetConverter2Oox {
             if (StylePosition(runtime, style, 214) > 0) styleFills++;
         }
         // The counts of number, percentage, currency, date and time styles, each in content.xml
-        // then in styles.xml, as gh numbers them.
+        // then in styles.xml, as WriteNumberFormats numbers them.
         int[] kinds = { 21, 21, 24, 24, 25, 25, 26, 26, 27 };
         XPathNavigator[] counts = new XPathNavigator[kinds.Length];
         for (int index = 0; index < kinds.Length; index++) {
@@ -504,7 +504,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked("xl/styles.xml");
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("", "styleSheet", MainNamespace);
-        gh(runtime);
+        WriteNumberFormats(runtime);
 
         output.WriteStartElement("", "fonts", MainNamespace);
         output.WriteStartAttributeUnchecked("count");
@@ -530,7 +530,7 @@ public static partial class SpreadsheetConverter2Oox {
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] { contentStyles, namedStyles }) {
             foreach (XPathNavigator style in styles) {
                 properties.Create(style, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) sz(runtime, properties.Current);
+                if (properties.MoveNext()) ApplyTemplatesFonts(runtime, properties.Current);
             }
         }
         output.XsltCopyOf(hyperlinkFonts);
@@ -552,7 +552,7 @@ public static partial class SpreadsheetConverter2Oox {
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] { contentStyles, namedStyles }) {
             foreach (XPathNavigator style in styles) {
                 properties.Create(style, runtime.GetAtomizedName(214), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) tc(runtime, properties.Current);
+                if (properties.MoveNext()) ApplyTemplatesFills(runtime, properties.Current);
             }
         }
         output.WriteEndElement();
@@ -575,7 +575,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         WriteDefaultXf(runtime, false);
         for (int index = 0; index < namedStyles.Count; index++) {
-            td(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellStyleXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
+            ApplyTemplatesCellXfs(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellStyleXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
         }
         output.WriteEndElement();
 
@@ -587,10 +587,10 @@ public static partial class SpreadsheetConverter2Oox {
         for (int index = 0; index < contentStyles.Count; index++) {
             nameNav = SyncToNavigator(nameNav, contentStyles[index]);
             XPathNavigator postStyleName = runtime.TextRtfConstruction(nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? nameNav.Value : "", StylesPartXslUri);
-            ActionPostParagraphs(runtime, contentStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], contentFontsNav, styleFontsNav, contentFillsNav, postStyleName);
+            ApplyTemplatesContentCellXfs(runtime, contentStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], contentFontsNav, styleFontsNav, contentFillsNav, postStyleName);
         }
         for (int index = 0; index < namedStyles.Count; index++) {
-            td(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
+            ApplyTemplatesCellXfs(runtime, namedStyles[index], index + 1, counts[0], counts[1], counts[2], counts[3], counts[4], counts[5], counts[6], counts[7], counts[8], stylesFile, runtime.TextRtfConstruction("cellXfs", StylesPartXslUri), contentFontsNav, styleFontsNav, contentFillsNav);
         }
         output.WriteEndElement();
 
@@ -610,7 +610,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         for (int index = 0; index < namedStyles.Count; index++) {
-            it(runtime, namedStyles[index], index + 1);
+            WriteCellStyle(runtime, namedStyles[index], index + 1);
         }
         output.WriteEndElement();
         WriteDxfs(runtime);

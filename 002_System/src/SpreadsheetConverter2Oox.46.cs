@@ -3,12 +3,12 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 //--------------------------
-// SpreadsheetConverter2Oox: the lookups of the keys that key resolves by name, built like ac..ap
+// SpreadsheetConverter2Oox: the lookups of the keys that WriteKeyNodesByName resolves by name, built like KeyTimeStyleByName to KeyTableStyleByName
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The lookup of the keys below: writes the document's elements of name filter filter, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
     private static void KeyElements(XmlQueryRuntime runtime, XPathNavigator root, string key0, int filter) {
         DescendantIterator descendants = default(DescendantIterator);
@@ -26,40 +26,40 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Key "chart": writes the chart:chart elements (filter 0) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void b(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyChartElements(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 0);
     }
 
     /// <summary>
     /// Key "chart": writes the office:chart elements (filter 1) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void c(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyOfficeChartElements(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 1);
     }
 
     /// <summary>
     /// Key "pivot": writes the table:data-pilot-table elements (filter 2) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void d(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyDataPilotTables(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 2);
     }
 
     /// <summary>
     /// Key "table": writes the table:table elements (filter 3) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void e(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyAllTables(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 3);
     }
 
     /// <summary>
     /// Key "table": the table:table elements (filter 3) by table:name, under index id 0.
     /// </summary>
-    private static IList<XPathNavigator> f(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyTableByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 0, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -80,32 +80,32 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Key "rows": writes the table:table-rows elements (filter 4) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void g(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyTableRowsElements(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 4);
     }
 
     /// <summary>
     /// Key "header": writes the table:table-header-rows elements (filter 5) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void h(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyTableHeaderRows(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 5);
     }
 
     /// <summary>
     /// Key "series": writes the chart:series elements (filter 6) of the document, but only
-    /// when key0 is ""; like al, no index is built.
+    /// when key0 is ""; like KeyStyleMap, no index is built.
     /// </summary>
-    private static void i(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static void KeyChartSeries(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         KeyElements(runtime, root, key0, 6);
     }
 
     /// <summary>
     /// Key "numtextStyle": the style:style elements (filter 8) by style:data-style-name, under index id 4.
     /// </summary>
-    private static IList<XPathNavigator> m(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyStyleByDataStyleName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 4, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -127,14 +127,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as m, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> n(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return m(runtime, root, key0);
+    private static IList<XPathNavigator> KeyStyleByDataStyleNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyStyleByDataStyleName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "table-cell": the table:table-cell elements (filter 9) by table:style-name, under index id 6.
     /// </summary>
-    private static IList<XPathNavigator> o(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyCellByStyleName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 6, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -156,14 +156,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as o, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> p(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return o(runtime, root, key0);
+    private static IList<XPathNavigator> KeyCellByStyleNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyCellByStyleName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "number": the number:number-style elements (filter 10) by style:name, under index id 8.
     /// </summary>
-    private static IList<XPathNavigator> q(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyNumberStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 8, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -185,28 +185,28 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as q, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> r(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return q(runtime, root, key0);
+    private static IList<XPathNavigator> KeyNumberStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyNumberStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Same definition as q, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> s(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return q(runtime, root, key0);
+    private static IList<XPathNavigator> KeyNumberStyleByNameThird(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyNumberStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Same definition as q, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> t(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return q(runtime, root, key0);
+    private static IList<XPathNavigator> KeyNumberStyleByNameFourth(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyNumberStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "text": the number:text-style elements (filter 11) by style:name, under index id 12.
     /// </summary>
-    private static IList<XPathNavigator> u(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyTextStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 12, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -228,14 +228,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as u, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> v(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return u(runtime, root, key0);
+    private static IList<XPathNavigator> KeyTextStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyTextStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "percentage": the number:percentage-style elements (filter 12) by style:name, under index id 14.
     /// </summary>
-    private static IList<XPathNavigator> w(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyPercentageStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 14, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -257,14 +257,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as w, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> x(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return w(runtime, root, key0);
+    private static IList<XPathNavigator> KeyPercentageStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyPercentageStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "currency": the number:currency-style elements (filter 13) by style:name, under index id 16.
     /// </summary>
-    private static IList<XPathNavigator> y(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyCurrencyStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 16, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -286,14 +286,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as y, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> z(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return y(runtime, root, key0);
+    private static IList<XPathNavigator> KeyCurrencyStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyCurrencyStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Key "date": the number:date-style elements (filter 14) by style:name, under index id 18.
     /// </summary>
-    private static IList<XPathNavigator> aa(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyDateStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 18, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -313,17 +313,17 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Same definition as aa, whose index serves it.
+    /// Same definition as KeyDateStyleByName, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> ab(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return aa(runtime, root, key0);
+    private static IList<XPathNavigator> KeyDateStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyDateStyleByName(runtime, root, key0);
     }
 
     /// <summary>
-    /// Key "ConfigItem": same definition as ai (config:config-item by config:name), cached
+    /// Key "ConfigItem": same definition as KeyConfigItemByName (config:config-item by config:name), cached
     /// separately under id 27.
     /// </summary>
-    private static IList<XPathNavigator> aj(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyConfigItemByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 27, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);

@@ -45,11 +45,11 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes the xl/sharedStrings.xml entry: one si per text cell that InsertSheetContent counts
+    /// Writes the xl/sharedStrings.xml entry: one ApplyTemplatesSheetRowRepeat per text cell that InsertSheetContent counts
     /// (IsSharedStringCell, booleans included), over the tables in document order, so that the
-    /// running count a sheet cell carries is the position of its si. A cell whose text has a
-    /// text:span becomes rich text: its paragraphs go through mode sy, which writes runs. Any other
-    /// cell gets one t, its paragraphs going through mode sx; a paragraph after the first starts
+    /// running count a sheet cell carries is the position of its ApplyTemplatesSheetRowRepeat. A cell whose text has a
+    /// text:span becomes rich text: its paragraphs go through mode ApplyTemplatesRichText, which writes runs. Any other
+    /// cell gets one t, its paragraphs going through mode ApplyTemplatesPlainText; a paragraph after the first starts
     /// with a line break in both modes.
     /// </summary>
     private static void WriteSharedStringsPart(XmlQueryRuntime runtime) {
@@ -95,7 +95,7 @@ public static partial class SpreadsheetConverter2Oox {
                                 if (rich) {
                                     paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
                                     while (paragraphIterator.MoveNext()) {
-                                        sy(runtime, paragraphIterator.Current);
+                                        ApplyTemplatesRichText(runtime, paragraphIterator.Current);
                                     }
                                 }
                                 else {
@@ -105,7 +105,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     output.WriteEndAttributeUnchecked();
                                     paragraphIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
                                     while (paragraphIterator.MoveNext()) {
-                                        sx(runtime, paragraphIterator.Current);
+                                        ApplyTemplatesPlainText(runtime, paragraphIterator.Current);
                                     }
                                     output.WriteEndElement();
                                 }
@@ -121,18 +121,18 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The span template of mode sy: a run for the span, as mu writes it.
+    /// The span template of mode ApplyTemplatesRichText: a run for the span, as WriteSpanRun writes it.
     /// </summary>
-    private static void ic(XmlQueryRuntime runtime, XPathNavigator node) {
-        mu(runtime, node);
+    private static void WriteSpanRunTemplate(XmlQueryRuntime runtime, XPathNavigator node) {
+        WriteSpanRun(runtime, node);
     }
 
     /// <summary>
-    /// The text template of mode sy: text whose parent is a paragraph, link, span or annotation
+    /// The text template of mode ApplyTemplatesRichText: text whose parent is a paragraph, link, span or annotation
     /// becomes a run of its own without run properties, its text written (and escaped) by ie.
     /// Text anywhere else writes nothing.
     /// </summary>
-    private static void id(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteParagraphTextRun(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         string parentName = ParentQualifiedName(node);
         if (!string.Equals(parentName, "text:p") && !string.Equals(parentName, "text:a") && !string.Equals(parentName, "text:span") && !string.Equals(parentName, "office:annotation")) {
@@ -146,45 +146,45 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
         output.WriteStringUnchecked("preserve");
         output.WriteEndAttributeUnchecked();
-        ie(runtime, node);
+        WriteParagraphText(runtime, node);
         output.WriteEndElement();
         output.WriteEndElement();
     }
 
     /// <summary>
-    /// A paragraph after the first in mode sy: the line-break run, as ij writes it.
+    /// A paragraph after the first in mode ApplyTemplatesRichText: the line-break run, as WriteStyledParagraphBreak writes it.
     /// </summary>
-    private static void mz(XmlQueryRuntime runtime, XPathNavigator node) {
-        ij(runtime, node);
+    private static void WriteShadowedStyledParagraphBreak(XmlQueryRuntime runtime, XPathNavigator node) {
+        WriteStyledParagraphBreak(runtime, node);
     }
 
     /// <summary>
-    /// A paragraph after the first in mode sx: a line break and the paragraph, as ik writes them.
+    /// A paragraph after the first in mode ApplyTemplatesPlainText: a line break and the paragraph, as WritePlainParagraphBreak writes them.
     /// </summary>
-    private static void na(XmlQueryRuntime runtime, XPathNavigator node) {
-        ik(runtime, node);
+    private static void WriteShadowedPlainParagraphBreak(XmlQueryRuntime runtime, XPathNavigator node) {
+        WritePlainParagraphBreak(runtime, node);
     }
 
     /// <summary>
-    /// A paragraph after the first in mode sy: the line-break run of WriteParagraphBreakRun.
+    /// A paragraph after the first in mode ApplyTemplatesRichText: the line-break run of WriteParagraphBreakRun.
     /// </summary>
-    private static void ol(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteShadowedParagraphBreakRun(XmlQueryRuntime runtime, XPathNavigator node) {
         WriteParagraphBreakRun(runtime, node);
     }
 
     /// <summary>
-    /// A paragraph after the first in mode sx: the line break of WriteLineBreak.
+    /// A paragraph after the first in mode ApplyTemplatesPlainText: the line break of WriteLineBreak.
     /// </summary>
-    private static void om(XmlQueryRuntime runtime, XPathNavigator node) {
+    private static void WriteShadowedLineBreak(XmlQueryRuntime runtime, XPathNavigator node) {
         WriteLineBreak(runtime, node);
     }
 
     /// <summary>
-    /// Writes "true" when code is four hexadecimal digits, so that il escapes the "_xHHHH_" it
+    /// Writes "true" when code is four hexadecimal digits, so that WriteEscapedHexCodes escapes the "_xHHHH_" it
     /// came from. One character is checked per call and carried over to result: "00E9" gives
     /// "true", while "00G9" or "12" write nothing.
     /// </summary>
-    private static void co(XmlQueryRuntime runtime, XPathNavigator code, IList<XPathItem> result) {
+    private static void IsHexCode(XmlQueryRuntime runtime, XPathNavigator code, IList<XPathItem> result) {
         XmlQueryOutput output = runtime.Output;
         if (string.Equals(code.Value, "")) {
             if (XsltConvert.ToString(result).Length == 4) {
@@ -195,7 +195,7 @@ public static partial class SpreadsheetConverter2Oox {
         string first = XsltFunctions.Substring(code.Value, 1d, 1d);
         if (XsltFunctions.Contains("0123456789ABCDEFabcdef", first)) {
             XmlQueryItemSequence checkedSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltConvert.ToString(result), first), 1, runtime));
-            co(runtime, runtime.TextRtfConstruction(XsltFunctions.Substring(code.Value, 2d), SharedStringsXslUri), checkedSequence);
+            IsHexCode(runtime, runtime.TextRtfConstruction(XsltFunctions.Substring(code.Value, 2d), SharedStringsXslUri), checkedSequence);
         }
     }
 
@@ -203,7 +203,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The "style" key: the style:style elements of the context's document whose style:name is
     /// key0. The index is built on first use for this root and cached under id 1.
     /// </summary>
-    private static IList<XPathNavigator> j(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> KeyStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 1, out ind)) {
             DescendantIterator docOrderDistinct = default(DescendantIterator);
@@ -225,22 +225,22 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Same definition as j, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> k(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return j(runtime, root, key0);
+    private static IList<XPathNavigator> KeyStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyStyleByName(runtime, root, key0);
     }
 
     /// <summary>
     /// Same definition as j, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> l(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return j(runtime, root, key0);
+    private static IList<XPathNavigator> KeyStyleByNameThird(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+        return KeyStyleByName(runtime, root, key0);
     }
 
     /// <summary>
-    /// The text-style mode (as ts) with the cell's style name and default cell style name only: a
-    /// style:style goes to gz with hyperlink "false", its text-properties to ha.
+    /// The text-style mode (as ApplyTemplatesTextStyleWithHyperlink) with the cell's style name and default cell style name only: a
+    /// style:style goes to WriteStyleRunProperties with hyperlink "false", its text-properties to ConvertRunTextProperties.
     /// </summary>
-    private static void tr(XmlQueryRuntime runtime, XPathNavigator _input, XPathNavigator d0Position, XPathNavigator d1Param) {
+    private static void ApplyTemplatesTextStyleNoHyperlink(XmlQueryRuntime runtime, XPathNavigator _input, XPathNavigator d0Position, XPathNavigator d1Param) {
         XmlQueryOutput output = runtime.Output;
         switch (_input.NodeType == XPathNodeType.Element
           ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
@@ -248,11 +248,11 @@ public static partial class SpreadsheetConverter2Oox {
           : -1)
         {
             case 2: {
-                gz(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                WriteStyleRunProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
                 return;
             }
             case 3: {
-                ha(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                ConvertRunTextProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                 return;
             }
             default: {
@@ -260,7 +260,7 @@ public static partial class SpreadsheetConverter2Oox {
                     ContentIterator children = new ContentIterator();
                     children.Create(_input);
                     while (children.MoveNext())
-                        tj(runtime, children.Current);
+                        ApplyTemplatesTextStyleChildren(runtime, children.Current);
                 }
                 else if (0 == ((1 << (int)_input.NodeType) & 395))
                     output.WriteString(_input.Value);
@@ -273,7 +273,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// The parameterless form of the text-style mode, for nodes that the built-in rules reach:
     /// every parameter takes its default.
     /// </summary>
-    private static void tj(XmlQueryRuntime runtime, XPathNavigator _input) {
+    private static void ApplyTemplatesTextStyleChildren(XmlQueryRuntime runtime, XPathNavigator _input) {
         XmlQueryOutput output = runtime.Output;
         switch (_input.NodeType == XPathNodeType.Element
           ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
@@ -281,11 +281,11 @@ public static partial class SpreadsheetConverter2Oox {
           : -1)
         {
             case 2: {
-                gz(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
                 return;
             }
             case 3: {
-                ha(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                 return;
             }
             default: {
@@ -293,7 +293,7 @@ public static partial class SpreadsheetConverter2Oox {
                     ContentIterator children = new ContentIterator();
                     children.Create(_input);
                     while (children.MoveNext())
-                        tj(runtime, children.Current);
+                        ApplyTemplatesTextStyleChildren(runtime, children.Current);
                 }
                 else if (0 == ((1 << (int)_input.NodeType) & 395))
                     output.WriteString(_input.Value);
@@ -304,24 +304,24 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The style:style template of the text-style mode: a run's rPr, whose properties come from the
-    /// style's text-properties (ha), applied in the same mode with the same parameters.
+    /// style's text-properties (ConvertRunTextProperties), applied in the same mode with the same parameters.
     /// </summary>
-    private static void gz(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+    private static void WriteStyleRunProperties(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
         ElementContentIterator properties = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "rPr", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         properties.Create(context, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
         while (properties.MoveNext()) {
-            ts(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), TextStylesXslUri));
+            ApplyTemplatesTextStyleWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), TextStylesXslUri));
         }
         output.WriteEndElement();
     }
 
     /// <summary>
-    /// The style:text-properties template of the text-style mode: the run properties that iy
-    /// writes (hb under "textstyles").
+    /// The style:text-properties template of the text-style mode: the run properties that WriteTextStyleRunProperties
+    /// writes (WriteFontProperties under "textstyles").
     /// </summary>
-    private static void ha(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
-        iy(runtime, context, parentCellStyleName, defaultCellStyleName, hyperlink);
+    private static void ConvertRunTextProperties(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+        WriteTextStyleRunProperties(runtime, context, parentCellStyleName, defaultCellStyleName, hyperlink);
     }
 }

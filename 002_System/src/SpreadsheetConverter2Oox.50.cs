@@ -50,14 +50,14 @@ public static partial class SpreadsheetConverter2Oox {
     /// number holds the value of the first position letters; the next letter is added to it and
     /// the template goes on with the one after, until no letter is left.
     /// </summary>
-    private static void cl(XmlQueryRuntime runtime, IList<XPathItem> colLetters, IList<XPathItem> position, double number) {
+    private static void WriteColumnNumber(XmlQueryRuntime runtime, IList<XPathItem> colLetters, IList<XPathItem> position, double number) {
         XmlQueryOutput output = runtime.Output;
         string letters = XsltConvert.ToString(colLetters);
         double done = XsltConvert.ToDouble(position);
         if (done < letters.Length) {
             string letter = XsltFunctions.Substring(letters, done + 1, 1);
             double value = XsltFunctions.SubstringBefore("ABCDEFGHIJKLMNOPQRSTUVWXYZ", letter).Length + 1;
-            cl(runtime, colLetters, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(done + 1, 2, runtime)), number * 26 + value);
+            WriteColumnNumber(runtime, colLetters, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(done + 1, 2, runtime)), number * 26 + value);
         }
         else {
             output.WriteStringUnchecked(XsltConvert.ToString(number));

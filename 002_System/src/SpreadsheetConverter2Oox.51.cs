@@ -12,7 +12,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the conditionalFormatting of the table when the document has styles with
     /// style:map children (styleFile, the "name|name|" list InsertSheetContent builds, is not
-    /// empty): the first cell of each row goes to the conditional cell template vw, at column 0
+    /// empty): the first cell of each row goes to the conditional cell template WriteCellConditionalFormatting, at column 0
     /// and the row's number (rows counted with their table:number-rows-repeated).
     /// </summary>
     private static void InsertConditionalFormatting(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator styleFile) {
@@ -28,7 +28,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (row != null) {
             XPathNavigator firstCell = NextCellOfRow(runtime, row, true);
             if (firstCell != null) {
-                vw(runtime, firstCell, runtime.TextRtfConstruction("0", ConditionalXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), ConditionalXslUri), columnTags, empty, tableName);
+                WriteCellConditionalFormatting(runtime, firstCell, runtime.TextRtfConstruction("0", ConditionalXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), ConditionalXslUri), columnTags, empty, tableName);
             }
             repeatNav = SyncToNavigator(repeatNav, row);
             rowNumber += repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
@@ -44,10 +44,10 @@ public static partial class SpreadsheetConverter2Oox {
     /// rowNumber over its row's table:number-rows-repeated rows), with one cfRule per style:map in
     /// map order (priority 1, 2, …): type "cellIs" with the operator of the style:condition
     /// ("expression" for is-true-formula), the dxfId of its style:apply-style-name (the place of
-    /// that name in ConditionStyles) and the formulas that qp writes. Then the walk goes on
+    /// that name in ConditionStyles) and the formulas that WriteConditionFormulas writes. Then the walk goes on
     /// to the next cell of the row (ProcessNextCell).
     /// </summary>
-    private static void vw(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> tableName) {
+    private static void WriteCellConditionalFormatting(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> tableName) {
         ElementContentIterator contentIterator = default(ElementContentIterator);
         ElementContentIterator stylesIterator = default(ElementContentIterator);
         ElementContentIterator styleIterator = default(ElementContentIterator);
@@ -59,7 +59,7 @@ public static partial class SpreadsheetConverter2Oox {
         if (styleName.Length == 0 && HasCellContent(runtime, contextNode)) {
             // A cell without a style of its own takes its column's default cell style (the column tags).
             runtime.StartRtfConstruction(ConditionalXslUri, out output);
-            AddCellSize(runtime, colNumber, 1, 1, runtime.TextRtfConstruction(XsltConvert.ToString(TableColumnTagNum), ConditionalXslUri));
+            WriteColumnTagStyle(runtime, colNumber, 1, 1, runtime.TextRtfConstruction(XsltConvert.ToString(TableColumnTagNum), ConditionalXslUri));
             styleName = runtime.EndRtfConstruction(out output).Value;
         }
         XPathNavigator cellStyle = null;
@@ -92,10 +92,10 @@ public static partial class SpreadsheetConverter2Oox {
                 double lastRow = row + (repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1) - 1;
                 double lastColumn = column + ColumnsRepeated(runtime, contextNode) - 1;
                 runtime.StartRtfConstruction(ConditionalXslUri, out output);
-                cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
+                WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
                 XPathNavigator firstLetters = runtime.EndRtfConstruction(out output);
                 runtime.StartRtfConstruction(ConditionalXslUri, out output);
-                cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(lastColumn, 2, runtime)));
+                WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(lastColumn, 2, runtime)));
                 XPathNavigator lastLetters = runtime.EndRtfConstruction(out output);
                 string sqref = String.Concat(firstLetters.Value, XsltConvert.ToString(row));
                 if (lastColumn != column || lastRow != row) {
@@ -112,7 +112,7 @@ public static partial class SpreadsheetConverter2Oox {
                     priority++;
                     conditionNav = SyncToNavigator(conditionNav, mapIterator.Current);
                     string condition = conditionNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? conditionNav.Value : "";
-                    // The signs are tested in qp's order, so "<=" is not read as "<" nor "!=" as "=".
+                    // The signs are tested in WriteConditionFormulas's order, so "<=" is not read as "<" nor "!=" as "=".
                     string type = "cellIs";
                     string conditionOperator = "";
                     if (XsltFunctions.Contains(condition, "is-true-formula")) type = "expression";
@@ -144,7 +144,7 @@ public static partial class SpreadsheetConverter2Oox {
                         output.WriteStringUnchecked(XsltConvert.ToString((double)dxfId));
                         output.WriteEndAttributeUnchecked();
                     }
-                    qp(runtime, mapIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(tableName), ConditionalXslUri));
+                    WriteConditionFormulas(runtime, mapIterator.Current, runtime.TextRtfConstruction(XsltConvert.ToString(tableName), ConditionalXslUri));
                     output.WriteEndElement();
                 }
                 output.WriteEndElement();
@@ -175,8 +175,8 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes the dxfs of styles.xml (WriteStylesPart), when a condition applies a style: one dxf
-    /// per name of ConditionStyles with the font (sz) of the style's style:text-properties and the
-    /// fill (tc) of its style:table-cell-properties, the style being the cell style of that name in
+    /// per name of ConditionStyles with the font (ApplyTemplatesFonts) of the style's style:text-properties and the
+    /// fill (ApplyTemplatesFills) of its style:table-cell-properties, the style being the cell style of that name in
     /// styles.xml, else in content.xml's automatic styles.
     /// </summary>
     private static void WriteDxfs(XmlQueryRuntime runtime) {
@@ -197,9 +197,9 @@ public static partial class SpreadsheetConverter2Oox {
                 nameNav = SyncToNavigator(nameNav, style);
                 if (!nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) || !String.Equals(nameNav.Value, name)) continue;
                 properties.Create(style, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) sz(runtime, properties.Current);
+                if (properties.MoveNext()) ApplyTemplatesFonts(runtime, properties.Current);
                 properties.Create(style, runtime.GetAtomizedName(214), runtime.GetAtomizedName(6));
-                if (properties.MoveNext()) tc(runtime, properties.Current);
+                if (properties.MoveNext()) ApplyTemplatesFills(runtime, properties.Current);
                 break;
             }
             output.WriteEndElement();
@@ -214,7 +214,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// "$A$1" and "['Other'.B2]" gives "'Other'!B2". Text around references, such as a number or
     /// a quoted string, is copied.
     /// </summary>
-    private static void qq(XmlQueryRuntime runtime, XPathNavigator contextNode, string value, string result, IList<XPathItem> tableName) {
+    private static void ConvertConditionOperand(XmlQueryRuntime runtime, XPathNavigator contextNode, string value, string result, IList<XPathItem> tableName) {
         XmlQueryOutput output = runtime.Output;
         if (!XsltFunctions.Contains(value, "[")) {
             output.WriteString(String.Concat(result, value));
@@ -224,6 +224,6 @@ public static partial class SpreadsheetConverter2Oox {
         string sheet = XsltFunctions.Translate(XsltFunctions.SubstringBefore(reference, "."), "$", "");
         string cell = XsltFunctions.SubstringAfter(reference, ".");
         string translated = sheet.Length == 0 || String.Equals(XsltFunctions.Translate(sheet, "'", ""), XsltConvert.ToString(tableName)) ? cell : String.Concat(sheet, "!", cell);
-        qq(runtime, contextNode, XsltFunctions.SubstringAfter(value, "]"), String.Concat(result, XsltFunctions.SubstringBefore(value, "["), translated), tableName);
+        ConvertConditionOperand(runtime, contextNode, XsltFunctions.SubstringAfter(value, "]"), String.Concat(result, XsltFunctions.SubstringBefore(value, "["), translated), tableName);
     }
 }

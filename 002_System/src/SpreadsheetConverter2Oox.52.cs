@@ -14,7 +14,7 @@ public static partial class SpreadsheetConverter2Oox {
     private const string VmlExcelNamespace = "urn:schemas-microsoft-com:office:excel";
 
     /// <summary>
-    /// The content types of the parts beside the sheets: for sheet N (the Nth table:table, as aq
+    /// The content types of the parts beside the sheets: for sheet N (the Nth table:table, as WriteArchive
     /// numbers them) with notes, xl/commentsN.xml and xl/drawings/vmlDrawingN.vml; with draw:frame
     /// shapes, xl/drawings/drawingN.xml.
     /// </summary>
@@ -40,9 +40,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The parts beside each sheet N that has notes or draw:frame shapes: its relationships
-    /// (xl/worksheets/_rels/sheetN.xml.rels), for notes the comments part (at), the VML drawing
-    /// of their shapes and its relationships (aw), for shapes the drawing part (ay) and its
-    /// relationships (av).
+    /// (xl/worksheets/_rels/sheetN.xml.rels), for notes the comments part (WriteCommentsPart), the VML drawing
+    /// of their shapes and its relationships (WriteVmlDrawingRelationshipsPart), for shapes the drawing part (WriteDrawingPart) and its
+    /// relationships (WriteDrawingRelationshipsPart).
     /// </summary>
     private static void SheetParts(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
@@ -85,12 +85,12 @@ public static partial class SpreadsheetConverter2Oox {
                 WriteOleObjectParts(runtime, table, false);
             }
             if (notes) {
-                at(runtime, (double)sheet.Key);
-                aw(runtime, table, (double)sheet.Key, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
+                WriteCommentsPart(runtime, (double)sheet.Key);
+                WriteVmlDrawingRelationshipsPart(runtime, table, (double)sheet.Key, runtime.TextRtfConstruction(sheetNumber, PartRelationshipsXslUri));
             }
             if (frames) {
-                ay(runtime, table, (double)sheet.Key);
-                av(runtime, table, (double)sheet.Key);
+                WriteDrawingPart(runtime, table, (double)sheet.Key);
+                WriteDrawingRelationshipsPart(runtime, table, (double)sheet.Key);
             }
         }
     }
@@ -166,7 +166,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
 
-    /// <summary>A table has notes when one of its cells holds an office:annotation (as gc lists them).</summary>
+    /// <summary>A table has notes when one of its cells holds an office:annotation (as WriteSheetComments lists them).</summary>
     private static bool HasNotes(XmlQueryRuntime runtime, XPathNavigator table) {
         DescendantIterator cellIterator = default(DescendantIterator);
         ElementContentIterator noteIterator = default(ElementContentIterator);
@@ -178,7 +178,7 @@ public static partial class SpreadsheetConverter2Oox {
         return false;
     }
 
-    /// <summary>A table has shapes when it holds a draw:frame (as bj draws them).</summary>
+    /// <summary>A table has shapes when it holds a draw:frame (as WriteDrawingShapes draws them).</summary>
     private static bool HasFrames(XmlQueryRuntime runtime, XPathNavigator table) {
         DescendantIterator frameIterator = default(DescendantIterator);
         frameIterator.Create(table, runtime.GetNameFilter(30), false);

@@ -9,15 +9,15 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Writes the mergeCells of a table (OpenFormulaArray, after sortState): the mergeCell that
-    /// jb's walk over the rows records for each cell with table:number-columns-spanned, with their
+    /// Writes the mergeCells of a table (WriteWorksheet, after sortState): the mergeCell that
+    /// WriteMergeCellsOfTable's walk over the rows records for each cell with table:number-columns-spanned, with their
     /// count. A table that records none writes nothing.
     /// </summary>
     private static void InsertMergeCells(XmlQueryRuntime runtime, XPathNavigator table) {
         ContentIterator merges = default(ContentIterator);
         XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction(MergeCellXslUri, out output);
-        jb(runtime, table);
+        WriteMergeCellsOfTable(runtime, table);
         XPathNavigator ranges = runtime.EndRtfConstruction(out output);
         double count = 0;
         merges.Create(XsltConvert.ToNode(ranges));
@@ -36,7 +36,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The fonts of hyperlinked text (WriteStylesPart, after the cell styles' fonts): ja's font for
+    /// The fonts of hyperlinked text (WriteStylesPart, after the cell styles' fonts): WriteCellHyperlinkFonts's font for
     /// each text:a of each content.xml table cell, in document order, written into a tree whose
     /// font elements the styles part counts and copies.
     /// </summary>
@@ -55,7 +55,7 @@ public static partial class SpreadsheetConverter2Oox {
                     while (cells.MoveNext()) {
                         links.Create(cells.Current, runtime.GetNameFilter(17), false);
                         if (links.MoveNext()) {
-                            ja(runtime, cells.Current);
+                            WriteCellHyperlinkFonts(runtime, cells.Current);
                         }
                     }
                 }

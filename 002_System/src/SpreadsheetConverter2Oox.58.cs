@@ -5,13 +5,13 @@ using System.Xml.Xsl.Runtime;
 
 //--------------------------
 // SpreadsheetConverter2Oox: the sheet's header and footer from its page style (worksheets.xsl),
-// written through the header/footer field mode wc
+// written through the header/footer field mode ApplyTemplatesHeaderFooterField
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The table's headerFooter: the style:header and style:footer of its page style, the
-    /// style:master-page of styles.xml (key "pageStyle", ak) that the style:master-page-name of
-    /// its table style (key "tableMasterPage", ap) names, as oddHeader and oddFooter. Writes
+    /// style:master-page of styles.xml (key "pageStyle", KeyMasterPageByName) that the style:master-page-name of
+    /// its table style (key "tableMasterPage", KeyTableStyleByName) names, as oddHeader and oddFooter. Writes
     /// nothing when neither has text.
     /// </summary>
     private static void InsertHeaderFooter(XmlQueryRuntime runtime, XPathNavigator table) {
@@ -20,7 +20,7 @@ public static partial class SpreadsheetConverter2Oox {
         styleNameNav = SyncToNavigator(styleNameNav, table);
         if (!styleNameNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) return;
         string pageName = "";
-        foreach (XPathNavigator style in ap(runtime, table, styleNameNav.Value)) {
+        foreach (XPathNavigator style in KeyTableStyleByName(runtime, table, styleNameNav.Value)) {
             pageNameNav = SyncToNavigator(pageNameNav, style);
             if (pageNameNav.MoveToAttribute(runtime.GetAtomizedName(439), runtime.GetAtomizedName(6))) {
                 pageName = pageNameNav.Value;
@@ -29,7 +29,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
         XPathNavigator stylesDocument = runtime.ExternalContext.GetDataSource("styles.xml", WorksheetsXslUri);
         if (pageName.Length == 0 || stylesDocument == null) return;
-        IList<XPathNavigator> pages = ak(runtime, stylesDocument, pageName);
+        IList<XPathNavigator> pages = KeyMasterPageByName(runtime, stylesDocument, pageName);
         if (pages.Count == 0) return;
         string header = HeaderFooterText(runtime, pages[0], 440);
         string footer = HeaderFooterText(runtime, pages[0], 441);
@@ -77,7 +77,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The text:p children of a header, footer or region, one line each: their content through
-    /// mode wc (fields as their codes), a text:s as its text:c spaces (1 without it), which wc
+    /// mode ApplyTemplatesHeaderFooterField (fields as their codes), a text:s as its text:c spaces (1 without it), which ApplyTemplatesHeaderFooterField
     /// has no template for.
     /// </summary>
     private static string HeaderFooterParagraphs(XmlQueryRuntime runtime, XPathNavigator node) {
@@ -95,10 +95,10 @@ public static partial class SpreadsheetConverter2Oox {
             while (contentIterator.MoveNext()) {
                 if (contentIterator.Current.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(contentIterator.Current, 80, 30)) {
                     countNav = SyncToNavigator(countNav, contentIterator.Current);
-                    ii(runtime, runtime.TextRtfConstruction("1", WorksheetsXslUri), runtime.TextRtfConstruction(countNav.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(30)) ? countNav.Value : "", WorksheetsXslUri));
+                    WriteRepeatedSpaces(runtime, runtime.TextRtfConstruction("1", WorksheetsXslUri), runtime.TextRtfConstruction(countNav.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(30)) ? countNav.Value : "", WorksheetsXslUri));
                 }
                 else {
-                    wc(runtime, contentIterator.Current);
+                    ApplyTemplatesHeaderFooterField(runtime, contentIterator.Current);
                 }
             }
         }

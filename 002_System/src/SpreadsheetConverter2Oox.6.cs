@@ -9,7 +9,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     private const string SharedStringsXslUri = "file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl";
 
-    private static void ie(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void WriteParagraphText(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
 
         // Only text whose parent is a paragraph, link, span or annotation is emitted; text
@@ -27,7 +27,7 @@ public static partial class SpreadsheetConverter2Oox {
             XmlQueryRuntime var_1 = runtime;
             XPathNavigator var_2 = runtime.TextRtfConstruction(var.Value, SharedStringsXslUri);
             XmlQueryItemSequence var_3 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-            il(var_1, var_2, var_3);
+            WriteEscapedHexCodes(var_1, var_2, var_3);
             return;
         }
         output.WriteString(var.Value);
@@ -37,28 +37,28 @@ public static partial class SpreadsheetConverter2Oox {
     /// Uses the repeat attribute when present and an empty string otherwise, which yields a single
     /// space.
     /// </summary>
-    private static void ig(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void WritePlainTextSpaces(XmlQueryRuntime runtime, XPathNavigator current) {
         XPathNavigator start = runtime.TextRtfConstruction("1", SharedStringsXslUri);
         XPathNavigator attribute = SyncToNavigator(null, current);
         string repeat = attribute.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(30)) ? attribute.Value : "";
-        ii(runtime, start, runtime.TextRtfConstruction(repeat, SharedStringsXslUri));
+        WriteRepeatedSpaces(runtime, start, runtime.TextRtfConstruction(repeat, SharedStringsXslUri));
     }
 
     /// <summary>
-    /// Same handling as ig, reached from a different match.
+    /// Same handling as WritePlainTextSpaces, reached from a different match.
     /// </summary>
-    private static void ih(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void WriteRichTextSpaces(XmlQueryRuntime runtime, XPathNavigator current) {
         XPathNavigator start = runtime.TextRtfConstruction("1", SharedStringsXslUri);
         XPathNavigator attribute = SyncToNavigator(null, current);
         string repeat = attribute.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(30)) ? attribute.Value : "";
-        ii(runtime, start, runtime.TextRtfConstruction(repeat, SharedStringsXslUri));
+        WriteRepeatedSpaces(runtime, start, runtime.TextRtfConstruction(repeat, SharedStringsXslUri));
     }
 
     /// <summary>
     /// Writes one space, then one more for each step from count up to repeat, so count "1" and
     /// repeat "3" give three spaces.
     /// </summary>
-    private static void ii(XmlQueryRuntime runtime, XPathNavigator count, XPathNavigator repeat) {
+    private static void WriteRepeatedSpaces(XmlQueryRuntime runtime, XPathNavigator count, XPathNavigator repeat) {
         XmlQueryOutput output = runtime.Output;
         // An empty or non-numeric repeat converts to NaN, the loop condition is false and a single
         // space is written.
@@ -77,7 +77,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Writes a run holding only a carriage return, with its formatting, before the content that
     /// follows the line break.
     /// </summary>
-    private static void ij(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void WriteStyledParagraphBreak(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
         output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
@@ -106,9 +106,9 @@ public static partial class SpreadsheetConverter2Oox {
                 XPathNavigator firstAncestorValue = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 9, 20), SharedStringsXslUri);
                 XPathNavigator secondAncestorValue = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 42, 133), SharedStringsXslUri);
                 if (matched) {
-                    ts(runtime, styles[i], firstAncestorValue, secondAncestorValue, runtime.TextRtfConstruction("true", SharedStringsXslUri));
+                    ApplyTemplatesTextStyleWithHyperlink(runtime, styles[i], firstAncestorValue, secondAncestorValue, runtime.TextRtfConstruction("true", SharedStringsXslUri));
                 } else {
-                    tr(runtime, styles[i], firstAncestorValue, secondAncestorValue);
+                    ApplyTemplatesTextStyleNoHyperlink(runtime, styles[i], firstAncestorValue, secondAncestorValue);
                 }
             }
         }
@@ -129,7 +129,7 @@ public static partial class SpreadsheetConverter2Oox {
             ContentIterator content = new ContentIterator();
             content.Create(current);
             while (content.MoveNext()) {
-                sy(runtime, content.Current);
+                ApplyTemplatesRichText(runtime, content.Current);
             }
         }
     }
@@ -137,13 +137,13 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// A line break inside text becomes a carriage return, followed by the node's own content.
     /// </summary>
-    private static void ik(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void WritePlainParagraphBreak(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
         output.WriteString("\r");
         ContentIterator content = new ContentIterator();
         content.Create(current);
         while (content.MoveNext()) {
-            sx(runtime, content.Current);
+            ApplyTemplatesPlainText(runtime, content.Current);
         }
     }
 
@@ -151,7 +151,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Escapes "_xHHHH_" sequences recursively: value is the unscanned tail, result is the text
     /// already produced; the final write emits result plus tail.
     /// </summary>
-    private static void il(XmlQueryRuntime runtime, XPathNavigator value, IList<XPathItem> result) {
+    private static void WriteEscapedHexCodes(XmlQueryRuntime runtime, XPathNavigator value, IList<XPathItem> result) {
         XmlQueryOutput output = runtime.Output;
         string afterMarker = XsltFunctions.SubstringAfter(value.Value, "_x");
         // Only a marker followed by exactly four characters and an underscore is considered;
@@ -160,8 +160,8 @@ public static partial class SpreadsheetConverter2Oox {
             runtime.StartRtfConstruction(SharedStringsXslUri, out output);
             XPathNavigator code = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(afterMarker, "_"), SharedStringsXslUri);
             XmlQueryItemSequence codeResult = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-            co(runtime, code, codeResult);
-            // co writes "true" into the temporary tree when the four characters qualify; any other
+            IsHexCode(runtime, code, codeResult);
+            // IsHexCode writes "true" into the temporary tree when the four characters qualify; any other
             // output is treated as a non-escape.
             if (string.Equals(runtime.EndRtfConstruction(out output).Value, "true")) {
                 XPathNavigator rest = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(afterMarker, "_"), SharedStringsXslUri);
@@ -171,7 +171,7 @@ public static partial class SpreadsheetConverter2Oox {
                     string.Concat(XsltConvert.ToString(result),
                         string.Concat(string.Concat(string.Concat(XsltFunctions.SubstringBefore(value.Value, "_x"), "_x005F_x"), XsltFunctions.SubstringBefore(afterMarker, "_")), "_")),
                     SharedStringsXslUri));
-                il(runtime, rest, escaped);
+                WriteEscapedHexCodes(runtime, rest, escaped);
                 return;
             }
             // For a non-qualifying code, the text up to its closing underscore is carried over as
@@ -180,7 +180,7 @@ public static partial class SpreadsheetConverter2Oox {
             XmlQueryNodeSequence kept = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(
                 string.Concat(XsltConvert.ToString(result), XsltFunctions.SubstringBefore(value.Value, "_x"), "_x", XsltFunctions.SubstringBefore(afterMarker, "_"), "_"),
                 SharedStringsXslUri));
-            il(runtime, remainder, kept);
+            WriteEscapedHexCodes(runtime, remainder, kept);
             return;
         }
         output.WriteString(string.Concat(XsltConvert.ToString(result), value.Value));
@@ -207,13 +207,13 @@ public static partial class SpreadsheetConverter2Oox {
         XPathNavigator attribute = SyncToNavigator(null, element);
         if (attribute.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30))) {
             string styleName = attribute.Value;
-            foreach (XPathNavigator node in j(runtime, element, styleName)) {
+            foreach (XPathNavigator node in KeyStyleByName(runtime, element, styleName)) {
                 nodes.AddClone(node);
             }
-            foreach (XPathNavigator node in k(runtime, element, styleName)) {
+            foreach (XPathNavigator node in KeyStyleByNameSecond(runtime, element, styleName)) {
                 nodes.AddClone(node);
             }
-            foreach (XPathNavigator node in l(runtime, element, styleName)) {
+            foreach (XPathNavigator node in KeyStyleByNameThird(runtime, element, styleName)) {
                 nodes.AddClone(node);
             }
         }

@@ -9,7 +9,7 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// Writes the hyperlinks of a table (OpenFormulaArray, after conditionalFormatting): one
+    /// Writes the hyperlinks of a table (WriteWorksheet, after conditionalFormatting): one
     /// hyperlink for each cell whose text holds a text:a, for its first link, at the cell (the
     /// range of its column and row repetitions). A target in the document ("#Sheet2.A1") becomes
     /// its location ("Sheet2!A1"); any other refers to the external relationship SheetParts writes
@@ -57,7 +57,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The hyperlink relationships of a table (SheetParts, in xl/worksheets/_rels/sheetN.xml.rels):
     /// one external relationship for each external target of its cells' links, written at the
-    /// first link to it (LinkOwner), whose target ks writes.
+    /// first link to it (LinkOwner), whose target WriteEscapedLinkTarget writes.
     /// </summary>
     private static void WriteLinkRelationships(XmlQueryRuntime runtime, XPathNavigator table) {
         DescendantIterator cellIterator = default(DescendantIterator);
@@ -76,7 +76,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStringUnchecked("http://schemas.openxmlformats.org/officeDocument/2006/relationships/hyperlink");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("Target");
-            ks(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(href, 1, runtime)));
+            WriteEscapedLinkTarget(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(href, 1, runtime)));
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("TargetMode");
             output.WriteStringUnchecked("External");
@@ -119,16 +119,16 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The link whose relationship a cell's link to href shares: the first one in the table, in
-    /// document order, among the text:a elements of that xlink:href (the key "hyperlink", ag and
-    /// ah) that are the link of their cell (CellLink). Its generate-id names the relationship.
+    /// document order, among the text:a elements of that xlink:href (the key "hyperlink", KeyLinkByHref and
+    /// KeyLinkByHrefSecond) that are the link of their cell (CellLink). Its generate-id names the relationship.
     /// </summary>
     private static XPathNavigator LinkOwner(XmlQueryRuntime runtime, XPathNavigator table, XPathNavigator link, string href) {
         XmlQueryNodeSequence keyNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        IList<XPathNavigator> found = ag(runtime, link, href);
+        IList<XPathNavigator> found = KeyLinkByHref(runtime, link, href);
         for (int index = 0; index < found.Count; index++) {
             keyNodes.AddClone(found[index]);
         }
-        found = ah(runtime, link, href);
+        found = KeyLinkByHrefSecond(runtime, link, href);
         for (int index = 0; index < found.Count; index++) {
             keyNodes.AddClone(found[index]);
         }
@@ -145,7 +145,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The reference of a cell, as gd finds its column (the cells before it, with their
+    /// The reference of a cell, as WriteComment finds its column (the cells before it, with their
     /// repetitions) and its row (the rows of its table up to its row): "B2", or the range of its
     /// repetitions ("B2:D3").
     /// </summary>
@@ -173,13 +173,13 @@ public static partial class SpreadsheetConverter2Oox {
         double rows = repeatNav.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatNav.Value) : 1;
         double columns = ColumnsRepeated(runtime, cell);
         runtime.StartRtfConstruction(WorksheetsXslUri, out output);
-        cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
+        WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column, 2, runtime)));
         string first = String.Concat(runtime.EndRtfConstruction(out output).Value, XsltConvert.ToString(rowNumber));
         if (columns <= 1 && rows <= 1) {
             return first;
         }
         runtime.StartRtfConstruction(WorksheetsXslUri, out output);
-        cj(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + columns - 1, 2, runtime)));
+        WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(column + columns - 1, 2, runtime)));
         return String.Concat(first, ":", runtime.EndRtfConstruction(out output).Value, XsltConvert.ToString(rowNumber + rows - 1));
     }
 }

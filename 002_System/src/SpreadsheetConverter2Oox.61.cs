@@ -8,13 +8,13 @@ using System.Xml.Xsl.Runtime;
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     /// <summary>
-    /// The fill of a shape of the drawing part (bj, after its geometry), from the graphic style
+    /// The fill of a shape of the drawing part (WriteDrawingShapes, after its geometry), from the graphic style
     /// that the draw:frame's draw:style-name names among content.xml's automatic styles:
     /// draw:fill "solid" gives a solidFill of draw:fill-color; "gradient" a gradFill of the
     /// styles.xml draw:gradient that draw:fill-gradient-name names, from draw:start-color to
     /// draw:end-color along an a:lin at draw:angle for a linear or axial gradient, else along an
-    /// a:path whose focus fa sets from draw:cx and draw:cy. Each colour carries the style's
-    /// draw:opacity as its a:alpha (fb). Any other fill writes nothing.
+    /// a:path whose focus WriteGradientFillToRect sets from draw:cx and draw:cy. Each colour carries the style's
+    /// draw:opacity as its a:alpha (WriteColorAlpha). Any other fill writes nothing.
     /// </summary>
     private static void FrameFill(XmlQueryRuntime runtime, XPathNavigator frame) {
         ElementContentIterator documentIterator = default(ElementContentIterator);
@@ -108,20 +108,20 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartAttributeUnchecked("path");
             output.WriteStringUnchecked(String.Equals(style, "square") || String.Equals(style, "rectangular") ? "rect" : "circle");
             output.WriteEndAttributeUnchecked();
-            fa(runtime, gradient);
+            WriteGradientFillToRect(runtime, gradient);
             output.WriteEndElement();
         }
         output.WriteEndElement();
     }
 
-    /// <summary>An a:srgbClr of an ODF colour ("#ff0000" gives "FF0000") with its alpha (fb).</summary>
+    /// <summary>An a:srgbClr of an ODF colour ("#ff0000" gives "FF0000") with its alpha (WriteColorAlpha).</summary>
     private static void WriteFillColor(XmlQueryRuntime runtime, string color, string opacity) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("a", "srgbClr", DrawingMainNamespace);
         output.WriteStartAttributeUnchecked("val");
         output.WriteStringUnchecked(XsltFunctions.Translate(XsltFunctions.SubstringAfter(color, "#"), "abcdef", "ABCDEF"));
         output.WriteEndAttributeUnchecked();
-        fb(runtime, opacity);
+        WriteColorAlpha(runtime, opacity);
         output.WriteEndElement();
     }
 

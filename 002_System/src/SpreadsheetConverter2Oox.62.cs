@@ -4,7 +4,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 //--------------------------
-// SpreadsheetConverter2Oox: a sheet's OLE objects (ole_objects.xsl): the oleObjects element that oc
+// SpreadsheetConverter2Oox: a sheet's OLE objects (ole_objects.xsl): the oleObjects element that WriteOleObject
 // writes, the embedded object each one names, and its shape in the sheet's VML drawing
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
@@ -13,7 +13,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// The table's oleObjects, after legacyDrawing: us gets the first draw:frame holding a
     /// draw:object in each parent (table:shapes or a cell), numbered from 1 in document order,
-    /// and oc goes on through the frames that follow it.
+    /// and WriteOleObject goes on through the frames that follow it.
     /// </summary>
     private static void InsertOleObjects(XmlQueryRuntime runtime, XPathNavigator table, IList<XPathItem> sheetId) {
         XmlQueryOutput output = runtime.Output;
@@ -21,7 +21,7 @@ public static partial class SpreadsheetConverter2Oox {
         if (starts.Count == 0) return;
         output.WriteStartElement("", "oleObjects", MainNamespace);
         for (int position = 0; position < starts.Count; position++) {
-            us(runtime, starts[position], position + 1, sheetId);
+            ApplyTemplatesOleObject(runtime, starts[position], position + 1, sheetId);
         }
         output.WriteEndElement();
     }
@@ -48,7 +48,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The frames that oc writes an oleObject for, by the object number it gives them: from each
+    /// The frames that WriteOleObject writes an oleObject for, by the object number it gives them: from each
     /// start on through the draw:frame siblings that follow it and hold a draw:object. In a cell,
     /// the start takes its position among the starts and each following frame 1; elsewhere a
     /// frame is numbered by its position among its draw:frame siblings.
@@ -83,7 +83,7 @@ public static partial class SpreadsheetConverter2Oox {
         return frames;
     }
 
-    /// <summary>A frame's draw:object (the one whose generate-id oc gives as r:id); null when it has none.</summary>
+    /// <summary>A frame's draw:object (the one whose generate-id WriteOleObject gives as r:id); null when it has none.</summary>
     private static XPathNavigator FrameObject(XmlQueryRuntime runtime, XPathNavigator frame) {
         ElementContentIterator objectIterator = default(ElementContentIterator);
         objectIterator.Create(frame, runtime.GetAtomizedName(59), runtime.GetAtomizedName(53));
@@ -91,7 +91,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The relationships of a table's OLE objects (SheetParts): each r:id that oc writes names the
+    /// The relationships of a table's OLE objects (SheetParts): each r:id that WriteOleObject writes names the
     /// object's embedded package, xl/embeddings/ID.odt.
     /// </summary>
     private static void WriteOleObjectRelationships(XmlQueryRuntime runtime, XPathNavigator table) {
@@ -137,7 +137,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The media type that the .ods manifest (META-INF/manifest.xml) gives an object's folder, as
-    /// its manifest:file-entry "folder/" names it; a text document (as oc's progId says) when it
+    /// its manifest:file-entry "folder/" names it; a text document (as WriteOleObject's progId says) when it
     /// gives none.
     /// </summary>
     private static string ObjectMediaType(XmlQueryRuntime runtime, string folder) {
@@ -158,7 +158,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The shapes of a table's OLE objects in its VML drawing: one per oleObject, whose id is the
-    /// shapeId oc gives it (sheetId * 1024 + object number), at the frame's svg:x and svg:y with
+    /// shapeId WriteOleObject gives it (sheetId * 1024 + object number), at the frame's svg:x and svg:y with
     /// its svg:width and svg:height.
     /// </summary>
     private static void WriteOleObjectShapes(XmlQueryRuntime runtime, XPathNavigator table, double sheetId) {

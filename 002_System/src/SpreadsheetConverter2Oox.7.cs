@@ -12,7 +12,7 @@ public static partial class SpreadsheetConverter2Oox
     /// Writes one numFmt entry for a number style, or passes its format code on to a following
     /// sibling style. The format text is built once into a temporary tree and reused on both paths.
     /// </summary>
-    private static void iq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName)
+    private static void WriteCurrencyNumFmt(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName)
     {
         ElementContentIterator childIterator = default(ElementContentIterator);
         XmlQueryNodeSequence firstAttributes = default(XmlQueryNodeSequence);
@@ -75,7 +75,7 @@ public static partial class SpreadsheetConverter2Oox
             }
         }
 
-        fp(formatRuntime, formatContext, childValue, firstResult, secondAttributes);
+        WriteCurrencySymbolCode(formatRuntime, formatContext, childValue, firstResult, secondAttributes);
         // formatTree is finished before any output is written, because both the numFmt path and
         // the hand-off path need it.
         XPathNavigator formatTree = runtime.EndRtfConstruction(out output);
@@ -116,7 +116,7 @@ public static partial class SpreadsheetConverter2Oox
                 XmlQueryRuntime codeRuntime = runtime;
                 XPathNavigator codeContext = context;
                 codeSource = XmlQueryNodeSequence.CreateOrReuse(codeSource, formatTree);
-                fg(codeRuntime, codeContext, codeSource);
+                WriteNumberFormatCode(codeRuntime, codeContext, codeSource);
                 XPathNavigator formatCode = runtime.EndRtfConstruction(out output);
                 // Only the first matching sibling is used; position is counted so the loop leaves
                 // at once after it.
@@ -162,7 +162,7 @@ public static partial class SpreadsheetConverter2Oox
                         trimLengthNavigator = SyncToNavigator(trimLengthNavigator, context);
                         // The sibling gets the name with its last two characters cut off, so
                         // "N12P0" becomes "N12" and the suffix is dropped.
-                        sp(siblingRuntime, sibling, nextId, codeText, trimRuntime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        ApplyTemplatesNumFmtsConditional(siblingRuntime, sibling, nextId, codeText, trimRuntime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
                         return;
                     }
                 }
@@ -187,7 +187,7 @@ public static partial class SpreadsheetConverter2Oox
         XmlQueryRuntime numFmtRuntime = runtime;
         XPathNavigator numFmtContext = context;
         numFmtSource = XmlQueryNodeSequence.CreateOrReuse(numFmtSource, formatTree);
-        fg(numFmtRuntime, numFmtContext, numFmtSource);
+        WriteNumberFormatCode(numFmtRuntime, numFmtContext, numFmtSource);
         XPathNavigator numFmtCode = runtime.EndRtfConstruction(out output);
         XsltLibrary library = runtime.XsltFunctions;
         double equalityOperator = 0d;
@@ -245,7 +245,7 @@ public static partial class SpreadsheetConverter2Oox
 
                     // An empty string is passed as the last argument, so no extra text is joined
                     // to this hand-off.
-                    sr(nextRuntime, nextSibling, followingId, runtime.EndRtfConstruction(out output), "");
+                    ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextSibling, followingId, runtime.EndRtfConstruction(out output), "");
                     return;
                 }
             }
@@ -254,10 +254,10 @@ public static partial class SpreadsheetConverter2Oox
 
     /// <summary>
     /// Writes a fill element. A background colour attribute other than "transparent" goes through
-    /// gl with the text after "#", so "#ff0000" gives "ff0000"; otherwise an empty pattern fill
+    /// WriteSolidPatternFill with the text after "#", so "#ff0000" gives "ff0000"; otherwise an empty pattern fill
     /// with patternType "none" is written.
     /// </summary>
-    private static void ir(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> Object)
+    private static void WriteCellFill(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> Object)
     {
         XPathNavigator currentNode = default(XPathNavigator);
         XPathNavigator colorNode = default(XPathNavigator);
@@ -283,8 +283,8 @@ public static partial class SpreadsheetConverter2Oox
                 XmlQueryRuntime textRuntime = runtime;
                 valueNode = SyncToNavigator(valueNode, context);
                 // A value with no "#" gives an empty string from substring-after, and that empty
-                // text is still passed to gl.
-                gl(colorRuntime, textRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Object), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                // text is still passed to WriteSolidPatternFill.
+                WriteSolidPatternFill(colorRuntime, textRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Object), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
                 colorWritten = true;
             }
         }
@@ -307,7 +307,7 @@ public static partial class SpreadsheetConverter2Oox
     /// Writes a cellStyle element with the given xfId and the context's name attribute; a missing
     /// name writes an empty name attribute.
     /// </summary>
-    private static void it(XmlQueryRuntime runtime, XPathNavigator context, Double xfId)
+    private static void WriteCellStyle(XmlQueryRuntime runtime, XPathNavigator context, Double xfId)
     {
         XmlQueryOutput output = runtime.Output;
 
@@ -330,11 +330,11 @@ public static partial class SpreadsheetConverter2Oox
     }
 
     /// <summary>
-    /// Writes a font element whose content comes from hb under the "fonts" category with two empty
+    /// Writes a font element whose content comes from WriteFontProperties under the "fonts" category with two empty
     /// string arguments. The hyperlink sequence is turned into a string, so only its first item's
     /// value is used, and an empty sequence gives "".
     /// </summary>
-    private static void iu(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> hyperlink)
+    private static void WriteCellStyleFont(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> hyperlink)
     {
         XmlQueryOutput output = runtime.Output;
 
@@ -353,14 +353,14 @@ public static partial class SpreadsheetConverter2Oox
         XmlQueryItemSequence secondArgument = secondEmpty;
         XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
         link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        hb(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        WriteFontProperties(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
         output.WriteEndElement();
     }
 
     /// <summary>
-    /// Same output as iu, except the hyperlink is already a string and is passed on as it is.
+    /// Same output as WriteCellStyleFont, except the hyperlink is already a string and is passed on as it is.
     /// </summary>
-    private static void iv(XmlQueryRuntime runtime, XPathNavigator context, String hyperlink)
+    private static void WriteTextStyleFont(XmlQueryRuntime runtime, XPathNavigator context, String hyperlink)
     {
         XmlQueryOutput output = runtime.Output;
 
@@ -379,7 +379,7 @@ public static partial class SpreadsheetConverter2Oox
         XmlQueryItemSequence secondArgument = secondEmpty;
         XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
         link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(hyperlink, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        hb(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        WriteFontProperties(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
         output.WriteEndElement();
     }
 }

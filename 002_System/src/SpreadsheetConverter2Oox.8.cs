@@ -10,7 +10,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// XPath sequences, so the equality tests below are XPath general comparisons: an empty
     /// sequence compares unequal to everything.
     /// </summary>
-    private static void iw(XmlQueryRuntime runtime, XPathNavigator contextNode, double position, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, IList<XPathItem> FileName, IList<XPathItem> AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlink, IList<XPathItem> hyperlinkId, IList<XPathNavigator> hypMultiLine) {
+    private static void WriteCellXf(XmlQueryRuntime runtime, XPathNavigator contextNode, double position, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, IList<XPathItem> FileName, IList<XPathItem> AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlink, IList<XPathItem> hyperlinkId, IList<XPathNavigator> hypMultiLine) {
         XmlQueryItemSequence cellStyleXfsText = default(XmlQueryItemSequence), emptyText = default(XmlQueryItemSequence), trueText = default(XmlQueryItemSequence);
         XPathNavigator hyperlinkStyleNavigator = default(XPathNavigator), styleNavigator = default(XPathNavigator);
         XmlQueryItemSequence xfIdCellStyleXfsText = default(XmlQueryItemSequence), stylesText = default(XmlQueryItemSequence);
@@ -31,18 +31,18 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
         // The attribute is opened on the element writer before output is swapped for a result-tree
-        // builder. Whatever hv writes is collected as text and written as the numFmtId value, so
-        // hv must emit only text.
+        // builder. Whatever WriteNumFmtId writes is collected as text and written as the numFmtId value, so
+        // WriteNumFmtId must emit only text.
         output.WriteStartAttributeUnchecked("numFmtId");
         XmlQueryOutput elementOutput = output;
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl", out output);
-        hv(runtime, contextNode, FileName, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount);
+        WriteNumFmtId(runtime, contextNode, FileName, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount);
         // EndRtfConstruction restores output to the element writer. The attribute is then closed
         // on the same writer that opened it.
         elementOutput.WriteStringUnchecked(runtime.EndRtfConstruction(out output).Value);
         output.WriteEndAttributeUnchecked();
         // fillId and borderId are always "0" here. Actual fill and font values are handled later
-        // through gv with the fill and font counts.
+        // through WriteXfFontAndFill with the fill and font counts.
         output.WriteStartAttributeUnchecked("fillId");
         output.WriteStringUnchecked("0");
         output.WriteEndAttributeUnchecked();
@@ -79,17 +79,17 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStartAttributeUnchecked("xfId");
             stylesText = XmlQueryItemSequence.CreateOrReuse(stylesText, XmlILStorageConverter.StringToAtomicValue("styles", 1, runtime));
             // When FileName is "styles", the xfId is the caller's position number. For example,
-            // position 4 gives xfId="4". Other files resolve the id through gv instead.
+            // position 4 gives xfId="4". Other files resolve the id through WriteXfFontAndFill instead.
             if (functions.EqualityOperator(0, FileName, stylesText)) {
                 output.WriteStringUnchecked(XsltConvert.ToString(position));
             }
             else {
-                gy(runtime, contextNode);
+                WriteXfId(runtime, contextNode);
             }
             output.WriteEndAttributeUnchecked();
         }
         // hypMultiLine nodes are cloned into a fresh sequence, and scalar parameters are wrapped
-        // as text trees, because gv takes node sequences for these arguments.
+        // as text trees, because WriteXfFontAndFill takes node sequences for these arguments.
         multiLineSequence = XmlQueryNodeSequence.CreateOrReuse(multiLineSequence);
         for (int index = 0; index < hypMultiLine.Count; index++) {
             multiLineSequence.AddClone(hypMultiLine[index]);
@@ -97,28 +97,28 @@ public static partial class SpreadsheetConverter2Oox {
         styleFontsSequence = XmlQueryNodeSequence.CreateOrReuse(styleFontsSequence, runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
         hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
         hyperlinkIdSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkIdSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        // gv must run before WriteEndElement. It can add attributes and children to this xf only
+        // WriteXfFontAndFill must run before WriteEndElement. It can add attributes and children to this xf only
         // while the element is still open.
-        gv(runtime, contextNode, multiLineSequence, FileName, contentFontsCount, styleFontsSequence, contentFillCount, hyperlinkSequence, hyperlinkIdSequence);
+        WriteXfFontAndFill(runtime, contextNode, multiLineSequence, FileName, contentFontsCount, styleFontsSequence, contentFillCount, hyperlinkSequence, hyperlinkIdSequence);
         output.WriteEndElement();
     }
 
     /// <summary>
-    /// Passes the literal "textstyles" and the hyperlink flag, converted to a text tree, on to hb
+    /// Passes the literal "textstyles" and the hyperlink flag, converted to a text tree, on to WriteFontProperties
     /// with the parent and default cell style names.
     /// </summary>
-    private static void iy(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
+    private static void WriteTextStyleRunProperties(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
         XPathNavigator textStyles = runtime.TextRtfConstruction("textstyles", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
         XmlQueryNodeSequence hyperlinkSequence = default(XmlQueryNodeSequence);
         hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        hb(runtime, contextNode, textStyles, parentCellStyleName, defaultCellStyleName, hyperlinkSequence);
+        WriteFontProperties(runtime, contextNode, textStyles, parentCellStyleName, defaultCellStyleName, hyperlinkSequence);
     }
 
     /// <summary>
-    /// Unlike iw, FileName and AtributeName are plain strings here. They are not forwarded to tm or
-    /// tn, which receive fixed "true" values in their place.
+    /// Unlike WriteCellXf, FileName and AtributeName are plain strings here. They are not forwarded to ApplyTemplatesHyperlinkXf or
+    /// ApplyTemplatesHyperlinkCell, which receive fixed "true" values in their place.
     /// </summary>
-    private static void iz(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, string FileName, string AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlinkId) {
+    private static void WriteHyperlinkCellXfs(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> numStyleCount, IList<XPathItem> styleNumStyleCount, IList<XPathItem> percentStyleCount, IList<XPathItem> stylePercentStyleCount, IList<XPathItem> currencyStyleCount, IList<XPathItem> styleCurrencyStyleCount, IList<XPathItem> dateStyleCount, IList<XPathItem> styleDateStyleCount, IList<XPathItem> timeStyleCount, string FileName, string AtributeName, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> contentFillCount, IList<XPathNavigator> postStyleName, IList<XPathItem> hyperlinkId) {
         ElementContentIterator documents = default(ElementContentIterator), styleContainers = default(ElementContentIterator), styles = default(ElementContentIterator);
         XPathNavigator styleNavigator = default(XPathNavigator), contextNavigator = default(XPathNavigator);
         FollowingSiblingIterator siblings = default(FollowingSiblingIterator), nextSiblings = default(FollowingSiblingIterator);
@@ -144,13 +144,13 @@ public static partial class SpreadsheetConverter2Oox {
                             // only matches a style whose name is also empty.
                             if (string.Equals(styleName, runtime.TextRtfConstruction(!contextNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? "" : contextNavigator.Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl").Value)) {
                                 // matchCount numbers the matches from 1 in document order and is
-                                // passed to tm as its position. The first match gets 1, the second
+                                // passed to ApplyTemplatesHyperlinkXf as its position. The first match gets 1, the second
                                 // 2.
                                 matchCount++;
-                                // Every count parameter is converted to a text tree because tm
+                                // Every count parameter is converted to a text tree because ApplyTemplatesHyperlinkXf
                                 // takes navigators. The last two "true" trees are fixed flags for
                                 // this call path.
-                                tm(runtime, styles.Current, XsltConvert.ToDouble(matchCount), runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                                ApplyTemplatesHyperlinkXf(runtime, styles.Current, XsltConvert.ToDouble(matchCount), runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
                             }
                         }
                     }
@@ -167,7 +167,7 @@ public static partial class SpreadsheetConverter2Oox {
         // exists.
         output.WriteString(" next ");
         // A second iterator is created because the first one has already been advanced. Both
-        // return the same first sibling, which becomes the node passed to tn.
+        // return the same first sibling, which becomes the node passed to ApplyTemplatesHyperlinkCell.
         nextSiblings.Create(contextNode, runtime.GetNameFilter(9));
         if (!nextSiblings.MoveNext()) {
             return;
@@ -197,8 +197,8 @@ public static partial class SpreadsheetConverter2Oox {
         else {
             nextHyperlinkId = XsltConvert.ToString(hyperlinkId);
         }
-        // tn continues the same processing from the next sibling with the same counts. Only the
+        // ApplyTemplatesHyperlinkCell continues the same processing from the next sibling with the same counts. Only the
         // context node and the hyperlink id change from one step to the next.
-        tn(runtime, nextCell, numStyles, styleNumStyles, percentStyles, stylePercentStyles, currencyStyles, styleCurrencyStyles, dateStyles, styleDateStyles, timeStyles, contentFonts, styleFonts, contentFills, isHyperlink, runtime.TextRtfConstruction(nextHyperlinkId, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        ApplyTemplatesHyperlinkCell(runtime, nextCell, numStyles, styleNumStyles, percentStyles, stylePercentStyles, currencyStyles, styleCurrencyStyles, dateStyles, styleDateStyles, timeStyles, contentFonts, styleFonts, contentFills, isHyperlink, runtime.TextRtfConstruction(nextHyperlinkId, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
     }
 }

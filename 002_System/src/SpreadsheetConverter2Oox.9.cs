@@ -16,7 +16,7 @@ public static partial class SpreadsheetConverter2Oox
     /// first, then styles.xml, then that style's parent, with a fixed default font when no style is
     /// found or the style has no parent.
     /// </summary>
-    private static void ja(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void WriteCellHyperlinkFonts(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.XPath.XPathNavigator styleNameNavigator = null;
         System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
@@ -96,8 +96,8 @@ public static partial class SpreadsheetConverter2Oox
                                     {
                                         // Every property child of every same-named style is passed
                                         // on, not only the first. The string "true" is passed as
-                                        // the third argument on every call to tq in this method.
-                                        tq(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                                        // the third argument on every call to ApplyTemplatesFontsWithHyperlink in this method.
+                                        ApplyTemplatesFontsWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
                                     }
                                 }
                             }
@@ -224,7 +224,7 @@ public static partial class SpreadsheetConverter2Oox
                                     properties.Create(styles.Current, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
                                     while (properties.MoveNext())
                                     {
-                                        tq(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                                        ApplyTemplatesFontsWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
                                     }
                                 }
                             }
@@ -367,7 +367,7 @@ public static partial class SpreadsheetConverter2Oox
                             properties.Create(styles.Current, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
                             while (properties.MoveNext())
                             {
-                                tq(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                                ApplyTemplatesFontsWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction("true", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
                             }
                         }
                     }
@@ -379,7 +379,7 @@ public static partial class SpreadsheetConverter2Oox
     /// Handles only the first descendant matched by name filter 27. Later matches are ignored, and
     /// nothing is written when there is none.
     /// </summary>
-    private static void jb(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void WriteMergeCellsOfTable(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
         System.Xml.XPath.XPathNavigator attributeNavigator = null;
@@ -391,7 +391,7 @@ public static partial class SpreadsheetConverter2Oox
         System.Xml.XPath.XPathNavigator first = descendants.Current;
         System.String value;
         attributeNavigator = SyncToNavigator(attributeNavigator, first);
-        // A missing attribute is treated as the value "1" before being passed to tv.
+        // A missing attribute is treated as the value "1" before being passed to ApplyTemplatesMergeCells.
         if (attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) == false)
         {
             value = "1";
@@ -400,14 +400,14 @@ public static partial class SpreadsheetConverter2Oox
         {
             value = attributeNavigator.Value;
         }
-        SpreadsheetConverter2Oox.tv(runtime, first, runtime.TextRtfConstruction(runtime.TextRtfConstruction(value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl").Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
+        SpreadsheetConverter2Oox.ApplyTemplatesMergeCells(runtime, first, runtime.TextRtfConstruction(runtime.TextRtfConstruction(value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl").Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
     }
     /// <summary>
     /// Records a merge range for this cell when it spans columns, then recurses on a following
     /// sibling cell with the next column number. This uses one stack frame per visited cell, so
     /// stack depth grows with the number of cells in the row.
     /// </summary>
-    private static void jd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator cell, System.Xml.XPath.XPathNavigator rowNumber, System.Xml.XPath.XPathNavigator colNumber)
+    private static void WriteMergeCellsFromCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator cell, System.Xml.XPath.XPathNavigator rowNumber, System.Xml.XPath.XPathNavigator colNumber)
     {
         System.Xml.XPath.XPathNavigator spanNavigator = null;
         System.Xml.XPath.XPathNavigator rowSpanNavigator = null;
@@ -440,9 +440,9 @@ public static partial class SpreadsheetConverter2Oox
             System.Xml.XPath.XPathNavigator endColumn = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(column + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(columnSpanNavigator.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(10)) == false ? "" : columnSpanNavigator.Value) - 2d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
             styleNavigator = SyncToNavigator(styleNavigator, cell);
             System.Xml.XPath.XPathNavigator styleName = runtime.TextRtfConstruction(styleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) == false ? "" : styleNavigator.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
-            // je receives a one-item sequence holding an empty string as its last argument.
+            // WriteMergeCell receives a one-item sequence holding an empty string as its last argument.
             emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-            SpreadsheetConverter2Oox.je(runtime, startRow, startColumn, endRow, endColumn, styleName, emptySequence);
+            SpreadsheetConverter2Oox.WriteMergeCell(runtime, startRow, startColumn, endRow, endColumn, styleName, emptySequence);
         }
         // The walk stops when no following sibling matches name filter 9, even if covered cells
         // still follow.
@@ -489,7 +489,7 @@ public static partial class SpreadsheetConverter2Oox
         }
         if (following.MoveNext())
         {
-            SpreadsheetConverter2Oox.jd(runtime, following.Current, runtime.TextRtfConstruction(rowNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"), runtime.TextRtfConstruction(nextColumnNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
+            SpreadsheetConverter2Oox.WriteMergeCellsFromCell(runtime, following.Current, runtime.TextRtfConstruction(rowNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"), runtime.TextRtfConstruction(nextColumnNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
         }
     }
 }

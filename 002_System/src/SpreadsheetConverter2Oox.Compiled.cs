@@ -11,11 +11,11 @@ using Msxsl = System.Xml.Xsl.Runtime.XsltLibrary;
 public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
-    /// This mode's dispatcher forwards the four recognised elements to la with an empty string
+    /// This mode's dispatcher forwards the four recognised elements to WriteRevisionHeader with an empty string
     /// argument. Any other node gets the default behaviour of recursing into children and copying
     /// text.
     /// </summary>
-    private static void ud(XmlQueryRuntime runtime, XPathNavigator context_) {
+    private static void ApplyTemplatesRevisionHeaderChildren(XmlQueryRuntime runtime, XPathNavigator context_) {
         XmlQueryOutput output = runtime.Output;
         XmlQueryItemSequence seq27 = null, seq28 = null, seq29 = null, seq30 = null;
         ContentIterator cursor25 = default(ContentIterator);
@@ -26,33 +26,33 @@ public static partial class SpreadsheetConverter2Oox {
                     (!(runtime.IsQNameEqual(context_, 376, 10))) ? (!(runtime.IsQNameEqual(context_, 42, 10))) ? (!(runtime.IsQNameEqual(context_, 377, 10))) ? (!(runtime.IsQNameEqual(context_, 375, 10))) ? -1 : 0 : 1 : 2 : 3) {
 
         case 0:
-            // Every matched element is passed to la with a one-item sequence holding an empty
+            // Every matched element is passed to WriteRevisionHeader with a one-item sequence holding an empty
             // atomic string. The four cases differ only in which reusable sequence slot they fill.
             seq27 = XmlQueryItemSequence.CreateOrReuse(seq27, (XPathItem)
                 XmlILStorageConverter.StringToAtomicValue(string.Empty, 1, runtime)
             );
-            la(runtime, context_, seq27);
+            WriteRevisionHeader(runtime, context_, seq27);
             break;
 
         case 1:
             seq28 = XmlQueryItemSequence.CreateOrReuse(seq28, (XPathItem)
                 XmlILStorageConverter.StringToAtomicValue(string.Empty, 1, runtime)
             );
-            la(runtime, context_, seq28);
+            WriteRevisionHeader(runtime, context_, seq28);
             break;
 
         case 2:
             seq29 = XmlQueryItemSequence.CreateOrReuse(seq29, (XPathItem)
                 XmlILStorageConverter.StringToAtomicValue(string.Empty, 1, runtime)
             );
-            la(runtime, context_, seq29);
+            WriteRevisionHeader(runtime, context_, seq29);
             break;
 
         case 3:
             seq30 = XmlQueryItemSequence.CreateOrReuse(seq30, (XPathItem)
                 XmlILStorageConverter.StringToAtomicValue(string.Empty, 1, runtime)
             );
-            la(runtime, context_, seq30);
+            WriteRevisionHeader(runtime, context_, seq30);
             break;
 
         default: 
@@ -70,7 +70,7 @@ public static partial class SpreadsheetConverter2Oox {
                 )) {
                 cursor25.Create(context_);
                 while (cursor25.MoveNext()) {
-                    ud(runtime, cursor25.Current);
+                    ApplyTemplatesRevisionHeaderChildren(runtime, cursor25.Current);
                 }
             }
             else {
@@ -95,7 +95,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// This mode's dispatcher maps property fields and cell-position elements to their templates.
     /// Unmatched nodes recurse in this same mode, so templates below them still apply.
     /// </summary>
-    private static void ue(XmlQueryRuntime runtime, XPathNavigator context_) {
+    private static void ApplyTemplatesCoreProperties(XmlQueryRuntime runtime, XPathNavigator context_) {
         XPathNavigator tmpNav1682 = null;
         XPathNavigator tmpNav = null;
         XPathNavigator tmpNav1684 = null;
@@ -145,54 +145,54 @@ public static partial class SpreadsheetConverter2Oox {
         switch (match) {
 
         case 0:
-            lh(runtime, context_);
+            WriteCoreCreated(runtime, context_);
             break;
 
         case 1:
-            li(runtime, context_);
+            WriteCoreCreator(runtime, context_);
             break;
 
         case 2:
-            lj(runtime, context_);
+            WriteCoreDescription(runtime, context_);
             break;
 
         case 3:
-            lk(runtime, context_);
+            WriteCoreIdentifier(runtime, context_);
             break;
 
         case 4:
-            lm(runtime, context_);
+            WriteCoreLanguage(runtime, context_);
             break;
 
         case 5:
-            ln(runtime, context_);
+            WriteCoreLastModifiedBy(runtime, context_);
             break;
 
         case 6:
-            lo(runtime, context_);
+            WriteCoreLastPrinted(runtime, context_);
             break;
 
         case 7:
-            lp(runtime, context_);
+            WriteCoreModified(runtime, context_);
             break;
 
         case 8:
-            lq(runtime, context_);
+            WriteCoreRevision(runtime, context_);
             break;
 
         case 9:
-            lr(runtime, context_);
+            WriteCoreSubject(runtime, context_);
             break;
 
         case 10:
-            ls(runtime, context_);
+            WriteCoreTitle(runtime, context_);
             break;
 
         case 11:
-            // Case 11 ignores the context node. It writes every node that lv returns, in order,
+            // Case 11 ignores the context node. It writes every node that CoreKeywords returns, in order,
             // and an empty result writes nothing.
             int ForEachPosition1035=-1;
-            IList<XPathItem> ForEach1035 = XmlILStorageConverter.NavigatorsToItems(lv(runtime));
+            IList<XPathItem> ForEach1035 = XmlILStorageConverter.NavigatorsToItems(CoreKeywords(runtime));
             do {
                 ForEachPosition1035++;
                 if (ForEachPosition1035 >= ForEach1035.Count)
@@ -203,10 +203,10 @@ public static partial class SpreadsheetConverter2Oox {
             break;
 
         case 12:
-            // Case 12 works the same way with the nodes from lw, so the output does not depend on
+            // Case 12 works the same way with the nodes from CoreVersion, so the output does not depend on
             // where the matched element sits.
             int ForEachPosition1317=-1;
-            IList<XPathItem> ForEach1317 = XmlILStorageConverter.NavigatorsToItems(lw(runtime));
+            IList<XPathItem> ForEach1317 = XmlILStorageConverter.NavigatorsToItems(CoreVersion(runtime));
             do {
                 ForEachPosition1317++;
                 if (ForEachPosition1317 >= ForEach1317.Count)
@@ -217,15 +217,15 @@ public static partial class SpreadsheetConverter2Oox {
             break;
 
         case 13:
-            lf(runtime, context_);
+            WriteCoreProperties(runtime, context_);
             break;
 
         case 14:
-            lt(runtime, context_);
+            WriteCoreCategory(runtime, context_);
             break;
 
         case 15:
-            lu(runtime, context_);
+            WriteCoreContentStatus(runtime, context_);
             break;
 
         default: 
@@ -240,7 +240,7 @@ public static partial class SpreadsheetConverter2Oox {
                 )) {
                 cursor26.Create(context_);
                 while (cursor26.MoveNext()) {
-                    ue(runtime, cursor26.Current);
+                    ApplyTemplatesCoreProperties(runtime, cursor26.Current);
                 }
             }
             else {
@@ -260,9 +260,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// This mode's dispatcher has a single rule. The top-level name-2 element under a root-level
-    /// name-0 parent goes to lg, and every other node gets the default walk in this mode.
+    /// name-0 parent goes to WriteCustomProperties, and every other node gets the default walk in this mode.
     /// </summary>
-    private static void uf(XmlQueryRuntime runtime, XPathNavigator context_) {
+    private static void ApplyTemplatesCustomProperties(XmlQueryRuntime runtime, XPathNavigator context_) {
         XPathNavigator tmpNav13 = null;
         XPathNavigator tmpNav12 = null;
         ContentIterator cursor28 = default(ContentIterator);
@@ -280,7 +280,7 @@ public static partial class SpreadsheetConverter2Oox {
         switch (match) {
 
         case 0:
-            lg(runtime, context_);
+            WriteCustomProperties(runtime, context_);
             break;
 
         default: 
@@ -295,7 +295,7 @@ public static partial class SpreadsheetConverter2Oox {
                 )) {
                 cursor28.Create(context_);
                 while (cursor28.MoveNext()) {
-                    uf(runtime, cursor28.Current);
+                    ApplyTemplatesCustomProperties(runtime, cursor28.Current);
                 }
             }
             else {
@@ -314,29 +314,29 @@ public static partial class SpreadsheetConverter2Oox {
 
 
     /// <summary>
-    /// This mode's dispatcher recognises the same four names as ud, but all four are sent to mq
+    /// This mode's dispatcher recognises the same four names as ApplyTemplatesRevisionHeaderChildren, but all four are sent to WriteRevisionLogContentType
     /// with no extra argument.
     /// </summary>
-    private static void ug(XmlQueryRuntime runtime, XPathNavigator context_) {
+    private static void ApplyTemplatesRevisionLogContentTypes(XmlQueryRuntime runtime, XPathNavigator context_) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator cursor29 = default(ContentIterator);
         switch ((context_.NodeType != XPathNodeType.Element) ? -1 :
                     (!(runtime.IsQNameEqual(context_, 376, 10))) ? (!(runtime.IsQNameEqual(context_, 42, 10))) ? (!(runtime.IsQNameEqual(context_, 377, 10))) ? (!(runtime.IsQNameEqual(context_, 375, 10))) ? -1 : 0 : 1 : 2 : 3) {
 
         case 0:
-            mq(runtime, context_);
+            WriteRevisionLogContentType(runtime, context_);
             break;
 
         case 1:
-            mq(runtime, context_);
+            WriteRevisionLogContentType(runtime, context_);
             break;
 
         case 2:
-            mq(runtime, context_);
+            WriteRevisionLogContentType(runtime, context_);
             break;
 
         case 3:
-            mq(runtime, context_);
+            WriteRevisionLogContentType(runtime, context_);
             break;
 
         default: 
@@ -351,7 +351,7 @@ public static partial class SpreadsheetConverter2Oox {
                 )) {
                 cursor29.Create(context_);
                 while (cursor29.MoveNext()) {
-                    ug(runtime, cursor29.Current);
+                    ApplyTemplatesRevisionLogContentTypes(runtime, cursor29.Current);
                 }
             }
             else {

@@ -4,7 +4,7 @@ public static partial class SpreadsheetConverter2Oox
 /// Returns the nodes whose keyed attribute equals key0. The index for id 20 is built on first use
 /// for this root and cached in the runtime, so later lookups on the same root skip the scan.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ac(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyTimeStyleByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       // FindIndex succeeds only if an index with this id was already registered for this root.
       // Otherwise the whole document is scanned once below.
@@ -38,10 +38,10 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Same element filter and key attribute as ac, but cached under id 21. The two build and hold
+/// Same element filter and key attribute as KeyTimeStyleByName, but cached under id 21. The two build and hold
 /// separate indexes.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ad(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyTimeStyleByNameSecond(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 21, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -66,9 +66,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Indexes a different element filter from ac and ad, using the same key attribute, under id 22.
+/// Indexes a different element filter from KeyTimeStyleByName and KeyTimeStyleByNameSecond, using the same key attribute, under id 22.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ae(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyFontFaceByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 22, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -93,9 +93,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Same definition as ae, cached separately under id 23.
+/// Same definition as KeyFontFaceByName, cached separately under id 23.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> af(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyFontFaceByNameSecond(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 23, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -122,7 +122,7 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
 /// <summary>
 /// Keyed by a different attribute name than the indexes above, under id 24.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ag(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyLinkByHref(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 24, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -147,9 +147,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Same definition as ag, cached separately under id 25.
+/// Same definition as KeyLinkByHref, cached separately under id 25.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ah(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyLinkByHrefSecond(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 25, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -174,9 +174,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Uses the same attribute namespace as ac but a different local name, under id 26.
+/// Uses the same attribute namespace as KeyTimeStyleByName but a different local name, under id 26.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ai(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyConfigItemByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 26, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -201,9 +201,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Element filter 24, keyed like ac, under id 28.
+/// Element filter 24, keyed like KeyTimeStyleByName, under id 28.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ak(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyMasterPageByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 28, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -231,7 +231,7 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
 /// Writes every matching element in the document to the output, but only when key0 equals string1.
 /// Any other key writes nothing. No index is built, so each call rescans the document.
 /// </summary>
-private static void al(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static void KeyStyleMap(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
       System.Xml.XPath.XPathNavigator nav = default(System.Xml.XPath.XPathNavigator);
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -251,7 +251,7 @@ private static void al(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
 /// <summary>
 /// Keyed by yet another attribute, under id 29.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> am(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyCellContentChangeById(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 29, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -276,9 +276,9 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Same behaviour as al, over name filter 27.
+/// Same behaviour as KeyStyleMap, over name filter 27.
 /// </summary>
-private static void an(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static void KeyTableRow(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
       System.Xml.XPath.XPathNavigator nav = default(System.Xml.XPath.XPathNavigator);
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -295,9 +295,9 @@ private static void an(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
     }
 
 /// <summary>
-/// Indexes the filter-8 elements by the attribute that ap tests against "table".
+/// Indexes the filter-8 elements by the attribute that KeyTableStyleByName tests against "table".
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ao(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyStyleByFamily(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 30, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -322,12 +322,12 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Unlike ao, only elements whose tested attribute is exactly "table" are indexed, and they are
+/// Unlike KeyStyleByFamily, only elements whose tested attribute is exactly "table" are indexed, and they are
 /// keyed by a second attribute. For example, an element with the tested attribute "table" and key
 /// attribute "T1" is found under "T1". Elements lacking either attribute, or with any other value,
 /// are left out.
 /// </summary>
-private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ap(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
+private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> KeyTableStyleByName(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string key0) {
       System.Xml.Xsl.Runtime.XmlILIndex ind;
       if (!runtime.FindIndex(root, 31, out ind)) {
         System.Xml.Xsl.Runtime.XmlQueryRuntime _runtime = runtime;
@@ -358,10 +358,10 @@ private static System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>
     }
 
 /// <summary>
-/// Writes the extended-properties root element. Its children come first from mb and ma, then one
+/// Writes the extended-properties root element. Its children come first from WriteAppUserDefinedFields and WriteAppApplication, then one
 /// entry per item in the metadata file's groups.
 /// </summary>
-private static void ar(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+private static void WriteExtendedProperties(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
       System.Xml.Xsl.Runtime.ElementContentIterator documentIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
       System.Xml.Xsl.Runtime.ElementContentIterator groupIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
       System.Xml.Xsl.Runtime.ElementContentIterator itemIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -385,14 +385,14 @@ private static void ar(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
       output.WriteNamespaceDeclaration("pxsi", "urn:lanlebex:xmlns:post-processings:pivotTable");
       output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
       output.WriteNamespaceDeclaration("x", "urn:schemas-microsoft-com:office:excel");
-      // mb and ma run before the metadata items, so their output always comes first inside
+      // WriteAppUserDefinedFields and WriteAppApplication run before the metadata items, so their output always comes first inside
       // Properties.
-      mb(runtime);
-      ma(runtime);
+      WriteAppUserDefinedFields(runtime);
+      WriteAppApplication(runtime);
       {
         System.Xml.XPath.XPathNavigator metaDoc = runtime.ExternalContext.GetDataSource("meta.xml", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/odf2oox.xsl");
         // If the metadata file cannot be loaded, the Properties element is still written, holding
-        // only the output of mb and ma.
+        // only the output of WriteAppUserDefinedFields and WriteAppApplication.
         if ((metaDoc != null)) {
           documentIterator.Create(metaDoc, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
           while (documentIterator.MoveNext()) {
@@ -404,8 +404,8 @@ private static void ar(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
               itemIterator.Create(groupIterator.Current, runtime.GetAtomizedName(64), runtime.GetAtomizedName(4));
               while (itemIterator.MoveNext()) {
                 position = (position + 1);
-                // The position is passed as a double, matching the XSLT number type rw expects.
-                rw(runtime, itemIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(position));
+                // The position is passed as a double, matching the XSLT number type ApplyTemplatesDefault expects.
+                ApplyTemplatesDefault(runtime, itemIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(position));
               }
             }
           }
@@ -417,7 +417,7 @@ private static void ar(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
 /// <summary>
 /// Writes one package entry holding the comments part for the given sheet.
 /// </summary>
-private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sheetId) {
+private static void WriteCommentsPart(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sheetId) {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
       output.WriteNamespaceDeclaration("math", "http://www.w3.org/1998/Math/MathML");
@@ -433,22 +433,22 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
       output.WriteNamespaceDeclaration("pxsi", "urn:lanlebex:xmlns:post-processings:pivotTable");
       output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
       output.WriteNamespaceDeclaration("x", "urn:schemas-microsoft-com:office:excel");
-      // The target attribute must be written before gc adds child content, because an attribute
+      // The target attribute must be written before WriteSheetComments adds child content, because an attribute
       // cannot follow content.
       output.WriteStartAttributeUnchecked("pzip", "target", "urn:lanlebex:xmlns:post-processings:zip");
       // The double is formatted by XSLT rules, so sheetId 3 gives "xl/comments3.xml". A fractional
       // id would appear in the file name, for example 3.5 gives "comments3.5.xml".
       output.WriteStringUnchecked(((("xl/comments" + System.Xml.Xsl.Runtime.XsltConvert.ToString(sheetId)) + ".") + "xml"));
       output.WriteEndAttributeUnchecked();
-      gc(runtime, sheetId);
+      WriteSheetComments(runtime, sheetId);
       output.WriteEndElement();
     }
     
     /// <summary>
     /// Writes the relationships entry for one drawing. The path is built from key0 in the same way
-    /// as the drawing part itself in ay, so the two file names line up.
+    /// as the drawing part itself in WriteDrawingPart, so the two file names line up.
     /// </summary>
-    private static void av(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double key0) {
+    private static void WriteDrawingRelationshipsPart(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double key0) {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
       output.WriteNamespaceDeclaration("math", "http://www.w3.org/1998/Math/MathML");
@@ -468,15 +468,15 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
       // For example, key0 2 gives "xl/drawings/_rels/drawing2.xml.rels".
       output.WriteStringUnchecked(((((("xl/drawings/_rels" + "/") + "drawing") + System.Xml.Xsl.Runtime.XsltConvert.ToString(key0)) + ".") + "xml.rels"));
       output.WriteEndAttributeUnchecked();
-      kv(runtime, root, key0);
+      WriteEmptyDrawingRelationships(runtime, root, key0);
       output.WriteEndElement();
     }
     
     /// <summary>
-    /// The file name uses sheetId, while the content is produced by kw from sheetNum. The two are
+    /// The file name uses sheetId, while the content is produced by WriteEmptyVmlDrawingRelationships from sheetNum. The two are
     /// separate parameters and are not checked against each other.
     /// </summary>
-    private static void aw(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double sheetId, System.Xml.XPath.XPathNavigator sheetNum) {
+    private static void WriteVmlDrawingRelationshipsPart(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double sheetId, System.Xml.XPath.XPathNavigator sheetNum) {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
       output.WriteNamespaceDeclaration("math", "http://www.w3.org/1998/Math/MathML");
@@ -496,15 +496,15 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
       // For example, sheetId 1 gives "xl/drawings/_rels/vmlDrawing1.vml.rels".
       output.WriteStringUnchecked(((((("xl/drawings/_rels" + "/") + "vmlDrawing") + System.Xml.Xsl.Runtime.XsltConvert.ToString(sheetId)) + ".") + "vml.rels"));
       output.WriteEndAttributeUnchecked();
-      kw(runtime, root, sheetNum);
+      WriteEmptyVmlDrawingRelationships(runtime, root, sheetNum);
       output.WriteEndElement();
     }
     
     /// <summary>
-    /// Writes the drawing part itself, with its content produced by bj from root. The number in the
-    /// path must match the one used for its relationships entry in av.
+    /// Writes the drawing part itself, with its content produced by WriteDrawingShapes from root. The number in the
+    /// path must match the one used for its relationships entry in WriteDrawingRelationshipsPart.
     /// </summary>
-    private static void ay(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double key0) {
+    private static void WriteDrawingPart(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, double key0) {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
       output.WriteNamespaceDeclaration("math", "http://www.w3.org/1998/Math/MathML");
@@ -524,7 +524,7 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
       // For example, key0 2 gives "xl/drawings/drawing2.xml".
       output.WriteStringUnchecked(((((("xl/drawings" + "/") + "drawing") + System.Xml.Xsl.Runtime.XsltConvert.ToString(key0)) + ".") + "xml"));
       output.WriteEndAttributeUnchecked();
-      bj(runtime, root);
+      WriteDrawingShapes(runtime, root);
       output.WriteEndElement();
     }
     
@@ -532,7 +532,7 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
     /// Writes the single revision-headers relationships entry. The path takes no parameter, so
     /// every call targets the same package entry.
     /// </summary>
-    private static void az(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static void WriteRevisionHeadersRelationshipsPart(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
       output.WriteNamespaceDeclaration("math", "http://www.w3.org/1998/Math/MathML");
@@ -552,7 +552,7 @@ private static void at(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, double sh
       // The concatenated path is always "xl/revisions/_rels/revisionHeaders.xml.rels".
       output.WriteStringUnchecked((((("xl/revisions" + "/") + "_rels") + "/") + "revisionHeaders.xml.rels"));
       output.WriteEndAttributeUnchecked();
-      kq(runtime);
+      WriteRevisionHeadersRelationships(runtime);
       output.WriteEndElement();
     }
 }

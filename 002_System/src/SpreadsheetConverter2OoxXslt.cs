@@ -61,7 +61,7 @@ public static partial class SpreadsheetConverter2Oox {
         navCtxt2 = SyncToNavigator(navCtxt2, navCtxt0);
         string startAddress = navCtxt2.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(10)) ? navCtxt2.Value : "";
         seqLoc0 = XmlQueryItemSequence.CreateOrReuse(seqLoc0, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltFunctions.SubstringBefore(startAddress, ":"), "."), 1, runtime));
-        cp(runtime, seqLoc0);
+        WriteAddressRowNumber(runtime, seqLoc0);
         XPathNavigator navLoc0 = runtime.EndRtfConstruction(out output);
 
         navCtxt3 = SyncToNavigator(navCtxt3, navCtxt0);
@@ -73,7 +73,7 @@ public static partial class SpreadsheetConverter2Oox {
         navCtxt4 = SyncToNavigator(navCtxt4, navCtxt0);
         string endAddress = navCtxt4.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(10)) ? navCtxt4.Value : "";
         seqLoc1 = XmlQueryItemSequence.CreateOrReuse(seqLoc1, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(endAddress, ":"), "."), 1, runtime));
-        cp(runtime, seqLoc1);
+        WriteAddressRowNumber(runtime, seqLoc1);
         XPathNavigator navLoc2 = runtime.EndRtfConstruction(out output);
 
         bool skipFirstRow = false;
@@ -150,7 +150,7 @@ public static partial class SpreadsheetConverter2Oox {
                 runtime.StartRtfConstruction(@"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sortFilter.xsl", out output);
                 seqLoc3 = XmlQueryNodeSequence.CreateOrReuse(seqLoc3, navLoc1);
                 seqLoc4 = XmlQueryItemSequence.CreateOrReuse(seqLoc4, XmlILStorageConverter.DoubleToAtomicValue(0d, 2, runtime));
-                cl(runtime, seqLoc3, seqLoc4, 0d);
+                WriteColumnNumber(runtime, seqLoc3, seqLoc4, 0d);
 
                 // number(.) - 1
                 double numLoc0 = XsltConvert.ToDouble(runtime.EndRtfConstruction(out output).Value) - 1d;
@@ -158,7 +158,7 @@ public static partial class SpreadsheetConverter2Oox {
                 navCtxt12 = SyncToNavigator(navCtxt12, iter03.Current);
                 string fieldNumber = navCtxt12.MoveToAttribute(runtime.GetAtomizedName(266), runtime.GetAtomizedName(10)) ? navCtxt12.Value : "";
                 seqLoc2 = XmlQueryItemSequence.CreateOrReuse(seqLoc2, XmlILStorageConverter.DoubleToAtomicValue(numLoc0 + XsltConvert.ToDouble(fieldNumber), 2, runtime));
-                cj(runtime, seqLoc2);
+                WriteColumnLetters(runtime, seqLoc2);
                 XPathNavigator navLoc4 = runtime.EndRtfConstruction(out output);
 
                 strLoc1.Clear();
@@ -236,7 +236,7 @@ public static partial class SpreadsheetConverter2Oox {
         navCtxt2 = SyncToNavigator(navCtxt2, navCtxt0);
         string startAddress = navCtxt2.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(10)) ? navCtxt2.Value : "";
         seqLoc0 = XmlQueryItemSequence.CreateOrReuse(seqLoc0, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltFunctions.SubstringBefore(startAddress, ":"), "."), 1, runtime));
-        cp(runtime, seqLoc0);
+        WriteAddressRowNumber(runtime, seqLoc0);
         XPathNavigator navLoc0 = runtime.EndRtfConstruction(out output);
 
         navCtxt3 = SyncToNavigator(navCtxt3, navCtxt0);
@@ -248,7 +248,7 @@ public static partial class SpreadsheetConverter2Oox {
         navCtxt4 = SyncToNavigator(navCtxt4, navCtxt0);
         string endAddress = navCtxt4.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(10)) ? navCtxt4.Value : "";
         seqLoc1 = XmlQueryItemSequence.CreateOrReuse(seqLoc1, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(endAddress, ":"), "."), 1, runtime));
-        cp(runtime, seqLoc1);
+        WriteAddressRowNumber(runtime, seqLoc1);
         XPathNavigator navLoc2 = runtime.EndRtfConstruction(out output);
 
         navCtxt5 = SyncToNavigator(navCtxt5, navCtxt0);
@@ -271,9 +271,9 @@ public static partial class SpreadsheetConverter2Oox {
             runtime.StartRtfConstruction(@"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sortFilter.xsl", out output);
             seqLoc3 = XmlQueryNodeSequence.CreateOrReuse(seqLoc3, navLoc1);
             seqLoc4 = XmlQueryItemSequence.CreateOrReuse(seqLoc4, XmlILStorageConverter.DoubleToAtomicValue(0d, 2, runtime));
-            cl(runtime, seqLoc3, seqLoc4, 0d);
+            WriteColumnNumber(runtime, seqLoc3, seqLoc4, 0d);
             seqLoc2 = XmlQueryNodeSequence.CreateOrReuse(seqLoc5, runtime.EndRtfConstruction(out output));
-            cj(runtime, seqLoc2);
+            WriteColumnLetters(runtime, seqLoc2);
         } else {
             output.WriteStringUnchecked(navLoc1.Value);
         }
@@ -395,7 +395,7 @@ public static partial class SpreadsheetConverter2Oox {
                 columnText = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
             }
 
-            vw(runtime, cell, runtime.TextRtfConstruction(columnText, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/conditional.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/conditional.xsl"), TableColumnTagNum, MergeCell, tableName);
+            WriteCellConditionalFormatting(runtime, cell, runtime.TextRtfConstruction(columnText, @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/conditional.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/conditional.xsl"), TableColumnTagNum, MergeCell, tableName);
             return;
         }
     }

@@ -14,7 +14,7 @@
         /// is written and the run is closed. After that, the context's children are processed only
         /// if some text exists at one of three depths.
         /// </summary>
-        private static void kn(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
+        private static void WriteStyledParagraphBreakCopy(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
             ElementContentIterator childElements = default(ElementContentIterator);
             UnionIterator union = default(UnionIterator);
             DescendantIterator descendants = default(DescendantIterator);
@@ -88,15 +88,15 @@
                     // empty and the formatting loop below does nothing.
                     if (keyAttribute.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30))) {
                         String keyValue = keyAttribute.Value;
-                        IList<XPathNavigator> found = j(runtime, childElements.Current, keyValue);
+                        IList<XPathNavigator> found = KeyStyleByName(runtime, childElements.Current, keyValue);
                         for (int index = 0; index < found.Count; index++) {
                             keyNodes.AddClone(found[index]);
                         }
-                        found = k(runtime, childElements.Current, keyValue);
+                        found = KeyStyleByNameSecond(runtime, childElements.Current, keyValue);
                         for (int index = 0; index < found.Count; index++) {
                             keyNodes.AddClone(found[index]);
                         }
-                        found = l(runtime, childElements.Current, keyValue);
+                        found = KeyStyleByNameThird(runtime, childElements.Current, keyValue);
                         for (int index = 0; index < found.Count; index++) {
                             keyNodes.AddClone(found[index]);
                         }
@@ -132,12 +132,12 @@
                         }
                         XPathNavigator secondFragment = runtime.TextRtfConstruction(secondValue, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
                         // Both branches receive the same two inherited values. The only difference
-                        // is the extra "true" fragment that ts gets when a related node was found.
+                        // is the extra "true" fragment that ApplyTemplatesTextStyleWithHyperlink gets when a related node was found.
                         if (hasRelative) {
-                            ts(runtime, keyNode, firstFragment, secondFragment, runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+                            ApplyTemplatesTextStyleWithHyperlink(runtime, keyNode, firstFragment, secondFragment, runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
                         }
                         else {
-                            tr(runtime, keyNode, firstFragment, secondFragment);
+                            ApplyTemplatesTextStyleNoHyperlink(runtime, keyNode, firstFragment, secondFragment);
                         }
                     }
                 }
@@ -179,22 +179,22 @@
             if (hasText) {
                 children.Create(context);
                 while (children.MoveNext()) {
-                    sy(runtime, children.Current);
+                    ApplyTemplatesRichText(runtime, children.Current);
                 }
             }
         }
         
         /// <summary>
-        /// Writes a carriage return first and then hands every child node, of any kind, to sx in
+        /// Writes a carriage return first and then hands every child node, of any kind, to ApplyTemplatesPlainText in
         /// document order.
         /// </summary>
-        private static void ko(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
+        private static void WritePlainParagraphBreakCopy(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
             XmlQueryOutput output = runtime.Output;
             output.WriteString("\r");
             ContentIterator children = default(ContentIterator);
             children.Create(context);
             while (children.MoveNext()) {
-                sx(runtime, children.Current);
+                ApplyTemplatesPlainText(runtime, children.Current);
             }
         }
         
@@ -202,7 +202,7 @@
         /// Builds the relationships part that links each tracked change to its own revision-log
         /// part.
         /// </summary>
-        private static void kq(XmlQueryRuntime runtime) {
+        private static void WriteRevisionHeadersRelationships(XmlQueryRuntime runtime) {
             ElementContentIterator documents = default(ElementContentIterator);
             ElementContentIterator bodies = default(ElementContentIterator);
             ElementContentIterator spreadsheets = default(ElementContentIterator);
@@ -267,7 +267,7 @@
         /// Writes the revision-log relationship for one change node. It then looks at only the node
         /// that immediately follows it.
         /// </summary>
-        private static void kr(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
+        private static void WriteRevisionLogRelationship(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context ) {
             FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
             FollowingSiblingIterator nextSiblings = default(FollowingSiblingIterator);
             XmlQueryOutput output = runtime.Output;
@@ -315,7 +315,7 @@
                     if ((nextPosition > 1)) {
                         break;
                     }
-                    // The same next sibling is checked again. When it is a change, it goes to ub,
+                    // The same next sibling is checked again. When it is a change, it goes to ApplyTemplatesRevisionLogRelationship,
                     // which carries the chain forward one node at a time.
                     if ((nextPosition == 1)) {
                         if (!(string.Equals((nextSiblings.Current.Prefix.Length != 0) ? string.Concat(nextSiblings.Current.Prefix, ":", nextSiblings.Current.LocalName) : nextSiblings.Current.LocalName, "table:cell-content-change"))) {
@@ -325,7 +325,7 @@
                                 }
                             }
                         }
-                        ub(runtime, nextSiblings.Current);
+                        ApplyTemplatesRevisionLogRelationship(runtime, nextSiblings.Current);
                     }
                 }
             }
@@ -336,7 +336,7 @@
         /// "&lt;" becomes "%3C" and "&gt;" becomes "%3E". All spaces are handled before any angle
         /// bracket. Example: "a b&lt;c" becomes "ab&lt;c" and then "ab%3Cc".
         /// </summary>
-        private static void ks(XmlQueryRuntime runtime, IList<System.Xml.XPath.XPathItem> @string) {
+        private static void WriteEscapedLinkTarget(XmlQueryRuntime runtime, IList<System.Xml.XPath.XPathItem> @string) {
             XmlQueryOutput output = runtime.Output;
             XmlQueryItemSequence leadingSpaceRest = default(XmlQueryItemSequence);
             XmlQueryItemSequence spaceJoined = default(XmlQueryItemSequence);
@@ -351,7 +351,7 @@
                 if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), "")) {
                     XmlQueryRuntime callRuntime = runtime;
                     leadingSpaceRest = XmlQueryItemSequence.CreateOrReuse(leadingSpaceRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), " "), 1, runtime))));
-                    ks(callRuntime, leadingSpaceRest);
+                    WriteEscapedLinkTarget(callRuntime, leadingSpaceRest);
                     return;
                 }
                 else {
@@ -360,7 +360,7 @@
                     if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), ""))) {
                         XmlQueryRuntime callRuntime = runtime;
                         spaceJoined = XmlQueryItemSequence.CreateOrReuse(spaceJoined, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), " ")), 1, runtime))));
-                        ks(callRuntime, spaceJoined);
+                        WriteEscapedLinkTarget(callRuntime, spaceJoined);
                         return;
                     }
                 }
@@ -372,14 +372,14 @@
                         // "%3C" contains no "<", so the replacement never creates a new match. The
                         // next call moves on to the next bracket.
                         leadingLessThanRest = XmlQueryItemSequence.CreateOrReuse(leadingLessThanRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat("%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), "<")), 1, runtime))));
-                        ks(callRuntime, leadingLessThanRest);
+                        WriteEscapedLinkTarget(callRuntime, leadingLessThanRest);
                         return;
                     }
                     else {
                         if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), "<"), ""))) {
                             XmlQueryRuntime callRuntime = runtime;
                             lessThanEscaped = XmlQueryItemSequence.CreateOrReuse(lessThanEscaped, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), "<"), "%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), "<")), 1, runtime))));
-                            ks(callRuntime, lessThanEscaped);
+                            WriteEscapedLinkTarget(callRuntime, lessThanEscaped);
                             return;
                         }
                     }
@@ -389,14 +389,14 @@
                         if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), "")) {
                             XmlQueryRuntime callRuntime = runtime;
                             leadingGreaterThanRest = XmlQueryItemSequence.CreateOrReuse(leadingGreaterThanRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat("%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), ">")), 1, runtime))));
-                            ks(callRuntime, leadingGreaterThanRest);
+                            WriteEscapedLinkTarget(callRuntime, leadingGreaterThanRest);
                             return;
                         }
                         else {
                             if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), ""))) {
                                 XmlQueryRuntime callRuntime = runtime;
                                 greaterThanEscaped = XmlQueryItemSequence.CreateOrReuse(greaterThanEscaped, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), "%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), ">")), 1, runtime))));
-                                ks(callRuntime, greaterThanEscaped);
+                                WriteEscapedLinkTarget(callRuntime, greaterThanEscaped);
                                 return;
                             }
                         }

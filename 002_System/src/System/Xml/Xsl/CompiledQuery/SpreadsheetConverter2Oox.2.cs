@@ -14,7 +14,7 @@
         /// sets on unchanged. Any node that no name test matches falls through to the default
         /// branch. Position and last arrive as doubles, the XPath number type.
         /// </summary>
-        private static void uh(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, double position, double last, System.Xml.XPath.XPathNavigator firstNodes, System.Xml.XPath.XPathNavigator secondNodes, System.Xml.XPath.XPathNavigator thirdNodes, System.Xml.XPath.XPathNavigator fourthNodes, System.Xml.XPath.XPathNavigator fifthNodes, System.Xml.XPath.XPathNavigator sixthNodes, System.Xml.XPath.XPathNavigator seventhNodes) {
+        private static void ApplyTemplatesSheetWithTableParams(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, double position, double last, System.Xml.XPath.XPathNavigator firstNodes, System.Xml.XPath.XPathNavigator secondNodes, System.Xml.XPath.XPathNavigator thirdNodes, System.Xml.XPath.XPathNavigator fourthNodes, System.Xml.XPath.XPathNavigator fifthNodes, System.Xml.XPath.XPathNavigator sixthNodes, System.Xml.XPath.XPathNavigator seventhNodes) {
             XmlQueryOutput output = runtime.Output;
             // -1 means no rule matched. Only element nodes are tested, so every other node type
             // keeps -1 and reaches the default branch.
@@ -40,7 +40,7 @@
                 case 4: {
                     // Only this rule also receives last and an id generated for the current node,
                     // which is unique to that node within one transform.
-                    ow(runtime, current,
+                    WriteSheetData(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(last, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)),
@@ -54,9 +54,9 @@
                     return;
                 }
                 case 9: {
-                    // Only the current node reaches cx; both of its item arguments are empty
+                    // Only the current node reaches SkipSheetColumn; both of its item arguments are empty
                     // strings.
-                    cx(runtime, current,
+                    SkipSheetColumn(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                     return;
@@ -64,7 +64,7 @@
                 case 10: {
                     // Of the item arguments only the second carries a value, the position; all the
                     // others are empty strings.
-                    dd(runtime, current,
+                    ConvertRow(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
@@ -85,11 +85,11 @@
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                     return;
                 }
-                // Two element names share one rule, df, which takes the position as its third item
+                // Two element names share one rule, ConvertCellAndNext, which takes the position as its third item
                 // argument.
                 case 11:
                 case 12: {
-                    df(runtime, current,
+                    ConvertCellAndNext(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
@@ -112,8 +112,8 @@
                         ContentIterator children = new ContentIterator();
                         children.Create(current);
                         while (children.MoveNext()) {
-                            // Children go back through sa one at a time, in document order.
-                            sa(runtime, children.Current);
+                            // Children go back through ApplyTemplatesSheet one at a time, in document order.
+                            ApplyTemplatesSheet(runtime, children.Current);
                         }
                     }
                     // Attribute, text and whitespace nodes: copy their text.

@@ -19,7 +19,7 @@
         /// forwarded unchanged and never altered here. Each branch returns right after its call, so
         /// at most one template runs per node.
         /// </summary>
-        private static void sh(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator o, IList<XPathItem> vs, IList<XPathItem> ps, XPathNavigator dt, XPathNavigator ni, XPathNavigator oi, IList<XPathItem> os, XPathNavigator pn, XPathNavigator po, XPathNavigator pp, XPathNavigator pq, XPathNavigator pr, XPathNavigator ps_, XPathNavigator pt, XPathNavigator pu) {
+        private static void ApplyTemplatesSheetWithCellParams(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator o, IList<XPathItem> vs, IList<XPathItem> ps, XPathNavigator dt, XPathNavigator ni, XPathNavigator oi, IList<XPathItem> os, XPathNavigator pn, XPathNavigator po, XPathNavigator pp, XPathNavigator pq, XPathNavigator pr, XPathNavigator ps_, XPathNavigator pt, XPathNavigator pu) {
             // Only the default branch writes to the output directly.
             XmlQueryOutput output = runtime.Output;
             // Each holder serves one argument of one branch. All of them start null on every call,
@@ -175,7 +175,7 @@
                     XmlQueryNodeSequence n_o = _cachedNode0;
                     _cachedItem0 = XmlQueryItemSequence.CreateOrReuse(_cachedItem0, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
                     XmlQueryItemSequence _n = _cachedItem0;
-                    SpreadsheetConverter2Oox.pw(_cachedRuntime0, _cachedNavigator0, n_o, _n);
+                    SpreadsheetConverter2Oox.SkipSheetColumnLowPrecedence(_cachedRuntime0, _cachedNavigator0, n_o, _n);
                     return;
                 }
                 case 1:
@@ -214,7 +214,7 @@
                     _cachedNode10 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode10, pt);
                     XmlQueryNodeSequence _lhs14 = _cachedNode10;
                     _cachedNode11 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode11, pu);
-                    SpreadsheetConverter2Oox.qa(_cachedRuntime1, _cachedNavigator1, _vs2, _ps2, _lhs1, _lhs2, _lhs3, _lhs4, _lhs5, _lhs6, _os7, _lhs7, _lhs8, _lhs9, _lhs10, _lhs11, _lhs12, _lhs13, _lhs14, _cachedNode11);
+                    SpreadsheetConverter2Oox.ConvertRowLowPrecedence(_cachedRuntime1, _cachedNavigator1, _vs2, _ps2, _lhs1, _lhs2, _lhs3, _lhs4, _lhs5, _lhs6, _os7, _lhs7, _lhs8, _lhs9, _lhs10, _lhs11, _lhs12, _lhs13, _lhs14, _cachedNode11);
                     return;
                 }
                 case 2:
@@ -246,7 +246,7 @@
                     _cachedNode22 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode22, pt);
                     XmlQueryNodeSequence _lhs25 = _cachedNode22;
                     _cachedNode23 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode23, pu);
-                    SpreadsheetConverter2Oox.qb(_cachedRuntime2, _cachedNavigator2, _lhs15, _vs3, _ps3, _lhs16, _lhs17, _lhs18, _lhs19, _lhs20, _lhs21, _lhs22, _lhs23, _lhs24, _lhs25, _cachedNode23);
+                    SpreadsheetConverter2Oox.ConvertCellLowPrecedence(_cachedRuntime2, _cachedNavigator2, _lhs15, _vs3, _ps3, _lhs16, _lhs17, _lhs18, _lhs19, _lhs20, _lhs21, _lhs22, _lhs23, _lhs24, _lhs25, _cachedNode23);
                     return;
                 }
                 case 3:
@@ -278,7 +278,7 @@
                     _cachedNode34 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode34, pt);
                     XmlQueryNodeSequence _lhs36 = _cachedNode34;
                     _cachedNode35 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode35, pu);
-                    SpreadsheetConverter2Oox.qb(_cachedRuntime3, _cachedNavigator3, _lhs26, _vs4, _ps4, _lhs27, _lhs28, _lhs29, _lhs30, _lhs31, _lhs32, _lhs33, _lhs34, _lhs35, _lhs36, _cachedNode35);
+                    SpreadsheetConverter2Oox.ConvertCellLowPrecedence(_cachedRuntime3, _cachedNavigator3, _lhs26, _vs4, _ps4, _lhs27, _lhs28, _lhs29, _lhs30, _lhs31, _lhs32, _lhs33, _lhs34, _lhs35, _lhs36, _cachedNode35);
                     return;
                 }
                 // Element with local-name index 11.
@@ -286,7 +286,7 @@
                 {
                     XmlQueryRuntime _cachedRuntime4 = runtime;
                     XPathNavigator _cachedNavigator4 = current;
-                    // This template takes a shorter list. o, vs, dt, ni, oi, os and pu are not
+                    // This template takes a shorter list. o, vs, dt, ConvertRangeAddressList, oi, os and pu are not
                     // passed on. Its third argument comes from the node itself, not from the
                     // caller.
                     IList<XPathItem> _ps5 = ps;
@@ -314,10 +314,10 @@
                     _cachedNode41 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode41, ps_);
                     XmlQueryNodeSequence _lhs44 = _cachedNode41;
                     _cachedNode42 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode42, pt);
-                    // The argument order must follow ow's parameter list exactly. Most slots share
+                    // The argument order must follow WriteSheetData's parameter list exactly. Most slots share
                     // the same sequence type, so swapping two of them still compiles and silently
                     // changes the result.
-                    SpreadsheetConverter2Oox.ow(_cachedRuntime4, _cachedNavigator4, _ps5, _lhs37, _lhs38, _lhs39, _lhs40, _lhs41, _lhs42, _lhs43, _lhs44, _cachedNode42);
+                    SpreadsheetConverter2Oox.WriteSheetData(_cachedRuntime4, _cachedNavigator4, _ps5, _lhs37, _lhs38, _lhs39, _lhs40, _lhs41, _lhs42, _lhs43, _lhs44, _cachedNode42);
                     return;
                 }
                 case 5:
@@ -327,7 +327,7 @@
                     _cachedNode43 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode43, o);
                     XmlQueryNodeSequence _lhs45 = _cachedNode43;
                     _cachedItem7 = XmlQueryItemSequence.CreateOrReuse(_cachedItem7, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                    SpreadsheetConverter2Oox.oo(_cachedRuntime5, _cachedNavigator5, _lhs45, _cachedItem7);
+                    SpreadsheetConverter2Oox.SkipSheetColumnMidPrecedence(_cachedRuntime5, _cachedNavigator5, _lhs45, _cachedItem7);
                     return;
                 }
                 case 6:
@@ -366,7 +366,7 @@
                     _cachedNode53 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode53, pt);
                     XmlQueryNodeSequence _lhs59 = _cachedNode53;
                     _cachedNode54 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode54, pu);
-                    SpreadsheetConverter2Oox.ot(_cachedRuntime6, _cachedNavigator6, _vs5, _ps6, _lhs46, _lhs47, _lhs48, _lhs49, _lhs50, _lhs51, _os8, _lhs52, _lhs53, _lhs54, _lhs55, _lhs56, _lhs57, _lhs58, _lhs59, _cachedNode54);
+                    SpreadsheetConverter2Oox.ConvertRowMidPrecedence(_cachedRuntime6, _cachedNavigator6, _vs5, _ps6, _lhs46, _lhs47, _lhs48, _lhs49, _lhs50, _lhs51, _os8, _lhs52, _lhs53, _lhs54, _lhs55, _lhs56, _lhs57, _lhs58, _lhs59, _cachedNode54);
                     return;
                 }
                 case 7:
@@ -398,7 +398,7 @@
                     _cachedNode65 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode65, pt);
                     XmlQueryNodeSequence _lhs70 = _cachedNode65;
                     _cachedNode66 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode66, pu);
-                    SpreadsheetConverter2Oox.ou(_cachedRuntime7, _cachedNavigator7, _lhs60, _vs6, _ps7, _lhs61, _lhs62, _lhs63, _lhs64, _lhs65, _lhs66, _lhs67, _lhs68, _lhs69, _lhs70, _cachedNode66);
+                    SpreadsheetConverter2Oox.ConvertCellMidPrecedence(_cachedRuntime7, _cachedNavigator7, _lhs60, _vs6, _ps7, _lhs61, _lhs62, _lhs63, _lhs64, _lhs65, _lhs66, _lhs67, _lhs68, _lhs69, _lhs70, _cachedNode66);
                     return;
                 }
                 case 8:
@@ -430,11 +430,11 @@
                     _cachedNode77 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode77, pt);
                     XmlQueryNodeSequence _lhs81 = _cachedNode77;
                     _cachedNode78 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode78, pu);
-                    SpreadsheetConverter2Oox.ou(_cachedRuntime8, _cachedNavigator8, _lhs71, _vs7, _ps8, _lhs72, _lhs73, _lhs74, _lhs75, _lhs76, _lhs77, _lhs78, _lhs79, _lhs80, _lhs81, _cachedNode78);
+                    SpreadsheetConverter2Oox.ConvertCellMidPrecedence(_cachedRuntime8, _cachedNavigator8, _lhs71, _vs7, _ps8, _lhs72, _lhs73, _lhs74, _lhs75, _lhs76, _lhs77, _lhs78, _lhs79, _lhs80, _lhs81, _cachedNode78);
                     return;
                 }
                 // Element with local-name index 134. Only o and an empty-string default are
-                // forwarded, so none of the other settings reach cx.
+                // forwarded, so none of the other settings reach SkipSheetColumn.
                 case 9:
                 {
                     XmlQueryRuntime _cachedRuntime9 = runtime;
@@ -442,10 +442,10 @@
                     _cachedNode79 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode79, o);
                     XmlQueryNodeSequence _lhs82 = _cachedNode79;
                     _cachedItem12 = XmlQueryItemSequence.CreateOrReuse(_cachedItem12, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                    SpreadsheetConverter2Oox.cx(_cachedRuntime9, _cachedNavigator9, _lhs82, _cachedItem12);
+                    SpreadsheetConverter2Oox.SkipSheetColumn(_cachedRuntime9, _cachedNavigator9, _lhs82, _cachedItem12);
                     return;
                 }
-                // Element with local-name index 44. dd takes the full twenty-argument list, but o
+                // Element with local-name index 44. ConvertRow takes the full twenty-argument list, but o
                 // is not among them. Four slots get empty-string defaults in place of caller
                 // values.
                 case 10:
@@ -469,7 +469,7 @@
                     _cachedItem15 = XmlQueryItemSequence.CreateOrReuse(_cachedItem15, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
                     XmlQueryItemSequence _lhs88 = _cachedItem15;
                     // os is a list and goes through as given, between the two groups of defaults,
-                    // matching its position in dd's parameters.
+                    // matching its position in ConvertRow's parameters.
                     IList<XPathItem> _os9 = os;
                     _cachedItem16 = XmlQueryItemSequence.CreateOrReuse(_cachedItem16, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
                     XmlQueryItemSequence _lhs89 = _cachedItem16;
@@ -488,14 +488,14 @@
                     _cachedNode89 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode89, pt);
                     XmlQueryNodeSequence _lhs96 = _cachedNode89;
                     _cachedNode90 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode90, pu);
-                    // The position of every argument matters: vs, ps, then a default, dt, ni, oi,
-                    // two defaults, os, a default, and pn through pu. Same-typed slots swapped by
+                    // The position of every argument matters: vs, ps, then a default, dt, ConvertRangeAddressList, oi,
+                    // two defaults, os, a default, and WriteColumnAttributes through pu. Same-typed slots swapped by
                     // mistake still compile.
-                    SpreadsheetConverter2Oox.dd(_cachedRuntime10, _cachedNavigator10, _vs8, _ps9, _lhs83, _lhs84, _lhs85, _lhs86, _lhs87, _lhs88, _os9, _lhs89, _lhs90, _lhs91, _lhs92, _lhs93, _lhs94, _lhs95, _lhs96, _cachedNode90);
+                    SpreadsheetConverter2Oox.ConvertRow(_cachedRuntime10, _cachedNavigator10, _vs8, _ps9, _lhs83, _lhs84, _lhs85, _lhs86, _lhs87, _lhs88, _os9, _lhs89, _lhs90, _lhs91, _lhs92, _lhs93, _lhs94, _lhs95, _lhs96, _cachedNode90);
                     return;
                 }
                 // Element with local-name index 77. This branch and the one for index 19 both call
-                // df with the same argument layout. A change to df's parameters must be made in
+                // ConvertCellAndNext with the same argument layout. A change to ConvertCellAndNext's parameters must be made in
                 // both branches.
                 case 11:
                 {
@@ -526,7 +526,7 @@
                     _cachedNode101 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode101, pt);
                     XmlQueryNodeSequence _lhs107 = _cachedNode101;
                     _cachedNode102 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode102, pu);
-                    SpreadsheetConverter2Oox.df(_cachedRuntime11, _cachedNavigator11, _lhs97, _vs9, _ps10, _lhs98, _lhs99, _lhs100, _lhs101, _lhs102, _lhs103, _lhs104, _lhs105, _lhs106, _lhs107, _cachedNode102);
+                    SpreadsheetConverter2Oox.ConvertCellAndNext(_cachedRuntime11, _cachedNavigator11, _lhs97, _vs9, _ps10, _lhs98, _lhs99, _lhs100, _lhs101, _lhs102, _lhs103, _lhs104, _lhs105, _lhs106, _lhs107, _cachedNode102);
                     return;
                 }
                 // Element with local-name index 19; the call is identical to the branch for index
@@ -560,7 +560,7 @@
                     _cachedNode113 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode113, pt);
                     XmlQueryNodeSequence _lhs118 = _cachedNode113;
                     _cachedNode114 = XmlQueryNodeSequence.CreateOrReuse(_cachedNode114, pu);
-                    SpreadsheetConverter2Oox.df(_cachedRuntime12, _cachedNavigator12, _lhs108, _vs10, _ps11, _lhs109, _lhs110, _lhs111, _lhs112, _lhs113, _lhs114, _lhs115, _lhs116, _lhs117, _lhs118, _cachedNode114);
+                    SpreadsheetConverter2Oox.ConvertCellAndNext(_cachedRuntime12, _cachedNavigator12, _lhs108, _vs10, _ps11, _lhs109, _lhs110, _lhs111, _lhs112, _lhs113, _lhs114, _lhs115, _lhs116, _lhs117, _lhs118, _cachedNode114);
                     return;
                 }
                 default:
@@ -579,11 +579,11 @@
                     // descended into and writes no element of its own.
                     if ((1 << ((int)(current.NodeType) & 31) & 508) == 0) {
                         // The iterator yields child nodes in document order, never attributes or
-                        // namespace nodes. Each child goes to sa with only the runtime and the
+                        // namespace nodes. Each child goes to ApplyTemplatesSheet with only the runtime and the
                         // node, so the settings given to this method do not pass down to the
                         // children.
                         _cachedIter0.Create(current);
-                        while (_cachedIter0.MoveNext()) SpreadsheetConverter2Oox.sa(runtime, _cachedIter0.Current);
+                        while (_cachedIter0.MoveNext()) SpreadsheetConverter2Oox.ApplyTemplatesSheet(runtime, _cachedIter0.Current);
                     }
                     else if ((1 << ((int)(current.NodeType) & 31) & 395) == 0) output.WriteString(current.Value);
                     return;
