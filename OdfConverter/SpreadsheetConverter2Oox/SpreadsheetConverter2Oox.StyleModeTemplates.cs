@@ -4,7 +4,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 //--------------------------
-// SpreadsheetConverter2Oox: templates that the modes of .24.cs and .26.cs name first, beside the
+// SpreadsheetConverter2Oox: templates that the modes of TextAndStyleModes.cs and ModeDispatchers.cs name first, beside the
 // ones they duplicate (styles.xsl, pivotTable.xsl, merge_cell.xsl)
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
