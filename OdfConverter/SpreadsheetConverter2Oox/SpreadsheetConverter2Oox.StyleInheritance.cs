@@ -8,11 +8,11 @@ public static partial class SpreadsheetConverter2Oox {
     /// the style does not set it. The chain ends at a style with no parent name, an empty one or
     /// "Default"; a cycle in the chain would recurse without end.
     /// </summary>
-    private static void WriteInheritedStyleProperty(XmlQueryRuntime runtime, XPathNavigator root) {
+    private static void WriteInheritedStyleProperty(XmlQueryRuntime runtime, XPathNavigator styleElement) {
         XmlQueryOutput output = runtime.Output;
         ElementContentIterator properties = default;
         XPathNavigator property = null;
-        properties.Create(root, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
+        properties.Create(styleElement, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
         while (properties.MoveNext()) {
             property = SyncToNavigator(property, properties.Current);
             // The first properties child carrying the attribute wins; the return stops the walk,
@@ -24,7 +24,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
 
         XPathNavigator parentStyleName = null;
-        parentStyleName = SyncToNavigator(parentStyleName, root);
+        parentStyleName = SyncToNavigator(parentStyleName, styleElement);
         // A missing, empty or "Default" parent name ends the search with nothing written, so the
         // property is left unset rather than inherited.
         if (!parentStyleName.MoveToAttribute(runtime.GetAtomizedName(234), runtime.GetAtomizedName(6))
@@ -38,9 +38,9 @@ public static partial class SpreadsheetConverter2Oox {
         // The three lookups of the style's parent name in its own document are combined into one
         // sequence so that a name found in any of them counts as a local hit.
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-            stylesContext_at_odf2oox_styles(runtime, root, parentName),
-            stylespageContext_at_odf2oox_styles(runtime, root, parentName),
-            graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
+            stylesContext_at_odf2oox_styles(runtime, styleElement, parentName),
+            stylespageContext_at_odf2oox_styles(runtime, styleElement, parentName),
+            graphicsDefaultContext_at_odf2oox_styles(runtime, styleElement, parentName) }) {
             foreach (XPathNavigator style in styles) {
                 parentStyles.AddClone(style);
             }
@@ -89,12 +89,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// Same inheritance walk as the method above, but the value is read from styles referenced by
     /// the properties children rather than from those children themselves.
     /// </summary>
-    private static void WriteInheritedReferencedStyleProperty(XmlQueryRuntime runtime, XPathNavigator root) {
+    private static void WriteInheritedReferencedStyleProperty(XmlQueryRuntime runtime, XPathNavigator styleElement) {
         XmlQueryOutput output = runtime.Output;
         XmlQueryNodeSequence referencedStyles = new XmlQueryNodeSequence();
         ElementContentIterator properties = default;
         XPathNavigator reference = null;
-        properties.Create(root, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
+        properties.Create(styleElement, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
         while (properties.MoveNext()) {
             reference = SyncToNavigator(reference, properties.Current);
             // Properties children without the reference attribute add nothing and are skipped.
@@ -104,10 +104,10 @@ public static partial class SpreadsheetConverter2Oox {
             string referenceName = reference.Value;
             // Both lookups feed one sequence; the deduplication below keeps a style found by both
             // from being read twice.
-            foreach (XPathNavigator style in referencedStylesContext_at_odf2oox_styles(runtime, root, referenceName)) {
+            foreach (XPathNavigator style in referencedStylesContext_at_odf2oox_styles(runtime, styleElement, referenceName)) {
                 referencedStyles.AddClone(style);
             }
-            foreach (XPathNavigator style in referencedStylespageContext_at_odf2oox_styles(runtime, root, referenceName)) {
+            foreach (XPathNavigator style in referencedStylespageContext_at_odf2oox_styles(runtime, styleElement, referenceName)) {
                 referencedStyles.AddClone(style);
             }
         }
@@ -126,7 +126,7 @@ public static partial class SpreadsheetConverter2Oox {
         // Reached only when no referenced style sets the property; it falls back to the parent
         // chain exactly as the method above does.
         XPathNavigator parentStyleName = null;
-        parentStyleName = SyncToNavigator(parentStyleName, root);
+        parentStyleName = SyncToNavigator(parentStyleName, styleElement);
         if (!parentStyleName.MoveToAttribute(runtime.GetAtomizedName(234), runtime.GetAtomizedName(6))
             || string.Equals(parentStyleName.Value, "")
             || string.Equals(parentStyleName.Value, "Default")) {
@@ -136,9 +136,9 @@ public static partial class SpreadsheetConverter2Oox {
 
         XmlQueryNodeSequence parentStyles = new XmlQueryNodeSequence();
         foreach (IList<XPathNavigator> styles in new IList<XPathNavigator>[] {
-            stylesContext_at_odf2oox_styles(runtime, root, parentName),
-            stylespageContext_at_odf2oox_styles(runtime, root, parentName),
-            graphicsDefaultContext_at_odf2oox_styles(runtime, root, parentName) }) {
+            stylesContext_at_odf2oox_styles(runtime, styleElement, parentName),
+            stylespageContext_at_odf2oox_styles(runtime, styleElement, parentName),
+            graphicsDefaultContext_at_odf2oox_styles(runtime, styleElement, parentName) }) {
             foreach (XPathNavigator style in styles) {
                 parentStyles.AddClone(style);
             }

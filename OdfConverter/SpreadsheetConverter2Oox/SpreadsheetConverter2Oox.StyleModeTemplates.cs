@@ -4,8 +4,8 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 //--------------------------
-// SpreadsheetConverter2Oox: templates that the modes of TextAndStyleModes.cs and ModeDispatchers.cs name first, beside the
-// ones they duplicate (styles.xsl, pivotTable.xsl, merge_cell.xsl)
+// SpreadsheetConverter2Oox: templates that the fonts, fills, xf, pivot-cell and merge-cell modes
+// name first, beside the ones they duplicate (styles.xsl, pivotTable.xsl, merge_cell.xsl)
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
     private const string MergeCellXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
@@ -96,32 +96,32 @@ public static partial class SpreadsheetConverter2Oox {
     /// The parameterless form of the pivot-cell mode (ApplyTemplatesPivotCellsNextCell, ApplyTemplatesPivotCellsNextRow): a row goes to CheckPivotRangeRow and a cell to CheckPivotRangeCell
     /// with empty parameters, and text writes nothing.
     /// </summary>
-    private static void ApplyTemplatesPivotCellsChildren(XmlQueryRuntime runtime, XPathNavigator _input) {
+    private static void ApplyTemplatesPivotCellsChildren(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
-        switch (_input.NodeType == XPathNodeType.Element
-          ? (runtime.IsQNameEqual(_input, 19, 10) ? 2 : (runtime.IsQNameEqual(_input, 44, 10) ? 1 : -1))
-          : ((1 << (int)_input.NodeType) & 112) == 0 ? -1 : 0)
+        switch (node.NodeType == XPathNodeType.Element
+          ? (runtime.IsQNameEqual(node, 19, 10) ? 2 : (runtime.IsQNameEqual(node, 44, 10) ? 1 : -1))
+          : ((1 << (int)node.NodeType) & 112) == 0 ? -1 : 0)
         {
             case 0:
                 break;
             case 1: {
-                CheckPivotRangeRow(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                CheckPivotRangeRow(runtime, node, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                 break;
             }
             case 2: {
                 XmlQueryItemSequence empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                CheckPivotRangeCell(runtime, _input, empty, empty, empty, empty, empty);
+                CheckPivotRangeCell(runtime, node, empty, empty, empty, empty, empty);
                 break;
             }
             default: {
-                if (0 == ((1 << (int)_input.NodeType) & 508)) {
+                if (0 == ((1 << (int)node.NodeType) & 508)) {
                     ContentIterator children = new ContentIterator();
-                    children.Create(_input);
+                    children.Create(node);
                     while (children.MoveNext())
                         ApplyTemplatesPivotCellsChildren(runtime, children.Current);
                 }
-                else if (0 == ((1 << (int)_input.NodeType) & 395))
-                    output.WriteString(_input.Value);
+                else if (0 == ((1 << (int)node.NodeType) & 395))
+                    output.WriteString(node.Value);
                 break;
             }
         }

@@ -461,9 +461,10 @@ public static partial class SpreadsheetConverter2Oox {
     /// gives the cell properties of each content.xml, then each styles.xml cell style); one empty
     /// border; cellStyleXfs (a default, then the xf mode ApplyTemplatesCellXfs gives each styles.xml cell style);
     /// cellXfs (a default, then the xf of each content.xml cell style through ApplyTemplatesContentCellXfs,
-    /// then ApplyTemplatesCellXfs's of each styles.xml cell style); cellStyles (Normal, then WriteCellStyle's of each styles.xml
-    /// cell style); the dxfs of the conditions' styles (WriteDxfs). The counts that WriteXfFontAndFill and WriteNumFmtId
-    /// number fonts, fills and number formats by are worked out here the way WriteNumberFormats counts.
+    /// then the xf ApplyTemplatesCellXfs gives each styles.xml cell style); cellStyles (Normal, then
+    /// the cellStyle WriteCellStyle writes for each styles.xml cell style); the dxfs of the conditions'
+    /// styles (WriteDxfs). The counts that WriteXfFontAndFill and WriteNumFmtId number fonts, fills and
+    /// number formats by are worked out here the way WriteNumberFormats counts.
     /// </summary>
     private static void WriteStylesPart(XmlQueryRuntime runtime) {
         ElementContentIterator properties = default(ElementContentIterator);

@@ -7,9 +7,9 @@ public static partial class SpreadsheetConverter2Oox
 {
 	/// <summary>
 	/// Applies templates to one node in this mode. Element matches go to their templates, and text
-	/// under a parent matching name 68 is dropped. Any other node falls through to the built-in
-	/// rules: walk the children of root and element nodes, and copy the value of attribute and text
-	/// nodes.
+	/// under a parent matching name filter 68 is dropped. Any other node falls through to the
+	/// built-in rules: walk the children of root and element nodes, and copy the value of attribute
+	/// and text nodes.
 	/// </summary>
 	private static void ApplyTemplatesPlainText(XmlQueryRuntime runtime, XPathNavigator node)
 	{
@@ -66,8 +66,8 @@ public static partial class SpreadsheetConverter2Oox
 		else if (((1 << (int)node.NodeType) & 0b1110000) != 0)
 		{
 			parentIterator0.Create(node, runtime.GetNameFilter(68));
-			// Only text whose parent fails name filter 68 goes to ie. Text under such a parent is
-			// dropped entirely.
+			// Only text whose parent fails name filter 68 goes to WriteParagraphText. Text under such
+			// a parent is dropped entirely.
 			if (!parentIterator0.MoveNext())
 			{
 				WriteParagraphText(runtime, node);
@@ -177,37 +177,37 @@ public static partial class SpreadsheetConverter2Oox
 	/// </summary>
 	private static void ApplyTemplatesFonts(XmlQueryRuntime runtime, XPathNavigator node)
 	{
-		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator), xPathNavigator2 = default(XPathNavigator), xPathNavigator3 = default(XPathNavigator);
-		XmlQueryItemSequence xmlQueryItemSequence0 = default(XmlQueryItemSequence), xmlQueryItemSequence1 = default(XmlQueryItemSequence);
+		XPathNavigator parentNavigator0 = default(XPathNavigator), familyNavigator0 = default(XPathNavigator), parentNavigator1 = default(XPathNavigator), familyNavigator1 = default(XPathNavigator);
+		XmlQueryItemSequence emptyHyperlink0 = default(XmlQueryItemSequence), emptyHyperlink1 = default(XmlQueryItemSequence);
 		ContentIterator contentIterator0 = default(ContentIterator);
 		XmlQueryOutput output = runtime.Output;
 		if (node.NodeType == XPathNodeType.Element)
 		{
 			if (runtime.IsQNameEqual(node, 82, 6))
 			{
-				xPathNavigator0 = SyncToNavigator(xPathNavigator0, node);
+				parentNavigator0 = SyncToNavigator(parentNavigator0, node);
 				// A parent that is missing or has no such attribute gives no match, and the
 				// element falls through to the child walk.
-				if (xPathNavigator0.MoveToParent())
+				if (parentNavigator0.MoveToParent())
 				{
-					xPathNavigator1 = SyncToNavigator(xPathNavigator1, xPathNavigator0);
-					if (xPathNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator1.Value, "table-cell"))
+					familyNavigator0 = SyncToNavigator(familyNavigator0, parentNavigator0);
+					if (familyNavigator0.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator0.Value, "table-cell"))
 					{
 						// The template's string parameter gets an empty string as its default
 						// value.
-						xmlQueryItemSequence1 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-						WriteCellStyleFontTemplate(runtime, node, xmlQueryItemSequence1);
+						emptyHyperlink1 = XmlQueryItemSequence.CreateOrReuse(emptyHyperlink1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+						WriteCellStyleFontTemplate(runtime, node, emptyHyperlink1);
 						return;
 					}
 				}
-				xPathNavigator2 = SyncToNavigator(xPathNavigator2, node);
-				if (xPathNavigator2.MoveToParent())
+				parentNavigator1 = SyncToNavigator(parentNavigator1, node);
+				if (parentNavigator1.MoveToParent())
 				{
-					xPathNavigator3 = SyncToNavigator(xPathNavigator3, xPathNavigator2);
-					if (xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator3.Value, "table-cell"))
+					familyNavigator1 = SyncToNavigator(familyNavigator1, parentNavigator1);
+					if (familyNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator1.Value, "table-cell"))
 					{
-						xmlQueryItemSequence0 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence0, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-						WriteCellStyleFont(runtime, node, xmlQueryItemSequence0);
+						emptyHyperlink0 = XmlQueryItemSequence.CreateOrReuse(emptyHyperlink0, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+						WriteCellStyleFont(runtime, node, emptyHyperlink0);
 						return;
 					}
 				}
@@ -241,27 +241,27 @@ public static partial class SpreadsheetConverter2Oox
 	/// </summary>
 	private static void ApplyTemplatesTextStyleFonts(XmlQueryRuntime runtime, XPathNavigator node)
 	{
-		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator), xPathNavigator2 = default(XPathNavigator), xPathNavigator3 = default(XPathNavigator);
+		XPathNavigator parentNavigator0 = default(XPathNavigator), familyNavigator0 = default(XPathNavigator), parentNavigator1 = default(XPathNavigator), familyNavigator1 = default(XPathNavigator);
 		ContentIterator contentIterator0 = default(ContentIterator);
 		XmlQueryOutput output = runtime.Output;
 		if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 82, 6))
 		{
-			xPathNavigator0 = SyncToNavigator(xPathNavigator0, node);
-			if (xPathNavigator0.MoveToParent())
+			parentNavigator0 = SyncToNavigator(parentNavigator0, node);
+			if (parentNavigator0.MoveToParent())
 			{
-				xPathNavigator1 = SyncToNavigator(xPathNavigator1, xPathNavigator0);
-				if (xPathNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator1.Value, "text"))
+				familyNavigator0 = SyncToNavigator(familyNavigator0, parentNavigator0);
+				if (familyNavigator0.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator0.Value, "text"))
 				{
 					// An empty string is passed as the template parameter's default.
 					WriteTextStyleFontTemplate(runtime, node, "");
 					return;
 				}
 			}
-			xPathNavigator2 = SyncToNavigator(xPathNavigator2, node);
-			if (xPathNavigator2.MoveToParent())
+			parentNavigator1 = SyncToNavigator(parentNavigator1, node);
+			if (parentNavigator1.MoveToParent())
 			{
-				xPathNavigator3 = SyncToNavigator(xPathNavigator3, xPathNavigator2);
-				if (xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator3.Value, "text"))
+				familyNavigator1 = SyncToNavigator(familyNavigator1, parentNavigator1);
+				if (familyNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator1.Value, "text"))
 				{
 					WriteTextStyleFont(runtime, node, "");
 					return;
@@ -289,12 +289,12 @@ public static partial class SpreadsheetConverter2Oox
 	private static void ApplyTemplatesFillsWithObject(XmlQueryRuntime runtime, XPathNavigator node)
 	{
 		XmlQueryOutput output = runtime.Output;
-		XmlQueryItemSequence xmlQueryItemSequence1 = default(XmlQueryItemSequence);
+		XmlQueryItemSequence emptyObject = default(XmlQueryItemSequence);
 		ContentIterator contentIterator0 = default(ContentIterator);
 		if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 214, 6))
 		{
-			xmlQueryItemSequence1 = XmlQueryItemSequence.CreateOrReuse(xmlQueryItemSequence1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-			WriteCellFillWithObject(runtime, node, xmlQueryItemSequence1);
+			emptyObject = XmlQueryItemSequence.CreateOrReuse(emptyObject, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+			WriteCellFillWithObject(runtime, node, emptyObject);
 			return;
 		}
 		if (((1 << (int)node.NodeType) & 0b111111100) == 0)
@@ -312,7 +312,7 @@ public static partial class SpreadsheetConverter2Oox
 	}
 
 	/// <summary>
-	/// Element 214 goes to re. Text-like nodes are dropped, so text is output only from inside a
+	/// Element 214 goes to WriteCellFillWithoutObject. Text-like nodes are dropped, so text is output only from inside a
 	/// matched template.
 	/// </summary>
 	private static void ApplyTemplatesFills(XmlQueryRuntime runtime, XPathNavigator node)
@@ -346,13 +346,14 @@ public static partial class SpreadsheetConverter2Oox
 	}
 
 	/// <summary>
-	/// Dispatch with fourteen tunnel-like context nodes that are forwarded unchanged to the cell
-	/// templates. Position is the 1-based index of this node among its parent's content, as XPath
-	/// position() gives it.
+	/// Dispatch with fourteen context nodes that are forwarded unchanged to the cell templates: the
+	/// number-style counts, the file and attribute names and the font and fill counts that
+	/// WriteStylesPart passes. Position is the 1-based index of this node among its parent's content,
+	/// as XPath position() gives it.
 	/// </summary>
-	private static void ApplyTemplatesCellXfs(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator styleNode, XPathNavigator numFmtNode, XPathNavigator maxLineCharsNode, XPathNavigator lineHeightNode, XPathNavigator linesPerPageNode, XPathNavigator defaultPageWidthNode, XPathNavigator defaultPageHeightNode, XPathNavigator leftMarginNode, XPathNavigator rightMarginNode, XPathNavigator topMarginNode, XPathNavigator bottomMarginNode, XPathNavigator headerMarginNode, XPathNavigator footerMarginNode, XPathNavigator currentSheetNode)
+	private static void ApplyTemplatesCellXfs(XmlQueryRuntime runtime, XPathNavigator node, double position, XPathNavigator numStyleCount, XPathNavigator styleNumStyleCount, XPathNavigator percentStyleCount, XPathNavigator stylePercentStyleCount, XPathNavigator currencyStyleCount, XPathNavigator styleCurrencyStyleCount, XPathNavigator dateStyleCount, XPathNavigator styleDateStyleCount, XPathNavigator timeStyleCount, XPathNavigator FileName, XPathNavigator AtributeName, XPathNavigator contentFontsCount, XPathNavigator styleFontsCount, XPathNavigator contentFillCount)
 	{
-		XPathNavigator xPathNavigator0 = default(XPathNavigator), xPathNavigator1 = default(XPathNavigator);
+		XPathNavigator familyNavigator0 = default(XPathNavigator), familyNavigator1 = default(XPathNavigator);
 		ContentIterator contentIterator0 = default(ContentIterator);
 		XmlQueryOutput output = runtime.Output;
 		if (node.NodeType == XPathNodeType.Element)
@@ -361,25 +362,25 @@ public static partial class SpreadsheetConverter2Oox
 			// first matching template wins.
 			if (runtime.IsQNameEqual(node, 17, 6))
 			{
-				xPathNavigator0 = SyncToNavigator(xPathNavigator0, node);
-				if (xPathNavigator0.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator0.Value, "table-cell"))
+				familyNavigator0 = SyncToNavigator(familyNavigator0, node);
+				if (familyNavigator0.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator0.Value, "table-cell"))
 				{
 					// Each context node is wrapped as a one-item sequence, because the target
 					// templates take sequences, not single navigators.
-					XmlQueryNodeSequence styleSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleNode);
-					XmlQueryNodeSequence numFmtSequence = XmlQueryNodeSequence.CreateOrReuse(null, numFmtNode);
-					XmlQueryNodeSequence maxLineCharsSequence = XmlQueryNodeSequence.CreateOrReuse(null, maxLineCharsNode);
-					XmlQueryNodeSequence lineHeightSequence = XmlQueryNodeSequence.CreateOrReuse(null, lineHeightNode);
-					XmlQueryNodeSequence linesPerPageSequence = XmlQueryNodeSequence.CreateOrReuse(null, linesPerPageNode);
-					XmlQueryNodeSequence defaultPageWidthSequence = XmlQueryNodeSequence.CreateOrReuse(null, defaultPageWidthNode);
-					XmlQueryNodeSequence defaultPageHeightSequence = XmlQueryNodeSequence.CreateOrReuse(null, defaultPageHeightNode);
-					XmlQueryNodeSequence leftMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, leftMarginNode);
-					XmlQueryNodeSequence rightMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, rightMarginNode);
-					XmlQueryNodeSequence topMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, topMarginNode);
-					XmlQueryNodeSequence bottomMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, bottomMarginNode);
-					XmlQueryNodeSequence headerMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, headerMarginNode);
-					XmlQueryNodeSequence footerMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, footerMarginNode);
-					XmlQueryNodeSequence currentSheetSequence = XmlQueryNodeSequence.CreateOrReuse(null, currentSheetNode);
+					XmlQueryNodeSequence numStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount);
+					XmlQueryNodeSequence styleNumStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount);
+					XmlQueryNodeSequence percentStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount);
+					XmlQueryNodeSequence stylePercentStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount);
+					XmlQueryNodeSequence currencyStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount);
+					XmlQueryNodeSequence styleCurrencyStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount);
+					XmlQueryNodeSequence dateStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount);
+					XmlQueryNodeSequence styleDateStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount);
+					XmlQueryNodeSequence timeStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount);
+					XmlQueryNodeSequence fileNameSequence = XmlQueryNodeSequence.CreateOrReuse(null, FileName);
+					XmlQueryNodeSequence attributeNameSequence = XmlQueryNodeSequence.CreateOrReuse(null, AtributeName);
+					XmlQueryNodeSequence contentFontsCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount);
+					XmlQueryNodeSequence styleFontsCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount);
+					XmlQueryNodeSequence contentFillCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount);
 					// Element children that match names 374/290 are cloned in document order.
 					// Cloning keeps the collected nodes independent of the iterator, which moves
 					// on.
@@ -390,8 +391,8 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence0.AddClone(elementContentIterator0.Current);
 					}
-					XmlQueryItemSequence stringSequence0 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-					XmlQueryItemSequence stringSequence1 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+					XmlQueryItemSequence hyperlinkSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+					XmlQueryItemSequence hyperlinkIdSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
 					// The same child set is built again for a second parameter. Each parameter
 					// gets its own sequence instance.
 					XmlQueryNodeSequence childSequence1 = XmlQueryNodeSequence.CreateOrReuse(null);
@@ -401,26 +402,26 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence1.AddClone(elementContentIterator1.Current);
 					}
-					WriteCellStyleXf(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
+					WriteCellStyleXf(runtime, node, position, numStyleCountSequence, styleNumStyleCountSequence, percentStyleCountSequence, stylePercentStyleCountSequence, currencyStyleCountSequence, styleCurrencyStyleCountSequence, dateStyleCountSequence, styleDateStyleCountSequence, timeStyleCountSequence, fileNameSequence, attributeNameSequence, contentFontsCountSequence, styleFontsCountSequence, contentFillCountSequence, childSequence0, hyperlinkSequence, hyperlinkIdSequence, childSequence1);
 					return;
 				}
-				xPathNavigator1 = SyncToNavigator(xPathNavigator1, node);
-				if (xPathNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(xPathNavigator1.Value, "table-cell"))
+				familyNavigator1 = SyncToNavigator(familyNavigator1, node);
+				if (familyNavigator1.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6)) && string.Equals(familyNavigator1.Value, "table-cell"))
 				{
-					XmlQueryNodeSequence styleSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleNode);
-					XmlQueryNodeSequence numFmtSequence = XmlQueryNodeSequence.CreateOrReuse(null, numFmtNode);
-					XmlQueryNodeSequence maxLineCharsSequence = XmlQueryNodeSequence.CreateOrReuse(null, maxLineCharsNode);
-					XmlQueryNodeSequence lineHeightSequence = XmlQueryNodeSequence.CreateOrReuse(null, lineHeightNode);
-					XmlQueryNodeSequence linesPerPageSequence = XmlQueryNodeSequence.CreateOrReuse(null, linesPerPageNode);
-					XmlQueryNodeSequence defaultPageWidthSequence = XmlQueryNodeSequence.CreateOrReuse(null, defaultPageWidthNode);
-					XmlQueryNodeSequence defaultPageHeightSequence = XmlQueryNodeSequence.CreateOrReuse(null, defaultPageHeightNode);
-					XmlQueryNodeSequence leftMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, leftMarginNode);
-					XmlQueryNodeSequence rightMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, rightMarginNode);
-					XmlQueryNodeSequence topMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, topMarginNode);
-					XmlQueryNodeSequence bottomMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, bottomMarginNode);
-					XmlQueryNodeSequence headerMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, headerMarginNode);
-					XmlQueryNodeSequence footerMarginSequence = XmlQueryNodeSequence.CreateOrReuse(null, footerMarginNode);
-					XmlQueryNodeSequence currentSheetSequence = XmlQueryNodeSequence.CreateOrReuse(null, currentSheetNode);
+					XmlQueryNodeSequence numStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, numStyleCount);
+					XmlQueryNodeSequence styleNumStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleNumStyleCount);
+					XmlQueryNodeSequence percentStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, percentStyleCount);
+					XmlQueryNodeSequence stylePercentStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, stylePercentStyleCount);
+					XmlQueryNodeSequence currencyStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, currencyStyleCount);
+					XmlQueryNodeSequence styleCurrencyStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleCurrencyStyleCount);
+					XmlQueryNodeSequence dateStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, dateStyleCount);
+					XmlQueryNodeSequence styleDateStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleDateStyleCount);
+					XmlQueryNodeSequence timeStyleCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, timeStyleCount);
+					XmlQueryNodeSequence fileNameSequence = XmlQueryNodeSequence.CreateOrReuse(null, FileName);
+					XmlQueryNodeSequence attributeNameSequence = XmlQueryNodeSequence.CreateOrReuse(null, AtributeName);
+					XmlQueryNodeSequence contentFontsCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount);
+					XmlQueryNodeSequence styleFontsCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount);
+					XmlQueryNodeSequence contentFillCountSequence = XmlQueryNodeSequence.CreateOrReuse(null, contentFillCount);
 					XmlQueryNodeSequence childSequence0 = XmlQueryNodeSequence.CreateOrReuse(null);
 					ElementContentIterator elementContentIterator0 = default(ElementContentIterator);
 					elementContentIterator0.Create(node, runtime.GetAtomizedName(374), runtime.GetAtomizedName(290));
@@ -428,8 +429,8 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence0.AddClone(elementContentIterator0.Current);
 					}
-					XmlQueryItemSequence stringSequence0 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-					XmlQueryItemSequence stringSequence1 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+					XmlQueryItemSequence hyperlinkSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+					XmlQueryItemSequence hyperlinkIdSequence = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
 					XmlQueryNodeSequence childSequence1 = XmlQueryNodeSequence.CreateOrReuse(null);
 					ElementContentIterator elementContentIterator1 = default(ElementContentIterator);
 					elementContentIterator1.Create(node, runtime.GetAtomizedName(374), runtime.GetAtomizedName(290));
@@ -437,7 +438,7 @@ public static partial class SpreadsheetConverter2Oox
 					{
 						childSequence1.AddClone(elementContentIterator1.Current);
 					}
-					WriteCellXf(runtime, node, position, styleSequence, numFmtSequence, maxLineCharsSequence, lineHeightSequence, linesPerPageSequence, defaultPageWidthSequence, defaultPageHeightSequence, leftMarginSequence, rightMarginSequence, topMarginSequence, bottomMarginSequence, headerMarginSequence, footerMarginSequence, currentSheetSequence, childSequence0, stringSequence0, stringSequence1, childSequence1);
+					WriteCellXf(runtime, node, position, numStyleCountSequence, styleNumStyleCountSequence, percentStyleCountSequence, stylePercentStyleCountSequence, currencyStyleCountSequence, styleCurrencyStyleCountSequence, dateStyleCountSequence, styleDateStyleCountSequence, timeStyleCountSequence, fileNameSequence, attributeNameSequence, contentFontsCountSequence, styleFontsCountSequence, contentFillCountSequence, childSequence0, hyperlinkSequence, hyperlinkIdSequence, childSequence1);
 					return;
 				}
 			}

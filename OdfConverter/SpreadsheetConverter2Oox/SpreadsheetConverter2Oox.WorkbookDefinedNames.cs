@@ -26,19 +26,19 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// Writes how many rows the header rows hold, from this table-row to the last following
-    /// table-row sibling, each counted by its number-rows-repeated (1 without it). value carries the
-    /// rows counted so far. Example: rows repeated 2 and then 1 give 3.
+    /// table-row sibling, each counted by its number-rows-repeated (1 without it). rowsSoFar carries
+    /// the rows counted so far. Example: rows repeated 2 and then 1 give 3.
     /// </summary>
-    private static void WriteHeaderRowCount(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void WriteHeaderRowCount(XmlQueryRuntime runtime, XPathNavigator row, double rowsSoFar) {
         FollowingSiblingIterator nextRowCheck = default(FollowingSiblingIterator), nextRowIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
-        repeatAttribute = SyncToNavigator(repeatAttribute, by);
-        double rows = value + (repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatAttribute.Value) : 1d);
-        nextRowCheck.Create(by, runtime.GetNameFilter(27));
+        repeatAttribute = SyncToNavigator(repeatAttribute, row);
+        double rows = rowsSoFar + (repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatAttribute.Value) : 1d);
+        nextRowCheck.Create(row, runtime.GetNameFilter(27));
         if (nextRowCheck.MoveNext()) {
             int rowCount = 0;
-            nextRowIterator.Create(by, runtime.GetNameFilter(27));
+            nextRowIterator.Create(row, runtime.GetNameFilter(27));
             while (nextRowIterator.MoveNext()) {
                 rowCount = rowCount + 1;
                 if (rowCount > 1) {
@@ -52,19 +52,19 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Works the same way as WriteHeaderRowCount for the header columns: table-column siblings counted by their
-    /// number-columns-repeated.
+    /// Works the same way as WriteHeaderRowCount for the header columns: table-column siblings counted
+    /// by their number-columns-repeated; columnsSoFar carries the columns counted so far.
     /// </summary>
-    private static void WriteHeaderColumnCount(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void WriteHeaderColumnCount(XmlQueryRuntime runtime, XPathNavigator column, double columnsSoFar) {
         FollowingSiblingIterator nextColumnCheck = default(FollowingSiblingIterator), nextColumnIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
-        repeatAttribute = SyncToNavigator(repeatAttribute, by);
-        double columns = value + (repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatAttribute.Value) : 1d);
-        nextColumnCheck.Create(by, runtime.GetNameFilter(42));
+        repeatAttribute = SyncToNavigator(repeatAttribute, column);
+        double columns = columnsSoFar + (repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? XsltConvert.ToDouble(repeatAttribute.Value) : 1d);
+        nextColumnCheck.Create(column, runtime.GetNameFilter(42));
         if (nextColumnCheck.MoveNext()) {
             int columnCount = 0;
-            nextColumnIterator.Create(by, runtime.GetNameFilter(42));
+            nextColumnIterator.Create(column, runtime.GetNameFilter(42));
             while (nextColumnIterator.MoveNext()) {
                 columnCount = columnCount + 1;
                 if (columnCount > 1) {
@@ -110,7 +110,7 @@ public static partial class SpreadsheetConverter2Oox {
                     if (! (tableName.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) && string.Equals(tableName.Value, sheet))) {
                         continue;
                     }
-                    output.WriteStartElement("", "definedName", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                    output.WriteStartElement("", "definedName", MainNamespace);
                     output.WriteStartAttributeUnchecked("name");
                     rangeName = SyncToNavigator(rangeName, rangeIterator.Current);
                     output.WriteStringUnchecked(rangeName.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? rangeName.Value : "");
@@ -129,7 +129,7 @@ public static partial class SpreadsheetConverter2Oox {
             tablePosition++;
             printRanges = SyncToNavigator(printRanges, tableIterator.Current);
             if (printRanges.MoveToAttribute(runtime.GetAtomizedName(401), runtime.GetAtomizedName(10))) {
-                output.WriteStartElement("", "definedName", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "definedName", MainNamespace);
                 output.WriteStartAttributeUnchecked("name");
                 output.WriteStringUnchecked("_xlnm.Print_Area");
                 output.WriteEndAttributeUnchecked();
@@ -151,7 +151,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
         XPathNavigator definedNames = runtime.EndRtfConstruction(out output);
         if (! string.Equals(definedNames.Value, "")) {
-            output.WriteStartElement("", "definedNames", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "definedNames", MainNamespace);
             output.XsltCopyOf(definedNames);
             output.WriteEndElement();
         }
