@@ -108,7 +108,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// <summary>
     /// Writes the content.xml of a chart object from a chart part (context: its document node).
     /// In office:automatic-styles: a chart style per axis of c:plotArea, the first two (x, then
-    /// y), with the axis attributes of WriteAxisProperties (axisXId: the id of the axis it crosses, c:crossAx);
+    /// y), with the axis attributes of WriteAxisProperties (crossAxisIds: the id of the axis it crosses, c:crossAx);
     /// a style per c:ser with its default colour (WriteDefaultSeriesColor by c:idx) as fill and stroke; for a bar chart
     /// the plot area's chart:vertical from the grouping flags (WriteChartVertical). In office:chart: chart:chart
     /// with the class of the chart type (bar, line or scatter; bar otherwise), its axes and its
@@ -163,9 +163,9 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteStartElement("office", "document-content", OfficeNamespace);
         output.WriteNamespaceDeclaration("style", StyleNamespace);
         output.WriteNamespaceDeclaration("chart", ChartNamespace);
-        output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
-        output.WriteNamespaceDeclaration("svg", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
-        output.WriteNamespaceDeclaration("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+        output.WriteNamespaceDeclaration("draw", DrawNamespace);
+        output.WriteNamespaceDeclaration("svg", SvgNamespace);
+        output.WriteNamespaceDeclaration("table", TableNamespace);
         output.WriteStartAttribute("office", "version", OfficeNamespace);
         output.WriteStringUnchecked("1.1");
         output.WriteEndAttribute();
@@ -179,13 +179,11 @@ public static partial class SpreadsheetConverter2Odf {
                 axisPosition = (axisPosition + 1);
                 if (axisPosition > 2) continue;
                 crossIds = XmlQueryNodeSequence.CreateOrReuse(crossIds);
-                XmlQueryNodeSequence crossIdSequence = crossIds;
                 crossIterator.Create(axisIterator.Current, runtime.GetAtomizedName(417), runtime.GetAtomizedName(5));
                 while (crossIterator.MoveNext()) {
                     crossNavigator = SyncToNavigator(crossNavigator, crossIterator.Current);
                     if (crossNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(18))) {
-                        crossIdSequence.AddClone(crossNavigator);
-                        crossIdSequence = crossIds;
+                        crossIds.AddClone(crossNavigator);
                     }
                 }
                 output.WriteStartElement("style", "style", StyleNamespace);
@@ -208,13 +206,11 @@ public static partial class SpreadsheetConverter2Odf {
                 while (seriesIterator.MoveNext()) {
                     seriesPosition = (seriesPosition + 1d);
                     seriesIndex = XmlQueryNodeSequence.CreateOrReuse(seriesIndex);
-                    XmlQueryNodeSequence seriesIndexSequence = seriesIndex;
                     indexIterator.Create(seriesIterator.Current, runtime.GetAtomizedName(414), runtime.GetAtomizedName(5));
                     while (indexIterator.MoveNext()) {
                         indexNavigator = SyncToNavigator(indexNavigator, indexIterator.Current);
                         if (indexNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(18))) {
-                            seriesIndexSequence.AddClone(indexNavigator);
-                            seriesIndexSequence = seriesIndex;
+                            seriesIndex.AddClone(indexNavigator);
                         }
                     }
                     output.WriteStartElement("style", "style", StyleNamespace);
@@ -225,10 +221,10 @@ public static partial class SpreadsheetConverter2Odf {
                     output.WriteStringUnchecked("chart");
                     output.WriteEndAttribute();
                     output.WriteStartElement("style", "graphic-properties", StyleNamespace);
-                    output.WriteStartAttribute("draw", "fill-color", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
+                    output.WriteStartAttribute("draw", "fill-color", DrawNamespace);
                     WriteDefaultSeriesColor(runtime, seriesIndex);
                     output.WriteEndAttribute();
-                    output.WriteStartAttribute("svg", "stroke-color", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
+                    output.WriteStartAttribute("svg", "stroke-color", SvgNamespace);
                     WriteDefaultSeriesColor(runtime, seriesIndex);
                     output.WriteEndAttribute();
                     output.WriteEndElement();

@@ -24,8 +24,7 @@ public static partial class SpreadsheetConverter2Odf {
         XmlQueryOutput output = runtime.Output;
         rotationCheck = SyncToNavigator(rotationCheck, context);
         if (rotationCheck.MoveToAttribute(runtime.GetAtomizedName(0x7e), runtime.GetAtomizedName(0x12))) {
-            output.WriteStartAttribute("style", "rotation-angle", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
-            XmlQueryOutput angleOutput = output;
+            output.WriteStartAttribute("style", "rotation-angle", StyleNamespace);
             zeroCheck = SyncToNavigator(zeroCheck, context);
             string angle;
             // Zero is tested first because the positive branch would turn 0 into 360 - 0 and write
@@ -49,7 +48,7 @@ public static partial class SpreadsheetConverter2Odf {
                     angle = XsltConvert.ToString((fullCircle - (XsltConvert.ToDouble((!positiveValue.MoveToAttribute(runtime.GetAtomizedName(0x7e), runtime.GetAtomizedName(0x12)) ? "" : positiveValue.Value)) / 60000d)));
                 }
             }
-            angleOutput.WriteStringUnchecked(angle);
+            output.WriteStringUnchecked(angle);
             output.WriteEndAttribute();
         }
         verticalCheck = SyncToNavigator(verticalCheck, context);
@@ -58,7 +57,7 @@ public static partial class SpreadsheetConverter2Odf {
         if (((verticalCheck.MoveToAttribute(runtime.GetAtomizedName(0x7f), runtime.GetAtomizedName(0x12)) && !String.Equals(verticalCheck.Value, "")))) {
             verticalValue = SyncToNavigator(verticalValue, context);
             if (((verticalValue.MoveToAttribute(runtime.GetAtomizedName(0x7f), runtime.GetAtomizedName(0x12)) && !String.Equals(verticalValue.Value, "horz")))) {
-                output.WriteStartAttribute("style", "direction", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
+                output.WriteStartAttribute("style", "direction", StyleNamespace);
                 output.WriteStringUnchecked("ttb");
                 output.WriteEndAttribute();
             }
@@ -68,11 +67,11 @@ public static partial class SpreadsheetConverter2Odf {
     
     /// <summary>
     /// Writes the axis attributes for the element in context: label visibility, text rotation and
-    /// direction, log scale, maximum, minimum, tick marks, origin and intervals. axisXId holds the
+    /// direction, log scale, maximum, minimum, tick marks, origin and intervals. crossAxisIds holds the
     /// ID values that sibling axes are compared against to find the origin. Only attributes are
     /// written, so the call must come before any child content of the current output element.
     /// </summary>
-    private static void WriteAxisProperties(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<XPathItem> axisXId) {
+    private static void WriteAxisProperties(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<XPathItem> crossAxisIds) {
         ElementContentIterator labelIterator = default(ElementContentIterator);
         System.Xml.XPath.XPathNavigator labelNavigator = default(System.Xml.XPath.XPathNavigator);
         ElementContentIterator textPropertiesIterator = default(ElementContentIterator);
@@ -135,7 +134,7 @@ public static partial class SpreadsheetConverter2Odf {
         System.Xml.XPath.XPathNavigator divisorMinorUnitNavigator = default(System.Xml.XPath.XPathNavigator);
         XmlQueryOutput output = runtime.Output;
         
-        // The label is hidden only when some child of this kind has the value "none". Any other
+        // The label is hidden only when some c:tickLblPos child has the value "none". Any other
         // value, or no such child, writes no display-label attribute.
         bool labelHidden = false;
         labelIterator.Create(context, runtime.GetAtomizedName(0x80), runtime.GetAtomizedName(5));
@@ -144,12 +143,12 @@ public static partial class SpreadsheetConverter2Odf {
             labelHidden = labelNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(labelNavigator.Value, "none");
         }
         if (labelHidden) {
-            output.WriteStartAttribute("chart", "display-label", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+            output.WriteStartAttribute("chart", "display-label", ChartNamespace);
             output.WriteStringUnchecked("false");
             output.WriteEndAttribute();
         }
         
-        // Each nested properties element is passed to WriteTextOrientation. Its rotation and direction attributes
+        // Each c:txPr/a:bodyPr is passed to WriteTextOrientation. Its rotation and direction attributes
         // therefore land on the same output element as the axis attributes written here.
         textPropertiesIterator.Create(context, runtime.GetAtomizedName(100), runtime.GetAtomizedName(5));
         while (textPropertiesIterator.MoveNext()) {
@@ -168,7 +167,7 @@ public static partial class SpreadsheetConverter2Odf {
         // Only the presence of the log-base element matters; its value is never read. Any base
         // gives chart:logarithmic="true".
         if (hasLogBase) {
-            output.WriteStartAttribute("chart", "logarithmic", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+            output.WriteStartAttribute("chart", "logarithmic", ChartNamespace);
             output.WriteStringUnchecked("true");
             output.WriteEndAttribute();
         }
@@ -183,8 +182,7 @@ public static partial class SpreadsheetConverter2Odf {
         // maximum element that carries the value attribute. If none carries it, chart:maximum is
         // still written, but empty.
         if (hasMaximum) {
-            output.WriteStartAttribute("chart", "maximum", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-            XmlQueryOutput maximumOutput = output;
+            output.WriteStartAttribute("chart", "maximum", ChartNamespace);
             string maximum = "";
             bool maximumFound = false;
             maxValueScalingIterator.Create(context, runtime.GetAtomizedName(0x81), runtime.GetAtomizedName(5));
@@ -198,7 +196,7 @@ public static partial class SpreadsheetConverter2Odf {
                     }
                 }
             }
-            maximumOutput.WriteStringUnchecked(maximum);
+            output.WriteStringUnchecked(maximum);
             output.WriteEndAttribute();
         }
         
@@ -211,8 +209,7 @@ public static partial class SpreadsheetConverter2Odf {
         // Same rule as the maximum. If no minimum element carries the value attribute,
         // chart:minimum is written empty.
         if (hasMinimum) {
-            output.WriteStartAttribute("chart", "minimum", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-            XmlQueryOutput minimumOutput = output;
+            output.WriteStartAttribute("chart", "minimum", ChartNamespace);
             string minimum = "";
             bool minimumFound = false;
             minValueScalingIterator.Create(context, runtime.GetAtomizedName(0x81), runtime.GetAtomizedName(5));
@@ -226,7 +223,7 @@ public static partial class SpreadsheetConverter2Odf {
                     }
                 }
             }
-            minimumOutput.WriteStringUnchecked(minimum);
+            output.WriteStringUnchecked(minimum);
             output.WriteEndAttribute();
         }
         
@@ -244,10 +241,10 @@ public static partial class SpreadsheetConverter2Odf {
             // "cross" marks both sides, "in" only the inner side, "out" only the outer side, and
             // "none" neither. Inner and outer are always written as a pair.
             if (majorCross) {
-                output.WriteStartAttribute("chart", "tick-marks-major-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                output.WriteStartAttribute("chart", "tick-marks-major-inner", ChartNamespace);
                 output.WriteStringUnchecked("true");
                 output.WriteEndAttribute();
-                output.WriteStartAttribute("chart", "tick-marks-major-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                output.WriteStartAttribute("chart", "tick-marks-major-outer", ChartNamespace);
                 output.WriteStringUnchecked("true");
                 output.WriteEndAttribute();
             } else {
@@ -258,10 +255,10 @@ public static partial class SpreadsheetConverter2Odf {
                     majorIn = majorInNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(majorInNavigator.Value, "in");
                 }
                 if (majorIn) {
-                    output.WriteStartAttribute("chart", "tick-marks-major-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                    output.WriteStartAttribute("chart", "tick-marks-major-inner", ChartNamespace);
                     output.WriteStringUnchecked("true");
                     output.WriteEndAttribute();
-                    output.WriteStartAttribute("chart", "tick-marks-major-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                    output.WriteStartAttribute("chart", "tick-marks-major-outer", ChartNamespace);
                     output.WriteStringUnchecked("false");
                     output.WriteEndAttribute();
                 } else {
@@ -272,10 +269,10 @@ public static partial class SpreadsheetConverter2Odf {
                         majorOut = majorOutNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(majorOutNavigator.Value, "out");
                     }
                     if (majorOut) {
-                        output.WriteStartAttribute("chart", "tick-marks-major-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                        output.WriteStartAttribute("chart", "tick-marks-major-inner", ChartNamespace);
                         output.WriteStringUnchecked("false");
                         output.WriteEndAttribute();
-                        output.WriteStartAttribute("chart", "tick-marks-major-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                        output.WriteStartAttribute("chart", "tick-marks-major-outer", ChartNamespace);
                         output.WriteStringUnchecked("true");
                         output.WriteEndAttribute();
                     } else {
@@ -286,10 +283,10 @@ public static partial class SpreadsheetConverter2Odf {
                             majorNone = majorNoneNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(majorNoneNavigator.Value, "none");
                         }
                         if (majorNone) {
-                            output.WriteStartAttribute("chart", "tick-marks-major-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                            output.WriteStartAttribute("chart", "tick-marks-major-inner", ChartNamespace);
                             output.WriteStringUnchecked("false");
                             output.WriteEndAttribute();
-                            output.WriteStartAttribute("chart", "tick-marks-major-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                            output.WriteStartAttribute("chart", "tick-marks-major-outer", ChartNamespace);
                             output.WriteStringUnchecked("false");
                             output.WriteEndAttribute();
                         }
@@ -309,10 +306,10 @@ public static partial class SpreadsheetConverter2Odf {
                 minorCross = minorCrossNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(minorCrossNavigator.Value, "cross");
             }
             if (minorCross) {
-                output.WriteStartAttribute("chart", "tick-marks-minor-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                output.WriteStartAttribute("chart", "tick-marks-minor-inner", ChartNamespace);
                 output.WriteStringUnchecked("true");
                 output.WriteEndAttribute();
-                output.WriteStartAttribute("chart", "tick-marks-minor-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                output.WriteStartAttribute("chart", "tick-marks-minor-outer", ChartNamespace);
                 output.WriteStringUnchecked("true");
                 output.WriteEndAttribute();
             } else {
@@ -323,10 +320,10 @@ public static partial class SpreadsheetConverter2Odf {
                     minorIn = minorInNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(minorInNavigator.Value, "in");
                 }
                 if (minorIn) {
-                    output.WriteStartAttribute("chart", "tick-marks-minor-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                    output.WriteStartAttribute("chart", "tick-marks-minor-inner", ChartNamespace);
                     output.WriteStringUnchecked("true");
                     output.WriteEndAttribute();
-                    output.WriteStartAttribute("chart", "tick-marks-minor-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                    output.WriteStartAttribute("chart", "tick-marks-minor-outer", ChartNamespace);
                     output.WriteStringUnchecked("false");
                     output.WriteEndAttribute();
                 } else {
@@ -337,10 +334,10 @@ public static partial class SpreadsheetConverter2Odf {
                         minorOut = minorOutNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(minorOutNavigator.Value, "out");
                     }
                     if (minorOut) {
-                        output.WriteStartAttribute("chart", "tick-marks-minor-inner", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                        output.WriteStartAttribute("chart", "tick-marks-minor-inner", ChartNamespace);
                         output.WriteStringUnchecked("false");
                         output.WriteEndAttribute();
-                        output.WriteStartAttribute("chart", "tick-marks-minor-outer", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
+                        output.WriteStartAttribute("chart", "tick-marks-minor-outer", ChartNamespace);
                         output.WriteStringUnchecked("true");
                         output.WriteEndAttribute();
                     }
@@ -363,22 +360,19 @@ public static partial class SpreadsheetConverter2Odf {
                     // The ID sequence is reset for each sibling, so IDs gathered from an earlier
                     // axis never count toward a later match.
                     axisIds = XmlQueryNodeSequence.CreateOrReuse(axisIds);
-                    XmlQueryNodeSequence axisIdSequence = axisIds;
                     axisIdIterator.Create(siblingIterator.Current, runtime.GetAtomizedName(0x40), runtime.GetAtomizedName(5));
                     while (axisIdIterator.MoveNext()) {
                         axisIdNavigator = SyncToNavigator(axisIdNavigator, axisIdIterator.Current);
                         if (axisIdNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12))) {
-                            axisIdSequence.AddClone(axisIdNavigator);
-                            axisIdSequence = axisIds;
+                            axisIds.AddClone(axisIdNavigator);
                         }
                     }
                     // This is XPath general equality: it is true when any ID collected from this
-                    // sibling equals any item of axisXId. A sibling with no IDs never matches.
-                    if (library.EqualityOperator(equalityOperator, (IList<XPathItem>)axisIds, axisXId)) {
+                    // sibling equals any item of crossAxisIds. A sibling with no IDs never matches.
+                    if (library.EqualityOperator(equalityOperator, axisIds, crossAxisIds)) {
                         crossesCheckIterator.Create(siblingIterator.Current, runtime.GetAtomizedName(0x87), runtime.GetAtomizedName(5));
                         if (crossesCheckIterator.MoveNext()) {
-                            output.WriteStartAttribute("chart", "origin", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-                            XmlQueryOutput originOutput = output;
+                            output.WriteStartAttribute("chart", "origin", ChartNamespace);
                             string origin = "";
                             // The first crosses element that carries the value attribute supplies
                             // the origin. If none carries it, chart:origin is written empty.
@@ -390,7 +384,7 @@ public static partial class SpreadsheetConverter2Odf {
                                     break;
                                 }
                             }
-                            originOutput.WriteStringUnchecked(origin);
+                            output.WriteStringUnchecked(origin);
                             output.WriteEndAttribute();
                         }
                     }
@@ -403,8 +397,7 @@ public static partial class SpreadsheetConverter2Odf {
         // converts to NaN, and the test below drops the divisor.
         majorUnitIterator.Create(context, runtime.GetAtomizedName(0x88), runtime.GetAtomizedName(5));
         if (majorUnitIterator.MoveNext()) {
-            output.WriteStartAttribute("chart", "interval-major", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-            XmlQueryOutput majorOutput = output;
+            output.WriteStartAttribute("chart", "interval-major", ChartNamespace);
             string majorUnit = "";
             majorValueIterator.Create(context, runtime.GetAtomizedName(0x88), runtime.GetAtomizedName(5));
             while (majorValueIterator.MoveNext()) {
@@ -414,13 +407,12 @@ public static partial class SpreadsheetConverter2Odf {
                     break;
                 }
             }
-            majorOutput.WriteStringUnchecked(majorUnit);
+            output.WriteStringUnchecked(majorUnit);
             output.WriteEndAttribute();
             // The divisor is only considered when a minor unit is present alongside the major
             // unit.
             minorUnitIterator.Create(context, runtime.GetAtomizedName(0x89), runtime.GetAtomizedName(5));
             if (minorUnitIterator.MoveNext()) {
-                XmlQueryRuntime ratioRuntime = runtime;
                 string ratioMajor = "";
                 ratioMajorIterator.Create(context, runtime.GetAtomizedName(0x88), runtime.GetAtomizedName(5));
                 while (ratioMajorIterator.MoveNext()) {
@@ -443,9 +435,8 @@ public static partial class SpreadsheetConverter2Odf {
                 // The ratio is formatted and compared with "NaN" so that an empty or non-numeric
                 // operand, or 0/0, leaves out interval-minor-divisor. For a major unit of 10 and a
                 // minor unit of 2, the divisor written is 5.
-                if (!String.Equals(ratioRuntime.TextRtfConstruction(XsltConvert.ToString((ratioMajorValue / XsltConvert.ToDouble(ratioMinor))), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/oox2odf/chart.xsl").Value, "NaN")) {
-                    output.WriteStartAttribute("chart", "interval-minor-divisor", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-                    XmlQueryOutput divisorOutput = output;
+                if (!String.Equals(runtime.TextRtfConstruction(XsltConvert.ToString((ratioMajorValue / XsltConvert.ToDouble(ratioMinor))), ChartXslUri).Value, "NaN")) {
+                    output.WriteStartAttribute("chart", "interval-minor-divisor", ChartNamespace);
                     string divisorMajor = "";
                     divisorMajorIterator.Create(context, runtime.GetAtomizedName(0x88), runtime.GetAtomizedName(5));
                     while (divisorMajorIterator.MoveNext()) {
@@ -467,7 +458,7 @@ public static partial class SpreadsheetConverter2Odf {
                     }
                     // This reads the same first values that fed the NaN test, so the divisor
                     // written is the ratio that was just checked.
-                    divisorOutput.WriteStringUnchecked(XsltConvert.ToString((divisorMajorValue / XsltConvert.ToDouble(divisorMinorUnit))));
+                    output.WriteStringUnchecked(XsltConvert.ToString((divisorMajorValue / XsltConvert.ToDouble(divisorMinorUnit))));
                     output.WriteEndAttribute();
                 }
             }
@@ -484,8 +475,7 @@ public static partial class SpreadsheetConverter2Odf {
                     hasScalingMaximum = divisorMaxCheckIterator.MoveNext();
                 }
                 if (hasScalingMaximum) {
-                    output.WriteStartAttribute("chart", "interval-minor-divisor", "urn:oasis:names:tc:opendocument:xmlns:chart:1.0");
-                    XmlQueryOutput divisorOutput = output;
+                    output.WriteStartAttribute("chart", "interval-minor-divisor", ChartNamespace);
                     string divisorMaximum = "";
                     bool divisorMaximumFound = false;
                     divisorValueScalingIterator.Create(context, runtime.GetAtomizedName(0x81), runtime.GetAtomizedName(5));
@@ -511,7 +501,7 @@ public static partial class SpreadsheetConverter2Odf {
                             break;
                         }
                     }
-                    divisorOutput.WriteStringUnchecked(XsltConvert.ToString((divisorMaximumValue / XsltConvert.ToDouble(divisorMinor))));
+                    output.WriteStringUnchecked(XsltConvert.ToString((divisorMaximumValue / XsltConvert.ToDouble(divisorMinor))));
                     output.WriteEndAttribute();
                 }
             }
@@ -519,14 +509,14 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// Picks one of six default series colours by the number modulo 6. Both 0 and 6 give #345b89, 7
+    /// Picks one of six default series colours by the series index (c:idx/@val) modulo 6. Both 0 and 6 give #345b89, 7
     /// gives #8b3533 and 11 gives #b56a2c.
     /// </summary>
-    private static void WriteDefaultSeriesColor(XmlQueryRuntime runtime, IList<XPathItem> number) {
+    private static void WriteDefaultSeriesColor(XmlQueryRuntime runtime, IList<XPathItem> seriesIndex) {
         XmlQueryOutput output = runtime.Output;
         // XPath mod keeps the sign and the fraction of the dividend. So -1, 2.5 or a non-numeric
-        // number give a remainder outside the whole numbers 0 to 5, and then nothing is written.
-        System.Xml.XPath.XPathNavigator remainder = runtime.TextRtfConstruction(XsltConvert.ToString((XsltConvert.ToDouble(number) % 6d)), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/oox2odf/chart.xsl");
+        // index give a remainder outside the whole numbers 0 to 5, and then nothing is written.
+        System.Xml.XPath.XPathNavigator remainder = runtime.TextRtfConstruction(XsltConvert.ToString((XsltConvert.ToDouble(seriesIndex) % 6d)), ChartXslUri);
         // The remainder is converted from its text form before each comparison. Exactly one branch
         // can match, so at most one colour is written.
         if (((XsltConvert.ToDouble(remainder.Value) == 0d))) {
@@ -556,36 +546,35 @@ public static partial class SpreadsheetConverter2Odf {
     
     
     /// <summary>
-    /// Writes one "true" or "false" per chart element found two levels below the context, with no
-    /// separator, so two charts yield "truefalse". It writes text rather than an attribute, so the
+    /// Writes one "true" or "false" per c:chartSpace/c:chart/c:plotArea below the context, with no
+    /// separator, so two plot areas yield "truefalse". It writes text rather than an attribute, so the
     /// caller must already have an attribute or element open to receive it.
     /// </summary>
     private static void WriteChartVertical(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
-        ElementContentIterator outerIterator = default(ElementContentIterator);
-        ElementContentIterator middleIterator = default(ElementContentIterator);
+        ElementContentIterator chartSpaceIterator = default(ElementContentIterator);
         ElementContentIterator chartIterator = default(ElementContentIterator);
+        ElementContentIterator plotAreaIterator = default(ElementContentIterator);
         ElementContentIterator barChartIterator = default(ElementContentIterator);
         ElementContentIterator barDirectionIterator = default(ElementContentIterator);
         System.Xml.XPath.XPathNavigator barDirectionNavigator = default(System.Xml.XPath.XPathNavigator);
-        ElementContentIterator groupingChartIterator = default(ElementContentIterator);
-        ElementContentIterator clusteredIterator = default(ElementContentIterator);
-        System.Xml.XPath.XPathNavigator clusteredNavigator = default(System.Xml.XPath.XPathNavigator);
-        ElementContentIterator standardChartIterator = default(ElementContentIterator);
-        ElementContentIterator standardIterator = default(ElementContentIterator);
-        System.Xml.XPath.XPathNavigator standardNavigator = default(System.Xml.XPath.XPathNavigator);
-        ElementContentIterator otherChartIterator = default(ElementContentIterator);
+        ElementContentIterator groupingBarChartIterator = default(ElementContentIterator);
+        ElementContentIterator barGroupingIterator = default(ElementContentIterator);
+        System.Xml.XPath.XPathNavigator barGroupingNavigator = default(System.Xml.XPath.XPathNavigator);
+        ElementContentIterator lineChartIterator = default(ElementContentIterator);
+        ElementContentIterator lineGroupingIterator = default(ElementContentIterator);
+        System.Xml.XPath.XPathNavigator lineGroupingNavigator = default(System.Xml.XPath.XPathNavigator);
+        ElementContentIterator scatterChartIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
-        outerIterator.Create(context, runtime.GetAtomizedName(0x3d), runtime.GetAtomizedName(5));
-        while (outerIterator.MoveNext()) {
-            middleIterator.Create(outerIterator.Current, runtime.GetAtomizedName(0x38), runtime.GetAtomizedName(5));
-            while (middleIterator.MoveNext()) {
-                chartIterator.Create(middleIterator.Current, runtime.GetAtomizedName(9), runtime.GetAtomizedName(5));
-                while (chartIterator.MoveNext()) {
-                    XmlQueryOutput resultOutput = output;
-                    // A chart counts as bar only when some child of the first kind has a direction
-                    // value of exactly "bar". Only then is a grouping of "clustered" looked for.
+        chartSpaceIterator.Create(context, runtime.GetAtomizedName(0x3d), runtime.GetAtomizedName(5));
+        while (chartSpaceIterator.MoveNext()) {
+            chartIterator.Create(chartSpaceIterator.Current, runtime.GetAtomizedName(0x38), runtime.GetAtomizedName(5));
+            while (chartIterator.MoveNext()) {
+                plotAreaIterator.Create(chartIterator.Current, runtime.GetAtomizedName(9), runtime.GetAtomizedName(5));
+                while (plotAreaIterator.MoveNext()) {
+                    // A plot area counts as bar only when some c:barChart has a c:barDir value of
+                    // exactly "bar". Only then is a c:barChart grouping of "clustered" looked for.
                     bool isBar = false;
-                    barChartIterator.Create(chartIterator.Current, runtime.GetAtomizedName(0x3e), runtime.GetAtomizedName(5));
+                    barChartIterator.Create(plotAreaIterator.Current, runtime.GetAtomizedName(0x3e), runtime.GetAtomizedName(5));
                     while (!isBar && barChartIterator.MoveNext()) {
                         barDirectionIterator.Create(barChartIterator.Current, runtime.GetAtomizedName(0x6b), runtime.GetAtomizedName(5));
                         while (!isBar && barDirectionIterator.MoveNext()) {
@@ -597,33 +586,33 @@ public static partial class SpreadsheetConverter2Odf {
                     // if every earlier one failed. The first success decides the result.
                     bool matches = false;
                     if (isBar) {
-                        groupingChartIterator.Create(chartIterator.Current, runtime.GetAtomizedName(0x3e), runtime.GetAtomizedName(5));
-                        while (!matches && groupingChartIterator.MoveNext()) {
-                            clusteredIterator.Create(groupingChartIterator.Current, runtime.GetAtomizedName(10), runtime.GetAtomizedName(5));
-                            while (!matches && clusteredIterator.MoveNext()) {
-                                clusteredNavigator = SyncToNavigator(clusteredNavigator, clusteredIterator.Current);
-                                matches = clusteredNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(clusteredNavigator.Value, "clustered");
+                        groupingBarChartIterator.Create(plotAreaIterator.Current, runtime.GetAtomizedName(0x3e), runtime.GetAtomizedName(5));
+                        while (!matches && groupingBarChartIterator.MoveNext()) {
+                            barGroupingIterator.Create(groupingBarChartIterator.Current, runtime.GetAtomizedName(10), runtime.GetAtomizedName(5));
+                            while (!matches && barGroupingIterator.MoveNext()) {
+                                barGroupingNavigator = SyncToNavigator(barGroupingNavigator, barGroupingIterator.Current);
+                                matches = barGroupingNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(barGroupingNavigator.Value, "clustered");
                             }
                         }
                     }
-                    // This falls through to the "standard" test whenever the bar test failed,
+                    // This falls through to the c:lineChart "standard" test whenever the bar test failed,
                     // whether the direction was not "bar" or the grouping was not "clustered". A
                     // bar chart with another grouping can therefore still return true here.
                     if (!matches) {
-                        standardChartIterator.Create(chartIterator.Current, runtime.GetAtomizedName(0x5d), runtime.GetAtomizedName(5));
-                        while (!matches && standardChartIterator.MoveNext()) {
-                            standardIterator.Create(standardChartIterator.Current, runtime.GetAtomizedName(10), runtime.GetAtomizedName(5));
-                            while (!matches && standardIterator.MoveNext()) {
-                                standardNavigator = SyncToNavigator(standardNavigator, standardIterator.Current);
-                                matches = standardNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(standardNavigator.Value, "standard");
+                        lineChartIterator.Create(plotAreaIterator.Current, runtime.GetAtomizedName(0x5d), runtime.GetAtomizedName(5));
+                        while (!matches && lineChartIterator.MoveNext()) {
+                            lineGroupingIterator.Create(lineChartIterator.Current, runtime.GetAtomizedName(10), runtime.GetAtomizedName(5));
+                            while (!matches && lineGroupingIterator.MoveNext()) {
+                                lineGroupingNavigator = SyncToNavigator(lineGroupingNavigator, lineGroupingIterator.Current);
+                                matches = lineGroupingNavigator.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(0x12)) && String.Equals(lineGroupingNavigator.Value, "standard");
                             }
                         }
                     }
-                    // The last test is the mere presence of a child of the third kind, whatever it
+                    // The last test is the mere presence of a c:scatterChart child, whatever it
                     // contains.
                     if (!matches) {
-                        otherChartIterator.Create(chartIterator.Current, runtime.GetAtomizedName(0x61), runtime.GetAtomizedName(5));
-                        matches = otherChartIterator.MoveNext();
+                        scatterChartIterator.Create(plotAreaIterator.Current, runtime.GetAtomizedName(0x61), runtime.GetAtomizedName(5));
+                        matches = scatterChartIterator.MoveNext();
                     }
                     string result;
                     if (matches) {
@@ -631,9 +620,9 @@ public static partial class SpreadsheetConverter2Odf {
                     } else {
                         result = "false";
                     }
-                    // Each chart element gets its own result, written even when it is "false". The
-                    // number of values written equals the number of chart elements visited.
-                    resultOutput.WriteStringUnchecked(result);
+                    // Each plot area gets its own result, written even when it is "false". The
+                    // number of values written equals the number of plot areas visited.
+                    output.WriteStringUnchecked(result);
                 }
             }
         }

@@ -1,12 +1,11 @@
 public static partial class SpreadsheetConverter2Odf {
     
-    // Functions
     private static void ApplyTemplatesCell(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position, 
-                System.Xml.XPath.XPathNavigator nodes1, 
-                System.Xml.XPath.XPathNavigator nodes2, 
+                System.Xml.XPath.XPathNavigator strings, 
+                System.Xml.XPath.XPathNavigator rowNumber, 
                 System.Xml.XPath.XPathNavigator nodes3, 
                 System.Xml.XPath.XPathNavigator nodes4, 
                 System.Xml.XPath.XPathNavigator nodes5, 
@@ -17,44 +16,34 @@ public static partial class SpreadsheetConverter2Odf {
         // to WriteTableCell with those arguments. Any other node gets the built-in treatment: Root and Element
         // children are walked through ApplyTemplatesCellChildren, and text-like values are copied to the output.
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence1 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence stringsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowNumberSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence3 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence4 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence5 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence6 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence7 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence8 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        // This matches an element by the local-name and namespace entries at indexes 190 and 14 of
-        // the runtime's name tables. Any other node, including a non-element with the same name,
-        // falls through to the built-in walk below.
+        // This matches an e:c element (local name and namespace at indexes 190 and 14 of the name
+        // table). Any other node, including a non-element with the same name, falls through to the
+        // built-in walk below.
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 190, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            double callPosition = position;
-            // CreateOrReuse wraps the navigator as a one-node sequence. sequence1 starts out null,
+            // CreateOrReuse wraps the navigator as a one-node sequence. stringsSequence starts out null,
             // so a new sequence is created on every call.
-            sequence1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence1, nodes1);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = sequence1;
-            sequence2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence2, nodes2);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg2 = sequence2;
+            stringsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(stringsSequence, strings);
+            rowNumberSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowNumberSequence, rowNumber);
             sequence3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence3, nodes3);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg3 = sequence3;
             sequence4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence4, nodes4);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = sequence4;
             sequence5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence5, nodes5);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg5 = sequence5;
             string emptyText = "";
             sequence6 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence6, nodes6);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg6 = sequence6;
             sequence7 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence7, nodes7);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg7 = sequence7;
             sequence8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence8, nodes8);
             // The ninth WriteTableCell argument is a fixed empty string in both ApplyTemplatesCell and ApplyTemplatesCellChildren. Only the other
             // eight arguments come from the caller, so keep their slot order the same in both
             // methods.
-            WriteTableCell(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, sequence8);
+            WriteTableCell(runtime, context, position, stringsSequence, rowNumberSequence, sequence3, sequence4, sequence5, emptyText, sequence6, sequence7, sequence8);
             return;
         }
         int childPosition;
@@ -114,28 +103,18 @@ public static partial class SpreadsheetConverter2Odf {
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items8 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 190, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            double callPosition = position;
             // Each default is built as its own one-item sequence, so the eight arguments are
             // distinct objects even though they hold equal values.
-            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = items1;
-            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg2 = items2;
-            items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg3 = items3;
-            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = items4;
-            items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg5 = items5;
+            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             string emptyText = "";
-            items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg6 = items6;
-            items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg7 = items7;
-            items8 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items8, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteTableCell(callRuntime, callContext, callPosition, arg1, arg2, arg3, arg4, arg5, emptyText, arg6, arg7, items8);
+            items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items8 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items8, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            WriteTableCell(runtime, context, position, items1, items2, items3, items4, items5, emptyText, items6, items7, items8);
             return;
         }
         int childPosition;
@@ -162,26 +141,23 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// ApplyTemplatesSheetData is the two-argument variant for elements matching name entries 33 and 14, and it forwards
-    /// both caller nodes to WriteTableRows. No position is tracked here, so WriteTableRows never receives one. Children are
+    /// ApplyTemplatesSheetData is the two-argument variant for e:sheetData elements, and it forwards
+    /// the caller's strings and columns to WriteTableRows. No position is tracked here, so WriteTableRows never receives one. Children are
     /// walked through ApplyTemplatesSheetDataChildren with empty defaults.
     /// </summary>
     private static void ApplyTemplatesSheetData(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
-                System.Xml.XPath.XPathNavigator nodes1, 
-                System.Xml.XPath.XPathNavigator nodes2) {
+                System.Xml.XPath.XPathNavigator strings, 
+                System.Xml.XPath.XPathNavigator columns) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence1 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence stringsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence columnsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 33, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            sequence1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence1, nodes1);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = sequence1;
-            sequence2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence2, nodes2);
-            WriteTableRows(callRuntime, callContext, arg1, sequence2);
+            stringsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(stringsSequence, strings);
+            columnsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(columnsSequence, columns);
+            WriteTableRows(runtime, context, stringsSequence, columnsSequence);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -216,12 +192,9 @@ public static partial class SpreadsheetConverter2Odf {
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 33, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = items1;
-            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteTableRows(callRuntime, callContext, arg1, items2);
+            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            WriteTableRows(runtime, context, items1, items2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -243,25 +216,22 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// ApplyTemplatesDrawing is the same shape as ApplyTemplatesSheetData, but for name entries 41 and 14, and it hands off to WriteChartFrames. Only the
-    /// context node receives the caller's nodes, and children go through ApplyTemplatesDrawingChildren.
+    /// ApplyTemplatesDrawing is the same shape as ApplyTemplatesSheetData, but for e:drawing, and it hands off to WriteChartFrames. Only the
+    /// context node receives the caller's objects and sheetRels, and children go through ApplyTemplatesDrawingChildren.
     /// </summary>
     private static void ApplyTemplatesDrawing(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
-                System.Xml.XPath.XPathNavigator nodes1, 
-                System.Xml.XPath.XPathNavigator nodes2) {
+                System.Xml.XPath.XPathNavigator objects, 
+                System.Xml.XPath.XPathNavigator sheetRels) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence1 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sequence2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence objectsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence sheetRelsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 41, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            sequence1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence1, nodes1);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = sequence1;
-            sequence2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sequence2, nodes2);
-            WriteChartFrames(callRuntime, callContext, arg1, sequence2);
+            objectsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(objectsSequence, objects);
+            sheetRelsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sheetRelsSequence, sheetRels);
+            WriteChartFrames(runtime, context, objectsSequence, sheetRelsSequence);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -294,12 +264,9 @@ public static partial class SpreadsheetConverter2Odf {
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         if (((context.NodeType == System.Xml.XPath.XPathNodeType.Element) 
                     && runtime.IsQNameEqual(context, 41, 14))) {
-            System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-            System.Xml.XPath.XPathNavigator callContext = context;
-            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = items1;
-            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteChartFrames(callRuntime, callContext, arg1, items2);
+            items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            WriteChartFrames(runtime, context, items1, items2);
             return;
         }
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -321,18 +288,18 @@ public static partial class SpreadsheetConverter2Odf {
     }
     
     /// <summary>
-    /// ApplyTemplatesSheetWithRels routes three named elements. Entries 382 and 383 both go to WriteSheetTable with the caller's position
-    /// and two empty defaults. Entry 235 goes to ConvertSheet with the caller's nodes, the number 1 and an
+    /// ApplyTemplatesSheetWithRels routes three named elements. e:worksheet and e:chartsheet both go to WriteSheetTable with the caller's position
+    /// and two empty defaults. e:sheet goes to ConvertSheet with the caller's rels, the number 1 and an
     /// empty default. Other Root and Element nodes walk their children through ApplyTemplatesSheetChildren, so the caller's
-    /// nodes are used only for the context node itself.
+    /// rels are used only for the context node itself.
     /// </summary>
     private static void ApplyTemplatesSheetWithRels(
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, 
                 System.Xml.XPath.XPathNavigator context, 
                 double position, 
-                System.Xml.XPath.XPathNavigator nodes) {
+                System.Xml.XPath.XPathNavigator rels) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence nodeSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence relsSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items1 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence items3 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -369,46 +336,34 @@ public static partial class SpreadsheetConverter2Odf {
                     }
                     return;
                 }
-                System.Xml.Xsl.Runtime.XmlQueryRuntime tableRuntime = runtime;
-                System.Xml.XPath.XPathNavigator tableContext = context;
-                // The caller's nodes go into the first ConvertSheet slot. ApplyTemplatesSheetChildren passes an empty default in this
+                // The caller's rels go into the first ConvertSheet slot. ApplyTemplatesSheetChildren passes an empty default in this
                 // slot instead.
-                nodeSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeSequence, nodes);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence tableNodes = nodeSequence;
+                relsSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(relsSequence, rels);
                 // The number 1 is passed as a double atomic value, the same constant in ApplyTemplatesSheetWithRels and ApplyTemplatesSheetChildren.
                 // Only ConvertSheet's first argument differs between the two methods.
-                items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence tableNumber = items1;
-                items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                ConvertSheet(tableRuntime, tableContext, tableNodes, tableNumber, items2);
+                items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime));
+                items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                ConvertSheet(runtime, context, relsSequence, items1, items2);
                 return;
             }
-            System.Xml.Xsl.Runtime.XmlQueryRuntime sheetRuntime = runtime;
-            System.Xml.XPath.XPathNavigator sheetContext = context;
+            items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             // The position is the caller's index among all of the parent's children, counting text
             // and comments, so it can exceed the number of elements. For children text, element,
             // text, element, the second element receives 4, not 2.
-            double sheetPosition = position;
-            items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence sheetArg = items3;
-            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteSheetTable(sheetRuntime, sheetContext, sheetPosition, sheetArg, items4);
+            WriteSheetTable(runtime, context, position, items3, items4);
             return;
         }
-        // This is reached only for an element matching entry 382. It makes the same WriteSheetTable call as the
-        // 383 branch, so a change to one usually belongs in both.
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
-        double callPosition = position;
-        items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence callArg = items5;
-        items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        WriteSheetTable(callRuntime, callContext, callPosition, callArg, items6);
+        // This is reached only for an e:worksheet element. It makes the same WriteSheetTable call as the
+        // e:chartsheet branch, so a change to one usually belongs in both.
+        items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteSheetTable(runtime, context, position, items5, items6);
     }
     
     /// <summary>
     /// ApplyTemplatesSheetChildren is the default counterpart of ApplyTemplatesSheetWithRels. It routes the same three names to the same handlers,
-    /// but ConvertSheet's first slot gets an empty-string default where ApplyTemplatesSheetWithRels passes its nodes. Children recurse
+    /// but ConvertSheet's first slot gets an empty-string default where ApplyTemplatesSheetWithRels passes its rels. Children recurse
     /// into ApplyTemplatesSheetChildren, so defaults apply at every depth.
     /// </summary>
     private static void ApplyTemplatesSheetChildren(
@@ -452,36 +407,24 @@ public static partial class SpreadsheetConverter2Odf {
                     }
                     return;
                 }
-                System.Xml.Xsl.Runtime.XmlQueryRuntime tableRuntime = runtime;
-                System.Xml.XPath.XPathNavigator tableContext = context;
                 // The ConvertSheet argument order here is empty default, 1, empty default. It must stay
-                // aligned with ApplyTemplatesSheetWithRels's order of nodes, 1, empty default, because ConvertSheet reads its
+                // aligned with ApplyTemplatesSheetWithRels's order of rels, 1, empty default, because ConvertSheet reads its
                 // arguments by position.
-                items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence tableArg = items1;
-                items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime))));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence tableNumber = items2;
-                items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-                ConvertSheet(tableRuntime, tableContext, tableArg, tableNumber, items3);
+                items1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                items2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items2, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1d, 2, runtime));
+                items3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                ConvertSheet(runtime, context, items1, items2, items3);
                 return;
             }
-            System.Xml.Xsl.Runtime.XmlQueryRuntime sheetRuntime = runtime;
-            System.Xml.XPath.XPathNavigator sheetContext = context;
+            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             // As in ApplyTemplatesSheetWithRels, this forwards the caller's sibling position unchanged, so WriteSheetTable sees
             // positions counted across every child node, not just elements.
-            double sheetPosition = position;
-            items4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            System.Xml.Xsl.Runtime.XmlQueryItemSequence sheetArg = items4;
-            items5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items5, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-            WriteSheetTable(sheetRuntime, sheetContext, sheetPosition, sheetArg, items5);
+            WriteSheetTable(runtime, context, position, items4, items5);
             return;
         }
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
-        double callPosition = position;
-        items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence callArg = items6;
-        items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
-        WriteSheetTable(callRuntime, callContext, callPosition, callArg, items7);
+        items6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items6, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        items7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(items7, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteSheetTable(runtime, context, position, items6, items7);
     }
 }

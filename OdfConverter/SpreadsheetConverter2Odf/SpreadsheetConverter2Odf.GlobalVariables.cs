@@ -10,7 +10,7 @@ public static partial class SpreadsheetConverter2Odf {
         if ((runtime.IsGlobalComputed(1) == false)) {
             // The second argument is the base URI recorded for the fragment. It does not change
             // the text, which stays "1.0.0".
-            runtime.SetGlobalValue(1, (object)runtime.TextRtfConstruction(@"1.0.0", @"file:///d:/builder/SF-4734/source/Spreadsheet/Converter/resources/oox2odf/oox2odf.xsl"));
+            runtime.SetGlobalValue(1, runtime.TextRtfConstruction(@"1.0.0", MainXslUri));
         }
         // Slot 1 must only ever hold a navigator. If any other type were stored here, this cast
         // would throw.
@@ -36,7 +36,7 @@ public static partial class SpreadsheetConverter2Odf {
             // digit '0', digit '#', pattern separator ';' and minus '-'. Swapping two of its
             // characters swaps their roles, so the order must be kept. Every registration in this
             // class passes the same symbols and characters; only the picture differs.
-            runtime.SetGlobalValue(2, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(2, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         // This cast must match the stored type. Slots 2 to 87 only ever receive the value returned
         // by RegisterDecimalFormatter.
@@ -50,35 +50,35 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double WholeNumberFormatSlot3(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(3) == false)) {
-            runtime.SetGlobalValue(3, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(3, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(3)));
     }
     
     private static double WholeNumberFormatSlot4(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(4) == false)) {
-            runtime.SetGlobalValue(4, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(4, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(4)));
     }
     
     private static double WholeNumberFormatSlot5(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(5) == false)) {
-            runtime.SetGlobalValue(5, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(5, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(5)));
     }
     
     private static double WholeNumberFormatSlot6(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(6) == false)) {
-            runtime.SetGlobalValue(6, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(6, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(6)));
     }
     
     private static double WholeNumberFormatSlot7(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(7) == false)) {
-            runtime.SetGlobalValue(7, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(7, runtime.XsltFunctions.RegisterDecimalFormatter(@"#", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(7)));
     }
@@ -92,7 +92,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double HorizontalCentimetreFormat(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(8) == false)) {
-            runtime.SetGlobalValue(8, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(8, runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(8)));
     }
@@ -102,7 +102,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double VerticalCentimetreFormat(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(9) == false)) {
-            runtime.SetGlobalValue(9, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(9, runtime.XsltFunctions.RegisterDecimalFormatter(@"##.###cm", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(9)));
     }
@@ -114,7 +114,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double ThreeDecimalFormatSlot10(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(10) == false)) {
-            runtime.SetGlobalValue(10, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(10, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(10)));
     }
@@ -125,168 +125,168 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double ThreeDecimalFormatSlot11(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(11) == false)) {
-            runtime.SetGlobalValue(11, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(11, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(11)));
     }
     
     private static double ThreeDecimalFormatSlot12(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(12) == false)) {
-            runtime.SetGlobalValue(12, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(12, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(12)));
     }
     
     private static double ThreeDecimalFormatSlot13(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(13) == false)) {
-            runtime.SetGlobalValue(13, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(13, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(13)));
     }
     
     private static double ThreeDecimalFormatSlot14(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(14) == false)) {
-            runtime.SetGlobalValue(14, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(14, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(14)));
     }
     
     private static double ThreeDecimalFormatSlot15(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(15) == false)) {
-            runtime.SetGlobalValue(15, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(15, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(15)));
     }
     
     private static double ThreeDecimalFormatSlot16(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(16) == false)) {
-            runtime.SetGlobalValue(16, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(16, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(16)));
     }
     
     private static double ThreeDecimalFormatSlot17(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(17) == false)) {
-            runtime.SetGlobalValue(17, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(17, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(17)));
     }
     
     private static double ThreeDecimalFormatSlot18(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(18) == false)) {
-            runtime.SetGlobalValue(18, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(18, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(18)));
     }
     
     private static double ThreeDecimalFormatSlot19(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(19) == false)) {
-            runtime.SetGlobalValue(19, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(19, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(19)));
     }
     
     private static double ThreeDecimalFormatSlot20(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(20) == false)) {
-            runtime.SetGlobalValue(20, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(20, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(20)));
     }
     
     private static double ThreeDecimalFormatSlot21(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(21) == false)) {
-            runtime.SetGlobalValue(21, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(21, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(21)));
     }
     
     private static double ThreeDecimalFormatSlot22(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(22) == false)) {
-            runtime.SetGlobalValue(22, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(22, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(22)));
     }
     
     private static double ThreeDecimalFormatSlot23(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(23) == false)) {
-            runtime.SetGlobalValue(23, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(23, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(23)));
     }
     
     private static double ThreeDecimalFormatSlot24(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(24) == false)) {
-            runtime.SetGlobalValue(24, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(24, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(24)));
     }
     
     private static double ThreeDecimalFormatSlot25(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(25) == false)) {
-            runtime.SetGlobalValue(25, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(25, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(25)));
     }
     
     private static double ThreeDecimalFormatSlot26(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(26) == false)) {
-            runtime.SetGlobalValue(26, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(26, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(26)));
     }
     
     private static double ThreeDecimalFormatSlot27(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(27) == false)) {
-            runtime.SetGlobalValue(27, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(27, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(27)));
     }
     
     private static double ThreeDecimalFormatSlot28(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(28) == false)) {
-            runtime.SetGlobalValue(28, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(28, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(28)));
     }
     
     private static double ThreeDecimalFormatSlot29(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(29) == false)) {
-            runtime.SetGlobalValue(29, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(29, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(29)));
     }
     
     private static double ThreeDecimalFormatSlot30(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(30) == false)) {
-            runtime.SetGlobalValue(30, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(30, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(30)));
     }
     
     private static double ThreeDecimalFormatSlot31(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(31) == false)) {
-            runtime.SetGlobalValue(31, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(31, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(31)));
     }
     
     private static double ThreeDecimalFormatSlot32(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(32) == false)) {
-            runtime.SetGlobalValue(32, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(32, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(32)));
     }
     
     private static double ThreeDecimalFormatSlot33(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(33) == false)) {
-            runtime.SetGlobalValue(33, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(33, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(33)));
     }
     
     private static double ThreeDecimalFormatSlot34(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(34) == false)) {
-            runtime.SetGlobalValue(34, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(34, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(34)));
     }
@@ -297,14 +297,14 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double TwoDecimalFormatSlot35(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(35) == false)) {
-            runtime.SetGlobalValue(35, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(35, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(35)));
     }
     
     private static double TwoDecimalFormatSlot36(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(36) == false)) {
-            runtime.SetGlobalValue(36, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(36, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.##", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(36)));
     }
@@ -316,70 +316,70 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double ThreeDecimalFormatSlot37(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(37) == false)) {
-            runtime.SetGlobalValue(37, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(37, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(37)));
     }
     
     private static double ThreeDecimalFormatSlot38(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(38) == false)) {
-            runtime.SetGlobalValue(38, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(38, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(38)));
     }
     
     private static double ThreeDecimalFormatSlot39(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(39) == false)) {
-            runtime.SetGlobalValue(39, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(39, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(39)));
     }
     
     private static double ThreeDecimalFormatSlot40(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(40) == false)) {
-            runtime.SetGlobalValue(40, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(40, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(40)));
     }
     
     private static double ThreeDecimalFormatSlot41(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(41) == false)) {
-            runtime.SetGlobalValue(41, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(41, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(41)));
     }
     
     private static double ThreeDecimalFormatSlot42(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(42) == false)) {
-            runtime.SetGlobalValue(42, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(42, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(42)));
     }
     
     private static double ThreeDecimalFormatSlot43(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(43) == false)) {
-            runtime.SetGlobalValue(43, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(43, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(43)));
     }
     
     private static double ThreeDecimalFormatSlot44(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(44) == false)) {
-            runtime.SetGlobalValue(44, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(44, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(44)));
     }
     
     private static double ThreeDecimalFormatSlot45(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(45) == false)) {
-            runtime.SetGlobalValue(45, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(45, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(45)));
     }
     
     private static double ThreeDecimalFormatSlot46(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(46) == false)) {
-            runtime.SetGlobalValue(46, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(46, runtime.XsltFunctions.RegisterDecimalFormatter(@"#.###", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(46)));
     }
@@ -392,7 +392,7 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double TwoDigitFormatSlot47(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(47) == false)) {
-            runtime.SetGlobalValue(47, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(47, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(47)));
     }
@@ -403,280 +403,280 @@ public static partial class SpreadsheetConverter2Odf {
     /// </summary>
     private static double TwoDigitFormatSlot48(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(48) == false)) {
-            runtime.SetGlobalValue(48, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(48, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(48)));
     }
     
     private static double TwoDigitFormatSlot49(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(49) == false)) {
-            runtime.SetGlobalValue(49, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(49, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(49)));
     }
     
     private static double TwoDigitFormatSlot50(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(50) == false)) {
-            runtime.SetGlobalValue(50, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(50, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(50)));
     }
     
     private static double TwoDigitFormatSlot51(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(51) == false)) {
-            runtime.SetGlobalValue(51, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(51, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(51)));
     }
     
     private static double TwoDigitFormatSlot52(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(52) == false)) {
-            runtime.SetGlobalValue(52, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(52, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(52)));
     }
     
     private static double TwoDigitFormatSlot53(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(53) == false)) {
-            runtime.SetGlobalValue(53, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(53, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(53)));
     }
     
     private static double TwoDigitFormatSlot54(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(54) == false)) {
-            runtime.SetGlobalValue(54, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(54, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(54)));
     }
     
     private static double TwoDigitFormatSlot55(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(55) == false)) {
-            runtime.SetGlobalValue(55, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(55, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(55)));
     }
     
     private static double TwoDigitFormatSlot56(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(56) == false)) {
-            runtime.SetGlobalValue(56, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(56, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(56)));
     }
     
     private static double TwoDigitFormatSlot57(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(57) == false)) {
-            runtime.SetGlobalValue(57, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(57, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(57)));
     }
     
     private static double TwoDigitFormatSlot58(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(58) == false)) {
-            runtime.SetGlobalValue(58, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(58, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(58)));
     }
     
     private static double TwoDigitFormatSlot59(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(59) == false)) {
-            runtime.SetGlobalValue(59, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(59, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(59)));
     }
     
     private static double TwoDigitFormatSlot60(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(60) == false)) {
-            runtime.SetGlobalValue(60, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(60, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(60)));
     }
     
     private static double TwoDigitFormatSlot61(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(61) == false)) {
-            runtime.SetGlobalValue(61, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(61, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(61)));
     }
     
     private static double TwoDigitFormatSlot62(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(62) == false)) {
-            runtime.SetGlobalValue(62, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(62, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(62)));
     }
     
     private static double TwoDigitFormatSlot63(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(63) == false)) {
-            runtime.SetGlobalValue(63, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(63, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(63)));
     }
     
     private static double TwoDigitFormatSlot64(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(64) == false)) {
-            runtime.SetGlobalValue(64, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(64, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(64)));
     }
     
     private static double TwoDigitFormatSlot65(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(65) == false)) {
-            runtime.SetGlobalValue(65, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(65, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(65)));
     }
     
     private static double TwoDigitFormatSlot66(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(66) == false)) {
-            runtime.SetGlobalValue(66, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(66, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(66)));
     }
     
     private static double TwoDigitFormatSlot67(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(67) == false)) {
-            runtime.SetGlobalValue(67, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(67, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(67)));
     }
     
     private static double TwoDigitFormatSlot68(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(68) == false)) {
-            runtime.SetGlobalValue(68, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(68, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(68)));
     }
     
     private static double TwoDigitFormatSlot69(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(69) == false)) {
-            runtime.SetGlobalValue(69, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(69, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(69)));
     }
     
     private static double TwoDigitFormatSlot70(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(70) == false)) {
-            runtime.SetGlobalValue(70, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(70, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(70)));
     }
     
     private static double TwoDigitFormatSlot71(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(71) == false)) {
-            runtime.SetGlobalValue(71, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(71, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(71)));
     }
     
     private static double TwoDigitFormatSlot72(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(72) == false)) {
-            runtime.SetGlobalValue(72, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(72, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(72)));
     }
     
     private static double TwoDigitFormatSlot73(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(73) == false)) {
-            runtime.SetGlobalValue(73, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(73, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(73)));
     }
     
     private static double TwoDigitFormatSlot74(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(74) == false)) {
-            runtime.SetGlobalValue(74, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(74, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(74)));
     }
     
     private static double TwoDigitFormatSlot75(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(75) == false)) {
-            runtime.SetGlobalValue(75, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(75, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(75)));
     }
     
     private static double TwoDigitFormatSlot76(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(76) == false)) {
-            runtime.SetGlobalValue(76, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(76, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(76)));
     }
     
     private static double TwoDigitFormatSlot77(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(77) == false)) {
-            runtime.SetGlobalValue(77, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(77, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(77)));
     }
     
     private static double TwoDigitFormatSlot78(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(78) == false)) {
-            runtime.SetGlobalValue(78, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(78, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(78)));
     }
     
     private static double TwoDigitFormatSlot79(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(79) == false)) {
-            runtime.SetGlobalValue(79, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(79, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(79)));
     }
     
     private static double TwoDigitFormatSlot80(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(80) == false)) {
-            runtime.SetGlobalValue(80, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(80, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(80)));
     }
     
     private static double TwoDigitFormatSlot81(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(81) == false)) {
-            runtime.SetGlobalValue(81, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(81, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(81)));
     }
     
     private static double TwoDigitFormatSlot82(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(82) == false)) {
-            runtime.SetGlobalValue(82, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(82, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(82)));
     }
     
     private static double TwoDigitFormatSlot83(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(83) == false)) {
-            runtime.SetGlobalValue(83, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(83, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(83)));
     }
     
     private static double TwoDigitFormatSlot84(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(84) == false)) {
-            runtime.SetGlobalValue(84, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(84, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(84)));
     }
     
     private static double TwoDigitFormatSlot85(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(85) == false)) {
-            runtime.SetGlobalValue(85, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(85, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(85)));
     }
     
     private static double TwoDigitFormatSlot86(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(86) == false)) {
-            runtime.SetGlobalValue(86, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(86, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(86)));
     }
     
     private static double TwoDigitFormatSlot87(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(87) == false)) {
-            runtime.SetGlobalValue(87, (object)runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
+            runtime.SetGlobalValue(87, runtime.XsltFunctions.RegisterDecimalFormatter(@"00", @"Infinity", @"NaN", @".,%‰0#;-"));
         }
         return ((double)(runtime.GetGlobalValue(87)));
     }

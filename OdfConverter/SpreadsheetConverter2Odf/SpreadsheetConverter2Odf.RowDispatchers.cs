@@ -11,7 +11,7 @@ public static partial class SpreadsheetConverter2Odf
             WriteTableRow(runtime, context, emptyStrings);
         }
 
-        // Copy nodes, ignoring empty sequences
+        // Any other node: the built-in rules (walk the children, copy text)
         else
         {
             System.Xml.Xsl.Runtime.ContentIterator content = default(System.Xml.Xsl.Runtime.ContentIterator);
@@ -41,7 +41,7 @@ public static partial class SpreadsheetConverter2Odf
             WriteTableRow(runtime, context, stringsSequence);
         }
 
-        // Copy nodes, ignoring empty sequences
+        // Any other node: the built-in rules (walk the children, copy text)
         else
         {
             System.Xml.Xsl.Runtime.ContentIterator content = default(System.Xml.Xsl.Runtime.ContentIterator);

@@ -15,25 +15,25 @@ public static partial class SpreadsheetConverter2Odf {
 
     /// <summary>
     /// Key lookup over the Relationship elements of a relationships part by their Id (index 0):
-    /// the index is built once per document and gives the relationships with the Id key0.
+    /// the index is built once per document of rels and gives the relationships whose Id is id.
     /// </summary>
-    private static IList<XPathNavigator> KeyRelationshipById(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 0, out ind)) {
+    private static IList<XPathNavigator> KeyRelationshipById(XmlQueryRuntime runtime, XPathNavigator rels, string id) {
+        XmlILIndex index;
+        if (!runtime.FindIndex(rels, 0, out index)) {
             DescendantIterator relationshipIterator = default(DescendantIterator);
-            XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
-            nav = SyncToNavigator(nav, root);
-            nav.MoveToRoot();
-            relationshipIterator.Create(nav, runtime.GetNameFilter(3), false);
+            XPathNavigator documentNavigator = default(XPathNavigator), idNavigator = default(XPathNavigator);
+            documentNavigator = SyncToNavigator(documentNavigator, rels);
+            documentNavigator.MoveToRoot();
+            relationshipIterator.Create(documentNavigator, runtime.GetNameFilter(3), false);
             while (relationshipIterator.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, relationshipIterator.Current);
-                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(18))) {
-                    ind.Add(attrNav.Value, relationshipIterator.Current);
+                idNavigator = SyncToNavigator(idNavigator, relationshipIterator.Current);
+                if (idNavigator.MoveToAttribute(runtime.GetAtomizedName(389), runtime.GetAtomizedName(18))) {
+                    index.Add(idNavigator.Value, relationshipIterator.Current);
                 }
             }
-            runtime.AddNewIndex(root, 0, ind);
+            runtime.AddNewIndex(rels, 0, index);
         }
-        return ind.Lookup(key0);
+        return index.Lookup(id);
     }
 
     /// <summary>

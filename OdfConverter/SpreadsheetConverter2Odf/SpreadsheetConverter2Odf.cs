@@ -542,11 +542,11 @@ public static partial class SpreadsheetConverter2Odf {
         output.WriteStringUnchecked("content.xml");
         output.WriteEndAttributeUnchecked();
         output.WriteStartElement("office", "document-content", OfficeNamespace);
-        output.WriteNamespaceDeclaration("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
-        output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
-        output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
-        output.WriteNamespaceDeclaration("svg", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
-        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration("table", TableNamespace);
+        output.WriteNamespaceDeclaration("text", TextNamespace);
+        output.WriteNamespaceDeclaration("draw", DrawNamespace);
+        output.WriteNamespaceDeclaration("svg", SvgNamespace);
+        output.WriteNamespaceDeclaration("xlink", XlinkNamespace);
         output.WriteStartAttributeUnchecked("office", "version", OfficeNamespace);
         output.WriteStringUnchecked("1.1");
         output.WriteEndAttributeUnchecked();
