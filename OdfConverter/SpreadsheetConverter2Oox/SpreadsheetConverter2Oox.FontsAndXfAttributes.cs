@@ -12,86 +12,86 @@ public static partial class SpreadsheetConverter2Oox {
     private const string NumberFormatXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl";
 
     /// <summary>
-    /// The style:style elements of root's document whose style:name is key0: the "style" key KeyStyleByName,
+    /// The style:style elements of root's document whose style:name is name: the "style" key KeyStyleByName,
     /// whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> stylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return KeyStyleByName(runtime, root, key0);
+    private static IList<XPathNavigator> stylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string name) {
+        return KeyStyleByName(runtime, root, name);
     }
 
     /// <summary>
-    /// The page styles (filter 24) of root's document whose style:name is key0, under index id 33.
+    /// The page styles (filter 24) of root's document whose style:name is name, under index id 33.
     /// </summary>
-    private static IList<XPathNavigator> stylespageContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> stylespageContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string name) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 33, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            DescendantIterator descendants = default(DescendantIterator);
             XPathNavigator nav = null, attrNav = null;
             nav = SyncToNavigator(nav, root);
             nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(24), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+            descendants.Create(nav, runtime.GetNameFilter(24), false);
+            while (descendants.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, descendants.Current);
                 if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                    ind.Add(attrNav.Value, descendants.Current);
                 }
             }
             runtime.AddNewIndex(root, 33, ind);
         }
-        return ind.Lookup(key0);
+        return ind.Lookup(name);
     }
 
     /// <summary>
-    /// The style:default-style elements (filter 69) of root's document whose style:family is key0,
+    /// The style:default-style elements (filter 69) of root's document whose style:family is family,
     /// under index id 34.
     /// </summary>
-    private static IList<XPathNavigator> graphicsDefaultContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> graphicsDefaultContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string family) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 34, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            DescendantIterator descendants = default(DescendantIterator);
             XPathNavigator nav = null, attrNav = null;
             nav = SyncToNavigator(nav, root);
             nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(69), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+            descendants.Create(nav, runtime.GetNameFilter(69), false);
+            while (descendants.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, descendants.Current);
                 if (attrNav.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                    ind.Add(attrNav.Value, descendants.Current);
                 }
             }
             runtime.AddNewIndex(root, 34, ind);
         }
-        return ind.Lookup(key0);
+        return ind.Lookup(family);
     }
 
     /// <summary>
-    /// The style:font-face elements (filter 16) of root's document whose style:name is key0, the
+    /// The style:font-face elements (filter 16) of root's document whose style:name is name, the
     /// fonts that style:font-name refers to, under index id 35.
     /// </summary>
-    private static IList<XPathNavigator> referencedStylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
+    private static IList<XPathNavigator> referencedStylesContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string name) {
         XmlILIndex ind;
         if (!runtime.FindIndex(root, 35, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
+            DescendantIterator descendants = default(DescendantIterator);
             XPathNavigator nav = null, attrNav = null;
             nav = SyncToNavigator(nav, root);
             nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(16), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+            descendants.Create(nav, runtime.GetNameFilter(16), false);
+            while (descendants.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, descendants.Current);
                 if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                    ind.Add(attrNav.Value, descendants.Current);
                 }
             }
             runtime.AddNewIndex(root, 35, ind);
         }
-        return ind.Lookup(key0);
+        return ind.Lookup(name);
     }
 
     /// <summary>
     /// Same definition as referencedStylesContext_at_odf2oox_styles, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> referencedStylespageContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return referencedStylesContext_at_odf2oox_styles(runtime, root, key0);
+    private static IList<XPathNavigator> referencedStylespageContext_at_odf2oox_styles(XmlQueryRuntime runtime, XPathNavigator root, string name) {
+        return referencedStylesContext_at_odf2oox_styles(runtime, root, name);
     }
 
     /// <summary>

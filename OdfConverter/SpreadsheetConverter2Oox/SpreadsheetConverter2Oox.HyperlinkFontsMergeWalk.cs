@@ -12,11 +12,11 @@ public static partial class SpreadsheetConverter2Oox
 {
     /// <summary>
     /// Writes the font for hyperlinked text once for each descendant matched by name filter 17. The
-    /// font comes from the style named by the input's style-name attribute, taken from content.xml
+    /// font comes from the style named by the cell's style-name attribute, taken from content.xml
     /// first, then styles.xml, then that style's parent, with a fixed default font when no style is
     /// found or the style has no parent.
     /// </summary>
-    private static void WriteCellHyperlinkFonts(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void WriteCellHyperlinkFonts(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator cell)
     {
         System.Xml.XPath.XPathNavigator styleNameNavigator = null;
         System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
@@ -32,14 +32,14 @@ public static partial class SpreadsheetConverter2Oox
         System.Xml.XPath.XPathNavigator lookupNavigator = null;
         System.Xml.XPath.XPathNavigator lookupParentNavigator = null;
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        styleNameNavigator = SyncToNavigator(styleNameNavigator, input);
+        styleNameNavigator = SyncToNavigator(styleNameNavigator, cell);
         // A missing style-name attribute becomes an empty string, so every lookup below then
         // matches only styles whose name attribute is also empty.
         System.Xml.XPath.XPathNavigator styleName = runtime.TextRtfConstruction(styleNameNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) == false ? "" : styleNameNavigator.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
         // The same roots, groups, styles and properties iterators are re-created by every lookup
         // in this loop. This works only because each lookup finishes before the next begins, so no
         // lookup may be nested inside another's loop.
-        descendants.Create(input, runtime.GetNameFilter(17), false);
+        descendants.Create(cell, runtime.GetNameFilter(17), false);
         // The lookups are tried in a fixed order, and the first that applies writes output and
         // moves on: the automatic style in content.xml with properties, then the default font if
         // styles.xml has no style of that name, then that style's own properties, then the default
@@ -137,43 +137,43 @@ public static partial class SpreadsheetConverter2Oox
             {
                 // This block and the one under !hasParent write the same default font. Change them
                 // together or the two fallbacks will disagree.
-                output.WriteStartElement("", "font", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "font", MainNamespace);
                 output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
-                output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+                output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
                 output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
                 output.StartElementContentUnchecked();
                 // The children are written in the order u, sz, color, name, family. Keep that
                 // order when adding elements.
-                output.WriteStartElementUnchecked("", "u", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElementUnchecked("", "u", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("single");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "u", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "sz", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "u", MainNamespace);
+                output.WriteStartElementUnchecked("", "sz", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("11");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "sz", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "color", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "sz", MainNamespace);
+                output.WriteStartElementUnchecked("", "color", MainNamespace);
                 output.WriteStartAttributeUnchecked("theme");
                 output.WriteStringUnchecked("10");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "color", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "name", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "color", MainNamespace);
+                output.WriteStartElementUnchecked("", "name", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("Calibri");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "name", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "family", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "name", MainNamespace);
+                output.WriteStartElementUnchecked("", "family", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("2");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "family", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "family", MainNamespace);
                 output.WriteEndElement();
                 continue;
             }
@@ -262,41 +262,41 @@ public static partial class SpreadsheetConverter2Oox
             // The style exists but has no properties and no parent, so the default font is used.
             if (!hasParent)
             {
-                output.WriteStartElement("", "font", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "font", MainNamespace);
                 output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
-                output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+                output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
                 output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
                 output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked("", "u", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElementUnchecked("", "u", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("single");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "u", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "sz", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "u", MainNamespace);
+                output.WriteStartElementUnchecked("", "sz", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("11");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "sz", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "color", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "sz", MainNamespace);
+                output.WriteStartElementUnchecked("", "color", MainNamespace);
                 output.WriteStartAttributeUnchecked("theme");
                 output.WriteStringUnchecked("10");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "color", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "name", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "color", MainNamespace);
+                output.WriteStartElementUnchecked("", "name", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("Calibri");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "name", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                output.WriteStartElementUnchecked("", "family", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "name", MainNamespace);
+                output.WriteStartElementUnchecked("", "family", MainNamespace);
                 output.WriteStartAttributeUnchecked("val");
                 output.WriteStringUnchecked("2");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                output.WriteEndElementUnchecked("", "family", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteEndElementUnchecked("", "family", MainNamespace);
                 output.WriteEndElement();
                 continue;
             }
@@ -376,31 +376,33 @@ public static partial class SpreadsheetConverter2Oox
         }
     }
     /// <summary>
-    /// Handles only the first descendant matched by name filter 27. Later matches are ignored, and
-    /// nothing is written when there is none.
+    /// Starts the merge-cell walk at the first row of the table (the first descendant matched by name
+    /// filter 27); WriteRowMergeCells then goes on to the later rows itself. Nothing is written when
+    /// the table has no row.
     /// </summary>
-    private static void WriteMergeCellsOfTable(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void WriteMergeCellsOfTable(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator table)
     {
         System.Xml.Xsl.Runtime.DescendantIterator descendants = default(System.Xml.Xsl.Runtime.DescendantIterator);
         System.Xml.XPath.XPathNavigator attributeNavigator = null;
-        descendants.Create(input, runtime.GetNameFilter(27), false);
+        descendants.Create(table, runtime.GetNameFilter(27), false);
         if (descendants.MoveNext() == false)
         {
             return;
         }
-        System.Xml.XPath.XPathNavigator first = descendants.Current;
-        System.String value;
-        attributeNavigator = SyncToNavigator(attributeNavigator, first);
-        // A missing attribute is treated as the value "1" before being passed to ApplyTemplatesMergeCells.
+        System.Xml.XPath.XPathNavigator firstRow = descendants.Current;
+        System.String rowsRepeated;
+        attributeNavigator = SyncToNavigator(attributeNavigator, firstRow);
+        // The repeat count is passed to ApplyTemplatesMergeCells as the row number of the first row (its
+        // last repetition); a missing attribute is treated as "1".
         if (attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10)) == false)
         {
-            value = "1";
+            rowsRepeated = "1";
         }
         else
         {
-            value = attributeNavigator.Value;
+            rowsRepeated = attributeNavigator.Value;
         }
-        SpreadsheetConverter2Oox.ApplyTemplatesMergeCells(runtime, first, runtime.TextRtfConstruction(runtime.TextRtfConstruction(value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl").Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
+        SpreadsheetConverter2Oox.ApplyTemplatesMergeCells(runtime, firstRow, runtime.TextRtfConstruction(runtime.TextRtfConstruction(rowsRepeated, MergeCellXslUri).Value, MergeCellXslUri));
     }
     /// <summary>
     /// Records a merge range for this cell when it spans columns, then recurses on a following
@@ -425,21 +427,21 @@ public static partial class SpreadsheetConverter2Oox
         if (spanNavigator.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(10)))
         {
             // The start row stays as given, while the start column is shifted down by one.
-            System.Xml.XPath.XPathNavigator startRow = runtime.TextRtfConstruction(rowNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
-            System.Xml.XPath.XPathNavigator startColumn = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(colNumber.Value) - 1d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
+            System.Xml.XPath.XPathNavigator startRow = runtime.TextRtfConstruction(rowNumber.Value, MergeCellXslUri);
+            System.Xml.XPath.XPathNavigator startColumn = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(colNumber.Value) - 1d), MergeCellXslUri);
             System.Double row = System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rowNumber.Value);
             rowSpanNavigator = SyncToNavigator(rowSpanNavigator, cell);
             // The end row is row + rowSpan - 1, so row 5 with a span of 3 gives 7. If the row-span
             // attribute is missing, the empty string converts to NaN and so does the end row.
-            System.Xml.XPath.XPathNavigator endRow = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(row + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rowSpanNavigator.MoveToAttribute(runtime.GetAtomizedName(242), runtime.GetAtomizedName(10)) == false ? "" : rowSpanNavigator.Value) - 1d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
+            System.Xml.XPath.XPathNavigator endRow = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(row + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rowSpanNavigator.MoveToAttribute(runtime.GetAtomizedName(242), runtime.GetAtomizedName(10)) == false ? "" : rowSpanNavigator.Value) - 1d), MergeCellXslUri);
             System.Double column = System.Xml.Xsl.Runtime.XsltConvert.ToDouble(colNumber.Value);
             columnSpanNavigator = SyncToNavigator(columnSpanNavigator, cell);
             // The end column is column + colSpan - 2, one less than the span would suggest,
             // matching the -1 shift of the start. For example, column 3 with a span of 2 gives
             // start 2 and end 3.
-            System.Xml.XPath.XPathNavigator endColumn = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(column + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(columnSpanNavigator.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(10)) == false ? "" : columnSpanNavigator.Value) - 2d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
+            System.Xml.XPath.XPathNavigator endColumn = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(column + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(columnSpanNavigator.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(10)) == false ? "" : columnSpanNavigator.Value) - 2d), MergeCellXslUri);
             styleNavigator = SyncToNavigator(styleNavigator, cell);
-            System.Xml.XPath.XPathNavigator styleName = runtime.TextRtfConstruction(styleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) == false ? "" : styleNavigator.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
+            System.Xml.XPath.XPathNavigator styleName = runtime.TextRtfConstruction(styleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) == false ? "" : styleNavigator.Value, MergeCellXslUri);
             // WriteMergeCell receives a one-item sequence holding an empty string as its last argument.
             emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
             SpreadsheetConverter2Oox.WriteMergeCell(runtime, startRow, startColumn, endRow, endColumn, styleName, emptySequence);
@@ -465,7 +467,7 @@ public static partial class SpreadsheetConverter2Oox
             repeatNavigator = SyncToNavigator(repeatNavigator, cell);
             nextColumn = System.Xml.Xsl.Runtime.XsltConvert.ToString(currentColumn + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(repeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) == false ? "" : repeatNavigator.Value));
         }
-        System.Xml.XPath.XPathNavigator nextColumnNumber = runtime.TextRtfConstruction(nextColumn, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl");
+        System.Xml.XPath.XPathNavigator nextColumnNumber = runtime.TextRtfConstruction(nextColumn, MergeCellXslUri);
         bool coveredFollows = false;
         // This looks at the very next sibling node of any type, including text or whitespace
         // nodes. A whitespace node before a covered cell makes the check fail.
@@ -489,7 +491,7 @@ public static partial class SpreadsheetConverter2Oox
         }
         if (following.MoveNext())
         {
-            SpreadsheetConverter2Oox.WriteMergeCellsFromCell(runtime, following.Current, runtime.TextRtfConstruction(rowNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"), runtime.TextRtfConstruction(nextColumnNumber.Value, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl"));
+            SpreadsheetConverter2Oox.WriteMergeCellsFromCell(runtime, following.Current, runtime.TextRtfConstruction(rowNumber.Value, MergeCellXslUri), runtime.TextRtfConstruction(nextColumnNumber.Value, MergeCellXslUri));
         }
     }
 }

@@ -72,35 +72,35 @@ public static partial class SpreadsheetConverter2Oox
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		System.Xml.Xsl.Runtime.XmlQuerySequence<string> messageArguments = default(System.Xml.Xsl.Runtime.XmlQuerySequence<string>);
-		if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("tableMasterPage", "")))
+		if (keyQName.Equals(new System.Xml.XmlQualifiedName("tableMasterPage", "")))
 		{
 			// The NavigatorsToItems results are written straight to output, so duplicates are
 			// written as many times as they occur.
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTableStyleByName(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("StyleFamily", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("StyleFamily", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByFamily(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table-row", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("table-row", "")))
 		{
-			// This branch writes nothing here. an is called for its own output, unlike the
+			// This branch writes nothing here. KeyTableRow is called for its own output, unlike the
 			// branches that pass a returned node list to WriteKeyItems.
 			KeyTableRow(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("OldValue", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("OldValue", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellContentChangeById(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("styleMap", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("styleMap", "")))
 		{
 			KeyStyleMap(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("pageStyle", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("pageStyle", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyMasterPageByName(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("ConfigItem", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("ConfigItem", "")))
 		{
 			// When a key has several lookups, their results are appended one after another in call
 			// order, with no merging or removal of duplicates. Swapping these calls changes the
@@ -108,93 +108,94 @@ public static partial class SpreadsheetConverter2Oox
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyConfigItemByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyConfigItemByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("hyperlink", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("hyperlink", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyLinkByHref(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyLinkByHrefSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("font", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("font", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyFontFaceByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyFontFaceByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("time", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("time", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTimeStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTimeStyleByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("date", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("date", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyDateStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyDateStyleByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("currency", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("currency", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCurrencyStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCurrencyStyleByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("percentage", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("percentage", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyPercentageStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyPercentageStyleByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("text", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("text", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTextStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTextStyleByNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("number", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("number", "")))
 		{
-			// The number key has four lookups, written q, r, s, t in that order.
+			// The number key has four lookups, written KeyNumberStyleByName, ...Second, ...Third and
+			// ...Fourth in that order.
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameSecond(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameThird(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyNumberStyleByNameFourth(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table-cell", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("table-cell", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellByStyleName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyCellByStyleNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("numtextStyle", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("numtextStyle", "")))
 		{
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByDataStyleName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByDataStyleNameSecond(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("style", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("style", "")))
 		{
-			// The style key combines three lookups, and their results are concatenated in order j,
-			// k, l.
+			// The style key combines three lookups, and their results are concatenated in order
+			// KeyStyleByName, KeyStyleByNameSecond, KeyStyleByNameThird.
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByName(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByNameSecond(runtime, context, keyValue)));
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyStyleByNameThird(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("series", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("series", "")))
 		{
 			KeyChartSeries(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("header", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("header", "")))
 		{
 			KeyTableHeaderRows(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("rows", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("rows", "")))
 		{
 			KeyTableRowsElements(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("table", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("table", "")))
 		{
-			// e writes directly, and then KeyTableByName's node list is appended after it. The order of these
+			// KeyAllTables writes directly, and then KeyTableByName's node list is appended after it. The order of these
 			// two calls fixes the output order.
 			KeyAllTables(runtime, context, keyValue);
 			WriteKeyItems(output, System.Xml.Xsl.Runtime.XmlILStorageConverter.NavigatorsToItems(KeyTableByName(runtime, context, keyValue)));
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("pivot", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("pivot", "")))
 		{
 			KeyDataPilotTables(runtime, context, keyValue);
 		}
-		else if (keyQName.Equals((object)new System.Xml.XmlQualifiedName("chart", "")))
+		else if (keyQName.Equals(new System.Xml.XmlQualifiedName("chart", "")))
 		{
-			// Both chart lookups write their own output, b before c.
+			// Both chart lookups write their own output, KeyChartElements before KeyOfficeChartElements.
 			KeyChartElements(runtime, context, keyValue);
 			KeyOfficeChartElements(runtime, context, keyValue);
 		}
@@ -204,11 +205,11 @@ public static partial class SpreadsheetConverter2Oox
 			// keyName as the message argument. Adding a key declaration requires a new branch
 			// here.
 			messageArguments = System.Xml.Xsl.Runtime.XmlQuerySequence<string>.CreateOrReuse(messageArguments, keyName);
-			runtime.ThrowException(runtime.XsltFunctions.FormatMessage("Xslt_UndefinedKey", (System.Collections.Generic.IList<string>)messageArguments));
+			runtime.ThrowException(runtime.XsltFunctions.FormatMessage("Xslt_UndefinedKey", messageArguments));
 		}
 	}
 
-	private static void ApplyTemplatesNumFmtsConditional(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam, System.Xml.XPath.XPathNavigator thirdParam)
+	private static void ApplyTemplatesNumFmtsConditional(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, System.Xml.XPath.XPathNavigator numId, System.Xml.XPath.XPathNavigator format, System.Xml.XPath.XPathNavigator styleName)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		System.Xml.Xsl.Runtime.XmlQueryNodeSequence firstSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -224,61 +225,61 @@ public static partial class SpreadsheetConverter2Oox
 			// Each CreateOrReuse starts from a default (null) sequence, so every call wraps its
 			// parameter in a new single-node sequence.
 			WriteShadowedNumberNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		case 1:
 			SkipShadowedTextNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, styleName));
 			break;
 		case 2:
 			WriteShadowedPercentNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		case 3:
 			WriteCurrencyNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		case 4:
-			// WriteDateStyleNumFmt and WriteTimeStyleNumFmt receive only firstParam. secondParam and thirdParam are ignored for these
+			// WriteDateStyleNumFmt and WriteTimeStyleNumFmt receive only numId. format and styleName are ignored for these
 			// elements.
 			WriteDateStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId));
 			break;
 		case 5:
 			WriteTimeStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId));
 			break;
 		case 6:
 			// WriteNumberStyleNumFmt, WritePercentageStyleNumFmt and WriteCurrencyStyleNumFmt receive all three parameters, in their original order.
 			WriteNumberStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		case 7:
-			// SkipTextStyleNumFmt gets thirdParam as its second argument, and secondParam is not passed.
+			// SkipTextStyleNumFmt gets styleName as its second argument, and format is not passed.
 			SkipTextStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, styleName));
 			break;
 		case 8:
 			WritePercentageStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		case 9:
 			WriteCurrencyStyleNumFmt(runtime, node,
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, firstParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, secondParam),
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, thirdParam));
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstSequence, numId),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondSequence, format),
+				System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdSequence, styleName));
 			break;
 		default:
 			// Unmatched Root and Element nodes pass their children to ApplyTemplatesNumFmtsChildren rather than back into ApplyTemplatesNumFmtsConditional,
