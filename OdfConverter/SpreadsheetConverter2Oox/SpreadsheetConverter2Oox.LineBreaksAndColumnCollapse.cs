@@ -9,26 +9,26 @@ using System.Xml.Xsl.Runtime;
 public static partial class SpreadsheetConverter2Oox {
 	/// <summary>
 	/// Writes one shared-string run for a paragraph break. Its run properties come from the styles
-	/// named on the first matching child of navRoot. Its text is a single carriage return, and it
-	/// is followed by the output of ApplyTemplatesRichText for every child of navRoot.
+	/// named on the first text:span child of paragraph. Its text is a single carriage return, and it
+	/// is followed by the output of ApplyTemplatesRichText for every child of paragraph.
 	/// </summary>
-	static void WriteParagraphBreakRun(XmlQueryRuntime runtime, XPathNavigator navRoot) {
+	static void WriteParagraphBreakRun(XmlQueryRuntime runtime, XPathNavigator paragraph) {
 		ElementContentIterator elementContentIterator = default(ElementContentIterator);
 		UnionIterator unionIterator = default(UnionIterator);
 		DescendantIterator descendantIterator = default(DescendantIterator);
 		ParentIterator parentIterator = default(ParentIterator);
 		XmlQueryNodeSequence sequence = null;
-		XPathNavigator bodyNavigator = null;
+		XPathNavigator spanStyleNavigator = null;
 		AncestorDocOrderIterator ancestorDocOrderIterator = default(AncestorDocOrderIterator);
-		XPathNavigator styleNavigator = null;
+		XPathNavigator cellStyleNavigator = null;
 		AncestorDocOrderIterator ancestorDocOrderIterator1 = default(AncestorDocOrderIterator);
-		XPathNavigator typeNavigator = null;
+		XPathNavigator defaultStyleNavigator = null;
 		XmlQueryNodeSequence sequence1 = null;
-		XPathNavigator bodyNavigator1 = null;
+		XPathNavigator spanStyleNavigator1 = null;
 		AncestorDocOrderIterator ancestorDocOrderIterator2 = default(AncestorDocOrderIterator);
-		XPathNavigator styleNavigator1 = null;
+		XPathNavigator cellStyleNavigator1 = null;
 		AncestorDocOrderIterator ancestorDocOrderIterator3 = default(AncestorDocOrderIterator);
-		XPathNavigator typeNavigator1 = null;
+		XPathNavigator defaultStyleNavigator1 = null;
 		NodeKindContentIterator nodeKindContentIterator = default(NodeKindContentIterator);
 		ElementContentIterator elementContentIterator1 = default(ElementContentIterator);
 		NodeKindContentIterator nodeKindContentIterator1 = default(NodeKindContentIterator);
@@ -36,27 +36,27 @@ public static partial class SpreadsheetConverter2Oox {
 		DescendantIterator descendantIterator1 = default(DescendantIterator);
 		ContentIterator contentIterator = default(ContentIterator);
 		XmlQueryOutput output = runtime.Output;
-		output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-		output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+		output.WriteStartElement("", "r", MainNamespace);
+		output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 		output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
 		int findex_a = 0;
-		elementContentIterator.Create(navRoot, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
+		elementContentIterator.Create(paragraph, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
 		while (elementContentIterator.MoveNext())
 		{
-			// Only the first matching child is used; any later ones are ignored.
+			// Only the first text:span child is used; any later ones are ignored.
 			findex_a++;
 			if (findex_a > 1) {
 				break;
 			}
 			if (findex_a == 1)
 			{
-				// The union merges descendants and ancestors that pass name filter 17 and returns
-				// them in document order. hasSpreadsheet only records whether the union yields any
-				// node at all.
+				// The union merges the span's text:a descendants and its text:a parent (name filter
+				// 17) and returns them in document order. hasLink only records whether the union
+				// yields any node at all.
 				unionIterator.Create(runtime);
 				descendantIterator.Create(elementContentIterator.Current, runtime.GetNameFilter(17), false);
 				bool pullRight = false;
-				bool hasSpreadsheet = false;
+				bool hasLink = false;
 				while (true)
 				{
 					XPathNavigator navigator;
@@ -89,21 +89,22 @@ public static partial class SpreadsheetConverter2Oox {
 					{
 						// Any result other than NoMoreNodes means a node was found. The loop stops
 						// at that first node without draining the union.
-						hasSpreadsheet = unionResult != SetIteratorResult.NoMoreNodes;
+						hasLink = unionResult != SetIteratorResult.NoMoreNodes;
 						break;
 					}
 				}
 				// Both branches gather the same styles. They differ only in calling ApplyTemplatesTextStyleNoHyperlink, or calling
 				// ApplyTemplatesTextStyleWithHyperlink with an extra "true" argument.
-				if (!hasSpreadsheet)
+				if (!hasLink)
 				{
 					sequence = XmlQueryNodeSequence.CreateOrReuse(sequence);
-					bodyNavigator = SyncToNavigator(bodyNavigator, elementContentIterator.Current);
-					if (bodyNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
+					spanStyleNavigator = SyncToNavigator(spanStyleNavigator, elementContentIterator.Current);
+					if (spanStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
 					{
-						string styleName = bodyNavigator.Value;
-						// j, k and l all look up styles for the same style name, and their results
-						// are gathered into one sequence. If the attribute is missing, the
+						string styleName = spanStyleNavigator.Value;
+						// KeyStyleByName, KeyStyleByNameSecond and KeyStyleByNameThird all look up
+						// styles for the span's text:style-name, and their results are gathered
+						// into one sequence. If the attribute is missing, the
 						// sequence stays empty and no run properties are written.
 						IList<XPathNavigator> styles = KeyStyleByName(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
@@ -121,51 +122,53 @@ public static partial class SpreadsheetConverter2Oox {
 							sequence.AddClone(styles[index]);
 						}
 					}
-					// A style returned by more than one of j, k and l is passed on only once, in
-					// document order.
+					// A style returned by more than one of the three key lookups is passed on only
+					// once, in document order.
 					IList<XPathNavigator> nodes = runtime.DocOrderDistinct(sequence);
 					for (int index = 0; index < nodes.Count; index++)
 					{
-						XPathNavigator navParam = nodes[index];
-						string name = "";
+						XPathNavigator style = nodes[index];
+						string cellStyleName = "";
+						// cellStyleName is the table:style-name of a table:table-cell ancestor.
 						// Ancestors come in document order, outermost first. The break therefore
 						// keeps the outermost ancestor that has the attribute, not the nearest
-						// one. If no ancestor has it, name stays "" and is passed as an empty
+						// one. If no ancestor has it, cellStyleName stays "" and is passed as an empty
 						// fragment.
 						ancestorDocOrderIterator.Create(elementContentIterator.Current, runtime.GetNameFilter(9), false);
 						while (ancestorDocOrderIterator.MoveNext())
 						{
-							styleNavigator = SyncToNavigator(styleNavigator, ancestorDocOrderIterator.Current);
-							if (styleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
+							cellStyleNavigator = SyncToNavigator(cellStyleNavigator, ancestorDocOrderIterator.Current);
+							if (cellStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
 							{
-								name = styleNavigator.Value;
+								cellStyleName = cellStyleNavigator.Value;
 								break;
 							}
 						}
-						XPathNavigator nameFragment = runtime.TextRtfConstruction(name, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
-						string type = "";
-						// The type lookup follows the same rule: the outermost matching ancestor
-						// wins, and the value is "" when none is found.
+						XPathNavigator cellStyleFragment = runtime.TextRtfConstruction(cellStyleName, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+						string defaultCellStyleName = "";
+						// The table:default-cell-style-name of a table:table-column ancestor follows
+						// the same rule: the outermost matching ancestor wins, and the value is ""
+						// when none is found.
 						ancestorDocOrderIterator1.Create(elementContentIterator.Current, runtime.GetNameFilter(42), false);
 						while (ancestorDocOrderIterator1.MoveNext())
 						{
-							typeNavigator = SyncToNavigator(typeNavigator, ancestorDocOrderIterator1.Current);
-							if (typeNavigator.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
+							defaultStyleNavigator = SyncToNavigator(defaultStyleNavigator, ancestorDocOrderIterator1.Current);
+							if (defaultStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
 							{
-								type = typeNavigator.Value;
+								defaultCellStyleName = defaultStyleNavigator.Value;
 								break;
 							}
 						}
-						ApplyTemplatesTextStyleNoHyperlink(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+						ApplyTemplatesTextStyleNoHyperlink(runtime, style, cellStyleFragment, runtime.TextRtfConstruction(defaultCellStyleName, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
 					}
 				}
 				else
 				{
 					sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
-					bodyNavigator1 = SyncToNavigator(bodyNavigator1, elementContentIterator.Current);
-					if (bodyNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
+					spanStyleNavigator1 = SyncToNavigator(spanStyleNavigator1, elementContentIterator.Current);
+					if (spanStyleNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(30)))
 					{
-						string styleName = bodyNavigator1.Value;
+						string styleName = spanStyleNavigator1.Value;
 						IList<XPathNavigator> styles = KeyStyleByName(runtime, elementContentIterator.Current, styleName);
 						for (int index = 0; index < styles.Count; index++)
 						{
@@ -185,38 +188,38 @@ public static partial class SpreadsheetConverter2Oox {
 					IList<XPathNavigator> nodes = runtime.DocOrderDistinct(sequence1);
 					for (int index = 0; index < nodes.Count; index++)
 					{
-						XPathNavigator navParam = nodes[index];
-						string name = "";
+						XPathNavigator style = nodes[index];
+						string cellStyleName = "";
 						ancestorDocOrderIterator2.Create(elementContentIterator.Current, runtime.GetNameFilter(9), false);
 						while (ancestorDocOrderIterator2.MoveNext())
 						{
-							styleNavigator1 = SyncToNavigator(styleNavigator1, ancestorDocOrderIterator2.Current);
-							if (styleNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
+							cellStyleNavigator1 = SyncToNavigator(cellStyleNavigator1, ancestorDocOrderIterator2.Current);
+							if (cellStyleNavigator1.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)))
 							{
-								name = styleNavigator1.Value;
+								cellStyleName = cellStyleNavigator1.Value;
 								break;
 							}
 						}
-						XPathNavigator nameFragment = runtime.TextRtfConstruction(name, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
-						string type = "";
+						XPathNavigator cellStyleFragment = runtime.TextRtfConstruction(cellStyleName, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+						string defaultCellStyleName = "";
 						ancestorDocOrderIterator3.Create(elementContentIterator.Current, runtime.GetNameFilter(42), false);
 						while (ancestorDocOrderIterator3.MoveNext())
 						{
-							typeNavigator1 = SyncToNavigator(typeNavigator1, ancestorDocOrderIterator3.Current);
-							if (typeNavigator1.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
+							defaultStyleNavigator1 = SyncToNavigator(defaultStyleNavigator1, ancestorDocOrderIterator3.Current);
+							if (defaultStyleNavigator1.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)))
 							{
-								type = typeNavigator1.Value;
+								defaultCellStyleName = defaultStyleNavigator1.Value;
 								break;
 							}
 						}
-						ApplyTemplatesTextStyleWithHyperlink(runtime, navParam, nameFragment, runtime.TextRtfConstruction(type, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"), runtime.TextRtfConstruction("true", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+						ApplyTemplatesTextStyleWithHyperlink(runtime, style, cellStyleFragment, runtime.TextRtfConstruction(defaultCellStyleName, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"), runtime.TextRtfConstruction("true", "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
 					}
 				}
 			}
 		}
 		// The t element is written after the run-property loop, so the properties always come
 		// before the text inside the r element.
-		output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+		output.WriteStartElement("", "t", MainNamespace);
 		// xml:space="preserve" keeps the lone "\r" from being treated as ignorable whitespace and
 		// dropped.
 		output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
@@ -226,13 +229,14 @@ public static partial class SpreadsheetConverter2Oox {
 		output.WriteStringUnchecked("\r");
 		output.WriteEndElement();
 		output.WriteEndElement();
-		// The children of navRoot are passed to ApplyTemplatesRichText only if some text exists. That text can be a
-		// direct text child, text inside a matching named child, or text anywhere under an element
-		// child. The checks run from cheapest to most expensive and stop at the first hit.
-		nodeKindContentIterator.Create(navRoot, XPathNodeType.Text);
+		// The children of paragraph are passed to ApplyTemplatesRichText only if some text exists.
+		// That text can be a direct text child, text inside a text:span child, or text anywhere
+		// under an element child. The checks run from cheapest to most expensive and stop at the
+		// first hit.
+		nodeKindContentIterator.Create(paragraph, XPathNodeType.Text);
 		bool hasText = nodeKindContentIterator.MoveNext();
 		if (!hasText) {
-			elementContentIterator1.Create(navRoot, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
+			elementContentIterator1.Create(paragraph, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
 			while (!hasText && elementContentIterator1.MoveNext())
 			{
 				nodeKindContentIterator1.Create(elementContentIterator1.Current, XPathNodeType.Text);
@@ -240,7 +244,7 @@ public static partial class SpreadsheetConverter2Oox {
 			}
 		}
 		if (!hasText) {
-			nodeKindContentIterator2.Create(navRoot, XPathNodeType.Element);
+			nodeKindContentIterator2.Create(paragraph, XPathNodeType.Element);
 			while (!hasText && nodeKindContentIterator2.MoveNext())
 			{
 				descendantIterator1.Create(nodeKindContentIterator2.Current, runtime.GetTypeFilter(XPathNodeType.Text), false);
@@ -248,7 +252,7 @@ public static partial class SpreadsheetConverter2Oox {
 			}
 		}
 		if (hasText) {
-			contentIterator.Create(navRoot);
+			contentIterator.Create(paragraph);
 			while (true)
 			{
 				if (!contentIterator.MoveNext()) {
@@ -259,13 +263,13 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 	}
 	/// <summary>
-	/// Writes a carriage return first, then hands every child of navRoot to ApplyTemplatesPlainText in document order.
+	/// Writes a carriage return first, then hands every child of paragraph to ApplyTemplatesPlainText in document order.
 	/// </summary>
-	static void WriteLineBreak(XmlQueryRuntime runtime, XPathNavigator navRoot) {
+	static void WriteLineBreak(XmlQueryRuntime runtime, XPathNavigator paragraph) {
 		XmlQueryOutput output = runtime.Output;
 		output.WriteString("\r");
 		ContentIterator contentIterator = default(ContentIterator);
-		contentIterator.Create(navRoot);
+		contentIterator.Create(paragraph);
 		while (true)
 		{
 			if (!contentIterator.MoveNext()) {
@@ -279,7 +283,7 @@ public static partial class SpreadsheetConverter2Oox {
 	/// on to the next column element and recurses into itself with "false". When no column follows,
 	/// it writes result.
 	/// </summary>
-	static void CheckLastColumnCollapsed(XmlQueryRuntime runtime, XPathNavigator navRoot, IList<XPathItem> colNumber, IList<XPathItem> result) {
+	static void CheckLastColumnCollapsed(XmlQueryRuntime runtime, XPathNavigator tableColumn, IList<XPathItem> colNumber, IList<XPathItem> result) {
 		XPathNavigator repeatNavigator = null;
 		XPathNavigator repeatValueNavigator = null;
 		XPathNavigator visibilityNavigator = null;
@@ -299,14 +303,14 @@ public static partial class SpreadsheetConverter2Oox {
 		XPathNavigator columnRepeatNavigator = null;
 		XPathNavigator columnRepeatValueNavigator = null;
 		XmlQueryOutput output = runtime.Output;
-		repeatNavigator = SyncToNavigator(repeatNavigator, navRoot);
+		repeatNavigator = SyncToNavigator(repeatNavigator, tableColumn);
 		string lastColumn;
 		if (repeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
 		{
 			// The group covers colNumber through colNumber + repeat − 1. For example, colNumber
 			// 250 with a repeat of 7 ends at column 256.
 			double firstColumn = XsltConvert.ToDouble(colNumber);
-			repeatValueNavigator = SyncToNavigator(repeatValueNavigator, navRoot);
+			repeatValueNavigator = SyncToNavigator(repeatValueNavigator, tableColumn);
 			lastColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(repeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? repeatValueNavigator.Value : "") - 1d);
 		}
 		else
@@ -317,7 +321,7 @@ public static partial class SpreadsheetConverter2Oox {
 		// they fall through to the sibling walk.
 		if (string.Equals(runtime.TextRtfConstruction(lastColumn, "file:///d:/jdoe/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl").Value, "256"))
 		{
-			visibilityNavigator = SyncToNavigator(visibilityNavigator, navRoot);
+			visibilityNavigator = SyncToNavigator(visibilityNavigator, tableColumn);
 			// Any visibility value other than "collapse", or a missing attribute, does not end the
 			// walk here.
 			if (visibilityNavigator.MoveToAttribute(runtime.GetAtomizedName(129), runtime.GetAtomizedName(10)) && string.Equals(visibilityNavigator.Value, "collapse"))
@@ -329,7 +333,7 @@ public static partial class SpreadsheetConverter2Oox {
 		bool nextIsColumn = false;
 		// Only the immediately following sibling of any node type is tested. A comment or
 		// whitespace text node between columns makes this false.
-		followingSiblingIterator.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		followingSiblingIterator.Create(tableColumn, runtime.GetTypeFilter(XPathNodeType.All));
 		if (followingSiblingIterator.MoveNext())
 		{
 			XPathNavigator sibling = followingSiblingIterator.Current;
@@ -339,16 +343,16 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 		if (nextIsColumn)
 		{
-			followingSiblingIterator6.Create(navRoot, runtime.GetNameFilter(42));
+			followingSiblingIterator6.Create(tableColumn, runtime.GetNameFilter(42));
 			if (followingSiblingIterator6.MoveNext())
 			{
 				XPathNavigator column = followingSiblingIterator6.Current;
-				columnRepeatNavigator = SyncToNavigator(columnRepeatNavigator, navRoot);
+				columnRepeatNavigator = SyncToNavigator(columnRepeatNavigator, tableColumn);
 				string nextColumn;
 				if (columnRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
 				{
 					double firstColumn = XsltConvert.ToDouble(colNumber);
-					columnRepeatValueNavigator = SyncToNavigator(columnRepeatValueNavigator, navRoot);
+					columnRepeatValueNavigator = SyncToNavigator(columnRepeatValueNavigator, tableColumn);
 					// The next column starts right after this group: colNumber + repeat. For
 					// example, 250 + 7 gives 257. Without a repeat attribute it is colNumber + 1.
 					nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(columnRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? columnRepeatValueNavigator.Value : ""));
@@ -365,7 +369,7 @@ public static partial class SpreadsheetConverter2Oox {
 			return;
 		}
 		bool nextIsHeaderColumns = false;
-		followingSiblingIterator1.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		followingSiblingIterator1.Create(tableColumn, runtime.GetTypeFilter(XPathNodeType.All));
 		if (followingSiblingIterator1.MoveNext())
 		{
 			XPathNavigator sibling = followingSiblingIterator1.Current;
@@ -375,19 +379,19 @@ public static partial class SpreadsheetConverter2Oox {
 		{
 			// When the next sibling is a header-columns group, the walk continues with the first
 			// matching child inside that group.
-			followingSiblingIterator5.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+			followingSiblingIterator5.Create(tableColumn, runtime.GetTypeFilter(XPathNodeType.All));
 			if (followingSiblingIterator5.MoveNext())
 			{
 				elementContentIterator.Create(followingSiblingIterator5.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
 				if (elementContentIterator.MoveNext())
 				{
 					XPathNavigator column = elementContentIterator.Current;
-					childRepeatNavigator = SyncToNavigator(childRepeatNavigator, navRoot);
+					childRepeatNavigator = SyncToNavigator(childRepeatNavigator, tableColumn);
 					string nextColumn;
 					if (childRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
 					{
 						double firstColumn = XsltConvert.ToDouble(colNumber);
-						childRepeatValueNavigator = SyncToNavigator(childRepeatValueNavigator, navRoot);
+						childRepeatValueNavigator = SyncToNavigator(childRepeatValueNavigator, tableColumn);
 						nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(childRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? childRepeatValueNavigator.Value : ""));
 					}
 					else
@@ -400,7 +404,7 @@ public static partial class SpreadsheetConverter2Oox {
 			return;
 		}
 		bool nextIsColumnAgain = false;
-		followingSiblingIterator2.Create(navRoot, runtime.GetTypeFilter(XPathNodeType.All));
+		followingSiblingIterator2.Create(tableColumn, runtime.GetTypeFilter(XPathNodeType.All));
 		if (followingSiblingIterator2.MoveNext())
 		{
 			XPathNavigator sibling = followingSiblingIterator2.Current;
@@ -408,28 +412,29 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 		if (nextIsColumnAgain)
 		{
-			// No further column follows, so the running result is written unchanged.
+			// This repeats the first test, so it never holds here: a following table:table-column
+			// was already handled above. If it did, the running result would be written unchanged.
 			output.WriteString(XsltConvert.ToString(result));
 			return;
 		}
-		parentNavigator = SyncToNavigator(parentNavigator, navRoot);
+		parentNavigator = SyncToNavigator(parentNavigator, tableColumn);
 		// For a column that is last inside a header-columns group, the walk resumes at the first
 		// matching sibling after the group's parent element.
 		if (parentNavigator.MoveToParent() && string.Equals(parentNavigator.Prefix.Length != 0 ? string.Concat(parentNavigator.Prefix, ":", parentNavigator.LocalName) : parentNavigator.LocalName, "table:table-header-columns"))
 		{
-			headerNavigator = SyncToNavigator(headerNavigator, navRoot);
+			headerNavigator = SyncToNavigator(headerNavigator, tableColumn);
 			if (headerNavigator.MoveToParent())
 			{
 				followingSiblingIterator3.Create(headerNavigator, runtime.GetNameFilter(42));
 				if (followingSiblingIterator3.MoveNext())
 				{
 					XPathNavigator column = followingSiblingIterator3.Current;
-					headerRepeatNavigator = SyncToNavigator(headerRepeatNavigator, navRoot);
+					headerRepeatNavigator = SyncToNavigator(headerRepeatNavigator, tableColumn);
 					string nextColumn;
 					if (headerRepeatNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)))
 					{
 						double firstColumn = XsltConvert.ToDouble(colNumber);
-						headerRepeatValueNavigator = SyncToNavigator(headerRepeatValueNavigator, navRoot);
+						headerRepeatValueNavigator = SyncToNavigator(headerRepeatValueNavigator, tableColumn);
 						nextColumn = XsltConvert.ToString(firstColumn + XsltConvert.ToDouble(headerRepeatValueNavigator.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? headerRepeatValueNavigator.Value : ""));
 					}
 					else

@@ -12,8 +12,8 @@ using System.Collections.Generic;
 public static partial class SpreadsheetConverter2Oox
  {
     private static void ApplyTemplatesTextStyleWithHyperlink(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position,
-      XPathNavigator d1Param, XPathNavigator dxfsParam)
+      XPathNavigator _input, XPathNavigator parentCellStyleName,
+      XPathNavigator defaultCellStyleName, XPathNavigator hyperlink)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -22,11 +22,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          WriteStyleRunProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryNodeSequence.CreateOrReuse(null, dxfsParam));
+          WriteStyleRunProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, parentCellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, hyperlink));
           return;
         }
         case 3: {
-          ConvertRunTextProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, parentCellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -45,7 +45,7 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesTextStyleDefaultOnly(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position)
+      XPathNavigator _input, XPathNavigator defaultCellStyleName)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -54,11 +54,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
           return;
         }
         case 3: {
-          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -77,8 +77,8 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesTextStyleDefaultHyperlink(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position,
-      XPathNavigator dblContentTypesParam)
+      XPathNavigator _input, XPathNavigator defaultCellStyleName,
+      XPathNavigator hyperlink)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -87,11 +87,11 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 2: {
-          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, dblContentTypesParam));
+          WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, hyperlink));
           return;
         }
         case 3: {
-          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           return;
         }
         default: {
@@ -110,11 +110,11 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesMergeCells(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position)
+      XPathNavigator _input, XPathNavigator rowNumber)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        WriteRowMergeCells(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+        WriteRowMergeCells(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, rowNumber));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -150,11 +150,11 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesMergeDuplicate(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position)
+      XPathNavigator _input, XPathNavigator rowNumber)
     {
       XmlQueryOutput output = runtime.Output;
       if (_input.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(_input, 44, 10))
-        WriteRowMergeCellsDuplicate(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+        WriteRowMergeCellsDuplicate(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, rowNumber));
       else 
       {
         if (0 == ((1 << (int)_input.NodeType) & 508))
@@ -190,7 +190,7 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesPivotCellsNextCell(XmlQueryRuntime runtime,
-      XPathNavigator _input, IList<XPathItem> d0Pos, XPathNavigator d1ColsCollection, IList<XPathItem> d2ColspansList, IList<XPathItem> d3Position, XPathNavigator phExcel9Paragraphsv0000)
+      XPathNavigator _input, IList<XPathItem> rowNumber, XPathNavigator colNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd, XPathNavigator isInPivotTable)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -200,11 +200,11 @@ public static partial class SpreadsheetConverter2Oox
         case 0:
           break;
         case 1: {
-          CheckPivotRangeRow(runtime, _input, d0Pos, d2ColspansList, d3Position);
+          CheckPivotRangeRow(runtime, _input, rowNumber, cellStart, cellEnd);
           break;
         }
         case 2: {
-          CheckPivotRangeCell(runtime, _input, d0Pos, XmlQueryNodeSequence.CreateOrReuse(null, d1ColsCollection), d2ColspansList, d3Position, XmlQueryNodeSequence.CreateOrReuse(null, phExcel9Paragraphsv0000));
+          CheckPivotRangeCell(runtime, _input, rowNumber, XmlQueryNodeSequence.CreateOrReuse(null, colNumber), cellStart, cellEnd, XmlQueryNodeSequence.CreateOrReuse(null, isInPivotTable));
           break;
         }
         default: {
@@ -223,7 +223,7 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesPivotCellsNextRow(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position, IList<XPathItem> d1ColsCollection, IList<XPathItem> d2ColspansList)
+      XPathNavigator _input, XPathNavigator rowNumber, IList<XPathItem> cellStart, IList<XPathItem> cellEnd)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -233,11 +233,11 @@ public static partial class SpreadsheetConverter2Oox
         case 0:
           break;
         case 1: {
-          CheckPivotRangeRow(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), d1ColsCollection, d2ColspansList);
+          CheckPivotRangeRow(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, rowNumber), cellStart, cellEnd);
           break;
         }
         case 2: {
-          CheckPivotRangeCell(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), d1ColsCollection, d2ColspansList, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+          CheckPivotRangeCell(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, rowNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), cellStart, cellEnd, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
           break;
         }
         default: {
@@ -292,7 +292,7 @@ public static partial class SpreadsheetConverter2Oox
     }
     
     private static void ApplyTemplatesRevisionHeader(XmlQueryRuntime runtime,
-      XPathNavigator _input, XPathNavigator d0Position)
+      XPathNavigator _input, XPathNavigator position)
     {
       XmlQueryOutput output = runtime.Output;
       switch (_input.NodeType == XPathNodeType.Element
@@ -301,19 +301,19 @@ public static partial class SpreadsheetConverter2Oox
         : -1)
       {
         case 0: {
-          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, position));
           return;
         }
         case 1: {
-          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, position));
           return;
         }
         case 2: {
-          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, position));
           return;
         }
         case 3: {
-          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position));
+          WriteRevisionHeader(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, position));
           return;
         }
         default: {

@@ -7,11 +7,11 @@ public static partial class SpreadsheetConverter2Oox {
     private static void WriteNumberStyleNumFmt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
         System.Xml.XPath.XPathNavigator suffixNav0 = default(System.Xml.XPath.XPathNavigator), lengthNav0 = default(System.Xml.XPath.XPathNavigator), suffixNav1 = default(System.Xml.XPath.XPathNavigator), lengthNav1 = default(System.Xml.XPath.XPathNavigator), suffixNav2 = default(System.Xml.XPath.XPathNavigator), lengthNav2 = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence cellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence currencyArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapIter = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.Xsl.Runtime.XmlQueryItemSequence trimmedName = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.XPath.XPathNavigator trimNameNav = default(System.Xml.XPath.XPathNavigator), trimLengthNav = default(System.Xml.XPath.XPathNavigator), condNameNav = default(System.Xml.XPath.XPathNavigator), condLengthNav = default(System.Xml.XPath.XPathNavigator);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence fmtCellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence fmtCurrencyArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence nameSeq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.XPath.XPathNavigator nameNav = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator nextProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator), nextIter = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
@@ -53,11 +53,9 @@ public static partial class SpreadsheetConverter2Oox {
                 // The format code is built by WriteNumberFormatCode into a temporary fragment, so output has to be
                 // redirected first. EndRtfConstruction then puts the writer back. Any write made
                 // between the two calls would end up in the fragment, not in the document.
-                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-                System.Xml.Xsl.Runtime.XmlQueryRuntime cellStylesRuntime = runtime;
-                System.Xml.XPath.XPathNavigator cellStylesNode = current;
-                cellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                WriteNumberFormatCode(cellStylesRuntime, cellStylesNode, cellStylesArg);
+                runtime.StartRtfConstruction(NumberFormatXslUri, out output);
+                currencyArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(currencyArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                WriteNumberFormatCode(runtime, current, currencyArg);
                 formatCodeNav = runtime.EndRtfConstruction(out output);
                 int mapIndex = 0;
                 mapIter.Create(current, runtime.GetNameFilter(10));
@@ -67,12 +65,10 @@ public static partial class SpreadsheetConverter2Oox {
                     // branch, so the break is never reached with a second match.
                     if (mapIndex > 1) break;
                     else if (mapIndex == 1) {
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime condRuntime = runtime;
                         System.Xml.XPath.XPathNavigator mapNode = mapIter.Current;
                         // The conditional entry gets the id numId + 1. With numId 164 it gets 165.
                         // The caller must leave that id free.
-                        System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime condTextRuntime = runtime;
+                        System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri);
                         System.Xml.Xsl.Runtime.XsltLibrary xsltLib = runtime.XsltFunctions;
                         double eqOp = 0d;
                         trimNameNav = SyncToNavigator(trimNameNav, current);
@@ -85,15 +81,14 @@ public static partial class SpreadsheetConverter2Oox {
                         trimmedName = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(trimmedName, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(System.Xml.Xsl.Runtime.XsltFunctions.Substring(trimSource, trimStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((trimLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? trimLengthNav.Value : "").Length) - 2), 1, runtime));
                         // format is put in front only when the trimmed name equals styleName. The
                         // trailing ";" closes this section of a multi-section format code.
-                        System.Xml.XPath.XPathNavigator condFormatCode = condTextRuntime.TextRtfConstruction(xsltLib.EqualityOperator(eqOp, trimmedName, styleName) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + ";" : formatCodeNav.Value + ";", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime nameRuntime = runtime;
+                        System.Xml.XPath.XPathNavigator condFormatCode = runtime.TextRtfConstruction(xsltLib.EqualityOperator(eqOp, trimmedName, styleName) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + ";" : formatCodeNav.Value + ";", NumberFormatXslUri);
                         condNameNav = SyncToNavigator(condNameNav, current);
                         string condSource = condNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condNameNav.Value : "";
                         double condStart = 1d;
                         condLengthNav = SyncToNavigator(condLengthNav, current);
                         // ApplyTemplatesNumFmtsConditional receives the map sibling, the bumped id, the section text and the
                         // name without its suffix. These are the same trimming rules as above.
-                        ApplyTemplatesNumFmtsConditional(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        ApplyTemplatesNumFmtsConditional(runtime, mapNode, condNumId, condFormatCode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), NumberFormatXslUri));
                         return;
                     }
                 }
@@ -101,7 +96,7 @@ public static partial class SpreadsheetConverter2Oox {
             // A suffixed style with no matching sibling ends here and emits nothing.
             return;
         }
-        output.WriteStartElement("", "numFmt", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "numFmt", MainNamespace);
         // These declarations are written unchecked, so this element always carries these two
         // namespace prefixes.
         output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
@@ -114,11 +109,9 @@ public static partial class SpreadsheetConverter2Oox {
         // The formatCode value has to be written through attrOutput, or it would land in the
         // fragment.
         System.Xml.Xsl.Runtime.XmlQueryOutput attrOutput = output;
-        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-        System.Xml.Xsl.Runtime.XmlQueryRuntime fmtRuntime = runtime;
-        System.Xml.XPath.XPathNavigator fmtNode = current;
-        fmtCellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteNumberFormatCode(fmtRuntime, fmtNode, fmtCellStylesArg);
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
+        fmtCurrencyArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCurrencyArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteNumberFormatCode(runtime, current, fmtCurrencyArg);
         System.Xml.XPath.XPathNavigator fmtCodeNav = runtime.EndRtfConstruction(out output);
         System.Xml.Xsl.Runtime.XsltLibrary fmtLib = runtime.XsltFunctions;
         double fmtEqOp = 0d;
@@ -149,11 +142,10 @@ public static partial class SpreadsheetConverter2Oox {
             nextIndex++;
             if (nextIndex > 1) break;
             else if (nextIndex == 1) {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime nextRuntime = runtime;
                 System.Xml.XPath.XPathNavigator nextNode = nextIter.Current;
                 // As on the conditional path, the follow-up entry uses id numId + 1.
-                System.Xml.XPath.XPathNavigator nextNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+                System.Xml.XPath.XPathNavigator nextNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri);
+                runtime.StartRtfConstruction(NumberFormatXslUri, out output);
                 System.Xml.Xsl.Runtime.XsltLibrary nextLib = runtime.XsltFunctions;
                 double nextEqOp = 0d;
                 nextNameSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nextNameSeq);
@@ -169,7 +161,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (!nextLib.EqualityOperator(nextEqOp, nextNameSeq, styleName)) output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(format));
                 // The fragment is closed inline, as an argument, so output is restored before ApplyTemplatesNumFmtsWithFormat
                 // writes anything.
-                ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
+                ApplyTemplatesNumFmtsWithFormat(runtime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
                 return;
             }
         }
@@ -182,10 +174,10 @@ public static partial class SpreadsheetConverter2Oox {
     private static void WritePercentageStyleNumFmt(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> numId, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> format, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleName) {
         System.Xml.XPath.XPathNavigator suffixNav0 = default(System.Xml.XPath.XPathNavigator), lengthNav0 = default(System.Xml.XPath.XPathNavigator), suffixNav1 = default(System.Xml.XPath.XPathNavigator), lengthNav1 = default(System.Xml.XPath.XPathNavigator), suffixNav2 = default(System.Xml.XPath.XPathNavigator), lengthNav2 = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence cellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence currencyArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator mapIter = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.XPath.XPathNavigator styleNameNav = default(System.Xml.XPath.XPathNavigator), condNameNav = default(System.Xml.XPath.XPathNavigator), condLengthNav = default(System.Xml.XPath.XPathNavigator);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence fmtCellStylesArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence fmtCurrencyArg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence nameSeq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.XPath.XPathNavigator nameNav = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator nextProbe = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator), nextIter = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
@@ -217,11 +209,9 @@ public static partial class SpreadsheetConverter2Oox {
             System.Xml.XPath.XPathNavigator formatCodeNav;
             bool hasNoMap = noMap != 0;
             if (!hasNoMap) {
-                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-                System.Xml.Xsl.Runtime.XmlQueryRuntime cellStylesRuntime = runtime;
-                System.Xml.XPath.XPathNavigator cellStylesNode = current;
-                cellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                WriteNumberFormatCode(cellStylesRuntime, cellStylesNode, cellStylesArg);
+                runtime.StartRtfConstruction(NumberFormatXslUri, out output);
+                currencyArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(currencyArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                WriteNumberFormatCode(runtime, current, currencyArg);
                 formatCodeNav = runtime.EndRtfConstruction(out output);
                 int mapIndex = 0;
                 mapIter.Create(current, runtime.GetNameFilter(12));
@@ -229,31 +219,28 @@ public static partial class SpreadsheetConverter2Oox {
                     mapIndex++;
                     if (mapIndex > 1) break;
                     else if (mapIndex == 1) {
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime condRuntime = runtime;
                         System.Xml.XPath.XPathNavigator mapNode = mapIter.Current;
-                        System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime condTextRuntime = runtime;
+                        System.Xml.XPath.XPathNavigator condNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri);
                         styleNameNav = SyncToNavigator(styleNameNav, current);
                         // As in WriteNumberStyleNumFmt, the style's own name without its last two characters is
                         // compared with styleName. An absent name attribute makes the test false.
                         // "%;" ends the percent section.
                         string condFormatText = (styleNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) && string.Equals(System.Xml.Xsl.Runtime.XsltFunctions.Substring(styleNameNav.Value, 1, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(styleNameNav.Value.Length) - 2), System.Xml.Xsl.Runtime.XsltConvert.ToString(styleName))) ? System.Xml.Xsl.Runtime.XsltConvert.ToString(format) + formatCodeNav.Value + "%;" : formatCodeNav.Value + "%;";
-                        System.Xml.XPath.XPathNavigator condFormatCode = condTextRuntime.TextRtfConstruction(condFormatText, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime nameRuntime = runtime;
+                        System.Xml.XPath.XPathNavigator condFormatCode = runtime.TextRtfConstruction(condFormatText, NumberFormatXslUri);
                         condNameNav = SyncToNavigator(condNameNav, current);
                         string condSource = condNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condNameNav.Value : "";
                         double condStart = 1d;
                         condLengthNav = SyncToNavigator(condLengthNav, current);
                         // The name passed to ApplyTemplatesNumFmtsConditional still has its two-character suffix dropped, as in
                         // WriteNumberStyleNumFmt.
-                        ApplyTemplatesNumFmtsConditional(condRuntime, mapNode, condNumId, condFormatCode, nameRuntime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        ApplyTemplatesNumFmtsConditional(runtime, mapNode, condNumId, condFormatCode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltFunctions.Substring(condSource, condStart, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((condLengthNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? condLengthNav.Value : "").Length) - 2), NumberFormatXslUri));
                         return;
                     }
                 }
             }
             return;
         }
-        output.WriteStartElement("", "numFmt", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "numFmt", MainNamespace);
         output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
         output.WriteNamespaceDeclarationUnchecked("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
         output.WriteStartAttributeUnchecked("numFmtId");
@@ -261,11 +248,9 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("formatCode");
         System.Xml.Xsl.Runtime.XmlQueryOutput attrOutput = output;
-        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-        System.Xml.Xsl.Runtime.XmlQueryRuntime fmtRuntime = runtime;
-        System.Xml.XPath.XPathNavigator fmtNode = current;
-        fmtCellStylesArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCellStylesArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteNumberFormatCode(fmtRuntime, fmtNode, fmtCellStylesArg);
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
+        fmtCurrencyArg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(fmtCurrencyArg, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteNumberFormatCode(runtime, current, fmtCurrencyArg);
         System.Xml.XPath.XPathNavigator fmtCodeNav = runtime.EndRtfConstruction(out output);
         System.Xml.Xsl.Runtime.XsltLibrary fmtLib = runtime.XsltFunctions;
         double fmtEqOp = 0d;
@@ -290,10 +275,9 @@ public static partial class SpreadsheetConverter2Oox {
             nextIndex++;
             if (nextIndex > 1) break;
             else if (nextIndex == 1) {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime nextRuntime = runtime;
                 System.Xml.XPath.XPathNavigator nextNode = nextIter.Current;
-                System.Xml.XPath.XPathNavigator nextNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+                System.Xml.XPath.XPathNavigator nextNumId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numId) + 1), NumberFormatXslUri);
+                runtime.StartRtfConstruction(NumberFormatXslUri, out output);
                 System.Xml.Xsl.Runtime.XsltLibrary nextLib = runtime.XsltFunctions;
                 double nextEqOp = 0d;
                 nextNameSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nextNameSeq);
@@ -305,7 +289,7 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 // As in WriteNumberStyleNumFmt, format is sent to ApplyTemplatesNumFmtsWithFormat only when the name does not equal styleName.
                 if (!nextLib.EqualityOperator(nextEqOp, nextNameSeq, styleName)) output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(format));
-                ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
+                ApplyTemplatesNumFmtsWithFormat(runtime, nextNode, nextNumId, runtime.EndRtfConstruction(out output), "");
                 return;
             }
         }

@@ -11,7 +11,7 @@ public static partial class SpreadsheetConverter2Oox {
     private const string OleObjectsXslUri = "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/ole_objects.xsl";
 
     /// <summary>
-    /// The table's oleObjects, after legacyDrawing: us gets the first draw:frame holding a
+    /// The table's oleObjects, after legacyDrawing: ApplyTemplatesOleObject gets the first draw:frame holding a
     /// draw:object in each parent (table:shapes or a cell), numbered from 1 in document order,
     /// and WriteOleObject goes on through the frames that follow it.
     /// </summary>

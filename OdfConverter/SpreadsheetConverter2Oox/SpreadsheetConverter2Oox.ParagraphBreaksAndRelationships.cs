@@ -9,7 +9,7 @@
     
     public static partial class SpreadsheetConverter2Oox {
         /// <summary>
-        /// Builds one shared-string run element for the context node. Only the first matching child
+        /// Builds one shared-string run element for the context node. Only the first text:span child
         /// element feeds the formatting step; then a text element holding a single carriage return
         /// is written and the run is closed. After that, the context's children are processed only
         /// if some text exists at one of three depths.
@@ -21,10 +21,10 @@
             ParentIterator parents = default(ParentIterator);
             XmlQueryNodeSequence keyNodes = default(XmlQueryNodeSequence);
             XPathNavigator keyAttribute = null;
-            AncestorDocOrderIterator firstAncestors = default(AncestorDocOrderIterator);
-            XPathNavigator firstAttribute = null;
-            AncestorDocOrderIterator secondAncestors = default(AncestorDocOrderIterator);
-            XPathNavigator secondAttribute = null;
+            AncestorDocOrderIterator cellAncestors = default(AncestorDocOrderIterator);
+            XPathNavigator cellStyleAttribute = null;
+            AncestorDocOrderIterator columnAncestors = default(AncestorDocOrderIterator);
+            XPathNavigator defaultStyleAttribute = null;
             NodeKindContentIterator textChildren = default(NodeKindContentIterator);
             ElementContentIterator textElements = default(ElementContentIterator);
             NodeKindContentIterator textElementTexts = default(NodeKindContentIterator);
@@ -35,8 +35,8 @@
             // The run element goes in the SpreadsheetML main namespace. The pzip and office
             // declarations are put on it so that nested output can use those prefixes without
             // redeclaring them.
-            output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-            output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+            output.WriteStartElement("", "r", MainNamespace);
+            output.WriteNamespaceDeclaration("pzip", ZipNamespace);
             output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
             int position = 0;
             childElements.Create(context, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
@@ -48,13 +48,12 @@
                     break;
                 }
                 if ((position == 1)) {
-                    // This union only answers whether the element has any node matching the
-                    // filter, either below it or on its parent axis. It never walks the full
-                    // union.
+                    // This union only answers whether the element has a text:a below it or as its
+                    // parent (name filter 17). It never walks the full union.
                     union.Create(runtime);
                     descendants.Create(childElements.Current, runtime.GetNameFilter(17), false);
                     XPathNavigator candidate = descendants.MoveNext() ? descendants.Current : null;
-                    bool hasRelative = false;
+                    bool hasLink = false;
                     bool unionDone = false;
                     while (!unionDone) {
                         switch (union.MoveNext(candidate)) {
@@ -74,7 +73,7 @@
                             // Any other result means the union produced a node. One node is
                             // enough, so the loop ends here and the remaining nodes are not read.
                             default:
-                                hasRelative = true;
+                                hasLink = true;
                                 unionDone = true;
                                 break;
                         }
@@ -107,44 +106,45 @@
                     IList<XPathNavigator> orderedNodes = runtime.DocOrderDistinct(keyNodes);
                     for (int index = 0; index < orderedNodes.Count; index++) {
                         XPathNavigator keyNode = orderedNodes[index];
-                        String firstValue = "";
-                        // The nearest ancestor carrying the attribute wins, and the search stops
-                        // there. If no ancestor has it, an empty string is passed on.
-                        firstAncestors.Create(childElements.Current, runtime.GetNameFilter(9), false);
-                        while (firstAncestors.MoveNext()) {
-                            firstAttribute = SyncToNavigator(firstAttribute, firstAncestors.Current);
-                            if (firstAttribute.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) {
-                                firstValue = firstAttribute.Value;
+                        String cellStyleName = "";
+                        // Ancestors come in document order, outermost first, so the outermost
+                        // table:table-cell ancestor carrying table:style-name wins, and the search
+                        // stops there. If no ancestor has it, an empty string is passed on.
+                        cellAncestors.Create(childElements.Current, runtime.GetNameFilter(9), false);
+                        while (cellAncestors.MoveNext()) {
+                            cellStyleAttribute = SyncToNavigator(cellStyleAttribute, cellAncestors.Current);
+                            if (cellStyleAttribute.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10))) {
+                                cellStyleName = cellStyleAttribute.Value;
                                 break;
                             }
                         }
-                        XPathNavigator firstFragment = runtime.TextRtfConstruction(firstValue, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
-                        String secondValue = "";
-                        // The second inherited value is found the same way, with its own filter
-                        // and attribute, and also defaults to an empty string.
-                        secondAncestors.Create(childElements.Current, runtime.GetNameFilter(42), false);
-                        while (secondAncestors.MoveNext()) {
-                            secondAttribute = SyncToNavigator(secondAttribute, secondAncestors.Current);
-                            if (secondAttribute.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10))) {
-                                secondValue = secondAttribute.Value;
+                        XPathNavigator cellStyleFragment = runtime.TextRtfConstruction(cellStyleName, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+                        String defaultCellStyleName = "";
+                        // The table:default-cell-style-name of a table:table-column ancestor is
+                        // found the same way and also defaults to an empty string.
+                        columnAncestors.Create(childElements.Current, runtime.GetNameFilter(42), false);
+                        while (columnAncestors.MoveNext()) {
+                            defaultStyleAttribute = SyncToNavigator(defaultStyleAttribute, columnAncestors.Current);
+                            if (defaultStyleAttribute.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10))) {
+                                defaultCellStyleName = defaultStyleAttribute.Value;
                                 break;
                             }
                         }
-                        XPathNavigator secondFragment = runtime.TextRtfConstruction(secondValue, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
+                        XPathNavigator defaultCellStyleFragment = runtime.TextRtfConstruction(defaultCellStyleName, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl");
                         // Both branches receive the same two inherited values. The only difference
                         // is the extra "true" fragment that ApplyTemplatesTextStyleWithHyperlink gets when a related node was found.
-                        if (hasRelative) {
-                            ApplyTemplatesTextStyleWithHyperlink(runtime, keyNode, firstFragment, secondFragment, runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
+                        if (hasLink) {
+                            ApplyTemplatesTextStyleWithHyperlink(runtime, keyNode, cellStyleFragment, defaultCellStyleFragment, runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/sharedStrings.xsl"));
                         }
                         else {
-                            ApplyTemplatesTextStyleNoHyperlink(runtime, keyNode, firstFragment, secondFragment);
+                            ApplyTemplatesTextStyleNoHyperlink(runtime, keyNode, cellStyleFragment, defaultCellStyleFragment);
                         }
                     }
                 }
             }
             // The xml:space="preserve" attribute keeps the lone carriage return from being treated
             // as ignorable whitespace, so the run is never left without text.
-            output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "t", MainNamespace);
             output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
             output.WriteStringUnchecked("preserve");
             output.WriteEndAttributeUnchecked();
@@ -153,7 +153,7 @@
             output.WriteEndElement();
             output.WriteEndElement();
             // Text is looked for in three places, from shallowest to deepest: direct text
-            // children, text inside the matching child elements, and text anywhere below any child
+            // children, text inside the text:span child elements, and text anywhere below any child
             // element. The search stops at the first hit.
             bool hasText = false;
             textChildren.Create(context, XPathNodeType.Text);
@@ -209,11 +209,11 @@
             ElementContentIterator changeContainers = default(ElementContentIterator);
             ContentIterator changes = default(ContentIterator);
             XmlQueryOutput output = runtime.Output;
-            output.WriteStartElement("", "Relationships", "http://schemas.openxmlformats.org/package/2006/relationships");
-            output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+            output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
+            output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
             output.WriteNamespaceDeclarationUnchecked("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
             // If content.xml cannot be loaded, only the empty Relationships root is written.
-            System.Xml.XPath.XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/part_relationships.xsl");
+            System.Xml.XPath.XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", PartRelationshipsXslUri);
             if ((content != null)) {
                 documents.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
                 while (documents.MoveNext()) {
@@ -239,7 +239,7 @@
                                             }
                                         }
                                     }
-                                    output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
+                                    output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
                                     output.WriteStartAttributeUnchecked("Id");
                                     // Id and Target are both built from the same GenerateId value.
                                     // That value is stable for a given node within one
@@ -271,8 +271,8 @@
             FollowingSiblingIterator siblings = default(FollowingSiblingIterator);
             FollowingSiblingIterator nextSiblings = default(FollowingSiblingIterator);
             XmlQueryOutput output = runtime.Output;
-            output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
-            output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+            output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
+            output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
             output.WriteNamespaceDeclarationUnchecked("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
             output.WriteStartAttributeUnchecked("Id");
             output.WriteStringUnchecked(runtime.GenerateId(context));
@@ -336,7 +336,7 @@
         /// "&lt;" becomes "%3C" and "&gt;" becomes "%3E". All spaces are handled before any angle
         /// bracket. Example: "a b&lt;c" becomes "ab&lt;c" and then "ab%3Cc".
         /// </summary>
-        private static void WriteEscapedLinkTarget(XmlQueryRuntime runtime, IList<System.Xml.XPath.XPathItem> @string) {
+        private static void WriteEscapedLinkTarget(XmlQueryRuntime runtime, IList<System.Xml.XPath.XPathItem> target) {
             XmlQueryOutput output = runtime.Output;
             XmlQueryItemSequence leadingSpaceRest = default(XmlQueryItemSequence);
             XmlQueryItemSequence spaceJoined = default(XmlQueryItemSequence);
@@ -346,57 +346,51 @@
             XmlQueryItemSequence greaterThanEscaped = default(XmlQueryItemSequence);
             // Each call changes only the first match and then calls itself again. Each step makes
             // the string shorter or removes one bracket, so the recursion always ends.
-            if (XsltFunctions.Contains(XsltConvert.ToString(@string), " ")) {
+            if (XsltFunctions.Contains(XsltConvert.ToString(target), " ")) {
                 // A leading space is dropped by keeping only the text after it.
-                if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), "")) {
-                    XmlQueryRuntime callRuntime = runtime;
-                    leadingSpaceRest = XmlQueryItemSequence.CreateOrReuse(leadingSpaceRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), " "), 1, runtime))));
-                    WriteEscapedLinkTarget(callRuntime, leadingSpaceRest);
+                if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), " "), "")) {
+                    leadingSpaceRest = XmlQueryItemSequence.CreateOrReuse(leadingSpaceRest, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(target), " "), 1, runtime));
+                    WriteEscapedLinkTarget(runtime, leadingSpaceRest);
                     return;
                 }
                 else {
                     // Joining the text before and after the space removes it, so "x y" becomes
                     // "xy".
-                    if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), ""))) {
-                        XmlQueryRuntime callRuntime = runtime;
-                        spaceJoined = XmlQueryItemSequence.CreateOrReuse(spaceJoined, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), " "), XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), " ")), 1, runtime))));
-                        WriteEscapedLinkTarget(callRuntime, spaceJoined);
+                    if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), " "), ""))) {
+                        spaceJoined = XmlQueryItemSequence.CreateOrReuse(spaceJoined, XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), " "), XsltFunctions.SubstringAfter(XsltConvert.ToString(target), " ")), 1, runtime));
+                        WriteEscapedLinkTarget(runtime, spaceJoined);
                         return;
                     }
                 }
             }
             else {
-                if (XsltFunctions.Contains(XsltConvert.ToString(@string), "<")) {
-                    if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), "<"), "")) {
-                        XmlQueryRuntime callRuntime = runtime;
+                if (XsltFunctions.Contains(XsltConvert.ToString(target), "<")) {
+                    if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), "<"), "")) {
                         // "%3C" contains no "<", so the replacement never creates a new match. The
                         // next call moves on to the next bracket.
-                        leadingLessThanRest = XmlQueryItemSequence.CreateOrReuse(leadingLessThanRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat("%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), "<")), 1, runtime))));
-                        WriteEscapedLinkTarget(callRuntime, leadingLessThanRest);
+                        leadingLessThanRest = XmlQueryItemSequence.CreateOrReuse(leadingLessThanRest, XmlILStorageConverter.StringToAtomicValue(string.Concat("%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(target), "<")), 1, runtime));
+                        WriteEscapedLinkTarget(runtime, leadingLessThanRest);
                         return;
                     }
                     else {
-                        if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), "<"), ""))) {
-                            XmlQueryRuntime callRuntime = runtime;
-                            lessThanEscaped = XmlQueryItemSequence.CreateOrReuse(lessThanEscaped, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), "<"), "%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), "<")), 1, runtime))));
-                            WriteEscapedLinkTarget(callRuntime, lessThanEscaped);
+                        if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), "<"), ""))) {
+                            lessThanEscaped = XmlQueryItemSequence.CreateOrReuse(lessThanEscaped, XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), "<"), "%3C", XsltFunctions.SubstringAfter(XsltConvert.ToString(target), "<")), 1, runtime));
+                            WriteEscapedLinkTarget(runtime, lessThanEscaped);
                             return;
                         }
                     }
                 }
                 else {
-                    if (XsltFunctions.Contains(XsltConvert.ToString(@string), ">")) {
-                        if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), "")) {
-                            XmlQueryRuntime callRuntime = runtime;
-                            leadingGreaterThanRest = XmlQueryItemSequence.CreateOrReuse(leadingGreaterThanRest, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat("%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), ">")), 1, runtime))));
-                            WriteEscapedLinkTarget(callRuntime, leadingGreaterThanRest);
+                    if (XsltFunctions.Contains(XsltConvert.ToString(target), ">")) {
+                        if (string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), ">"), "")) {
+                            leadingGreaterThanRest = XmlQueryItemSequence.CreateOrReuse(leadingGreaterThanRest, XmlILStorageConverter.StringToAtomicValue(string.Concat("%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(target), ">")), 1, runtime));
+                            WriteEscapedLinkTarget(runtime, leadingGreaterThanRest);
                             return;
                         }
                         else {
-                            if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), ""))) {
-                                XmlQueryRuntime callRuntime = runtime;
-                                greaterThanEscaped = XmlQueryItemSequence.CreateOrReuse(greaterThanEscaped, ((System.Xml.XPath.XPathItem)(XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(@string), ">"), "%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(@string), ">")), 1, runtime))));
-                                WriteEscapedLinkTarget(callRuntime, greaterThanEscaped);
+                            if (!(string.Equals(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), ">"), ""))) {
+                                greaterThanEscaped = XmlQueryItemSequence.CreateOrReuse(greaterThanEscaped, XmlILStorageConverter.StringToAtomicValue(string.Concat(XsltFunctions.SubstringBefore(XsltConvert.ToString(target), ">"), "%3E", XsltFunctions.SubstringAfter(XsltConvert.ToString(target), ">")), 1, runtime));
+                                WriteEscapedLinkTarget(runtime, greaterThanEscaped);
                                 return;
                             }
                         }
@@ -404,7 +398,7 @@
                     else {
                         // The string is written only once it has no spaces and no angle brackets
                         // left. An empty input reaches this line directly and writes nothing.
-                        output.WriteString(XsltConvert.ToString(@string));
+                        output.WriteString(XsltConvert.ToString(target));
                     }
                 }
             }
