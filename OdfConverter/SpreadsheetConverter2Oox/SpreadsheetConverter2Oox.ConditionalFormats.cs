@@ -47,7 +47,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// that name in ConditionStyles) and the formulas that WriteConditionFormulas writes. Then the walk goes on
     /// to the next cell of the row (ProcessNextCell).
     /// </summary>
-    private static void WriteCellConditionalFormatting(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> tableName) {
+    private static void WriteCellConditionalFormatting(XmlQueryRuntime runtime, XPathNavigator contextNode, XPathNavigator colNumber, XPathNavigator rowNumber, IList<XPathItem> columnTags, IList<XPathItem> mergeCell, IList<XPathItem> tableName) {
         ElementContentIterator contentIterator = default(ElementContentIterator);
         ElementContentIterator stylesIterator = default(ElementContentIterator);
         ElementContentIterator styleIterator = default(ElementContentIterator);
@@ -59,7 +59,7 @@ public static partial class SpreadsheetConverter2Oox {
         if (styleName.Length == 0 && HasCellContent(runtime, contextNode)) {
             // A cell without a style of its own takes its column's default cell style (the column tags).
             runtime.StartRtfConstruction(ConditionalXslUri, out output);
-            WriteColumnTagStyle(runtime, colNumber, 1, 1, runtime.TextRtfConstruction(XsltConvert.ToString(TableColumnTagNum), ConditionalXslUri));
+            WriteColumnTagStyle(runtime, colNumber, 1, 1, runtime.TextRtfConstruction(XsltConvert.ToString(columnTags), ConditionalXslUri));
             styleName = runtime.EndRtfConstruction(out output).Value;
         }
         XPathNavigator cellStyle = null;
@@ -101,7 +101,7 @@ public static partial class SpreadsheetConverter2Oox {
                 if (lastColumn != column || lastRow != row) {
                     sqref = String.Concat(sqref, ":", lastLetters.Value, XsltConvert.ToString(lastRow));
                 }
-                output.WriteStartElement("", "conditionalFormatting", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "conditionalFormatting", MainNamespace);
                 output.WriteStartAttributeUnchecked("sqref");
                 output.WriteStringUnchecked(sqref);
                 output.WriteEndAttributeUnchecked();
@@ -124,7 +124,7 @@ public static partial class SpreadsheetConverter2Oox {
                     else if (XsltFunctions.Contains(condition, "=")) conditionOperator = "equal";
                     else if (XsltFunctions.Contains(condition, "not-between")) conditionOperator = "notBetween";
                     else if (XsltFunctions.Contains(condition, "between")) conditionOperator = "between";
-                    output.WriteStartElement("", "cfRule", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                    output.WriteStartElement("", "cfRule", MainNamespace);
                     output.WriteStartAttributeUnchecked("type");
                     output.WriteStringUnchecked(type);
                     output.WriteEndAttributeUnchecked();
@@ -150,7 +150,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteEndElement();
             }
         }
-        ProcessNextCell(runtime, contextNode, XmlQueryNodeSequence.CreateOrReuse(null, colNumber), XmlQueryNodeSequence.CreateOrReuse(null, rowNumber), TableColumnTagNum, MergeCell, tableName);
+        ProcessNextCell(runtime, contextNode, XmlQueryNodeSequence.CreateOrReuse(null, colNumber), XmlQueryNodeSequence.CreateOrReuse(null, rowNumber), columnTags, mergeCell, tableName);
     }
 
     /// <summary>

@@ -14,13 +14,13 @@ public static partial class SpreadsheetConverter2Oox
     /// </summary>
     private static void WriteCurrencyNumFmt(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> numId, IList<XPathItem> format, IList<XPathItem> styleName)
     {
-        ElementContentIterator childIterator = default(ElementContentIterator);
-        XmlQueryNodeSequence firstAttributes = default(XmlQueryNodeSequence);
-        ElementContentIterator firstIterator = default(ElementContentIterator);
-        XPathNavigator firstNavigator = default(XPathNavigator);
-        XmlQueryNodeSequence secondAttributes = default(XmlQueryNodeSequence);
-        ElementContentIterator secondIterator = default(ElementContentIterator);
-        XPathNavigator secondNavigator = default(XPathNavigator);
+        ElementContentIterator currencySymbolIterator = default(ElementContentIterator);
+        XmlQueryNodeSequence countryAttributes = default(XmlQueryNodeSequence);
+        ElementContentIterator countryIterator = default(ElementContentIterator);
+        XPathNavigator countryNavigator = default(XPathNavigator);
+        XmlQueryNodeSequence languageAttributes = default(XmlQueryNodeSequence);
+        ElementContentIterator languageIterator = default(ElementContentIterator);
+        XPathNavigator languageNavigator = default(XPathNavigator);
         XPathNavigator nameNavigator = default(XPathNavigator);
         XPathNavigator lengthNavigator = default(XPathNavigator);
         FollowingSiblingIterator siblingCheck = default(FollowingSiblingIterator);
@@ -38,44 +38,36 @@ public static partial class SpreadsheetConverter2Oox
         XPathNavigator nextAttributeNavigator = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
 
-        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-        XmlQueryRuntime formatRuntime = runtime;
-        XPathNavigator formatContext = context;
-        XmlQueryRuntime textRuntime = runtime;
-        // Only the first matching child element supplies the text value; with no child, an empty
-        // string is passed.
-        childIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
-        XPathNavigator childValue = textRuntime.TextRtfConstruction(childIterator.MoveNext() ? childIterator.Current.Value : "", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-        firstAttributes = XmlQueryNodeSequence.CreateOrReuse(firstAttributes);
-        XmlQueryNodeSequence firstTarget = firstAttributes;
-        firstIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
-        // The attribute sets for the two names are gathered from every matching child, not only
-        // the first one.
-        while (firstIterator.MoveNext())
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
+        // Only the first number:currency-symbol child supplies the symbol text; with no such
+        // child, an empty string is passed.
+        currencySymbolIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        XPathNavigator currencySymbol = runtime.TextRtfConstruction(currencySymbolIterator.MoveNext() ? currencySymbolIterator.Current.Value : "", NumberFormatXslUri);
+        countryAttributes = XmlQueryNodeSequence.CreateOrReuse(countryAttributes);
+        countryIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        // The number:country and number:language attributes are gathered from every
+        // number:currency-symbol child, not only the first one.
+        while (countryIterator.MoveNext())
         {
-            firstNavigator = SyncToNavigator(firstNavigator, firstIterator.Current);
-            if (firstNavigator.MoveToAttribute(runtime.GetAtomizedName(206), runtime.GetAtomizedName(22)))
+            countryNavigator = SyncToNavigator(countryNavigator, countryIterator.Current);
+            if (countryNavigator.MoveToAttribute(runtime.GetAtomizedName(206), runtime.GetAtomizedName(22)))
             {
-                firstTarget.AddClone(firstNavigator);
-                firstTarget = firstAttributes;
+                countryAttributes.AddClone(countryNavigator);
             }
         }
 
-        XmlQueryNodeSequence firstResult = firstAttributes;
-        secondAttributes = XmlQueryNodeSequence.CreateOrReuse(secondAttributes);
-        XmlQueryNodeSequence secondTarget = secondAttributes;
-        secondIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
-        while (secondIterator.MoveNext())
+        languageAttributes = XmlQueryNodeSequence.CreateOrReuse(languageAttributes);
+        languageIterator.Create(context, runtime.GetAtomizedName(205), runtime.GetAtomizedName(22));
+        while (languageIterator.MoveNext())
         {
-            secondNavigator = SyncToNavigator(secondNavigator, secondIterator.Current);
-            if (secondNavigator.MoveToAttribute(runtime.GetAtomizedName(207), runtime.GetAtomizedName(22)))
+            languageNavigator = SyncToNavigator(languageNavigator, languageIterator.Current);
+            if (languageNavigator.MoveToAttribute(runtime.GetAtomizedName(207), runtime.GetAtomizedName(22)))
             {
-                secondTarget.AddClone(secondNavigator);
-                secondTarget = secondAttributes;
+                languageAttributes.AddClone(languageNavigator);
             }
         }
 
-        WriteCurrencySymbolCode(formatRuntime, formatContext, childValue, firstResult, secondAttributes);
+        WriteCurrencySymbolCode(runtime, context, currencySymbol, countryAttributes, languageAttributes);
         // formatTree is finished before any output is written, because both the numFmt path and
         // the hand-off path need it.
         XPathNavigator formatTree = runtime.EndRtfConstruction(out output);
@@ -105,18 +97,16 @@ public static partial class SpreadsheetConverter2Oox
         }
 
         // A name ending in P0, P1 or P2 writes no numFmt element of its own. Its format code is
-        // handed to the first following sibling matched by name filter 13, which is built with the
+        // handed to the first following number:currency-style sibling, which is built with the
         // next id, and the method returns without output when there is no such sibling.
         if (hasSuffix)
         {
             siblingCheck.Create(context, runtime.GetNameFilter(13));
             if (siblingCheck.MoveNext())
             {
-                runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-                XmlQueryRuntime codeRuntime = runtime;
-                XPathNavigator codeContext = context;
+                runtime.StartRtfConstruction(NumberFormatXslUri, out output);
                 codeSource = XmlQueryNodeSequence.CreateOrReuse(codeSource, formatTree);
-                WriteNumberFormatCode(codeRuntime, codeContext, codeSource);
+                WriteNumberFormatCode(runtime, context, codeSource);
                 XPathNavigator formatCode = runtime.EndRtfConstruction(out output);
                 // Only the first matching sibling is used; position is counted so the loop leaves
                 // at once after it.
@@ -132,12 +122,10 @@ public static partial class SpreadsheetConverter2Oox
 
                     if (position == 1)
                     {
-                        XmlQueryRuntime siblingRuntime = runtime;
                         XPathNavigator sibling = siblings.Current;
                         // The next id is numId plus one as an XPath number; an id of 164 passes
                         // "165", and a non-numeric numId gives "NaN".
-                        XPathNavigator nextId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        XmlQueryRuntime codeTextRuntime = runtime;
+                        XPathNavigator nextId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), NumberFormatXslUri);
                         matchNavigator = SyncToNavigator(matchNavigator, context);
                         string code;
                         // The style's name without its two-character suffix is compared with
@@ -154,15 +142,14 @@ public static partial class SpreadsheetConverter2Oox
                             code = string.Concat(formatCode.Value, ";");
                         }
 
-                        XPathNavigator codeText = codeTextRuntime.TextRtfConstruction(code, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                        XmlQueryRuntime trimRuntime = runtime;
+                        XPathNavigator codeText = runtime.TextRtfConstruction(code, NumberFormatXslUri);
                         trimNavigator = SyncToNavigator(trimNavigator, context);
                         string trimValue = !trimNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimNavigator.Value;
                         double start = 1d;
                         trimLengthNavigator = SyncToNavigator(trimLengthNavigator, context);
                         // The sibling gets the name with its last two characters cut off, so
                         // "N12P0" becomes "N12" and the suffix is dropped.
-                        ApplyTemplatesNumFmtsConditional(siblingRuntime, sibling, nextId, codeText, trimRuntime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl"));
+                        ApplyTemplatesNumFmtsConditional(runtime, sibling, nextId, codeText, runtime.TextRtfConstruction(XsltFunctions.Substring(trimValue, start, XsltConvert.ToDouble((!trimLengthNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : trimLengthNavigator.Value).Length) - 2d), NumberFormatXslUri));
                         return;
                     }
                 }
@@ -172,32 +159,28 @@ public static partial class SpreadsheetConverter2Oox
         }
 
         // This path is taken only when the name has none of the P0, P1 or P2 suffixes.
-        output.WriteStartElement("", /*numFmt*/"numFmt", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclarationUnchecked(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-        output.WriteNamespaceDeclarationUnchecked(/*table*/"table", /*urn:oasis:names:tc:opendocument:xmlns:table:1.0*/"urn:oasis:names:tc:opendocument:xmlns:table:1.0");
-        output.WriteStartAttributeUnchecked(/*numFmtId*/"numFmtId");
+        output.WriteStartElement("", "numFmt", MainNamespace);
+        output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteNamespaceDeclarationUnchecked("table", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
+        output.WriteStartAttributeUnchecked("numFmtId");
         output.WriteStringUnchecked(XsltConvert.ToString(numId));
         output.WriteEndAttributeUnchecked();
-        output.WriteStartAttributeUnchecked(/*formatCode*/"formatCode");
+        output.WriteStartAttributeUnchecked("formatCode");
         // The formatCode attribute stays open while a second temporary tree is built; the
         // attribute text is written through the saved writer once the tree is complete.
         XmlQueryOutput attributeOutput = output;
 
-        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
-        XmlQueryRuntime numFmtRuntime = runtime;
-        XPathNavigator numFmtContext = context;
+        runtime.StartRtfConstruction(NumberFormatXslUri, out output);
         numFmtSource = XmlQueryNodeSequence.CreateOrReuse(numFmtSource, formatTree);
-        WriteNumberFormatCode(numFmtRuntime, numFmtContext, numFmtSource);
+        WriteNumberFormatCode(runtime, context, numFmtSource);
         XPathNavigator numFmtCode = runtime.EndRtfConstruction(out output);
         XsltLibrary library = runtime.XsltFunctions;
         double equalityOperator = 0d;
         nameAttributes = XmlQueryNodeSequence.CreateOrReuse(nameAttributes);
-        XmlQueryNodeSequence nameTarget = nameAttributes;
         attributeNavigator = SyncToNavigator(attributeNavigator, context);
         if (attributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
         {
-            nameTarget.AddClone(attributeNavigator);
-            nameTarget = nameAttributes;
+            nameAttributes.AddClone(attributeNavigator);
         }
 
         // XPath equality between the name attribute and styleName is true when any member matches.
@@ -205,7 +188,7 @@ public static partial class SpreadsheetConverter2Oox
         attributeOutput.WriteStringUnchecked(!library.EqualityOperator(equalityOperator, nameAttributes, styleName) ? numFmtCode.Value : string.Concat(XsltConvert.ToString(format), numFmtCode.Value));
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
-        // After the numFmt element, the first following sibling matched by name filter 13 is
+        // After the numFmt element, the first following number:currency-style sibling is
         // processed with the next id. Its text holds the format prefix only when the name does not
         // equal styleName, the reverse of the test above.
         nextSiblingCheck.Create(context, runtime.GetNameFilter(13));
@@ -223,19 +206,16 @@ public static partial class SpreadsheetConverter2Oox
 
                 if (index == 1)
                 {
-                    XmlQueryRuntime nextRuntime = runtime;
                     XPathNavigator nextSibling = nextSiblings.Current;
-                    XPathNavigator followingId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl");
-                    runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/number.xsl", out output);
+                    XPathNavigator followingId = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(numId) + 1d), NumberFormatXslUri);
+                    runtime.StartRtfConstruction(NumberFormatXslUri, out output);
                     XsltLibrary nextLibrary = runtime.XsltFunctions;
                     double nextEqualityOperator = 0d;
                     nextNameAttributes = XmlQueryNodeSequence.CreateOrReuse(nextNameAttributes);
-                    XmlQueryNodeSequence nextNameTarget = nextNameAttributes;
                     nextAttributeNavigator = SyncToNavigator(nextAttributeNavigator, context);
                     if (nextAttributeNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)))
                     {
-                        nextNameTarget.AddClone(nextAttributeNavigator);
-                        nextNameTarget = nextNameAttributes;
+                        nextNameAttributes.AddClone(nextAttributeNavigator);
                     }
 
                     if (!nextLibrary.EqualityOperator(nextEqualityOperator, nextNameAttributes, styleName))
@@ -245,7 +225,7 @@ public static partial class SpreadsheetConverter2Oox
 
                     // An empty string is passed as the last argument, so no extra text is joined
                     // to this hand-off.
-                    ApplyTemplatesNumFmtsWithFormat(nextRuntime, nextSibling, followingId, runtime.EndRtfConstruction(out output), "");
+                    ApplyTemplatesNumFmtsWithFormat(runtime, nextSibling, followingId, runtime.EndRtfConstruction(out output), "");
                     return;
                 }
             }
@@ -264,10 +244,10 @@ public static partial class SpreadsheetConverter2Oox
         XPathNavigator valueNode = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
 
-        output.WriteStartElement("", /*fill*/"fill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
-        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteStartElement("", "fill", MainNamespace);
+        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
+        output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
         // colorWritten makes sure exactly one kind of content, the colour path or the none
         // pattern, goes inside fill.
         bool colorWritten = false;
@@ -279,12 +259,10 @@ public static partial class SpreadsheetConverter2Oox
             // pattern and is not treated as a colour.
             if (colorNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) && !string.Equals(colorNode.Value, "transparent"))
             {
-                XmlQueryRuntime colorRuntime = runtime;
-                XmlQueryRuntime textRuntime = runtime;
                 valueNode = SyncToNavigator(valueNode, context);
                 // A value with no "#" gives an empty string from substring-after, and that empty
                 // text is still passed to WriteSolidPatternFill.
-                WriteSolidPatternFill(colorRuntime, textRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(Object), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                WriteSolidPatternFill(runtime, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(!valueNode.MoveToAttribute(runtime.GetAtomizedName(227), runtime.GetAtomizedName(75)) ? "" : valueNode.Value, "#"), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(Object), StylesPartXslUri));
                 colorWritten = true;
             }
         }
@@ -292,12 +270,12 @@ public static partial class SpreadsheetConverter2Oox
         if (!colorWritten)
         {
             output.StartElementContentUnchecked();
-            output.WriteStartElementUnchecked("", /*patternFill*/"patternFill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-            output.WriteStartAttributeUnchecked(/*patternType*/"patternType");
-            output.WriteStringUnchecked(/*none*/"none");
+            output.WriteStartElementUnchecked("", "patternFill", MainNamespace);
+            output.WriteStartAttributeUnchecked("patternType");
+            output.WriteStringUnchecked("none");
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
-            output.WriteEndElementUnchecked("", /*patternFill*/"patternFill", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteEndElementUnchecked("", "patternFill", MainNamespace);
         }
 
         output.WriteEndElement();
@@ -311,20 +289,19 @@ public static partial class SpreadsheetConverter2Oox
     {
         XmlQueryOutput output = runtime.Output;
 
-        output.WriteStartElement("", /*cellStyle*/"cellStyle", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclarationUnchecked(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclarationUnchecked(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
-        output.WriteNamespaceDeclarationUnchecked(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-        output.WriteStartAttributeUnchecked(/*xfId*/"xfId");
+        output.WriteStartElement("", "cellStyle", MainNamespace);
+        output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
+        output.WriteNamespaceDeclarationUnchecked("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        output.WriteStartAttributeUnchecked("xfId");
         // XPath number-to-string conversion writes whole numbers with no decimals, so 0 becomes
         // "0"; NaN would be written as the text "NaN".
         output.WriteStringUnchecked(XsltConvert.ToString(xfId));
         output.WriteEndAttributeUnchecked();
-        output.WriteStartAttributeUnchecked(/*name*/"name");
-        XmlQueryOutput attributeOutput = output;
+        output.WriteStartAttributeUnchecked("name");
         XPathNavigator currentNode = default(XPathNavigator);
         currentNode = SyncToNavigator(currentNode, context);
-        attributeOutput.WriteStringUnchecked(((!currentNode.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : currentNode.Value)));
+        output.WriteStringUnchecked(((!currentNode.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : currentNode.Value)));
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
     }
@@ -338,22 +315,18 @@ public static partial class SpreadsheetConverter2Oox
     {
         XmlQueryOutput output = runtime.Output;
 
-        output.WriteStartElement("", /*font*/"font", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
-        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-        XmlQueryRuntime fontRuntime = runtime;
-        XPathNavigator fontContext = context;
-        XPathNavigator category = runtime.TextRtfConstruction(/*fonts*/"fonts", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        output.WriteStartElement("", "font", MainNamespace);
+        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
+        output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        XPathNavigator category = runtime.TextRtfConstruction("fonts", StylesPartXslUri);
         XmlQueryItemSequence firstEmpty = default(XmlQueryItemSequence);
-        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
-        XmlQueryItemSequence firstArgument = firstEmpty;
+        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryItemSequence secondEmpty = default(XmlQueryItemSequence);
-        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
-        XmlQueryItemSequence secondArgument = secondEmpty;
+        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
-        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        WriteFontProperties(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), StylesPartXslUri));
+        WriteFontProperties(runtime, context, category, firstEmpty, secondEmpty, link);
         output.WriteEndElement();
     }
 
@@ -364,22 +337,18 @@ public static partial class SpreadsheetConverter2Oox
     {
         XmlQueryOutput output = runtime.Output;
 
-        output.WriteStartElement("", /*font*/"font", /*http://schemas.openxmlformats.org/spreadsheetml/2006/main*/"http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration(/*xlink*/"xlink", /*http://www.w3.org/1999/xlink*/"http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclaration(/*pzip*/"pzip", /*urn:lanlebex:xmlns:post-processings:zip*/"urn:lanlebex:xmlns:post-processings:zip");
-        output.WriteNamespaceDeclaration(/*office*/"office", /*urn:oasis:names:tc:opendocument:xmlns:office:1.0*/"urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-        XmlQueryRuntime fontRuntime = runtime;
-        XPathNavigator fontContext = context;
-        XPathNavigator category = runtime.TextRtfConstruction(/*fonts*/"fonts", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        output.WriteStartElement("", "font", MainNamespace);
+        output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
+        output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
+        XPathNavigator category = runtime.TextRtfConstruction("fonts", StylesPartXslUri);
         XmlQueryItemSequence firstEmpty = default(XmlQueryItemSequence);
-        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
-        XmlQueryItemSequence firstArgument = firstEmpty;
+        firstEmpty = XmlQueryItemSequence.CreateOrReuse(firstEmpty, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryItemSequence secondEmpty = default(XmlQueryItemSequence);
-        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue(/*''*/"", 1, runtime));
-        XmlQueryItemSequence secondArgument = secondEmpty;
+        secondEmpty = XmlQueryItemSequence.CreateOrReuse(secondEmpty, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         XmlQueryNodeSequence link = default(XmlQueryNodeSequence);
-        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(hyperlink, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        WriteFontProperties(fontRuntime, fontContext, category, firstArgument, secondArgument, link);
+        link = XmlQueryNodeSequence.CreateOrReuse(link, runtime.TextRtfConstruction(hyperlink, StylesPartXslUri));
+        WriteFontProperties(runtime, context, category, firstEmpty, secondEmpty, link);
         output.WriteEndElement();
     }
 }

@@ -85,7 +85,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
         switch (templateIndex) {
             case 0:
-                commentSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(commentSequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(commonComment, 1, runtime))));
+                commentSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(commentSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(commonComment, 1, runtime));
                 WriteFilterColumn(runtime, contextNode, commentSequence);
                 break;
             case 1:
@@ -122,7 +122,7 @@ public static partial class SpreadsheetConverter2Oox {
                 WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
-                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
@@ -132,11 +132,11 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
-                    int i = 0;
+                    int childPosition = 0;
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
-                        i++;
-                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        childPosition++;
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -254,7 +254,7 @@ public static partial class SpreadsheetConverter2Oox {
                 WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
-                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
@@ -264,11 +264,11 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
-                    int i = 0;
+                    int childPosition = 0;
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
-                        i++;
-                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        childPosition++;
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -388,7 +388,7 @@ public static partial class SpreadsheetConverter2Oox {
                 WriteCustomProperty(runtime, contextNode, position);
                 break;
             case 12:
-                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+                emptySequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(emptySequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 WriteComment(runtime, contextNode, emptySequence);
                 break;
             case 13:
@@ -398,11 +398,11 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             default:
                 if (((1 << ((int)(contextNode.NodeType))) & 508) == 0) {
-                    int i = 0;
+                    int childPosition = 0;
                     contentIterator.Create(contextNode);
                     while (contentIterator.MoveNext()) {
-                        i++;
-                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(i));
+                        childPosition++;
+                        ApplyTemplatesDefault(runtime, contentIterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(childPosition));
                     }
                 } else if (((1 << ((int)(contextNode.NodeType))) & 395) == 0) {
                     output.WriteString(contextNode.Value);
@@ -467,8 +467,7 @@ public static partial class SpreadsheetConverter2Oox {
     
     private static System.Xml.XPath.XPathNavigator ConverterVersion(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         if ((runtime.IsGlobalComputed(1) == false)) {
-            runtime.SetGlobalValue(1, runtime.TextRtfConstruction("1.00", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/" +
-                        "odf2oox.xsl"));
+            runtime.SetGlobalValue(1, runtime.TextRtfConstruction("1.00", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/odf2oox.xsl"));
         }
         return ((System.Xml.XPath.XPathNavigator)(runtime.GetGlobalValue(1)));
     }
@@ -479,8 +478,7 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.ElementContentIterator userDefinedIterator = default (System.Xml.Xsl.Runtime.ElementContentIterator);
         if ((runtime.IsGlobalComputed(2) == false)) {
             bool found = false;
-            System.Xml.XPath.XPathNavigator metaDocument = runtime.ExternalContext.GetDataSource("meta.xml", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/" +
-                        "odf2oox.xsl");
+            System.Xml.XPath.XPathNavigator metaDocument = runtime.ExternalContext.GetDataSource("meta.xml", "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/odf2oox.xsl");
             if ((metaDocument != null)) {
                 documentIterator.Create(metaDocument, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                 while (!found && documentIterator.MoveNext()) {
@@ -497,8 +495,7 @@ public static partial class SpreadsheetConverter2Oox {
                 }
             }
             string flag = (found ? "1" : "0");
-            runtime.SetGlobalValue(2, runtime.TextRtfConstruction(flag, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/" +
-                        "odf2oox.xsl"));
+            runtime.SetGlobalValue(2, runtime.TextRtfConstruction(flag, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/odf2oox.xsl"));
         }
         return ((System.Xml.XPath.XPathNavigator)(runtime.GetGlobalValue(2)));
     }
@@ -510,8 +507,7 @@ public static partial class SpreadsheetConverter2Oox {
             sourceNav = SyncToNavigator(sourceNav, runtime.ExternalContext.DefaultDataSource);
             sourceNav.MoveToRoot();
             rootNav = SyncToNavigator(rootNav, sourceNav);
-            runtime.SetGlobalValue(3, runtime.TextRtfConstruction((!rootNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? "" : rootNav.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/" +
-                        "cell.xsl"));
+            runtime.SetGlobalValue(3, runtime.TextRtfConstruction((!rootNav.MoveToAttribute(runtime.GetAtomizedName(5), runtime.GetAtomizedName(6)) ? "" : rootNav.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
         }
         return ((System.Xml.XPath.XPathNavigator)(runtime.GetGlobalValue(3)));
     }
@@ -580,7 +576,7 @@ public static partial class SpreadsheetConverter2Oox {
             if ((value != null)) {
                 runtime.SetGlobalValue(0, runtime.ChangeTypeXsltResult(0, value));
             } else {
-                defaultValue = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(defaultValue, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime))));
+                defaultValue = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(defaultValue, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
                 runtime.SetGlobalValue(0, defaultValue);
             }
         }

@@ -8,16 +8,16 @@ public static partial class SpreadsheetConverter2Oox {
     /// Builds a whole-row range reference "'Sheet'!$first:$last" for the table. Example: first row
     /// 3 and a row count of 4 give "'Sheet'!$3:$6".
     /// </summary>
-    private static void PrintTitleRowsRange(XmlQueryRuntime runtime, XPathNavigator table, double number) {
+    private static void PrintTitleRowsRange(XmlQueryRuntime runtime, XPathNavigator table, double sheetNumber) {
         DescendantIterator rowIterator = default(DescendantIterator);
         StringConcat reference = default(StringConcat);
         XPathNavigator nameAttribute = default(XPathNavigator);
-        ElementContentIterator columnsIterator = default(ElementContentIterator), columnIterator = default(ElementContentIterator);
+        ElementContentIterator headerRowsIterator = default(ElementContentIterator), headerRowIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         XmlQueryOutput resultOutput = output;
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
         int rowCount = 0;
-        // Only the first matching descendant is used; the loop stops as soon as a second one
+        // Only the first table:table-row descendant is used; the loop stops as soon as a second one
         // appears, so later matches never reach RowNumberAfterSiblingRows.
         rowIterator.Create(table, runtime.GetNameFilter(27), false);
         while (true) {
@@ -43,7 +43,7 @@ public static partial class SpreadsheetConverter2Oox {
         // The sheet name has the characters * \ / [ ] : ' ? removed and is cut to at most 31
         // characters before UniqueSheetName sees it, so the quoted name matches the name limits of the target
         // workbook format.
-        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
         output.WriteStringUnchecked("\'");
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         reference.Concat("!$");
@@ -53,19 +53,19 @@ public static partial class SpreadsheetConverter2Oox {
         // instead of string joining.
         double firstRow = XsltConvert.ToDouble(startRow.Value);
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-        // The nested loops hand WriteHeaderRowCount only the first matching child of each matching column group;
+        // The nested loops hand WriteHeaderRowCount only the first table:table-row of each table:table-header-rows;
         // the text WriteHeaderRowCount writes across every group is read as a single number below.
-        columnsIterator.Create(table, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
-        while (columnsIterator.MoveNext()) {
-            int columnCount = 0;
-            columnIterator.Create(columnsIterator.Current, runtime.GetAtomizedName(44), runtime.GetAtomizedName(10));
-            while (columnIterator.MoveNext()) {
-                columnCount = columnCount + 1;
-                if (columnCount > 1) {
+        headerRowsIterator.Create(table, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
+        while (headerRowsIterator.MoveNext()) {
+            int headerRowPosition = 0;
+            headerRowIterator.Create(headerRowsIterator.Current, runtime.GetAtomizedName(44), runtime.GetAtomizedName(10));
+            while (headerRowIterator.MoveNext()) {
+                headerRowPosition = headerRowPosition + 1;
+                if (headerRowPosition > 1) {
                     break;
                 }
-                if (columnCount == 1) {
-                    WriteHeaderRowCount(runtime, columnIterator.Current, 0d);
+                if (headerRowPosition == 1) {
+                    WriteHeaderRowCount(runtime, headerRowIterator.Current, 0d);
                 }
             }
         }
@@ -79,12 +79,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// Builds a column range reference "'Sheet'!$X:$Y" for the table. Unlike PrintTitleRowsRange, it does not fall
     /// back to a default when nothing is captured.
     /// </summary>
-    private static void PrintTitleColumnsRange(XmlQueryRuntime runtime, XPathNavigator table, double number) {
+    private static void PrintTitleColumnsRange(XmlQueryRuntime runtime, XPathNavigator table, double sheetNumber) {
         ContentIterator childIterator = default(ContentIterator);
         StringConcat reference = default(StringConcat);
         XPathNavigator nameAttribute = default(XPathNavigator);
         XmlQueryItemSequence startSequence = default(XmlQueryItemSequence), endSequence = default(XmlQueryItemSequence);
-        ElementContentIterator outerIterator = default(ElementContentIterator), innerIterator = default(ElementContentIterator);
+        ElementContentIterator headerColumnsIterator = default(ElementContentIterator), headerColumnIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
         output.StartElementContentUnchecked();
         XmlQueryOutput resultOutput = output;
@@ -112,7 +112,7 @@ public static partial class SpreadsheetConverter2Oox {
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
         output.WriteStringUnchecked("\'");
         nameAttribute = SyncToNavigator(nameAttribute, table);
-        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(number), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+        UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate((! nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) ? "" : nameAttribute.Value, "*\\/[]:\'?", ""), 1d, 31d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
         output.WriteStringUnchecked("\'");
         reference.Concat(runtime.EndRtfConstruction(out output).Value);
         reference.Concat("!$");
@@ -128,17 +128,17 @@ public static partial class SpreadsheetConverter2Oox {
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
         double firstColumn = XsltConvert.ToDouble(startColumnRtf.Value);
         runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-        outerIterator.Create(table, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
-        while (outerIterator.MoveNext()) {
-            int innerCount = 0;
-            innerIterator.Create(outerIterator.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
-            while (innerIterator.MoveNext()) {
-                innerCount = innerCount + 1;
-                if (innerCount > 1) {
+        headerColumnsIterator.Create(table, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
+        while (headerColumnsIterator.MoveNext()) {
+            int headerColumnPosition = 0;
+            headerColumnIterator.Create(headerColumnsIterator.Current, runtime.GetAtomizedName(134), runtime.GetAtomizedName(10));
+            while (headerColumnIterator.MoveNext()) {
+                headerColumnPosition = headerColumnPosition + 1;
+                if (headerColumnPosition > 1) {
                     break;
                 }
-                if (innerCount == 1) {
-                    WriteHeaderColumnCount(runtime, innerIterator.Current, 0d);
+                if (headerColumnPosition == 1) {
+                    WriteHeaderColumnCount(runtime, headerColumnIterator.Current, 0d);
                 }
             }
         }
@@ -151,19 +151,19 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Recursively walks siblings starting at node by, adding each row's repeat count to value, and
-    /// writes value + 1 when it reaches a node that is not a row. Example: rows repeated 2 and then
+    /// Recursively walks siblings starting at node, adding each row's repeat count to rowCount, and
+    /// writes rowCount + 1 when it reaches a node that is not a row. Example: rows repeated 2 and then
     /// 3, followed by a non-row, give 6. Recursion depth grows with the number of siblings.
     /// </summary>
-    private static void RowNumberAfterSiblingRows(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void RowNumberAfterSiblingRows(XmlQueryRuntime runtime, XPathNavigator node, double rowCount) {
         FollowingSiblingIterator siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
-        if (string.Equals(((by.Prefix.Length != 0) ? string.Concat(by.Prefix, ":", by.LocalName) : by.LocalName), "table:table-row")) {
+        if (string.Equals(((node.Prefix.Length != 0) ? string.Concat(node.Prefix, ":", node.LocalName) : node.LocalName), "table:table-row")) {
             int siblingCount = 0;
             // The type filter takes every node kind, so the very next sibling is taken even if it
             // is not a row. The row test at the top of the next call then ends the walk.
-            siblingIterator.Create(by, runtime.GetTypeFilter(XPathNodeType.All));
+            siblingIterator.Create(node, runtime.GetTypeFilter(XPathNodeType.All));
             while (true) {
                 if (! siblingIterator.MoveNext()) {
                     break;
@@ -174,10 +174,10 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 if (siblingCount == 1) {
                     XPathNavigator nextSibling = siblingIterator.Current;
-                    repeatCheck = SyncToNavigator(repeatCheck, by);
+                    repeatCheck = SyncToNavigator(repeatCheck, node);
                     string repeated;
                     if (repeatCheck.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10))) {
-                        repeatAttribute = SyncToNavigator(repeatAttribute, by);
+                        repeatAttribute = SyncToNavigator(repeatAttribute, node);
                         // The attribute is read a second time from a fresh navigator. An empty
                         // value converts to NaN, and that NaN carries through to the result.
                         repeated = (! repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10))) ? "" : repeatAttribute.Value;
@@ -187,12 +187,12 @@ public static partial class SpreadsheetConverter2Oox {
                     }
                     // The return keeps the loop from running again after the recursive call, so
                     // each level takes exactly one step.
-                    RowNumberAfterSiblingRows(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
+                    RowNumberAfterSiblingRows(runtime, nextSibling, rowCount + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
                     return;
                 }
             }
         } else {
-            output.WriteString(XsltConvert.ToString(value + 1d));
+            output.WriteString(XsltConvert.ToString(rowCount + 1d));
         }
     }
 
@@ -200,13 +200,13 @@ public static partial class SpreadsheetConverter2Oox {
     /// Works the same way as RowNumberAfterSiblingRows but for table:table-column with its own repeat attribute, giving
     /// the one-based column just past the last column element.
     /// </summary>
-    private static void ColumnNumberAfterSiblingColumns(XmlQueryRuntime runtime, XPathNavigator by, double value) {
+    private static void ColumnNumberAfterSiblingColumns(XmlQueryRuntime runtime, XPathNavigator node, double columnCount) {
         FollowingSiblingIterator siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
-        if (string.Equals(((by.Prefix.Length != 0) ? string.Concat(by.Prefix, ":", by.LocalName) : by.LocalName), "table:table-column")) {
+        if (string.Equals(((node.Prefix.Length != 0) ? string.Concat(node.Prefix, ":", node.LocalName) : node.LocalName), "table:table-column")) {
             int siblingCount = 0;
-            siblingIterator.Create(by, runtime.GetTypeFilter(XPathNodeType.All));
+            siblingIterator.Create(node, runtime.GetTypeFilter(XPathNodeType.All));
             while (true) {
                 if (! siblingIterator.MoveNext()) {
                     break;
@@ -217,69 +217,69 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 if (siblingCount == 1) {
                     XPathNavigator nextSibling = siblingIterator.Current;
-                    repeatCheck = SyncToNavigator(repeatCheck, by);
+                    repeatCheck = SyncToNavigator(repeatCheck, node);
                     string repeated;
                     if (repeatCheck.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10))) {
-                        repeatAttribute = SyncToNavigator(repeatAttribute, by);
+                        repeatAttribute = SyncToNavigator(repeatAttribute, node);
                         repeated = (! repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10))) ? "" : repeatAttribute.Value;
                     } else {
                         repeated = "1";
                     }
-                    ColumnNumberAfterSiblingColumns(runtime, nextSibling, value + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
+                    ColumnNumberAfterSiblingColumns(runtime, nextSibling, columnCount + XsltConvert.ToDouble(runtime.TextRtfConstruction(repeated, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value));
                     return;
                 }
             }
         } else {
-            output.WriteString(XsltConvert.ToString(value + 1d));
+            output.WriteString(XsltConvert.ToString(columnCount + 1d));
         }
     }
 
     /// <summary>
-    /// Passes the first matching child on to ApplyTemplatesRangeSourceFirstRow, together with the constants "1" and "0", number -
-    /// 1, and the table's name attribute if it exists. If no child matches, nothing is output.
+    /// Passes the first table:table-row on to ApplyTemplatesRangeSourceFirstRow, together with the constants "1" and "0",
+    /// sheetNumber - 1, and the table's name attribute if it exists. If the table has no row, nothing is output.
     /// </summary>
-    private static void WriteTableRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, double number) {
-        int childCount = 0;
-        ElementContentIterator childIterator = default(ElementContentIterator);
-        childIterator.Create(by, runtime.GetAtomizedName(44), runtime.GetAtomizedName(10));
+    private static void WriteTableRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator table, double sheetNumber) {
+        int rowCount = 0;
+        ElementContentIterator rowIterator = default(ElementContentIterator);
+        rowIterator.Create(table, runtime.GetAtomizedName(44), runtime.GetAtomizedName(10));
         XmlQueryNodeSequence nameSequence = default(XmlQueryNodeSequence);
         XPathNavigator nameAttribute = default(XPathNavigator);
         while (true) {
-            if (! childIterator.MoveNext()) {
+            if (! rowIterator.MoveNext()) {
                 break;
             }
-            childCount = childCount + 1;
-            if (childCount > 1) {
+            rowCount = rowCount + 1;
+            if (rowCount > 1) {
                 break;
             }
-            if (childCount == 1) {
-                XPathNavigator child = childIterator.Current;
+            if (rowCount == 1) {
+                XPathNavigator row = rowIterator.Current;
                 XPathNavigator one = runtime.TextRtfConstruction("1", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
                 XPathNavigator zero = runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
-                XPathNavigator previous = runtime.TextRtfConstruction(runtime.TextRtfConstruction(XsltConvert.ToString(number - 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
+                XPathNavigator previous = runtime.TextRtfConstruction(runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber - 1d), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
                 nameSequence = XmlQueryNodeSequence.CreateOrReuse(nameSequence);
-                nameAttribute = SyncToNavigator(nameAttribute, by);
+                nameAttribute = SyncToNavigator(nameAttribute, table);
                 if (nameAttribute.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10))) {
                     // The sequence holds the name attribute only when it exists, so ApplyTemplatesRangeSourceFirstRow gets an
                     // empty sequence for a table with no name.
                     nameSequence.AddClone(nameAttribute);
                 }
-                ApplyTemplatesRangeSourceFirstRow(runtime, child, one, zero, previous, nameSequence);
+                ApplyTemplatesRangeSourceFirstRow(runtime, row, one, zero, previous, nameSequence);
                 return;
             }
         }
     }
 
     /// <summary>
-    /// Handles the first cell of row by, starting its column count at 0, and then moves on to the
+    /// Handles the first cell of row, starting its column count at 0, and then moves on to the
     /// next row with the row number increased by this row's repeat count.
     /// </summary>
-    private static void WriteRowRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteRowRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator row, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableName) {
         ContentIterator cellIterator = default(ContentIterator);
         FollowingSiblingIterator nextRowCheck = default(FollowingSiblingIterator), nextRowIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         int cellCount = 0;
-        cellIterator.Create(by);
+        cellIterator.Create(row);
         while (true) {
             if (! cellIterator.MoveNext()) {
                 break;
@@ -296,15 +296,15 @@ public static partial class SpreadsheetConverter2Oox {
                 break;
             }
             if (cellCount == 1) {
-                ApplyTemplatesRangeSourceFirstCell(runtime, cellIterator.Current, runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                ApplyTemplatesRangeSourceFirstCell(runtime, cellIterator.Current, runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), rowNumber, runtime.TextRtfConstruction(XsltConvert.ToString(sheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
             }
         }
         // The first pass only checks whether a following row exists. The second pass picks that
         // row up, because the iterator is consumed by MoveNext.
-        nextRowCheck.Create(by, runtime.GetNameFilter(27));
+        nextRowCheck.Create(row, runtime.GetNameFilter(27));
         if (nextRowCheck.MoveNext()) {
             int rowCount = 0;
-            nextRowIterator.Create(by, runtime.GetNameFilter(27));
+            nextRowIterator.Create(row, runtime.GetNameFilter(27));
             while (true) {
                 if (! nextRowIterator.MoveNext()) {
                     break;
@@ -315,18 +315,18 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 if (rowCount == 1) {
                     XPathNavigator nextRow = nextRowIterator.Current;
-                    repeatCheck = SyncToNavigator(repeatCheck, by);
+                    repeatCheck = SyncToNavigator(repeatCheck, row);
                     string nextRowNumber;
                     if (repeatCheck.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10))) {
                         // With a repeat attribute, the next row number is current + repeat.
                         // Example: row 4 repeated 3 times means the next row is 7.
                         double currentRow = XsltConvert.ToDouble(rowNumber);
-                        repeatAttribute = SyncToNavigator(repeatAttribute, by);
+                        repeatAttribute = SyncToNavigator(repeatAttribute, row);
                         nextRowNumber = XsltConvert.ToString(currentRow + XsltConvert.ToDouble((! repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(136), runtime.GetAtomizedName(10))) ? "" : repeatAttribute.Value));
                     } else {
                         nextRowNumber = XsltConvert.ToString(XsltConvert.ToDouble(rowNumber) + 1d);
                     }
-                    ApplyTemplatesRangeSourceNextRow(runtime, nextRow, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextRow(runtime, nextRow, runtime.TextRtfConstruction(nextRowNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction("0", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }
@@ -337,13 +337,13 @@ public static partial class SpreadsheetConverter2Oox {
     /// Moves to the following cell, advancing the column by this cell's repeat count, or by 1 when
     /// the count is missing or empty. Example: column 2 with a repeat of 5 gives 7.
     /// </summary>
-    private static void WriteCoveredCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteCoveredCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator cell, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> sheetId, IList<XPathItem> tableName) {
         FollowingSiblingIterator nextCellCheck = default(FollowingSiblingIterator), siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
-        nextCellCheck.Create(by, runtime.GetNameFilter(9));
+        nextCellCheck.Create(cell, runtime.GetNameFilter(9));
         if (nextCellCheck.MoveNext()) {
             int cellCount = 0;
-            siblingIterator.Create(by, runtime.GetTypeFilter(XPathNodeType.All));
+            siblingIterator.Create(cell, runtime.GetTypeFilter(XPathNodeType.All));
             while (true) {
                 if (! siblingIterator.MoveNext()) {
                     break;
@@ -359,18 +359,18 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 if (cellCount == 1) {
                     XPathNavigator nextCell = siblingIterator.Current;
-                    repeatCheck = SyncToNavigator(repeatCheck, by);
+                    repeatCheck = SyncToNavigator(repeatCheck, cell);
                     string nextColumnNumber;
                     // Unlike the row version, an empty repeat attribute is treated here as 1
                     // instead of turning into NaN.
                     if (repeatCheck.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) && ! string.Equals(repeatCheck.Value, "")) {
                         double currentColumn = XsltConvert.ToDouble(colNumber);
-                        repeatAttribute = SyncToNavigator(repeatAttribute, by);
+                        repeatAttribute = SyncToNavigator(repeatAttribute, cell);
                         nextColumnNumber = XsltConvert.ToString(currentColumn + XsltConvert.ToDouble((! repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10))) ? "" : repeatAttribute.Value));
                     } else {
                         nextColumnNumber = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
                     }
-                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }
@@ -378,10 +378,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes one sheet-scoped definedName for each matching child range of the cell, then
+    /// Writes one sheet-scoped definedName for each table:cell-range-source child of the cell, then
     /// continues to the next cell in the same way as WriteCoveredCellRangeSourceNames.
     /// </summary>
-    private static void WriteCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator by, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> SheetId, IList<XPathItem> tableName) {
+    private static void WriteCellRangeSourceNames(XmlQueryRuntime runtime, XPathNavigator cell, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> sheetId, IList<XPathItem> tableName) {
         ElementContentIterator rangeIterator = default(ElementContentIterator);
         StringConcat reference = default(StringConcat);
         XmlQueryNodeSequence startColumnSequence = default(XmlQueryNodeSequence), endColumnSequence = default(XmlQueryNodeSequence);
@@ -389,15 +389,15 @@ public static partial class SpreadsheetConverter2Oox {
         FollowingSiblingIterator nextCellCheck = default(FollowingSiblingIterator), siblingIterator = default(FollowingSiblingIterator);
         XPathNavigator repeatCheck = default(XPathNavigator), repeatAttribute = default(XPathNavigator);
         XmlQueryOutput output = runtime.Output;
-        rangeIterator.Create(by, runtime.GetAtomizedName(49), runtime.GetAtomizedName(10));
+        rangeIterator.Create(cell, runtime.GetAtomizedName(49), runtime.GetAtomizedName(10));
         while (true) {
             if (! rangeIterator.MoveNext()) {
                 break;
             }
             // These namespace declarations are written on each definedName element, so the element
             // carries them no matter where it is placed.
-            output.WriteStartElement("", "definedName", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-            output.WriteNamespaceDeclarationUnchecked("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+            output.WriteStartElement("", "definedName", MainNamespace);
+            output.WriteNamespaceDeclarationUnchecked("r", RelationshipsNamespace);
             output.WriteNamespaceDeclarationUnchecked("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
             output.WriteStartAttributeUnchecked("name");
             // The name comes from the generated id of the node, so it is unique within this run,
@@ -405,7 +405,7 @@ public static partial class SpreadsheetConverter2Oox {
             output.WriteStringUnchecked(runtime.GenerateId(rangeIterator.Current));
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("localSheetId");
-            output.WriteStringUnchecked(XsltConvert.ToString(SheetId));
+            output.WriteStringUnchecked(XsltConvert.ToString(sheetId));
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
             XmlQueryOutput elementOutput = output;
@@ -439,10 +439,10 @@ public static partial class SpreadsheetConverter2Oox {
             elementOutput.WriteStringUnchecked(reference.GetResult());
             output.WriteEndElement();
         }
-        nextCellCheck.Create(by, runtime.GetNameFilter(9));
+        nextCellCheck.Create(cell, runtime.GetNameFilter(9));
         if (nextCellCheck.MoveNext()) {
             int cellCount = 0;
-            siblingIterator.Create(by, runtime.GetTypeFilter(XPathNodeType.All));
+            siblingIterator.Create(cell, runtime.GetTypeFilter(XPathNodeType.All));
             while (true) {
                 if (! siblingIterator.MoveNext()) {
                     break;
@@ -458,16 +458,16 @@ public static partial class SpreadsheetConverter2Oox {
                 }
                 if (cellCount == 1) {
                     XPathNavigator nextCell = siblingIterator.Current;
-                    repeatCheck = SyncToNavigator(repeatCheck, by);
+                    repeatCheck = SyncToNavigator(repeatCheck, cell);
                     string nextColumnNumber;
                     if (repeatCheck.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) && ! string.Equals(repeatCheck.Value, "")) {
                         double currentColumn = XsltConvert.ToDouble(colNumber);
-                        repeatAttribute = SyncToNavigator(repeatAttribute, by);
+                        repeatAttribute = SyncToNavigator(repeatAttribute, cell);
                         nextColumnNumber = XsltConvert.ToString(currentColumn + XsltConvert.ToDouble((! repeatAttribute.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10))) ? "" : repeatAttribute.Value));
                     } else {
                         nextColumnNumber = XsltConvert.ToString(XsltConvert.ToDouble(colNumber) + 1d);
                     }
-                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(SheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+                    ApplyTemplatesRangeSourceNextCell(runtime, nextCell, runtime.TextRtfConstruction(nextColumnNumber, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(rowNumber), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(tableName), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
                     return;
                 }
             }

@@ -8,36 +8,36 @@ public static partial class SpreadsheetConverter2Oox
   /// <summary>
   /// Rewrites one defined-name reference list into the target's quoted, sheet-qualified absolute
   /// form. Each call handles only the first space-separated range, then recurses on the rest.
-  /// definedNameLocalSheetId carries the text built so far, and refersTo carries the ranges still
-  /// to do.
+  /// convertedRanges carries the text built so far, and remainingRanges carries the ranges still
+  /// to do. table is the sheet the ranges belong to and sheetNumber its 1-based position.
   /// </summary>
-  private static void ConvertRangeAddressList(XmlQueryRuntime runtime, XPathNavigator contextNode, Double definedNameIndex, IList<XPathItem> definedNameLocalSheetId, IList<XPathNavigator> refersTo)
+  private static void ConvertRangeAddressList(XmlQueryRuntime runtime, XPathNavigator table, Double sheetNumber, IList<XPathItem> convertedRanges, IList<XPathNavigator> remainingRanges)
   {
-    XmlQueryItemSequence item = null;
-    XmlQueryNodeSequence node = null;
-    XPathNavigator navigator = null;
-    ElementContentIterator iterator = new ElementContentIterator();
-    StringConcat concat = new StringConcat();
-    StringConcat concat1 = new StringConcat();
-    StringConcat concat2 = new StringConcat();
-    StringConcat concat3 = new StringConcat();
-    XmlQueryNodeSequence node1 = null;
-    XmlQueryItemSequence item1 = null;
-    XmlQueryNodeSequence node2 = null;
-    XPathNavigator xPathNavigator = null;
-    XmlQueryItemSequence item2 = null;
-    StringConcat concat4 = new StringConcat();
-    StringConcat concat5 = new StringConcat();
-    StringConcat concat6 = new StringConcat();
-    XmlQueryNodeSequence node3 = null;
-    XmlQueryItemSequence item3 = null;
-    XmlQueryNodeSequence node4 = null;
+    XmlQueryItemSequence startCellSequence = null;
+    XmlQueryNodeSequence endCellSequence = null;
+    XPathNavigator nameNav = null;
+    ElementContentIterator refersToIterator = new ElementContentIterator();
+    StringConcat startRowReference = new StringConcat();
+    StringConcat relativeRangeReference = new StringConcat();
+    StringConcat refersToRangeReference = new StringConcat();
+    StringConcat absoluteRangeReference = new StringConcat();
+    XmlQueryNodeSequence rangeConverted = null;
+    XmlQueryItemSequence rangeEmptyString = null;
+    XmlQueryNodeSequence rangeRemaining = null;
+    XPathNavigator cellNameNav = null;
+    XmlQueryItemSequence cellSequence = null;
+    StringConcat relativeCellReference = new StringConcat();
+    StringConcat absoluteCellRangeReference = new StringConcat();
+    StringConcat absoluteCellReference = new StringConcat();
+    XmlQueryNodeSequence cellConverted = null;
+    XmlQueryItemSequence cellEmptyString = null;
+    XmlQueryNodeSequence cellRemaining = null;
     XmlQueryOutput output = runtime.Output;
     runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-    // An empty refersTo acts like an empty reference string, so every substring test below yields
-    // "" instead of failing.
-    String firstRef = (refersTo.Count > 0) ? refersTo[0].Value : "";
-    Boolean b;
+    // An empty remainingRanges acts like an empty reference string, so every substring test
+    // below yields "" instead of failing.
+    String firstRef = (remainingRanges.Count > 0) ? remainingRanges[0].Value : "";
+    Boolean hasText;
 
     // When the part after the sheet dot still holds a space, several ranges are listed. Only the
     // first one is taken here, and the rest is left for the recursive call.
@@ -47,31 +47,31 @@ public static partial class SpreadsheetConverter2Oox
     }
     else
     {
-      b = false;
-      foreach (XPathNavigator refNode in refersTo)
+      hasText = false;
+      foreach (XPathNavigator refNode in remainingRanges)
       {
         if (!String.Equals(refNode.Value, ""))
         {
-          b = true;
+          hasText = true;
           break;
         }
       }
 
-      if (b)
+      if (hasText)
       {
         output.WriteStringUnchecked(firstRef);
       }
     }
 
-    XPathNavigator navigator1 = runtime.EndRtfConstruction(out output);
+    XPathNavigator firstRange = runtime.EndRtfConstruction(out output);
     // A ':' means a start:end range, which needs both corners rewritten. Otherwise the value is a
     // single cell, handled further down.
-    if (XsltFunctions.Contains(navigator1.Value, ":"))
+    if (XsltFunctions.Contains(firstRange.Value, ":"))
     {
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-      item = XmlQueryItemSequence.CreateOrReuse(item, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), ":"), 1, runtime));
-      WriteAddressRowNumber(runtime, item);
-      XPathNavigator navigator2 = runtime.EndRtfConstruction(out output);
+      startCellSequence = XmlQueryItemSequence.CreateOrReuse(startCellSequence, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), ":"), 1, runtime));
+      WriteAddressRowNumber(runtime, startCellSequence);
+      XPathNavigator startRow = runtime.EndRtfConstruction(out output);
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
 
       if (XsltFunctions.Contains(XsltFunctions.SubstringAfter(firstRef, "."), " "))
@@ -80,245 +80,245 @@ public static partial class SpreadsheetConverter2Oox
       }
       else
       {
-        b = false;
-        foreach (XPathNavigator refNode in refersTo)
+        hasText = false;
+        foreach (XPathNavigator refNode in remainingRanges)
         {
           if (!String.Equals(refNode.Value, ""))
           {
-            b = true;
+            hasText = true;
             break;
           }
         }
 
-        if (b)
+        if (hasText)
         {
           output.WriteStringUnchecked(firstRef);
         }
       }
 
-      XPathNavigator navigator3 = runtime.EndRtfConstruction(out output);
-      XPathNavigator navigator4 = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(navigator3.Value, "."), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
+      XPathNavigator rangeText = runtime.EndRtfConstruction(out output);
+      XPathNavigator sheetPart = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(rangeText.Value, "."), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       // sameSheet is true when the end part after ':' repeats the sheet name or leaves it out
       // (".$B$2"). In that case the end cell follows a second dot. Otherwise the end cell follows
       // the ':' directly.
-      Boolean sameSheet = XsltFunctions.Contains(XsltFunctions.SubstringAfter(navigator3.Value, ":"), navigator4.Value) || XsltFunctions.StartsWith(XsltFunctions.SubstringAfter(navigator3.Value, ":"), ".");
+      Boolean sameSheet = XsltFunctions.Contains(XsltFunctions.SubstringAfter(rangeText.Value, ":"), sheetPart.Value) || XsltFunctions.StartsWith(XsltFunctions.SubstringAfter(rangeText.Value, ":"), ".");
       String endRef = sameSheet
         ? XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), ".")
         : XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), ":");
       // Any further ranges after a space are cut off so that only this range's end cell is split.
       String text = XsltFunctions.Contains(endRef, " ") ? XsltFunctions.SubstringBefore(endRef, " ") : endRef;
-      node = XmlQueryNodeSequence.CreateOrReuse(node, runtime.TextRtfConstruction(text, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-      WriteAddressRowNumber(runtime, node);
-      XPathNavigator navigator5 = runtime.EndRtfConstruction(out output);
-      // navigator6 is the column letters of the end cell: the end text up to the part returned by
-      // WriteAddressRowNumber in navigator5.
-      XPathNavigator navigator6 = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(endRef, navigator5.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
+      endCellSequence = XmlQueryNodeSequence.CreateOrReuse(endCellSequence, runtime.TextRtfConstruction(text, "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      WriteAddressRowNumber(runtime, endCellSequence);
+      XPathNavigator endRow = runtime.EndRtfConstruction(out output);
+      // endColumn is the column letters of the end cell: the end text up to the part returned by
+      // WriteAddressRowNumber in endRow.
+      XPathNavigator endColumn = runtime.TextRtfConstruction(XsltFunctions.SubstringBefore(endRef, endRow.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       output.WriteStringUnchecked("'");
-      navigator = SyncToNavigator(navigator, contextNode);
+      nameNav = SyncToNavigator(nameNav, table);
       // Characters that sheet names may not hold are stripped, and the name is cut to 31
       // characters. It is then wrapped in single quotes so names with spaces still parse.
-      UniqueSheetName(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!navigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : navigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!nameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : nameNav.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       output.WriteStringUnchecked("'");
-      XPathNavigator navigator7 = runtime.EndRtfConstruction(out output);
+      XPathNavigator quotedSheetName = runtime.EndRtfConstruction(out output);
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       // References without '$' are relative and get '$' put before column and row. References that
       // already hold '$' are copied with empty separators so no second '$' is added.
       if (!XsltFunctions.Contains(firstRef, "$"))
       {
-        iterator.Create(contextNode, runtime.GetAtomizedName(289), runtime.GetAtomizedName(290));
-        b = false;
-        while (iterator.MoveNext())
+        refersToIterator.Create(table, runtime.GetAtomizedName(289), runtime.GetAtomizedName(290));
+        hasText = false;
+        while (refersToIterator.MoveNext())
         {
-          if (!String.Equals(iterator.Current.Value, ""))
+          if (!String.Equals(refersToIterator.Current.Value, ""))
           {
-            b = true;
+            hasText = true;
             break;
           }
         }
 
-        // This branch is taken only when no child of the kind tested above has text. Here the
+        // This branch is taken only when no refersTo child has text. Here the
         // start cell's split decides whether the full $col$row:$col$row form is possible.
-        if (!b)
+        if (!hasText)
         {
           runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-          if (XsltFunctions.Contains(navigator2.Value, "."))
+          if (XsltFunctions.Contains(startRow.Value, "."))
           {
-            if (!String.Equals(XsltFunctions.SubstringBefore(navigator2.Value, "."), ""))
+            if (!String.Equals(XsltFunctions.SubstringBefore(startRow.Value, "."), ""))
             {
-              output.WriteStringUnchecked(XsltFunctions.SubstringBefore(navigator2.Value, "."));
+              output.WriteStringUnchecked(XsltFunctions.SubstringBefore(startRow.Value, "."));
             }
-            else if (!String.Equals(XsltFunctions.SubstringAfter(navigator2.Value, "."), ""))
+            else if (!String.Equals(XsltFunctions.SubstringAfter(startRow.Value, "."), ""))
             {
-              output.WriteStringUnchecked(XsltFunctions.SubstringAfter(navigator2.Value, "."));
+              output.WriteStringUnchecked(XsltFunctions.SubstringAfter(startRow.Value, "."));
             }
           }
 
-          XPathNavigator navigator8 = runtime.EndRtfConstruction(out output);
+          XPathNavigator startRowPart = runtime.EndRtfConstruction(out output);
 
-          // When navigator8 is not empty, it alone becomes the start part and is written as
+          // When startRowPart is not empty, it alone becomes the start part and is written as
           // "'Sheet'!$x:$end". The two tests are exclusive, so exactly one form is written.
-          if (!String.Equals(navigator8.Value, ""))
+          if (!String.Equals(startRowPart.Value, ""))
           {
-            concat.Clear();
-            concat.Concat(navigator7.Value);
-            concat.Concat("!$");
-            concat.Concat(navigator8.Value);
-            concat.Concat(":");
-            concat.Concat("$");
-            concat.Concat(navigator5.Value);
-            output.WriteStringUnchecked(concat.GetResult());
+            startRowReference.Clear();
+            startRowReference.Concat(quotedSheetName.Value);
+            startRowReference.Concat("!$");
+            startRowReference.Concat(startRowPart.Value);
+            startRowReference.Concat(":");
+            startRowReference.Concat("$");
+            startRowReference.Concat(endRow.Value);
+            output.WriteStringUnchecked(startRowReference.GetResult());
           }
 
-          if (String.Equals(navigator8.Value, ""))
+          if (String.Equals(startRowPart.Value, ""))
           {
-            concat1.Clear();
-            concat1.Concat(navigator7.Value);
-            concat1.Concat("!$");
-            concat1.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), navigator2.Value));
-            concat1.Concat("$");
-            concat1.Concat(navigator2.Value);
-            concat1.Concat(":");
-            concat1.Concat("$");
-            concat1.Concat(navigator6.Value);
-            concat1.Concat("$");
-            concat1.Concat(navigator5.Value);
-            output.WriteStringUnchecked(concat1.GetResult());
+            relativeRangeReference.Clear();
+            relativeRangeReference.Concat(quotedSheetName.Value);
+            relativeRangeReference.Concat("!$");
+            relativeRangeReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), startRow.Value));
+            relativeRangeReference.Concat("$");
+            relativeRangeReference.Concat(startRow.Value);
+            relativeRangeReference.Concat(":");
+            relativeRangeReference.Concat("$");
+            relativeRangeReference.Concat(endColumn.Value);
+            relativeRangeReference.Concat("$");
+            relativeRangeReference.Concat(endRow.Value);
+            output.WriteStringUnchecked(relativeRangeReference.GetResult());
           }
         }
         else
         {
-          concat2.Clear();
-          concat2.Concat(navigator7.Value);
-          concat2.Concat("!$");
-          concat2.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), navigator2.Value));
-          concat2.Concat("$");
-          concat2.Concat(navigator2.Value);
-          concat2.Concat(":");
-          concat2.Concat("$");
-          concat2.Concat(navigator6.Value);
-          concat2.Concat("$");
-          concat2.Concat(navigator5.Value);
-          output.WriteStringUnchecked(concat2.GetResult());
+          refersToRangeReference.Clear();
+          refersToRangeReference.Concat(quotedSheetName.Value);
+          refersToRangeReference.Concat("!$");
+          refersToRangeReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), startRow.Value));
+          refersToRangeReference.Concat("$");
+          refersToRangeReference.Concat(startRow.Value);
+          refersToRangeReference.Concat(":");
+          refersToRangeReference.Concat("$");
+          refersToRangeReference.Concat(endColumn.Value);
+          refersToRangeReference.Concat("$");
+          refersToRangeReference.Concat(endRow.Value);
+          output.WriteStringUnchecked(refersToRangeReference.GetResult());
         }
       }
 
       if (XsltFunctions.Contains(firstRef, "$"))
       {
-        concat3.Clear();
-        concat3.Concat(navigator7.Value);
-        concat3.Concat("!");
-        concat3.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), navigator2.Value));
-        concat3.Concat("");
-        concat3.Concat(navigator2.Value);
-        concat3.Concat(":");
-        concat3.Concat("");
-        concat3.Concat(navigator6.Value);
-        concat3.Concat("");
-        concat3.Concat(navigator5.Value);
-        output.WriteStringUnchecked(concat3.GetResult());
+        absoluteRangeReference.Clear();
+        absoluteRangeReference.Concat(quotedSheetName.Value);
+        absoluteRangeReference.Concat("!");
+        absoluteRangeReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRef, "."), startRow.Value));
+        absoluteRangeReference.Concat("");
+        absoluteRangeReference.Concat(startRow.Value);
+        absoluteRangeReference.Concat(":");
+        absoluteRangeReference.Concat("");
+        absoluteRangeReference.Concat(endColumn.Value);
+        absoluteRangeReference.Concat("");
+        absoluteRangeReference.Concat(endRow.Value);
+        output.WriteStringUnchecked(absoluteRangeReference.GetResult());
       }
 
-      XPathNavigator navigator9 = runtime.EndRtfConstruction(out output);
-      item1 = XmlQueryItemSequence.CreateOrReuse(item1, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+      XPathNavigator convertedRange = runtime.EndRtfConstruction(out output);
+      rangeEmptyString = XmlQueryItemSequence.CreateOrReuse(rangeEmptyString, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
       // The new range is placed either alone or after the accumulated text with a comma, depending
       // on how the accumulator compares with the empty string.
-      node1 = XmlQueryNodeSequence.CreateOrReuse(node1, runtime.TextRtfConstruction(!runtime.XsltFunctions.EqualityOperator(1d, definedNameLocalSheetId, item1) ? navigator9.Value : String.Concat(XsltConvert.ToString(definedNameLocalSheetId), ",", navigator9.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-      node2 = XmlQueryNodeSequence.CreateOrReuse(node2, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), " "), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-      // Recursion is what walks multiple ranges. node2 holds the text after the first space
+      rangeConverted = XmlQueryNodeSequence.CreateOrReuse(rangeConverted, runtime.TextRtfConstruction(!runtime.XsltFunctions.EqualityOperator(1d, convertedRanges, rangeEmptyString) ? convertedRange.Value : String.Concat(XsltConvert.ToString(convertedRanges), ",", convertedRange.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      rangeRemaining = XmlQueryNodeSequence.CreateOrReuse(rangeRemaining, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), " "), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      // Recursion is what walks multiple ranges. rangeRemaining holds the text after the first space
       // following the sheet dot, so each call consumes exactly one range and the chain ends when
       // nothing is left.
-      ConvertRangeAddressList(runtime, contextNode, definedNameIndex, node1, node2);
+      ConvertRangeAddressList(runtime, table, sheetNumber, rangeConverted, rangeRemaining);
       return;
     }
 
-    if (!String.Equals(navigator1.Value, ""))
+    if (!String.Equals(firstRange.Value, ""))
     {
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       output.WriteStringUnchecked("'");
-      xPathNavigator = SyncToNavigator(xPathNavigator, contextNode);
+      cellNameNav = SyncToNavigator(cellNameNav, table);
       // Same sheet-name cleaning as the range branch: invalid characters dropped, 31-character
       // limit, single quotes around the name.
-      UniqueSheetName(runtime, contextNode, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : xPathNavigator.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(definedNameIndex), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      UniqueSheetName(runtime, table, runtime.TextRtfConstruction(XsltFunctions.Substring(XsltFunctions.Translate(!cellNameNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(10)) ? "" : cellNameNav.Value, "*\\/[]:'?", ""), 1d, 31d), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(sheetNumber), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       output.WriteStringUnchecked("'");
-      XPathNavigator navigator10 = runtime.EndRtfConstruction(out output);
+      XPathNavigator cellQuotedSheetName = runtime.EndRtfConstruction(out output);
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
-      item2 = XmlQueryItemSequence.CreateOrReuse(item2, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(navigator1.Value, "."), 1, runtime));
-      WriteAddressRowNumber(runtime, item2);
-      XPathNavigator navigator11 = runtime.EndRtfConstruction(out output);
+      cellSequence = XmlQueryItemSequence.CreateOrReuse(cellSequence, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(firstRange.Value, "."), 1, runtime));
+      WriteAddressRowNumber(runtime, cellSequence);
+      XPathNavigator cellRow = runtime.EndRtfConstruction(out output);
 
       runtime.StartRtfConstruction("file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl", out output);
       // A single cell without '$' becomes '$col$row'. A cell that already has '$' is copied
       // unchanged after the sheet prefix.
-      if (!XsltFunctions.Contains(navigator1.Value, "$"))
+      if (!XsltFunctions.Contains(firstRange.Value, "$"))
       {
-        concat4.Clear();
-        concat4.Concat(navigator10.Value);
-        concat4.Concat("!$");
-        concat4.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(navigator1.Value, "."), navigator11.Value));
-        concat4.Concat("$");
-        concat4.Concat(navigator11.Value);
-        output.WriteStringUnchecked(concat4.GetResult());
+        relativeCellReference.Clear();
+        relativeCellReference.Concat(cellQuotedSheetName.Value);
+        relativeCellReference.Concat("!$");
+        relativeCellReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRange.Value, "."), cellRow.Value));
+        relativeCellReference.Concat("$");
+        relativeCellReference.Concat(cellRow.Value);
+        output.WriteStringUnchecked(relativeCellReference.GetResult());
       }
 
-      if (XsltFunctions.Contains(navigator1.Value, "$"))
+      if (XsltFunctions.Contains(firstRange.Value, "$"))
       {
-        String s;
-        if (XsltFunctions.Contains(navigator1.Value, ":"))
+        String absoluteCell;
+        if (XsltFunctions.Contains(firstRange.Value, ":"))
         {
-          concat5.Clear();
-          concat5.Concat(navigator10.Value);
-          concat5.Concat("!");
-          concat5.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(navigator1.Value, "."), navigator11.Value));
-          concat5.Concat("");
-          concat5.Concat(navigator11.Value);
-          s = concat5.GetResult();
+          absoluteCellRangeReference.Clear();
+          absoluteCellRangeReference.Concat(cellQuotedSheetName.Value);
+          absoluteCellRangeReference.Concat("!");
+          absoluteCellRangeReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRange.Value, "."), cellRow.Value));
+          absoluteCellRangeReference.Concat("");
+          absoluteCellRangeReference.Concat(cellRow.Value);
+          absoluteCell = absoluteCellRangeReference.GetResult();
         }
         else
         {
-          concat6.Clear();
-          concat6.Concat(navigator10.Value);
-          concat6.Concat("!");
-          concat6.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(navigator1.Value, "."), navigator11.Value));
-          concat6.Concat("");
-          concat6.Concat(navigator11.Value);
-          s = concat6.GetResult();
+          absoluteCellReference.Clear();
+          absoluteCellReference.Concat(cellQuotedSheetName.Value);
+          absoluteCellReference.Concat("!");
+          absoluteCellReference.Concat(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(firstRange.Value, "."), cellRow.Value));
+          absoluteCellReference.Concat("");
+          absoluteCellReference.Concat(cellRow.Value);
+          absoluteCell = absoluteCellReference.GetResult();
         }
 
-        output.WriteStringUnchecked(s);
+        output.WriteStringUnchecked(absoluteCell);
       }
 
-      XPathNavigator navigator12 = runtime.EndRtfConstruction(out output);
-      item3 = XmlQueryItemSequence.CreateOrReuse(item3, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-      node3 = XmlQueryNodeSequence.CreateOrReuse(node3, runtime.TextRtfConstruction(!runtime.XsltFunctions.EqualityOperator(1d, definedNameLocalSheetId, item3) ? navigator12.Value : String.Concat(XsltConvert.ToString(definedNameLocalSheetId), ",", navigator12.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
-      node4 = XmlQueryNodeSequence.CreateOrReuse(node4, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), " "), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      XPathNavigator convertedCell = runtime.EndRtfConstruction(out output);
+      cellEmptyString = XmlQueryItemSequence.CreateOrReuse(cellEmptyString, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+      cellConverted = XmlQueryNodeSequence.CreateOrReuse(cellConverted, runtime.TextRtfConstruction(!runtime.XsltFunctions.EqualityOperator(1d, convertedRanges, cellEmptyString) ? convertedCell.Value : String.Concat(XsltConvert.ToString(convertedRanges), ",", convertedCell.Value), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
+      cellRemaining = XmlQueryNodeSequence.CreateOrReuse(cellRemaining, runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(firstRef, "."), " "), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl"));
       // Same recursion as the range branch: the single-cell result becomes the new accumulator and
       // the remaining ranges are passed on.
-      ConvertRangeAddressList(runtime, contextNode, definedNameIndex, node3, node4);
+      ConvertRangeAddressList(runtime, table, sheetNumber, cellConverted, cellRemaining);
       return;
     }
 
     // Base case: no range is left, so the accumulated text is written out once and nothing else is
     // emitted.
-    String result = XsltConvert.ToString(definedNameLocalSheetId);
+    String result = XsltConvert.ToString(convertedRanges);
     if (XsltFunctions.Contains(result, ","))
     {
-      // navigator14 keeps only the text after the second '$' of the end cell following the first
+      // secondRangeEndRow keeps only the text after the second '$' of the end cell following the first
       // comma. If it is empty, that part has no row part, and only the text before the comma is
       // written.
-      XPathNavigator navigator13 = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(result, ","), ":"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
-      XPathNavigator navigator14 = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(navigator13.Value, "$"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value, "$"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
+      XPathNavigator secondRangeEnd = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(result, ","), ":"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
+      XPathNavigator secondRangeEndRow = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(secondRangeEnd.Value, "$"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl").Value, "$"), "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/workbook.xsl");
 
-      if (!String.Equals(navigator14.Value, ""))
+      if (!String.Equals(secondRangeEndRow.Value, ""))
       {
         output.WriteString(result);
       }
 
-      if (String.Equals(navigator14.Value, ""))
+      if (String.Equals(secondRangeEndRow.Value, ""))
       {
         output.WriteString(XsltFunctions.SubstringBefore(result, ","));
       }
@@ -330,86 +330,86 @@ public static partial class SpreadsheetConverter2Oox
   }
 
   /// <summary>
-  /// Writes one _xlnm.Print_Titles definedName for each sheet that has at least one of the two
-  /// child kinds tested below.
+  /// Writes one _xlnm.Print_Titles definedName for each sheet that has table:table-header-rows or
+  /// table:table-header-columns (or both).
   /// </summary>
-  private static void WritePrintTitles(XmlQueryRuntime runtime, XPathNavigator contextNode)
+  private static void WritePrintTitles(XmlQueryRuntime runtime, XPathNavigator spreadsheet)
   {
-    ElementContentIterator iterator = new ElementContentIterator();
-    ElementContentIterator iterator1 = new ElementContentIterator();
-    ElementContentIterator iterator2 = new ElementContentIterator();
-    ElementContentIterator iterator3 = new ElementContentIterator();
-    ElementContentIterator iterator4 = new ElementContentIterator();
-    ElementContentIterator iterator5 = new ElementContentIterator();
-    ElementContentIterator iterator6 = new ElementContentIterator();
-    ElementContentIterator iterator7 = new ElementContentIterator();
-    ElementContentIterator iterator8 = new ElementContentIterator();
+    ElementContentIterator tableIterator = new ElementContentIterator();
+    ElementContentIterator headerRowsIterator = new ElementContentIterator();
+    ElementContentIterator headerColumnsIterator = new ElementContentIterator();
+    ElementContentIterator columnsOnlyHeaderColumns = new ElementContentIterator();
+    ElementContentIterator columnsOnlyHeaderRows = new ElementContentIterator();
+    ElementContentIterator rowsOnlyHeaderRows = new ElementContentIterator();
+    ElementContentIterator rowsOnlyHeaderColumns = new ElementContentIterator();
+    ElementContentIterator bothHeaderRows = new ElementContentIterator();
+    ElementContentIterator bothHeaderColumns = new ElementContentIterator();
     XmlQueryOutput output = runtime.Output;
-    Int32 idx = 0;
-    iterator.Create(contextNode, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
+    Int32 sheetNumber = 0;
+    tableIterator.Create(spreadsheet, runtime.GetAtomizedName(11), runtime.GetAtomizedName(10));
 
-    while (iterator.MoveNext())
+    while (tableIterator.MoveNext())
     {
-      // idx rises for every sheet, including skipped ones, so localSheetId (idx - 1) stays equal
-      // to the sheet's zero-based position in the workbook. Moving the increment after the skip
-      // would shift later ids.
-      ++idx;
-      iterator1.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
+      // sheetNumber rises for every sheet, including skipped ones, so localSheetId
+      // (sheetNumber - 1) stays equal to the sheet's zero-based position in the workbook. Moving
+      // the increment after the skip would shift later ids.
+      ++sheetNumber;
+      headerRowsIterator.Create(tableIterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
 
-      if (!iterator1.MoveNext())
+      if (!headerRowsIterator.MoveNext())
       {
-        iterator2.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
+        headerColumnsIterator.Create(tableIterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
 
-        // A sheet with neither child gets no element at all, so the final else below never has to
+        // A sheet with neither kind of header gets no element at all, so the final else below never has to
         // handle that case.
-        if (!iterator2.MoveNext())
+        if (!headerColumnsIterator.MoveNext())
         {
           continue;
         }
       }
 
-      output.WriteStartElement("", "definedName", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-      output.WriteNamespaceDeclaration("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+      output.WriteStartElement("", "definedName", MainNamespace);
+      output.WriteNamespaceDeclaration("r", RelationshipsNamespace);
       output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
       output.WriteStartAttributeUnchecked("name");
       output.WriteStringUnchecked("_xlnm.Print_Titles");
       output.WriteEndAttributeUnchecked();
       output.WriteStartAttributeUnchecked("localSheetId");
-      // localSheetId is zero-based, while idx starts at 1. For example, the third sheet gives idx
-      // 3 and writes "2".
-      output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(idx) - 1d));
+      // localSheetId is zero-based, while sheetNumber starts at 1. For example, the third sheet
+      // gives sheetNumber 3 and writes "2".
+      output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(sheetNumber) - 1d));
       output.WriteEndAttributeUnchecked();
 
-      iterator3.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
-      iterator4.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
+      columnsOnlyHeaderColumns.Create(tableIterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
+      columnsOnlyHeaderRows.Create(tableIterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
 
-      // Only the child kind tested by iterator3 is present, so only PrintTitleColumnsRange writes a range.
-      if (iterator3.MoveNext() && !iterator4.MoveNext())
+      // Only table:table-header-columns is present, so only PrintTitleColumnsRange writes a range.
+      if (columnsOnlyHeaderColumns.MoveNext() && !columnsOnlyHeaderRows.MoveNext())
       {
-        PrintTitleColumnsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+        PrintTitleColumnsRange(runtime, tableIterator.Current, XsltConvert.ToDouble(sheetNumber));
       }
       else
       {
-        iterator5.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
-        iterator6.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
+        rowsOnlyHeaderRows.Create(tableIterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
+        rowsOnlyHeaderColumns.Create(tableIterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
 
-        // Only the child kind tested by iterator5 is present, so only PrintTitleRowsRange writes a range.
-        if (iterator5.MoveNext() && !iterator6.MoveNext())
+        // Only table:table-header-rows is present, so only PrintTitleRowsRange writes a range.
+        if (rowsOnlyHeaderRows.MoveNext() && !rowsOnlyHeaderColumns.MoveNext())
         {
-          PrintTitleRowsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+          PrintTitleRowsRange(runtime, tableIterator.Current, XsltConvert.ToDouble(sheetNumber));
         }
         else
         {
-          iterator7.Create(iterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
-          iterator8.Create(iterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
+          bothHeaderRows.Create(tableIterator.Current, runtime.GetAtomizedName(14), runtime.GetAtomizedName(10));
+          bothHeaderColumns.Create(tableIterator.Current, runtime.GetAtomizedName(291), runtime.GetAtomizedName(10));
 
-          // When both child kinds are present, the two ranges go into one definedName as a
+          // When both kinds of header are present, the two ranges go into one definedName as a
           // comma-separated list, and the PrintTitleColumnsRange part always comes first.
-          if (iterator7.MoveNext() && iterator8.MoveNext())
+          if (bothHeaderRows.MoveNext() && bothHeaderColumns.MoveNext())
           {
-            PrintTitleColumnsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+            PrintTitleColumnsRange(runtime, tableIterator.Current, XsltConvert.ToDouble(sheetNumber));
             output.WriteString(",");
-            PrintTitleRowsRange(runtime, iterator.Current, XsltConvert.ToDouble(idx));
+            PrintTitleRowsRange(runtime, tableIterator.Current, XsltConvert.ToDouble(sheetNumber));
           }
         }
       }
