@@ -14,8 +14,8 @@ public static partial class SpreadsheetConverter2Oox {
         ElementContentIterator changesIterator = default(ElementContentIterator);
         ContentIterator changeIterator = default(ContentIterator);
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "headers", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+        output.WriteStartElement("", "headers", MainNamespace);
+        output.WriteNamespaceDeclaration("r", RelationshipsNamespace);
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
         if (null != content) {
             documentIterator.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
@@ -71,9 +71,9 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Writes the body of one revision log: revisions with the record of the change node, numbered
     /// rId. A cell-content-change gives an rcc whose oc holds the cell's old content (the number of
-    /// a float, percentage or currency of table:previous, else its first text:p) and whose ConvertBody
+    /// a float, percentage or currency of table:previous, else its first text:p) and whose nc
     /// holds its current text, found by WriteSheetCellText. An insertion or
-    /// deletion of rows or columns gives an rrc over the whole rows or columns, and a movement an WriteTitleField
+    /// deletion of rows or columns gives an rrc over the whole rows or columns, and a movement an rm
     /// from its source range to its target range. ODF counts sheets, rows and columns from 0:
     /// table:table="0" is sheet 1, and column 1, row 4 is cell B5.
     /// </summary>
@@ -84,8 +84,8 @@ public static partial class SpreadsheetConverter2Oox {
         XmlQueryItemSequence columnSequence = default(XmlQueryItemSequence);
         StringConcat reference = default(StringConcat);
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "revisions", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+        output.WriteStartElement("", "revisions", MainNamespace);
+        output.WriteNamespaceDeclaration("r", RelationshipsNamespace);
         if (runtime.IsQNameEqual(node, 42, 10)) {
             int addressCount = 0;
             addressIterator.Create(node, runtime.GetAtomizedName(403), runtime.GetAtomizedName(10));
@@ -105,7 +105,7 @@ public static partial class SpreadsheetConverter2Oox {
                 columnSequence = XmlQueryItemSequence.CreateOrReuse(columnSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(column.Value), 2, runtime));
                 WriteColumnLetters(runtime, columnSequence);
                 XPathNavigator cellReference = runtime.TextRtfConstruction(String.Concat(runtime.EndRtfConstruction(out output).Value, XsltConvert.ToString(XsltConvert.ToDouble(row.Value) + 1d)), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/change_tracking.xsl");
-                output.WriteStartElement("", "rcc", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "rcc", MainNamespace);
                 output.WriteStartAttributeUnchecked("rId");
                 output.WriteStringUnchecked(rId.Value);
                 output.WriteEndAttributeUnchecked();
@@ -131,7 +131,7 @@ public static partial class SpreadsheetConverter2Oox {
                 // oc and nc differ only in where the content comes from, so one loop writes both.
                 for (int cellCount = 0; cellCount < 2; cellCount++) {
                     bool number = (cellCount == 0) && previousValue.Length != 0;
-                    output.WriteStartElement("", (cellCount == 0) ? "oc" : "nc", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                    output.WriteStartElement("", (cellCount == 0) ? "oc" : "nc", MainNamespace);
                     output.WriteStartAttributeUnchecked("r");
                     output.WriteStringUnchecked(cellReference.Value);
                     output.WriteEndAttributeUnchecked();
@@ -139,14 +139,14 @@ public static partial class SpreadsheetConverter2Oox {
                     output.WriteStringUnchecked(number ? "n" : "inlineStr");
                     output.WriteEndAttributeUnchecked();
                     if (number) {
-                        output.WriteStartElement("", "v", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                        output.WriteStartElement("", "v", MainNamespace);
                         output.WriteString(previousValue);
                         output.WriteEndElement();
                         output.WriteEndElement();
                         continue;
                     }
-                    output.WriteStartElement("", "is", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-                    output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                    output.WriteStartElement("", "is", MainNamespace);
+                    output.WriteStartElement("", "t", MainNamespace);
                     if (cellCount == 0) {
                         output.WriteString(previousText);
                     } else {
@@ -159,7 +159,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteEndElement();
             }
         } else if (runtime.IsQNameEqual(node, 375, 10)) {
-            output.WriteStartElement("", "rm", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "rm", MainNamespace);
             output.WriteStartAttributeUnchecked("rId");
             output.WriteStringUnchecked(rId.Value);
             output.WriteEndAttributeUnchecked();
@@ -226,7 +226,7 @@ public static partial class SpreadsheetConverter2Oox {
                     reference.Concat(runtime.EndRtfConstruction(out output).Value);
                     reference.Concat("1048576");
                 }
-                output.WriteStartElement("", "rrc", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "rrc", MainNamespace);
                 output.WriteStartAttributeUnchecked("rId");
                 output.WriteStringUnchecked(rId.Value);
                 output.WriteEndAttributeUnchecked();

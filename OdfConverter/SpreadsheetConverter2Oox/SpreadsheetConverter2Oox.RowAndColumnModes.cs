@@ -18,59 +18,41 @@ public static partial class SpreadsheetConverter2Oox {
       switch (context.NodeType != System.Xml.XPath.XPathNodeType.Element ? -1 : runtime.IsQNameEqual(context, 44, 10) ? 0 : runtime.IsQNameEqual(context, 77, 10) ? 1 : runtime.IsQNameEqual(context, 19, 10) ? 2 : -1) {
         case 0:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
           // The order of the arguments differs from the order of the parameters. WriteRowOutlineLevel receives
           // param1, param2, param4, param5 and then param3 last. Keep this mapping if a signature
           // changes.
           case0Seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq1, param1);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg1 = case0Seq1;
           case0Seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq2, param2);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg2 = case0Seq2;
           case0Seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq3, param4);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg3 = case0Seq3;
           case0Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq4, param5);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case0Seq4;
           case0Seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case0Seq5, param3);
           // WriteRowOutlineLevel takes the arguments in the reordered sequence built above, not param1 to param5 in
           // order.
-          WriteRowOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Seq5);
+          WriteRowOutlineLevel(runtime, context, case0Seq1, case0Seq2, case0Seq3, case0Seq4, case0Seq5);
           return;
         }
         case 1:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
           // The first argument to SkipCellOutlineLevel is always an empty string here. It is followed by param1,
           // param4, param5 and then param3, so param2 never reaches SkipCellOutlineLevel.
-          case1Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case1Item;
+          case1Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           case1Seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq1, param1);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg2 = case1Seq1;
           case1Seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq2, param4);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg3 = case1Seq2;
           case1Seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq3, param5);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case1Seq3;
           case1Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case1Seq4, param3);
-          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Seq4);
+          SkipCellOutlineLevel(runtime, context, case1Item, case1Seq1, case1Seq2, case1Seq3, case1Seq4);
           return;
         }
         case 2:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
           // This is the same call shape as the branch above. Both names lead to SkipCellOutlineLevel with identical
           // arguments.
-          case2Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case2Item;
+          case2Item = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
           case2Seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq1, param1);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg2 = case2Seq1;
           case2Seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq2, param4);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg3 = case2Seq2;
           case2Seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq3, param5);
-          System.Xml.Xsl.Runtime.XmlQueryNodeSequence arg4 = case2Seq3;
           case2Seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(case2Seq4, param3);
-          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Seq4);
+          SkipCellOutlineLevel(runtime, context, case2Item, case2Seq1, case2Seq2, case2Seq3, case2Seq4);
           return;
         }
         default:
@@ -107,52 +89,34 @@ public static partial class SpreadsheetConverter2Oox {
       switch (context.NodeType != System.Xml.XPath.XPathNodeType.Element ? -1 : runtime.IsQNameEqual(context, 44, 10) ? 0 : runtime.IsQNameEqual(context, 77, 10) ? 1 : runtime.IsQNameEqual(context, 19, 10) ? 2 : -1) {
         case 0:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
           // All five arguments are fresh empty strings. The cached sequences are reused across
           // calls only to avoid allocating new ones.
-          case0Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item1, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case0Item1;
-          case0Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item2, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg2 = case0Item2;
-          case0Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item3, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg3 = case0Item3;
-          case0Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case0Item4;
-          case0Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          WriteRowOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case0Item5);
+          case0Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case0Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case0Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case0Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case0Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case0Item5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          WriteRowOutlineLevel(runtime, context, case0Item1, case0Item2, case0Item3, case0Item4, case0Item5);
           return;
         }
         case 1:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
-          case1Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item1, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case1Item1;
-          case1Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item2, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg2 = case1Item2;
-          case1Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item3, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg3 = case1Item3;
-          case1Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case1Item4;
-          case1Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case1Item5);
+          case1Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case1Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case1Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case1Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case1Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case1Item5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          SkipCellOutlineLevel(runtime, context, case1Item1, case1Item2, case1Item3, case1Item4, case1Item5);
           return;
         }
         case 2:
         {
-          System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-          System.Xml.XPath.XPathNavigator callContext = context;
-          case2Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item1, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg1 = case2Item1;
-          case2Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item2, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg2 = case2Item2;
-          case2Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item3, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg3 = case2Item3;
-          case2Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item4, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          System.Xml.Xsl.Runtime.XmlQueryItemSequence arg4 = case2Item4;
-          case2Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item5, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-          SkipCellOutlineLevel(callRuntime, callContext, arg1, arg2, arg3, arg4, case2Item5);
+          case2Item1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case2Item2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item2, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case2Item3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case2Item4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item4, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          case2Item5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(case2Item5, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+          SkipCellOutlineLevel(runtime, context, case2Item1, case2Item2, case2Item3, case2Item4, case2Item5);
           return;
         }
         default:
@@ -177,7 +141,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// Handles one name. A matching element is passed to WriteRowHidden with the caller's string, the number 0
     /// and an empty string. Any other node falls back to the built-in copy.
     /// </summary>
-    private static void ApplyTemplatesRepeatedRowAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
+    private static void ApplyTemplatesRepeatedRowAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string rowNumber)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -188,7 +152,7 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            // Children are dispatched through ApplyTemplatesRowAttributesChildren, so param applies only when this node itself
+            // Children are dispatched through ApplyTemplatesRowAttributesChildren, so rowNumber applies only when this node itself
             // matches. Matches found deeper receive an empty string instead.
             ApplyTemplatesRowAttributesChildren(runtime, children.Current);
           }
@@ -200,13 +164,10 @@ public static partial class SpreadsheetConverter2Oox {
         }
       }
       else {
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
-        // This forwards the caller's string. ApplyTemplatesRowAttributesChildren passes an empty string in the same position.
-        string text = param;
         double number = 0d;
-        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteRowHidden(callRuntime, callContext, text, number, itemSequence);
+        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        // This forwards the caller's string. ApplyTemplatesRowAttributesChildren passes an empty string in the same position.
+        WriteRowHidden(runtime, context, rowNumber, number, itemSequence);
       }
     }
 
@@ -231,13 +192,11 @@ public static partial class SpreadsheetConverter2Oox {
         }
       }
       else {
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
         // The value is empty because the parameter is not carried down from ApplyTemplatesRepeatedRowAttributes.
         string text = "";
         double number = 0d;
-        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteRowHidden(callRuntime, callContext, text, number, itemSequence);
+        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteRowHidden(runtime, context, text, number, itemSequence);
       }
     }
 
@@ -245,7 +204,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// This mirrors ApplyTemplatesRepeatedRowAttributes for a different element name, with WriteColumnAttributes in place of WriteRowHidden. The caller's string
     /// reaches WriteColumnAttributes only when this node itself matches.
     /// </summary>
-    private static void ApplyTemplatesTrailingColumnAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string param)
+    private static void ApplyTemplatesTrailingColumnAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, string columnNumber)
     {
       System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
       System.Xml.Xsl.Runtime.XmlQueryItemSequence itemSequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -255,7 +214,7 @@ public static partial class SpreadsheetConverter2Oox {
         if ((1 << (int)context.NodeType & 508) == 0) {
           children.Create(context);
           while (children.MoveNext()) {
-            // Descendants go through ApplyTemplatesColumnAttributesChildren, which passes an empty string rather than param.
+            // Descendants go through ApplyTemplatesColumnAttributesChildren, which passes an empty string rather than columnNumber.
             ApplyTemplatesColumnAttributesChildren(runtime, children.Current);
           }
         }
@@ -265,12 +224,9 @@ public static partial class SpreadsheetConverter2Oox {
         }
       }
       else {
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
-        string text = param;
         double number = 0d;
-        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteColumnAttributes(callRuntime, callContext, text, number, itemSequence);
+        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteColumnAttributes(runtime, context, columnNumber, number, itemSequence);
       }
     }
 
@@ -295,12 +251,10 @@ public static partial class SpreadsheetConverter2Oox {
         }
       }
       else {
-        System.Xml.Xsl.Runtime.XmlQueryRuntime callRuntime = runtime;
-        System.Xml.XPath.XPathNavigator callContext = context;
         string text = "";
         double number = 0d;
-        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, (System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-        WriteColumnAttributes(callRuntime, callContext, text, number, itemSequence);
+        itemSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(itemSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        WriteColumnAttributes(runtime, context, text, number, itemSequence);
       }
     }
 

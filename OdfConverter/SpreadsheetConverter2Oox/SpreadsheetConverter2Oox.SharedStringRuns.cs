@@ -7,7 +7,6 @@ public static partial class SpreadsheetConverter2Oox {
 
     private const string SpreadsheetMlNamespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
 
-    // Template 1
     private static void WriteSpanRun(XmlQueryRuntime runtime, XPathNavigator node) {
         XPathNavigator text = runtime.TextRtfConstruction(node.Value, SharedStringsXslUri);
         bool hasContent = !string.Equals(text.Value, "");
@@ -31,7 +30,6 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
 
-    // Template 2
     private static void WriteEscapedTextNode(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         string parentName = GetAncestorName(node, 1);
@@ -50,24 +48,22 @@ public static partial class SpreadsheetConverter2Oox {
         }
     }
 
-    // Template 3
     private static void WriteTextSpaces(XmlQueryRuntime runtime, XPathNavigator node) {
-        // Outline levels start at "1". A missing level attribute yields an empty string rather
-        // than a default.
-        XPathNavigator startLevel = runtime.TextRtfConstruction("1", SharedStringsXslUri);
-        WriteRepeatedSpaces(runtime, startLevel, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
+        // The spaces are counted from "1" up to text:c, the space count of text:s. A missing
+        // text:c gives an empty count, and a single space is written.
+        XPathNavigator start = runtime.TextRtfConstruction("1", SharedStringsXslUri);
+        WriteRepeatedSpaces(runtime, start, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
     }
 
-    // Template 4
     private static void WriteTabAsSpace(XmlQueryRuntime runtime, XPathNavigator node) {
-        XPathNavigator startLevel = runtime.TextRtfConstruction("1", SharedStringsXslUri);
-        WriteRepeatedSpaces(runtime, startLevel, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
+        XPathNavigator start = runtime.TextRtfConstruction("1", SharedStringsXslUri);
+        WriteRepeatedSpaces(runtime, start, runtime.TextRtfConstruction(SpaceCount(runtime, node), SharedStringsXslUri));
     }
 
     private static void WriteTextRun(XmlQueryRuntime runtime, XPathNavigator node, bool useExtendedStyles) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "r", SpreadsheetMlNamespace);
-        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
 
         foreach (XPathNavigator style in FindRunStyles(runtime, node)) {
