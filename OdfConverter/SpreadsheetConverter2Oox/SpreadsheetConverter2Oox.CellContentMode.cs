@@ -1,13 +1,13 @@
 public static partial class SpreadsheetConverter2Oox {
     
-    private static void ApplyTemplatesCellContent(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator firstParam, System.Xml.XPath.XPathNavigator secondParam) {
+    private static void ApplyTemplatesCellContent(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator colNumber, System.Xml.XPath.XPathNavigator rowNumber) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcFirst = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcSecond = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence ovFirst = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence ovSecond = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence dgFirst = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence dgSecond = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence lowColNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence lowRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence midColNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence midRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence noteColNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence noteRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
         
         // The selector yields only 4, 5 or -1. Text, significant-whitespace and whitespace nodes
@@ -18,39 +18,30 @@ public static partial class SpreadsheetConverter2Oox {
             break;
             case 1:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime qcRuntime = runtime;
-                System.Xml.XPath.XPathNavigator qcNode = current;
-                qcFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(qcFirst, firstParam);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence qcArg = qcFirst;
-                qcSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(qcSecond, secondParam);
-                ConvertNoteLowPrecedence(qcRuntime, qcNode, qcArg, qcSecond);
+                lowColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(lowColNumber, colNumber);
+                lowRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(lowRowNumber, rowNumber);
+                ConvertNoteLowPrecedence(runtime, current, lowColNumber, lowRowNumber);
                 return;
             }
             case 2:
             break;
             case 3:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime ovRuntime = runtime;
-                System.Xml.XPath.XPathNavigator ovNode = current;
-                ovFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ovFirst, firstParam);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence ovArg = ovFirst;
-                ovSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ovSecond, secondParam);
-                ConvertNoteMidPrecedence(ovRuntime, ovNode, ovArg, ovSecond);
+                midColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(midColNumber, colNumber);
+                midRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(midRowNumber, rowNumber);
+                ConvertNoteMidPrecedence(runtime, current, midColNumber, midRowNumber);
                 return;
             }
             case 4:
             break;
             case 5:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime dgRuntime = runtime;
-                System.Xml.XPath.XPathNavigator dgNode = current;
                 // Both navigator parameters are wrapped as node sequences because ConvertNote takes
                 // sequences. The locals start as default on every call, so CreateOrReuse has
                 // nothing to reuse here.
-                dgFirst = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(dgFirst, firstParam);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence dgArg = dgFirst;
-                dgSecond = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(dgSecond, secondParam);
-                ConvertNote(dgRuntime, dgNode, dgArg, dgSecond);
+                noteColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(noteColNumber, colNumber);
+                noteRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(noteRowNumber, rowNumber);
+                ConvertNote(runtime, current, noteColNumber, noteRowNumber);
                 return;
             }
             default:
@@ -64,7 +55,7 @@ public static partial class SpreadsheetConverter2Oox {
                         if ((!children.MoveNext())) {
                             break;
                         }
-                        // Children go through ApplyTemplatesCellContentChildren rather than ApplyTemplatesCellContent, so firstParam and secondParam are
+                        // Children go through ApplyTemplatesCellContentChildren rather than ApplyTemplatesCellContent, so colNumber and rowNumber are
                         // not carried below this node. ApplyTemplatesCellContentChildren passes its own atomic values to the
                         // templates instead.
                         ApplyTemplatesCellContentChildren(runtime, children.Current);
@@ -90,12 +81,12 @@ public static partial class SpreadsheetConverter2Oox {
     /// </summary>
     private static void ApplyTemplatesCellContentChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence qcFirst = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence qcSecond = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence ovFirst = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence ovSecond = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence dgFirst = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-        System.Xml.Xsl.Runtime.XmlQueryItemSequence dgSecond = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence lowColNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence lowRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence midColNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence midRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence noteColNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
+        System.Xml.Xsl.Runtime.XmlQueryItemSequence noteRowNumber = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
         
         // Same selector as in ApplyTemplatesCellContent: 4 for text and whitespace nodes (skipped), 5 for the matching
@@ -105,38 +96,29 @@ public static partial class SpreadsheetConverter2Oox {
             break;
             case 1:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime qcRuntime = runtime;
-                System.Xml.XPath.XPathNavigator qcNode = current;
-                qcFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(qcFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence qcArg = qcFirst;
-                qcSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(qcSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                ConvertNoteLowPrecedence(qcRuntime, qcNode, qcArg, qcSecond);
+                lowColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(lowColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                lowRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(lowRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                ConvertNoteLowPrecedence(runtime, current, lowColNumber, lowRowNumber);
                 return;
             }
             case 2:
             break;
             case 3:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime ovRuntime = runtime;
-                System.Xml.XPath.XPathNavigator ovNode = current;
-                ovFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ovFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence ovArg = ovFirst;
-                ovSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ovSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                ConvertNoteMidPrecedence(ovRuntime, ovNode, ovArg, ovSecond);
+                midColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(midColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                midRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(midRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                ConvertNoteMidPrecedence(runtime, current, midColNumber, midRowNumber);
                 return;
             }
             case 4:
             break;
             case 5:
             {
-                System.Xml.Xsl.Runtime.XmlQueryRuntime dgRuntime = runtime;
-                System.Xml.XPath.XPathNavigator dgNode = current;
                 // Each parameter is a fresh single-item sequence built with StringToAtomicValue,
                 // since no caller value exists on this path.
-                dgFirst = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(dgFirst, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                System.Xml.Xsl.Runtime.XmlQueryItemSequence dgArg = dgFirst;
-                dgSecond = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(dgSecond, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-                ConvertNote(dgRuntime, dgNode, dgArg, dgSecond);
+                noteColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(noteColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                noteRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(noteRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+                ConvertNote(runtime, current, noteColNumber, noteRowNumber);
                 return;
             }
             default:

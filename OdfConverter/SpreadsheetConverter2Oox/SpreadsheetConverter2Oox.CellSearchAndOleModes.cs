@@ -4,21 +4,21 @@ public static partial class SpreadsheetConverter2Oox {
 		/// navigators on. Each one is wrapped as a one-node sequence. Elements that match none of
 		/// the names get the built-in rule: walk the children, or copy the text.
 		/// </summary>
-		static void ApplyTemplatesCellSearch (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Xml.XPath.XPathNavigator second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
+		static void ApplyTemplatesCellSearch (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator rowNumber, global::System.Xml.XPath.XPathNavigator colNumber, global::System.Xml.XPath.XPathNavigator searchColNum, global::System.Xml.XPath.XPathNavigator searchRowNum)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq1 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq2 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq3 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq4 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq5 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq6 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq7 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq8 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq9 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq10 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq11 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq12 = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellSearchRowNum = null;
 			System.Xml.Xsl.Runtime.ContentIterator iterator = default(System.Xml.Xsl.Runtime.ContentIterator);
 			// The tests run in this order, and the first match wins. Elements with none of the
 			// names, and all non-element nodes, go to the default branch (-1).
@@ -38,45 +38,30 @@ public static partial class SpreadsheetConverter2Oox {
 			{
 
 			case 0:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeA = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeA = node;
-				seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq1, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA1 = seq1;
-				seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq2, second);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA2 = seq2;
-				seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq3, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA3 = seq3;
-				seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq4, fourth);
-				SearchRowForCellText(runtimeA, nodeA, argA1, argA2, argA3, seq4);
+				rowRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowRowNumber, rowNumber);
+				rowColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowColNumber, colNumber);
+				rowSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowSearchColNum, searchColNum);
+				rowSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowSearchRowNum, searchRowNum);
+				SearchRowForCellText(runtime, node, rowRowNumber, rowColNumber, rowSearchColNum, rowSearchRowNum);
 
 				break;
 			case 1:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeB = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeB = node;
-				// The SearchCellForCellText call takes second before first, while SearchRowForCellText takes first then second. The
+				// SearchCellForCellText takes colNumber before rowNumber, while SearchRowForCellText takes rowNumber then colNumber. The
 				// order of the wrapped sequences must keep each value in the parameter slot SearchCellForCellText
 				// expects.
-				seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq5, second);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB1 = seq5;
-				seq6 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq6, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB2 = seq6;
-				seq7 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq7, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB3 = seq7;
-				seq8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq8, fourth);
-				SearchCellForCellText(runtimeB, nodeB, argB1, argB2, argB3, seq8);
+				coveredColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredColNumber, colNumber);
+				coveredRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredRowNumber, rowNumber);
+				coveredSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredSearchColNum, searchColNum);
+				coveredSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredSearchRowNum, searchRowNum);
+				SearchCellForCellText(runtime, node, coveredColNumber, coveredRowNumber, coveredSearchColNum, coveredSearchRowNum);
 
 				break;
 			case 2:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeC = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeC = node;
-				seq9 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq9, second);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC1 = seq9;
-				seq10 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq10, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC2 = seq10;
-				seq11 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq11, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC3 = seq11;
-				seq12 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq12, fourth);
-				SearchCellForCellText(runtimeC, nodeC, argC1, argC2, argC3, seq12);
+				cellColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellColNumber, colNumber);
+				cellRowNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellRowNumber, rowNumber);
+				cellSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellSearchColNum, searchColNum);
+				cellSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellSearchRowNum, searchRowNum);
+				SearchCellForCellText(runtime, node, cellColNumber, cellRowNumber, cellSearchColNum, cellSearchRowNum);
 
 				break;
 			default:
@@ -112,18 +97,18 @@ public static partial class SpreadsheetConverter2Oox {
 		static void ApplyTemplatesCellSearchChildren (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq1 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq2 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq3 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq4 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq5 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq6 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq7 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq8 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq9 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq10 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq11 = null;
-			System.Xml.Xsl.Runtime.XmlQueryItemSequence seq12 = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence rowRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence rowColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence rowSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence rowSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence coveredColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence coveredRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence coveredSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence coveredSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence cellColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence cellRowNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence cellSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryItemSequence cellSearchRowNum = null;
 			System.Xml.Xsl.Runtime.ContentIterator iterator = default(System.Xml.Xsl.Runtime.ContentIterator);
 			switch ((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
 				-1 :
@@ -141,44 +126,29 @@ public static partial class SpreadsheetConverter2Oox {
 			{
 
 			case 0:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeA = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeA = node;
 				// All four values are built from the same empty string with the same type code.
 				// Only their slot in the call tells them apart.
-				seq1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq1, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argA1 = seq1;
-				seq2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq2, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argA2 = seq2;
-				seq3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq3, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argA3 = seq3;
-				seq4 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq4, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				SearchRowForCellText(runtimeA, nodeA, argA1, argA2, argA3, seq4);
+				rowRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(rowRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				rowColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(rowColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				rowSearchColNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(rowSearchColNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				rowSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(rowSearchRowNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				SearchRowForCellText(runtime, node, rowRowNumber, rowColNumber, rowSearchColNum, rowSearchRowNum);
 
 				break;
 			case 1:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeB = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeB = node;
-				seq5 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq5, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argB1 = seq5;
-				seq6 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq6, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argB2 = seq6;
-				seq7 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq7, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argB3 = seq7;
-				seq8 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq8, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				SearchCellForCellText(runtimeB, nodeB, argB1, argB2, argB3, seq8);
+				coveredColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(coveredColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				coveredRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(coveredRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				coveredSearchColNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(coveredSearchColNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				coveredSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(coveredSearchRowNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				SearchCellForCellText(runtime, node, coveredColNumber, coveredRowNumber, coveredSearchColNum, coveredSearchRowNum);
 
 				break;
 			case 2:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeC = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeC = node;
-				seq9 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq9, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argC1 = seq9;
-				seq10 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq10, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argC2 = seq10;
-				seq11 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq11, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				System.Xml.Xsl.Runtime.XmlQueryItemSequence argC3 = seq11;
-				seq12 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(seq12, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				SearchCellForCellText(runtimeC, nodeC, argC1, argC2, argC3, seq12);
+				cellColNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellColNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				cellRowNumber = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellRowNumber, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				cellSearchColNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellSearchColNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				cellSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cellSearchRowNum, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				SearchCellForCellText(runtime, node, cellColNumber, cellRowNumber, cellSearchColNum, cellSearchRowNum);
 
 				break;
 			default:
@@ -204,21 +174,22 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Variant of up whose second argument is an already built item list. That list is handed
-		/// on as it is, while the other three navigators are wrapped as one-node sequences.
+		/// Variant of ApplyTemplatesCellSearch that takes colNumber first and rowNumber as an already built
+		/// item list. That list is handed on as it is, while the other three navigators are wrapped as
+		/// one-node sequences.
 		/// </summary>
-		static void ApplyTemplatesCellSearchFirstCell (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator first, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> second, global::System.Xml.XPath.XPathNavigator third, global::System.Xml.XPath.XPathNavigator fourth)
+		static void ApplyTemplatesCellSearchFirstCell (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, global::System.Xml.XPath.XPathNavigator colNumber, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> rowNumber, global::System.Xml.XPath.XPathNavigator searchColNum, global::System.Xml.XPath.XPathNavigator searchRowNum)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq1 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq2 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq3 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq4 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq5 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq6 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq7 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq8 = null;
-			System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq9 = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence rowSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence coveredSearchRowNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellColNumber = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellSearchColNum = null;
+			System.Xml.Xsl.Runtime.XmlQueryNodeSequence cellSearchRowNum = null;
 			System.Xml.Xsl.Runtime.ContentIterator iterator = default(System.Xml.Xsl.Runtime.ContentIterator);
 			switch ((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
 				-1 :
@@ -236,42 +207,27 @@ public static partial class SpreadsheetConverter2Oox {
 			{
 
 			case 0:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeA = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeA = node;
-				// For SearchRowForCellText the list goes first, ahead of first, third and fourth. For SearchCellForCellText it goes
-				// second, after first.
-				global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> listA = second;
-				seq1 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq1, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA1 = seq1;
-				seq2 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq2, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argA2 = seq2;
-				seq3 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq3, fourth);
-				SearchRowForCellText(runtimeA, nodeA, listA, argA1, argA2, seq3);
+				// For SearchRowForCellText the list goes first, ahead of colNumber, searchColNum and searchRowNum. For SearchCellForCellText it goes
+				// second, after colNumber.
+				rowColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowColNumber, colNumber);
+				rowSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowSearchColNum, searchColNum);
+				rowSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(rowSearchRowNum, searchRowNum);
+				SearchRowForCellText(runtime, node, rowNumber, rowColNumber, rowSearchColNum, rowSearchRowNum);
 
 				break;
 			case 1:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeB = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeB = node;
-				seq4 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq4, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB1 = seq4;
-				global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> listB = second;
-				seq5 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq5, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argB2 = seq5;
-				seq6 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq6, fourth);
+				coveredColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredColNumber, colNumber);
+				coveredSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredSearchColNum, searchColNum);
+				coveredSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(coveredSearchRowNum, searchRowNum);
 				// The list is passed here in the second slot, unlike the SearchRowForCellText call above.
-				SearchCellForCellText(runtimeB, nodeB, argB1, listB, argB2, seq6);
+				SearchCellForCellText(runtime, node, coveredColNumber, rowNumber, coveredSearchColNum, coveredSearchRowNum);
 
 				break;
 			case 2:
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeC = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeC = node;
-				seq7 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq7, first);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC1 = seq7;
-				global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> listC = second;
-				seq8 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq8, third);
-				System.Xml.Xsl.Runtime.XmlQueryNodeSequence argC2 = seq8;
-				seq9 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq9, fourth);
-				SearchCellForCellText(runtimeC, nodeC, argC1, listC, argC2, seq9);
+				cellColNumber = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellColNumber, colNumber);
+				cellSearchColNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellSearchColNum, searchColNum);
+				cellSearchRowNum = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cellSearchRowNum, searchRowNum);
+				SearchCellForCellText(runtime, node, cellColNumber, rowNumber, cellSearchColNum, cellSearchRowNum);
 
 				break;
 			default:
@@ -297,10 +253,10 @@ public static partial class SpreadsheetConverter2Oox {
 
 		/// <summary>
 		/// Calls WriteOleObject only when the node matches the single name tested here, passing the caller's
-		/// position and parameters. Any other Root or Element node has its children numbered from 1
+		/// position and sheetId. Any other Root or Element node has its children numbered from 1
 		/// and sent to ApplyTemplatesOleObjectChildren. Any other text-like node has its value written out.
 		/// </summary>
-		static void ApplyTemplatesOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters)
+		static void ApplyTemplatesOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> sheetId)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			if (((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
@@ -312,7 +268,7 @@ public static partial class SpreadsheetConverter2Oox {
 			) == 0)
 			{
 				// The position given here is the caller's, not one counted inside this method.
-				WriteOleObject(runtime, node, position, parameters);
+				WriteOleObject(runtime, node, position, sheetId);
 				return;
 			}
 			int count;
@@ -330,7 +286,7 @@ public static partial class SpreadsheetConverter2Oox {
 					// siblings also move the position up. A second element child that follows a
 					// text node gets position 3.
 					count++;
-					// Descendants get ApplyTemplatesOleObjectChildren, not this method, so the caller's parameters are not
+					// Descendants get ApplyTemplatesOleObjectChildren, not this method, so the caller's sheetId is not
 					// passed past this level.
 					ApplyTemplatesOleObjectChildren(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
 				}
@@ -341,7 +297,7 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Same as us, but with no parameters supplied. When the name matches, WriteOleObject gets a one-item
+		/// Same as ApplyTemplatesOleObject, but with no sheetId supplied. When the name matches, WriteOleObject gets a one-item
 		/// sequence that holds an empty string.
 		/// </summary>
 		static void ApplyTemplatesOleObjectChildren (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position)
@@ -356,13 +312,10 @@ public static partial class SpreadsheetConverter2Oox {
 				)
 			) == 0)
 			{
-				System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeArg = runtime;
-				global::System.Xml.XPath.XPathNavigator nodeArg = node;
-				double positionArg = position;
 				// The default is built again at each match. CreateOrReuse gets null here because
 				// sequence is a fresh local in each call.
-				sequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(sequence, (global::System.Xml.XPath.XPathItem)System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-				WriteOleObject(runtimeArg, nodeArg, positionArg, sequence);
+				sequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(sequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+				WriteOleObject(runtime, node, position, sequence);
 				return;
 			}
 			int count;
@@ -386,10 +339,11 @@ public static partial class SpreadsheetConverter2Oox {
 		}
 
 		/// <summary>
-		/// Same logic as us. The matching node gets the caller's position and parameters, and its
+		/// Same logic as ApplyTemplatesOleObject. The matching node gets the caller's position and sheetId, and its
 		/// children are numbered from 1 through ApplyTemplatesOleObjectChildren.
+		/// nextObjectIndex is not read.
 		/// </summary>
-		static void ApplyTemplatesNextOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> parameters, global::System.Xml.XPath.XPathNavigator context)
+		static void ApplyTemplatesNextOleObject (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator node, double position, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathItem> sheetId, global::System.Xml.XPath.XPathNavigator nextObjectIndex)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			if (((node.NodeType != global::System.Xml.XPath.XPathNodeType.Element) ?
@@ -400,7 +354,7 @@ public static partial class SpreadsheetConverter2Oox {
 				)
 			) == 0)
 			{
-				WriteOleObject(runtime, node, position, parameters);
+				WriteOleObject(runtime, node, position, sheetId);
 				return;
 			}
 			int count;
@@ -413,7 +367,7 @@ public static partial class SpreadsheetConverter2Oox {
 				{
 					if (!iterator.MoveNext()) break;
 					count++;
-					// Descendants go through ApplyTemplatesOleObjectChildren and get empty-string defaults, not the parameters
+					// Descendants go through ApplyTemplatesOleObjectChildren and get empty-string defaults, not the sheetId
 					// given to this method.
 					ApplyTemplatesOleObjectChildren(runtime, iterator.Current, System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count));
 				}

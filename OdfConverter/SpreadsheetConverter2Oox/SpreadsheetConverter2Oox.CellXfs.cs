@@ -26,16 +26,16 @@ public static partial class SpreadsheetConverter2Oox {
                 return;
             }
         }
-        output.WriteStartElement("", "xf", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "xf", MainNamespace);
         output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
         // The attribute is opened on the element writer before output is swapped for a result-tree
         // builder. Whatever WriteNumFmtId writes is collected as text and written as the numFmtId value, so
         // WriteNumFmtId must emit only text.
         output.WriteStartAttributeUnchecked("numFmtId");
         XmlQueryOutput elementOutput = output;
-        runtime.StartRtfConstruction("file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl", out output);
+        runtime.StartRtfConstruction(StylesPartXslUri, out output);
         WriteNumFmtId(runtime, contextNode, FileName, numStyleCount, styleNumStyleCount, percentStyleCount, stylePercentStyleCount, currencyStyleCount, styleCurrencyStyleCount, dateStyleCount, styleDateStyleCount, timeStyleCount);
         // EndRtfConstruction restores output to the element writer. The attribute is then closed
         // on the same writer that opened it.
@@ -58,17 +58,15 @@ public static partial class SpreadsheetConverter2Oox {
             // yields just "h".
             if (functions.EqualityOperator(0, hyperlink, trueText)) {
                 output.WriteStartAttribute("table", "post-style-name", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
-                XmlQueryOutput attributeOutput = output;
                 hyperlinkStyleNavigator = SyncToNavigator(hyperlinkStyleNavigator, contextNode);
-                attributeOutput.WriteStringUnchecked(string.Concat(!hyperlinkStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : hyperlinkStyleNavigator.Value, "h"));
+                output.WriteStringUnchecked(string.Concat(!hyperlinkStyleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : hyperlinkStyleNavigator.Value, "h"));
                 output.WriteEndAttribute();
             }
             else {
                 output.WriteStartAttribute("table", "post-style-name", "urn:oasis:names:tc:opendocument:xmlns:table:1.0");
-                XmlQueryOutput attributeOutput = output;
                 styleNavigator = SyncToNavigator(styleNavigator, contextNode);
                 // Without a name attribute the value is an empty string, not an omitted attribute.
-                attributeOutput.WriteStringUnchecked(!styleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : styleNavigator.Value);
+                output.WriteStringUnchecked(!styleNavigator.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6)) ? "" : styleNavigator.Value);
                 output.WriteEndAttribute();
             }
         }
@@ -94,9 +92,9 @@ public static partial class SpreadsheetConverter2Oox {
         for (int index = 0; index < hypMultiLine.Count; index++) {
             multiLineSequence.AddClone(hypMultiLine[index]);
         }
-        styleFontsSequence = XmlQueryNodeSequence.CreateOrReuse(styleFontsSequence, runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
-        hyperlinkIdSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkIdSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkId), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        styleFontsSequence = XmlQueryNodeSequence.CreateOrReuse(styleFontsSequence, runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), StylesPartXslUri));
+        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), StylesPartXslUri));
+        hyperlinkIdSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkIdSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkId), StylesPartXslUri));
         // WriteXfFontAndFill must run before WriteEndElement. It can add attributes and children to this xf only
         // while the element is still open.
         WriteXfFontAndFill(runtime, contextNode, multiLineSequence, FileName, contentFontsCount, styleFontsSequence, contentFillCount, hyperlinkSequence, hyperlinkIdSequence);
@@ -108,9 +106,9 @@ public static partial class SpreadsheetConverter2Oox {
     /// with the parent and default cell style names.
     /// </summary>
     private static void WriteTextStyleRunProperties(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
-        XPathNavigator textStyles = runtime.TextRtfConstruction("textstyles", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator textStyles = runtime.TextRtfConstruction("textstyles", StylesPartXslUri);
         XmlQueryNodeSequence hyperlinkSequence = default(XmlQueryNodeSequence);
-        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        hyperlinkSequence = XmlQueryNodeSequence.CreateOrReuse(hyperlinkSequence, runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), StylesPartXslUri));
         WriteFontProperties(runtime, contextNode, textStyles, parentCellStyleName, defaultCellStyleName, hyperlinkSequence);
     }
 
@@ -127,7 +125,7 @@ public static partial class SpreadsheetConverter2Oox {
         int matchCount = 0;
         // Reads content.xml through the external context. If it cannot be loaded, the
         // automatic-style search is skipped entirely, but the following-sibling step still runs.
-        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", StylesPartXslUri);
         if (content != null) {
             documents.Create(content, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
             while (documents.MoveNext()) {
@@ -142,7 +140,7 @@ public static partial class SpreadsheetConverter2Oox {
                             // The context node's attribute is compared by string value against
                             // each content style name. A missing attribute compares as "", so it
                             // only matches a style whose name is also empty.
-                            if (string.Equals(styleName, runtime.TextRtfConstruction(!contextNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? "" : contextNavigator.Value, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl").Value)) {
+                            if (string.Equals(styleName, runtime.TextRtfConstruction(!contextNavigator.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) ? "" : contextNavigator.Value, StylesPartXslUri).Value)) {
                                 // matchCount numbers the matches from 1 in document order and is
                                 // passed to ApplyTemplatesHyperlinkXf as its position. The first match gets 1, the second
                                 // 2.
@@ -150,7 +148,7 @@ public static partial class SpreadsheetConverter2Oox {
                                 // Every count parameter is converted to a text tree because ApplyTemplatesHyperlinkXf
                                 // takes navigators. The last two "true" trees are fixed flags for
                                 // this call path.
-                                ApplyTemplatesHyperlinkXf(runtime, styles.Current, XsltConvert.ToDouble(matchCount), runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"), runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+                                ApplyTemplatesHyperlinkXf(runtime, styles.Current, XsltConvert.ToDouble(matchCount), runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), StylesPartXslUri), runtime.TextRtfConstruction("true", StylesPartXslUri), runtime.TextRtfConstruction("true", StylesPartXslUri));
                             }
                         }
                     }
@@ -173,19 +171,19 @@ public static partial class SpreadsheetConverter2Oox {
             return;
         }
         XPathNavigator nextCell = nextSiblings.Current;
-        XPathNavigator numStyles = runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator styleNumStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator percentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator stylePercentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator currencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator styleCurrencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator dateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator styleDateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator timeStyles = runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator contentFonts = runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator styleFonts = runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator contentFills = runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
-        XPathNavigator isHyperlink = runtime.TextRtfConstruction("true", "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl");
+        XPathNavigator numStyles = runtime.TextRtfConstruction(XsltConvert.ToString(numStyleCount), StylesPartXslUri);
+        XPathNavigator styleNumStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleNumStyleCount), StylesPartXslUri);
+        XPathNavigator percentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(percentStyleCount), StylesPartXslUri);
+        XPathNavigator stylePercentStyles = runtime.TextRtfConstruction(XsltConvert.ToString(stylePercentStyleCount), StylesPartXslUri);
+        XPathNavigator currencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(currencyStyleCount), StylesPartXslUri);
+        XPathNavigator styleCurrencyStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleCurrencyStyleCount), StylesPartXslUri);
+        XPathNavigator dateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(dateStyleCount), StylesPartXslUri);
+        XPathNavigator styleDateStyles = runtime.TextRtfConstruction(XsltConvert.ToString(styleDateStyleCount), StylesPartXslUri);
+        XPathNavigator timeStyles = runtime.TextRtfConstruction(XsltConvert.ToString(timeStyleCount), StylesPartXslUri);
+        XPathNavigator contentFonts = runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), StylesPartXslUri);
+        XPathNavigator styleFonts = runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), StylesPartXslUri);
+        XPathNavigator contentFills = runtime.TextRtfConstruction(XsltConvert.ToString(contentFillCount), StylesPartXslUri);
+        XPathNavigator isHyperlink = runtime.TextRtfConstruction("true", StylesPartXslUri);
         // If the context node has any descendant matching filter 17, the hyperlink id passed on is
         // increased by one. For example, hyperlinkId 5 becomes "6"; otherwise "5" is passed
         // unchanged.
@@ -199,6 +197,6 @@ public static partial class SpreadsheetConverter2Oox {
         }
         // ApplyTemplatesHyperlinkCell continues the same processing from the next sibling with the same counts. Only the
         // context node and the hyperlink id change from one step to the next.
-        ApplyTemplatesHyperlinkCell(runtime, nextCell, numStyles, styleNumStyles, percentStyles, stylePercentStyles, currencyStyles, styleCurrencyStyles, dateStyles, styleDateStyles, timeStyles, contentFonts, styleFonts, contentFills, isHyperlink, runtime.TextRtfConstruction(nextHyperlinkId, "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl"));
+        ApplyTemplatesHyperlinkCell(runtime, nextCell, numStyles, styleNumStyles, percentStyles, stylePercentStyles, currencyStyles, styleCurrencyStyles, dateStyles, styleDateStyles, timeStyles, contentFonts, styleFonts, contentFills, isHyperlink, runtime.TextRtfConstruction(nextHyperlinkId, StylesPartXslUri));
     }
 }

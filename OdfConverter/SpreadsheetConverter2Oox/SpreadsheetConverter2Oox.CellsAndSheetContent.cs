@@ -6,20 +6,20 @@ public static partial class SpreadsheetConverter2Oox {
     private static void ConvertCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> colNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> rowNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> TableColumnTagNum, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCell, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> MergeCellStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> multilines, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> hyperlinkStyle, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> contentFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> styleFontsCount, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellFormats, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> cellStyles, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> CheckIfConditional, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> pivotCells) {
         System.Xml.Xsl.Runtime.FollowingSiblingIterator siblingIterator = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.Xsl.Runtime.ElementContentIterator childIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
-        System.Xml.XPath.XPathNavigator firstAttrNav = default(System.Xml.XPath.XPathNavigator);
-        System.Xml.XPath.XPathNavigator secondAttrNav = default(System.Xml.XPath.XPathNavigator);
+        System.Xml.XPath.XPathNavigator styleNameNav = default(System.Xml.XPath.XPathNavigator);
+        System.Xml.XPath.XPathNavigator repeatedColumnsNav = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.FollowingSiblingIterator laterSiblingIterator = default(System.Xml.Xsl.Runtime.FollowingSiblingIterator);
         System.Xml.Xsl.Runtime.ContentIterator contentIterator = default(System.Xml.Xsl.Runtime.ContentIterator);
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         // A progress message goes out for each cell before any output is written, so callers can
         // track how far the conversion has got.
-        runtime.SendMessage(System.Xml.Xsl.Runtime.XsltFunctions.OuterXml(runtime.TextRtfConstruction("progress:table:table-cell", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl")));
+        runtime.SendMessage(System.Xml.Xsl.Runtime.XsltFunctions.OuterXml(runtime.TextRtfConstruction("progress:table:table-cell", CellXslUri)));
         // Output is sent to a temporary tree here. WriteColumnTagStyle writes into this tree rather than
         // into the result, and its text is only used as a test further down.
-        runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl", out output);
+        runtime.StartRtfConstruction(CellXslUri, out output);
         // WriteColumnTagStyle takes the column number and the column tag number, with both fixed arguments
         // set to 1.
-        WriteColumnTagStyle(runtime, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), 1, 1, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+        WriteColumnTagStyle(runtime, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), CellXslUri), 1, 1, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), CellXslUri));
         // cellSizeTree holds whatever text WriteColumnTagStyle produced. An empty value means it produced
         // nothing, and that alone does not ask for alignment.
         System.Xml.XPath.XPathNavigator cellSizeTree = runtime.EndRtfConstruction(out output);
@@ -39,17 +39,17 @@ public static partial class SpreadsheetConverter2Oox {
                 addAlignment = true;
             }
             else {
-                firstAttrNav = SyncToNavigator(firstAttrNav, contextNode);
-                // This branch is taken when the attribute is present or when WriteColumnTagStyle gave
+                styleNameNav = SyncToNavigator(styleNameNav, contextNode);
+                // This branch is taken when the cell has a style name or when WriteColumnTagStyle gave
                 // non-empty text.
-                if (firstAttrNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) || !System.String.Equals(cellSizeTree.Value, "")) {
+                if (styleNameNav.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(10)) || !System.String.Equals(cellSizeTree.Value, "")) {
                     double columnValue = System.Xml.Xsl.Runtime.XsltConvert.ToDouble(colNumber);
-                    secondAttrNav = SyncToNavigator(secondAttrNav, contextNode);
+                    repeatedColumnsNav = SyncToNavigator(repeatedColumnsNav, contextNode);
                     // A missing attribute counts as an empty string, which converts to NaN. NaN +
                     // column never equals 256, so alignment is set. When the attribute is present,
                     // only a sum other than 256 sets it: column 250 with a value of 6 gives 256
                     // and adds nothing, while column 250 with 5 gives 255 and sets alignment.
-                    if (columnValue + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(secondAttrNav.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? secondAttrNav.Value : "") != 256) {
+                    if (columnValue + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(repeatedColumnsNav.MoveToAttribute(runtime.GetAtomizedName(128), runtime.GetAtomizedName(10)) ? repeatedColumnsNav.Value : "") != 256) {
                         addAlignment = true;
                     }
                 }
@@ -67,13 +67,13 @@ public static partial class SpreadsheetConverter2Oox {
         if (addAlignment) {
             // The format count is passed twice: once as given and once reduced by one. For
             // example, 12 formats pass 11 and 12.
-            WriteCellElements(runtime, contextNode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction("1", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCell), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCellStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellFormats) - 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(multilines), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(hyperlinkStyle), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(contentFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleFontsCount), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellFormats), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellStyles), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(CheckIfConditional), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(pivotCells), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            WriteCellElements(runtime, contextNode, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellNumber), CellXslUri), runtime.TextRtfConstruction("1", CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(TableColumnTagNum), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCell), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(MergeCellStyle), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellFormats) - 1), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(multilines), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(hyperlinkStyle), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(contentFontsCount), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(styleFontsCount), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellFormats), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(cellStyles), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(CheckIfConditional), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(pivotCells), CellXslUri));
         }
         // All child nodes are handled, whether or not alignment was written. Each one gets the
         // cell's column and row again.
         contentIterator.Create(contextNode);
         while (contentIterator.MoveNext()) {
-            ApplyTemplatesCellContent(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl"));
+            ApplyTemplatesCellContent(runtime, contentIterator.Current, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber), CellXslUri), runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber), CellXslUri));
         }
     }
     /// <summary>
@@ -92,11 +92,11 @@ public static partial class SpreadsheetConverter2Oox {
         }
         // The note number starts at one. With two earlier matches, noteId is "3". With none, it is
         // "1".
-        System.Xml.XPath.XPathNavigator noteId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(noteCount) + 1), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl");
+        System.Xml.XPath.XPathNavigator noteId = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(noteCount) + 1), CellXslUri);
         output.WriteStartElement("pxsi", "commentmark", "urn:lanlebex:xmlns:post-processings:comments");
         output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclarationUnchecked("", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclarationUnchecked("", MainNamespace);
+        output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
         output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
         output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
         output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -107,7 +107,7 @@ public static partial class SpreadsheetConverter2Oox {
         // StartRtfConstruction replaces output. refOutput keeps the writer that has the attribute
         // open, so the cell reference can be written back into it.
         System.Xml.Xsl.Runtime.XmlQueryOutput refOutput = output;
-        runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/cell.xsl", out output);
+        runtime.StartRtfConstruction(CellXslUri, out output);
         WriteColumnLetters(runtime, colNumber);
         // ref is the text WriteColumnLetters gives for the column, followed directly by the row number.
         refOutput.WriteStringUnchecked(System.String.Concat(runtime.EndRtfConstruction(out output).Value, System.Xml.Xsl.Runtime.XsltConvert.ToString(rowNumber)));
@@ -119,10 +119,10 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
         output.WriteStartElement("pxsi", "commentDrawingMark", "urn:lanlebex:xmlns:post-processings:drawings");
-        output.WriteNamespaceDeclarationUnchecked("x", "urn:schemas-microsoft-com:office:excel");
+        output.WriteNamespaceDeclarationUnchecked("x", VmlExcelNamespace);
         output.WriteNamespaceDeclarationUnchecked("xlink", "http://www.w3.org/1999/xlink");
-        output.WriteNamespaceDeclarationUnchecked("", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteNamespaceDeclarationUnchecked("", MainNamespace);
+        output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
         output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
         output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
         output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -132,16 +132,16 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStringUnchecked(noteId.Value);
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        output.WriteStartElementUnchecked("x", "Row", "urn:schemas-microsoft-com:office:excel");
+        output.WriteStartElementUnchecked("x", "Row", VmlExcelNamespace);
         output.StartElementContentUnchecked();
         // Row is written one lower than rowNumber. For example, row 5 becomes 4.
         output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rowNumber) - 1));
-        output.WriteEndElementUnchecked("x", "Row", "urn:schemas-microsoft-com:office:excel");
-        output.WriteStartElementUnchecked("x", "Column", "urn:schemas-microsoft-com:office:excel");
+        output.WriteEndElementUnchecked("x", "Row", VmlExcelNamespace);
+        output.WriteStartElementUnchecked("x", "Column", VmlExcelNamespace);
         output.StartElementContentUnchecked();
         // Column is written unchanged, unlike Row.
         output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(colNumber));
-        output.WriteEndElementUnchecked("x", "Column", "urn:schemas-microsoft-com:office:excel");
+        output.WriteEndElementUnchecked("x", "Column", VmlExcelNamespace);
         output.WriteEndElement();
     }
     /// <summary>
@@ -169,10 +169,10 @@ public static partial class SpreadsheetConverter2Oox {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         // The names collected below are written into a temporary tree. The result, styleFile, is a
         // single string with each name followed by "|", for example "a|b|".
-        runtime.StartRtfConstruction("file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl", out output);
+        runtime.StartRtfConstruction(WorksheetsXslUri, out output);
         // If content.xml cannot be loaded, the navigator is null. In that case styleFile stays
         // empty and the entry is still written.
-        System.Xml.XPath.XPathNavigator contentDocument = runtime.ExternalContext.GetDataSource("content.xml", "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl");
+        System.Xml.XPath.XPathNavigator contentDocument = runtime.ExternalContext.GetDataSource("content.xml", WorksheetsXslUri);
         if (contentDocument != null) {
             bodyIterator.Create(contentDocument, runtime.GetAtomizedName(46), runtime.GetAtomizedName(1));
             while (bodyIterator.MoveNext()) {
@@ -198,19 +198,19 @@ public static partial class SpreadsheetConverter2Oox {
         if (skipIterator.MoveNext()) {
         }
         else {
-            output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
-            output.WriteNamespaceDeclaration("", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-            output.WriteNamespaceDeclaration("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+            output.WriteStartElement("pzip", "entry", ZipNamespace);
+            output.WriteNamespaceDeclaration("", MainNamespace);
+            output.WriteNamespaceDeclaration("r", RelationshipsNamespace);
             output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
             output.WriteNamespaceDeclaration("draw", "urn:oasis:names:tc:opendocument:xmlns:drawing:1.0");
             output.WriteNamespaceDeclaration("xlink", "http://www.w3.org/1999/xlink");
-            output.WriteNamespaceDeclaration("v", "urn:schemas-microsoft-com:vml");
+            output.WriteNamespaceDeclaration("v", VmlNamespace);
             output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
             output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
             output.WriteNamespaceDeclaration("fo", "urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0");
             output.WriteNamespaceDeclaration("svg", "urn:oasis:names:tc:opendocument:xmlns:svg-compatible:1.0");
             output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-            output.WriteStartAttributeUnchecked("pzip", "target", "urn:lanlebex:xmlns:post-processings:zip");
+            output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
             // The entry target follows the sheet id. For example, sheetId 2 gives
             // xl/worksheets/sheet2.xml.
             output.WriteStringUnchecked(System.String.Concat(System.String.Concat("xl/worksheets/sheet", System.Xml.Xsl.Runtime.XsltConvert.ToString(sheetId)), ".xml"));
@@ -246,8 +246,8 @@ public static partial class SpreadsheetConverter2Oox {
                     }
                     else {
                         numberIterator.Create(cellIterator.Current, runtime.GetAtomizedName(54), runtime.GetAtomizedName(30));
-                        // A missing value converts to NaN. NaN passes both the below-zero and
-                        // above-zero tests, so only such values reach the checks that follow.
+                        // Negative and positive values are skipped. A missing value converts to NaN,
+                        // which fails both tests, so only zero and NaN reach the checks that follow.
                         double numberValue = System.Xml.Xsl.Runtime.XsltConvert.ToDouble(numberIterator.MoveNext() ? numberIterator.Current.Value : "");
                         if (numberValue < 0) {
                             continue;
@@ -294,7 +294,7 @@ public static partial class SpreadsheetConverter2Oox {
             }
             // With a first cell number of 10 and 3 counted cells, the next sibling starts at 13
             // and receives sheet id + 1.
-            InsertNextSheetContent(runtime, nextSibling, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(firstCellNumber + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellCount)), "file:///d:/dev/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/worksheets.xsl"), System.Xml.Xsl.Runtime.XsltConvert.ToDouble(sheetId) + 1, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
+            InsertNextSheetContent(runtime, nextSibling, runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(firstCellNumber + System.Xml.Xsl.Runtime.XsltConvert.ToDouble(cellCount)), WorksheetsXslUri), System.Xml.Xsl.Runtime.XsltConvert.ToDouble(sheetId) + 1, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
         }
     }
 }

@@ -14,7 +14,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// hidden for table:visibility="collapse" and outlineLevel for the table:table-column-group
     /// elements around the column. Everything comes from the column itself.
     /// </summary>
-    private static void WriteColumnAttributes(XmlQueryRuntime runtime, XPathNavigator contextNode, string position, double size, IList<XPathItem> table) {
+    private static void WriteColumnAttributes(XmlQueryRuntime runtime, XPathNavigator contextNode, string firstColumn, double repeatCount, IList<XPathItem> table) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNameNav = null, root = null, nameNav = null, familyNav = null, widthNav = null, visibilityNav = null, ancestor = null;
         ElementContentIterator contentIterator = default(ElementContentIterator);
@@ -87,7 +87,7 @@ public static partial class SpreadsheetConverter2Oox {
         while (table.MoveToParent() && !(table.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(table, 11, 10))) { }
         double first = ColumnsBefore(runtime, table, contextNode) + 1;
         double repeat = ColumnsRepeated(runtime, contextNode);
-        output.WriteStartElement("", "col", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "col", MainNamespace);
         output.WriteStartAttributeUnchecked("min");
         output.WriteStringUnchecked(XsltConvert.ToString(first));
         output.WriteEndAttributeUnchecked();

@@ -23,7 +23,7 @@ public static partial class SpreadsheetConverter2Oox {
         runtime.StartRtfConstruction(CellXslUri, out output);
         IsColumn256Collapsed(runtime, firstColumn, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", CellXslUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("false", CellXslUri)));
         XPathNavigator lastCollapsed = runtime.EndRtfConstruction(out output);
-        output.WriteStartElement("", "cols", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "cols", MainNamespace);
         childIterator.Create(contextNode);
         while (childIterator.MoveNext()) {
             XPathNavigator child = childIterator.Current;
@@ -40,7 +40,7 @@ public static partial class SpreadsheetConverter2Oox {
                 lastColumn = SyncToNavigator(lastColumn, columnIterator.Current);
             }
             if (total < 16384) {
-                output.WriteStartElement("", "col", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "col", MainNamespace);
                 output.WriteStartAttributeUnchecked("min");
                 output.WriteStringUnchecked(XsltConvert.ToString(total + 1));
                 output.WriteEndAttributeUnchecked();
@@ -75,10 +75,10 @@ public static partial class SpreadsheetConverter2Oox {
     /// it (Tag). The entry stands for every column up to the next entry, so the repetitions take no
     /// entries of their own.
     /// </summary>
-    private static void WriteRepeatedColumnTag(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator repeat, IList<XPathItem> colNumber, XPathNavigator endTag, XPathNavigator Tag, double position) {
+    private static void WriteRepeatedColumnTag(XmlQueryRuntime runtime, XPathNavigator column, XPathNavigator repeat, IList<XPathItem> colNumber, XPathNavigator endTag, XPathNavigator Tag, double position) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator navStyleName = null;
-        navStyleName = SyncToNavigator(navStyleName, navLow);
+        navStyleName = SyncToNavigator(navStyleName, column);
         output.WriteStringUnchecked("K" + XsltConvert.ToString(colNumber) + ":" + (navStyleName.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(10)) ? navStyleName.Value : "") + ";" + Tag.Value);
     }
 
@@ -87,7 +87,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// sheet's default format, so its entry "K&lt;colNumber&gt;:;" names no style; it still ends
     /// the style of the columns before it (Tag).
     /// </summary>
-    private static void WriteDefaultColumnTag(XmlQueryRuntime runtime, XPathNavigator navLow, XPathNavigator colNumber, XPathNavigator endTag, XPathNavigator Tag, XPathNavigator position) {
+    private static void WriteDefaultColumnTag(XmlQueryRuntime runtime, XPathNavigator column, XPathNavigator colNumber, XPathNavigator endTag, XPathNavigator Tag, XPathNavigator position) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStringUnchecked("K" + colNumber.Value + ":;" + Tag.Value);
     }
@@ -116,10 +116,10 @@ public static partial class SpreadsheetConverter2Oox {
     /// 1/256, as SpreadsheetML counts widths with the cell padding in. NaN for other text.
     /// </summary>
     private static double ColumnWidth(string length) {
-        int unit = length.Length;
-        while (unit > 0 && Char.IsLetter(length[unit - 1])) unit--;
-        double inches = XsltConvert.ToDouble(length.Substring(0, unit));
-        switch (length.Substring(unit)) {
+        int unitStart = length.Length;
+        while (unitStart > 0 && Char.IsLetter(length[unitStart - 1])) unitStart--;
+        double inches = XsltConvert.ToDouble(length.Substring(0, unitStart));
+        switch (length.Substring(unitStart)) {
             case "in": break;
             case "cm": inches = inches / 2.54; break;
             case "mm": inches = inches / 25.4; break;

@@ -254,10 +254,10 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// The relationships of drawing key0: its shapes refer to no other part, so the list is
+    /// The relationships of drawing drawingNumber: its shapes refer to no other part, so the list is
     /// empty.
     /// </summary>
-    private static void WriteEmptyDrawingRelationships(XmlQueryRuntime runtime, XPathNavigator root, double key0) {
+    private static void WriteEmptyDrawingRelationships(XmlQueryRuntime runtime, XPathNavigator root, double drawingNumber) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElement("", "Relationships", PackageRelationshipsNamespace);
         output.WriteEndElement();

@@ -59,8 +59,8 @@ public static partial class SpreadsheetConverter2Oox {
 		refErrorNav = SyncToNavigator(refErrorNav, context);
 		// A plain substring test. The marker can sit anywhere in the attribute and still match.
 		if (XsltFunctions.Contains(!refErrorNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : refErrorNav.Value, ".$#REF!$#REF!")) {
-			output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-			output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+			output.WriteStartElement("", "formula", MainNamespace);
+			output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
 			output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 			output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 			output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -75,8 +75,8 @@ public static partial class SpreadsheetConverter2Oox {
 			trueFormulaNav = SyncToNavigator(trueFormulaNav, context);
 			// A matching condition gets one empty formula element with no operand text.
 			if (XsltFunctions.Contains(!trueFormulaNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : trueFormulaNav.Value, "is-true-formula")) {
-				output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-				output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+				output.WriteStartElement("", "formula", MainNamespace);
+				output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
 				output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 				output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 				output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -92,8 +92,8 @@ public static partial class SpreadsheetConverter2Oox {
 				// taken by the equal branch before "between" is tested.
 				lessEqualNav = SyncToNavigator(lessEqualNav, context);
 				if (XsltFunctions.Contains(!lessEqualNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualNav.Value, "<=")) {
-					output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-					output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+					output.WriteStartElement("", "formula", MainNamespace);
+					output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 					output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 					output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 					output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -120,8 +120,8 @@ public static partial class SpreadsheetConverter2Oox {
 							lessEqualIsZero = !(lessEqualNumber < 0) && !(lessEqualNumber > 0);
 						}
 					}
-					// Only operands that are nonzero numbers are passed to the translator. Zero and
-					// non-numeric operands take the reference-or-literal path, as with "<".
+					// Nonzero numbers, and an operand that is exactly a quote or "[", are passed to the
+					// translator. Zero and non-numeric operands take the reference-or-literal path, as with "<".
 					if (!lessEqualIsZero) {
 						lessEqualValueNav = SyncToNavigator(lessEqualValueNav, context);
 						string lessEqualValue = XsltFunctions.SubstringAfter(!lessEqualValueNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessEqualValueNav.Value, "<=");
@@ -153,8 +153,8 @@ public static partial class SpreadsheetConverter2Oox {
 					lessNav = SyncToNavigator(lessNav, context);
 					// Reached only when "<=" is absent, so here "<" means strictly less than.
 					if (XsltFunctions.Contains(!lessNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : lessNav.Value, "<")) {
-						output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-						output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+						output.WriteStartElement("", "formula", MainNamespace);
+						output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 						output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 						output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 						output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -209,8 +209,8 @@ public static partial class SpreadsheetConverter2Oox {
 						// Reached only when neither "<=" nor "<" is present.
 						greaterEqualNav = SyncToNavigator(greaterEqualNav, context);
 						if (XsltFunctions.Contains(!greaterEqualNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterEqualNav.Value, ">=")) {
-							output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-							output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+							output.WriteStartElement("", "formula", MainNamespace);
+							output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 							output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 							output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 							output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -260,8 +260,8 @@ public static partial class SpreadsheetConverter2Oox {
 							// Reached only when ">=" is absent, so ">" here is strictly greater
 							// than.
 							if (XsltFunctions.Contains(!greaterNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : greaterNav.Value, ">")) {
-								output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-								output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+								output.WriteStartElement("", "formula", MainNamespace);
+								output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 								output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 								output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 								output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -336,8 +336,8 @@ public static partial class SpreadsheetConverter2Oox {
 								// Must precede the "=" test, because every "!=" condition also
 								// contains "=".
 								if (XsltFunctions.Contains(!notEqualNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : notEqualNav.Value, "!=")) {
-									output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-									output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+									output.WriteStartElement("", "formula", MainNamespace);
+									output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 									output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 									output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 									output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -379,8 +379,8 @@ public static partial class SpreadsheetConverter2Oox {
 									// the "between" test, a between condition that happens to
 									// contain "=" is handled here as an equality.
 									if (XsltFunctions.Contains(!equalNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : equalNav.Value, "=")) {
-										output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-										output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+										output.WriteStartElement("", "formula", MainNamespace);
+										output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 										output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 										output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 										output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -455,8 +455,8 @@ public static partial class SpreadsheetConverter2Oox {
 											// in the attribute, so the first DATE argument list
 											// must itself contain no comma.
 											if (XsltFunctions.Contains(!betweenDateNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : betweenDateNav.Value, "DATE")) {
-												output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-												output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+												output.WriteStartElement("", "formula", MainNamespace);
+												output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
 												output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 												output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 												output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -472,8 +472,8 @@ public static partial class SpreadsheetConverter2Oox {
 												// cut is made at the comma.
 												output.WriteStringUnchecked(XsltFunctions.Translate(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(!betweenDateStartNav.MoveToAttribute(runtime.GetAtomizedName(204), runtime.GetAtomizedName(6)) ? "" : betweenDateStartNav.Value, "("), ","), ";", ","));
 												output.WriteEndElement();
-												output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-												output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+												output.WriteStartElement("", "formula", MainNamespace);
+												output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
 												output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 												output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 												output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -490,8 +490,8 @@ public static partial class SpreadsheetConverter2Oox {
 												output.WriteEndElement();
 											}
 											else {
-												output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-												output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+												output.WriteStartElement("", "formula", MainNamespace);
+												output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 												output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 												output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 												output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -539,8 +539,8 @@ public static partial class SpreadsheetConverter2Oox {
 												// repeats the same test on the same text, so both
 												// bounds always take the same path, translated or
 												// raw.
-												output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-												output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+												output.WriteStartElement("", "formula", MainNamespace);
+												output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 												output.WriteNamespaceDeclaration("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 												output.WriteNamespaceDeclaration("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 												output.WriteNamespaceDeclaration("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
@@ -581,8 +581,8 @@ public static partial class SpreadsheetConverter2Oox {
 											// Any condition with no recognized operator still
 											// produces exactly one formula element, left empty, so
 											// there is always an element for it.
-											output.WriteStartElement("", "formula", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-											output.WriteNamespaceDeclarationUnchecked("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+											output.WriteStartElement("", "formula", MainNamespace);
+											output.WriteNamespaceDeclarationUnchecked("pzip", ZipNamespace);
 											output.WriteNamespaceDeclarationUnchecked("config", "urn:oasis:names:tc:opendocument:xmlns:config:1.0");
 											output.WriteNamespaceDeclarationUnchecked("text", "urn:oasis:names:tc:opendocument:xmlns:text:1.0");
 											output.WriteNamespaceDeclarationUnchecked("style", "urn:oasis:names:tc:opendocument:xmlns:style:1.0");
