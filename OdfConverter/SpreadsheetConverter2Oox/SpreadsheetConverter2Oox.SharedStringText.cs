@@ -21,16 +21,16 @@ public static partial class SpreadsheetConverter2Oox {
             return;
         }
 
-        XPathNavigator var = runtime.TextRtfConstruction(current.Value, SharedStringsXslUri);
+        XPathNavigator text = runtime.TextRtfConstruction(current.Value, SharedStringsXslUri);
         // The escaping pass runs only when "_x" occurs; plain text is written directly.
-        if (XsltFunctions.Contains(var.Value, "_x")) {
-            XmlQueryRuntime var_1 = runtime;
-            XPathNavigator var_2 = runtime.TextRtfConstruction(var.Value, SharedStringsXslUri);
-            XmlQueryItemSequence var_3 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
-            WriteEscapedHexCodes(var_1, var_2, var_3);
+        if (XsltFunctions.Contains(text.Value, "_x")) {
+            XmlQueryRuntime escapeRuntime = runtime;
+            XPathNavigator value = runtime.TextRtfConstruction(text.Value, SharedStringsXslUri);
+            XmlQueryItemSequence result = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+            WriteEscapedHexCodes(escapeRuntime, value, result);
             return;
         }
-        output.WriteString(var.Value);
+        output.WriteString(text.Value);
     }
 
     /// <summary>
@@ -79,8 +79,8 @@ public static partial class SpreadsheetConverter2Oox {
     /// </summary>
     private static void WriteStyledParagraphBreak(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteStartElement("", "r", MainNamespace);
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
 
         ElementContentIterator children = new ElementContentIterator();
@@ -103,17 +103,17 @@ public static partial class SpreadsheetConverter2Oox {
             for (int i = 0; i < styles.Count; i++) {
                 // Both ancestor values are recomputed per style node; they depend only on element,
                 // not on the style.
-                XPathNavigator firstAncestorValue = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 9, 20), SharedStringsXslUri);
-                XPathNavigator secondAncestorValue = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 42, 133), SharedStringsXslUri);
+                XPathNavigator cellStyleName = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 9, 20), SharedStringsXslUri);
+                XPathNavigator defaultCellStyleName = runtime.TextRtfConstruction(FirstAncestorAttributeValue(runtime, element, 42, 133), SharedStringsXslUri);
                 if (matched) {
-                    ApplyTemplatesTextStyleWithHyperlink(runtime, styles[i], firstAncestorValue, secondAncestorValue, runtime.TextRtfConstruction("true", SharedStringsXslUri));
+                    ApplyTemplatesTextStyleWithHyperlink(runtime, styles[i], cellStyleName, defaultCellStyleName, runtime.TextRtfConstruction("true", SharedStringsXslUri));
                 } else {
-                    ApplyTemplatesTextStyleNoHyperlink(runtime, styles[i], firstAncestorValue, secondAncestorValue);
+                    ApplyTemplatesTextStyleNoHyperlink(runtime, styles[i], cellStyleName, defaultCellStyleName);
                 }
             }
         }
 
-        output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "t", MainNamespace);
         // xml:space="preserve" keeps the lone carriage return from being dropped as whitespace.
         output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
         output.WriteStringUnchecked("preserve");
@@ -199,7 +199,7 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Gathers style nodes from j, k and l for the element's style name; duplicates are removed and
+    /// Gathers style nodes from KeyStyleByName, KeyStyleByNameSecond and KeyStyleByNameThird for the element's style name; duplicates are removed and
     /// results are in document order. Without the style attribute the list is empty.
     /// </summary>
     private static IList<XPathNavigator> CollectStyleNodes(XmlQueryRuntime runtime, XPathNavigator element) {

@@ -31,7 +31,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// </summary>
     private static void WriteSharedStringsRelationship(XmlQueryRuntime runtime) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "Relationship", "http://schemas.openxmlformats.org/package/2006/relationships");
+        output.WriteStartElement("", "Relationship", PackageRelationshipsNamespace);
         output.WriteStartAttributeUnchecked("Id");
         output.WriteStringUnchecked("rIdSharedStrings");
         output.WriteEndAttributeUnchecked();
@@ -45,9 +45,9 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Writes the xl/sharedStrings.xml entry: one ApplyTemplatesSheetRowRepeat per text cell that InsertSheetContent counts
+    /// Writes the xl/sharedStrings.xml entry: one si per text cell that InsertSheetContent counts
     /// (IsSharedStringCell, booleans included), over the tables in document order, so that the
-    /// running count a sheet cell carries is the position of its ApplyTemplatesSheetRowRepeat. A cell whose text has a
+    /// running count a sheet cell carries is the position of its si. A cell whose text has a
     /// text:span becomes rich text: its paragraphs go through mode ApplyTemplatesRichText, which writes runs. Any other
     /// cell gets one t, its paragraphs going through mode ApplyTemplatesPlainText; a paragraph after the first starts
     /// with a line break in both modes.
@@ -61,11 +61,11 @@ public static partial class SpreadsheetConverter2Oox {
         DescendantIterator spanIterator = default(DescendantIterator);
         ElementContentIterator paragraphIterator = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("pzip", "entry", "urn:lanlebex:xmlns:post-processings:zip");
-        output.WriteStartAttributeUnchecked("pzip", "target", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteStartElement("pzip", "entry", ZipNamespace);
+        output.WriteStartAttributeUnchecked("pzip", "target", ZipNamespace);
         output.WriteStringUnchecked("xl/sharedStrings.xml");
         output.WriteEndAttributeUnchecked();
-        output.WriteStartElement("", "sst", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "sst", MainNamespace);
         // Without content.xml the part holds an empty sst, as no sheet then refers to it.
         XPathNavigator content = runtime.ExternalContext.GetDataSource("content.xml", SharedStringsXslUri);
         if (content != null) {
@@ -89,7 +89,7 @@ public static partial class SpreadsheetConverter2Oox {
                                 while (!rich && spanIterator.MoveNext()) {
                                     rich = runtime.IsQNameEqual(spanIterator.Current, 81, 30);
                                 }
-                                output.WriteStartElement("", "si", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                                output.WriteStartElement("", "si", MainNamespace);
                                 // Only the paragraphs are converted; an annotation in the cell
                                 // belongs to the comments part.
                                 if (rich) {
@@ -99,7 +99,7 @@ public static partial class SpreadsheetConverter2Oox {
                                     }
                                 }
                                 else {
-                                    output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                                    output.WriteStartElement("", "t", MainNamespace);
                                     output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
                                     output.WriteStringUnchecked("preserve");
                                     output.WriteEndAttributeUnchecked();
@@ -129,7 +129,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The text template of mode ApplyTemplatesRichText: text whose parent is a paragraph, link, span or annotation
-    /// becomes a run of its own without run properties, its text written (and escaped) by ie.
+    /// becomes a run of its own without run properties, its text written (and escaped) by WriteParagraphText.
     /// Text anywhere else writes nothing.
     /// </summary>
     private static void WriteParagraphTextRun(XmlQueryRuntime runtime, XPathNavigator node) {
@@ -138,10 +138,10 @@ public static partial class SpreadsheetConverter2Oox {
         if (!string.Equals(parentName, "text:p") && !string.Equals(parentName, "text:a") && !string.Equals(parentName, "text:span") && !string.Equals(parentName, "office:annotation")) {
             return;
         }
-        output.WriteStartElement("", "r", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
-        output.WriteNamespaceDeclaration("pzip", "urn:lanlebex:xmlns:post-processings:zip");
+        output.WriteStartElement("", "r", MainNamespace);
+        output.WriteNamespaceDeclaration("pzip", ZipNamespace);
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-        output.WriteStartElement("", "t", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "t", MainNamespace);
         // xml:space="preserve" keeps the spaces around the words next to the other runs.
         output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
         output.WriteStringUnchecked("preserve");
@@ -201,69 +201,69 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The "style" key: the style:style elements of the context's document whose style:name is
-    /// key0. The index is built on first use for this root and cached under id 1.
+    /// styleName. The index is built on first use for this root and cached under id 1.
     /// </summary>
-    private static IList<XPathNavigator> KeyStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        XmlILIndex ind;
-        if (!runtime.FindIndex(root, 1, out ind)) {
-            DescendantIterator docOrderDistinct = default(DescendantIterator);
+    private static IList<XPathNavigator> KeyStyleByName(XmlQueryRuntime runtime, XPathNavigator root, string styleName) {
+        XmlILIndex index;
+        if (!runtime.FindIndex(root, 1, out index)) {
+            DescendantIterator styleIterator = default(DescendantIterator);
             XPathNavigator nav = default(XPathNavigator), attrNav = default(XPathNavigator);
             nav = SyncToNavigator(nav, root);
             nav.MoveToRoot();
-            docOrderDistinct.Create(nav, runtime.GetNameFilter(8), false);
-            while (docOrderDistinct.MoveNext()) {
-                attrNav = SyncToNavigator(attrNav, docOrderDistinct.Current);
+            styleIterator.Create(nav, runtime.GetNameFilter(8), false);
+            while (styleIterator.MoveNext()) {
+                attrNav = SyncToNavigator(attrNav, styleIterator.Current);
                 if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(6))) {
-                    ind.Add(attrNav.Value, docOrderDistinct.Current);
+                    index.Add(attrNav.Value, styleIterator.Current);
                 }
             }
-            runtime.AddNewIndex(root, 1, ind);
+            runtime.AddNewIndex(root, 1, index);
         }
-        return ind.Lookup(key0);
+        return index.Lookup(styleName);
     }
 
     /// <summary>
-    /// Same definition as j, whose index serves it.
+    /// Same definition as KeyStyleByName, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> KeyStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return KeyStyleByName(runtime, root, key0);
+    private static IList<XPathNavigator> KeyStyleByNameSecond(XmlQueryRuntime runtime, XPathNavigator root, string styleName) {
+        return KeyStyleByName(runtime, root, styleName);
     }
 
     /// <summary>
-    /// Same definition as j, whose index serves it.
+    /// Same definition as KeyStyleByName, whose index serves it.
     /// </summary>
-    private static IList<XPathNavigator> KeyStyleByNameThird(XmlQueryRuntime runtime, XPathNavigator root, string key0) {
-        return KeyStyleByName(runtime, root, key0);
+    private static IList<XPathNavigator> KeyStyleByNameThird(XmlQueryRuntime runtime, XPathNavigator root, string styleName) {
+        return KeyStyleByName(runtime, root, styleName);
     }
 
     /// <summary>
     /// The text-style mode (as ApplyTemplatesTextStyleWithHyperlink) with the cell's style name and default cell style name only: a
     /// style:style goes to WriteStyleRunProperties with hyperlink "false", its text-properties to ConvertRunTextProperties.
     /// </summary>
-    private static void ApplyTemplatesTextStyleNoHyperlink(XmlQueryRuntime runtime, XPathNavigator _input, XPathNavigator d0Position, XPathNavigator d1Param) {
+    private static void ApplyTemplatesTextStyleNoHyperlink(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator cellStyleName, XPathNavigator defaultCellStyleName) {
         XmlQueryOutput output = runtime.Output;
-        switch (_input.NodeType == XPathNodeType.Element
-          ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
-            : (runtime.IsQNameEqual(_input, 17, 6) ? 2 : -1))
+        switch (current.NodeType == XPathNodeType.Element
+          ? (runtime.IsQNameEqual(current, 82, 6) ? 3
+            : (runtime.IsQNameEqual(current, 17, 6) ? 2 : -1))
           : -1)
         {
             case 2: {
-                WriteStyleRunProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                WriteStyleRunProperties(runtime, current, XmlQueryNodeSequence.CreateOrReuse(null, cellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
                 return;
             }
             case 3: {
-                ConvertRunTextProperties(runtime, _input, XmlQueryNodeSequence.CreateOrReuse(null, d0Position), XmlQueryNodeSequence.CreateOrReuse(null, d1Param), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                ConvertRunTextProperties(runtime, current, XmlQueryNodeSequence.CreateOrReuse(null, cellStyleName), XmlQueryNodeSequence.CreateOrReuse(null, defaultCellStyleName), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                 return;
             }
             default: {
-                if (0 == ((1 << (int)_input.NodeType) & 508)) {
+                if (0 == ((1 << (int)current.NodeType) & 508)) {
                     ContentIterator children = new ContentIterator();
-                    children.Create(_input);
+                    children.Create(current);
                     while (children.MoveNext())
                         ApplyTemplatesTextStyleChildren(runtime, children.Current);
                 }
-                else if (0 == ((1 << (int)_input.NodeType) & 395))
-                    output.WriteString(_input.Value);
+                else if (0 == ((1 << (int)current.NodeType) & 395))
+                    output.WriteString(current.Value);
                 break;
             }
         }
@@ -273,30 +273,30 @@ public static partial class SpreadsheetConverter2Oox {
     /// The parameterless form of the text-style mode, for nodes that the built-in rules reach:
     /// every parameter takes its default.
     /// </summary>
-    private static void ApplyTemplatesTextStyleChildren(XmlQueryRuntime runtime, XPathNavigator _input) {
+    private static void ApplyTemplatesTextStyleChildren(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
-        switch (_input.NodeType == XPathNodeType.Element
-          ? (runtime.IsQNameEqual(_input, 82, 6) ? 3
-            : (runtime.IsQNameEqual(_input, 17, 6) ? 2 : -1))
+        switch (current.NodeType == XPathNodeType.Element
+          ? (runtime.IsQNameEqual(current, 82, 6) ? 3
+            : (runtime.IsQNameEqual(current, 17, 6) ? 2 : -1))
           : -1)
         {
             case 2: {
-                WriteStyleRunProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
+                WriteStyleRunProperties(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("false", 1, runtime)));
                 return;
             }
             case 3: {
-                ConvertRunTextProperties(runtime, _input, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
+                ConvertRunTextProperties(runtime, current, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                 return;
             }
             default: {
-                if (0 == ((1 << (int)_input.NodeType) & 508)) {
+                if (0 == ((1 << (int)current.NodeType) & 508)) {
                     ContentIterator children = new ContentIterator();
-                    children.Create(_input);
+                    children.Create(current);
                     while (children.MoveNext())
                         ApplyTemplatesTextStyleChildren(runtime, children.Current);
                 }
-                else if (0 == ((1 << (int)_input.NodeType) & 395))
-                    output.WriteString(_input.Value);
+                else if (0 == ((1 << (int)current.NodeType) & 395))
+                    output.WriteString(current.Value);
                 break;
             }
         }
@@ -309,7 +309,7 @@ public static partial class SpreadsheetConverter2Oox {
     private static void WriteStyleRunProperties(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathItem> parentCellStyleName, IList<XPathItem> defaultCellStyleName, IList<XPathItem> hyperlink) {
         ElementContentIterator properties = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "rPr", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "rPr", MainNamespace);
         properties.Create(context, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
         while (properties.MoveNext()) {
             ApplyTemplatesTextStyleWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), TextStylesXslUri));

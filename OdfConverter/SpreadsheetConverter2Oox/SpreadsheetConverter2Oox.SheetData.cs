@@ -25,7 +25,7 @@ public static partial class SpreadsheetConverter2Oox {
     /// </summary>
     private static void WriteWorksheet(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, XPathNavigator styleFile) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "worksheet", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "worksheet", MainNamespace);
         InsertColumns(runtime, contextNode);
         ApplyTemplatesSheetWithTableParams(runtime, contextNode, XsltConvert.ToDouble(cellNumber), XsltConvert.ToDouble(sheetId), runtime.TextRtfConstruction(XsltConvert.ToString(multilines), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlinkStyle), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(contentFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(styleFontsCount), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellFormats), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(cellStyles), WorksheetsXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(CheckIfConditional), WorksheetsXslUri));
         // After sheetData, in the worksheet's child order: sortState, mergeCells, then conditionalFormatting.
@@ -51,7 +51,7 @@ public static partial class SpreadsheetConverter2Oox {
     private static void WriteSheetData(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> cellNumber, IList<XPathItem> sheetId, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator empty = runtime.TextRtfConstruction("", WorksheetsXslUri);
-        output.WriteStartElement("", "sheetData", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+        output.WriteStartElement("", "sheetData", MainNamespace);
         XPathNavigator firstRow = NextRowOfTable(runtime, contextNode, contextNode);
         if (firstRow != null) {
             ApplyTemplatesWithSheetParams(runtime, firstRow, runtime.TextRtfConstruction("1", WorksheetsXslUri), cellNumber, sheetId, empty, ColumnTags(runtime, contextNode), empty, empty, empty, empty, empty, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, empty);
@@ -65,8 +65,11 @@ public static partial class SpreadsheetConverter2Oox {
     /// repeatIndex says which repetition this is (1 when empty). The next repetition goes back to
     /// this template, then the next row of the table follows with the row number advanced by the
     /// repetitions and the shared-string index advanced by the row's counted text cells.
+    /// unusedRowParam1, unusedRowParam2 and unusedCellParam hold only placeholder text (an empty
+    /// string or "xml") in every call: the first two only go on to the next repetition, the third
+    /// also to the cells.
     /// </summary>
-    private static void ConvertRow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> rowParam7, IList<XPathItem> rowParam8, IList<XPathItem> rowParam9, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+    private static void ConvertRow(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> unusedRowParam1, IList<XPathItem> unusedRowParam2, IList<XPathItem> unusedCellParam, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator repeatNav = null;
         ElementContentIterator cellIterator = default(ElementContentIterator);
@@ -88,7 +91,7 @@ public static partial class SpreadsheetConverter2Oox {
             if (IsSharedStringCell(runtime, cellIterator.Current)) countedCells++;
         }
         if (hasContent) {
-            output.WriteStartElement("", "row", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "row", MainNamespace);
             output.WriteStartAttributeUnchecked("r");
             output.WriteStringUnchecked(XsltConvert.ToString(row));
             output.WriteEndAttributeUnchecked();
@@ -99,11 +102,11 @@ public static partial class SpreadsheetConverter2Oox {
             ApplyTemplatesOutlineLevel(runtime, contextNode, none, none, none, none, none);
             firstCell = NextCellOfRow(runtime, contextNode, true);
             if (firstCell != null) {
-                ApplyTemplatesSheetWithCellParams(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), rowParam9, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+                ApplyTemplatesSheetWithCellParams(runtime, firstCell, runtime.TextRtfConstruction("0", CellXslUri), rowNumber, cellNumber, ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), unusedCellParam, ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
             }
             output.WriteEndElement();
             if (instance < repeat) {
-                ApplyTemplatesSheetRowRepeat(runtime, contextNode, runtime.TextRtfConstruction(XsltConvert.ToString(row + 1), WorksheetsXslUri), ToNavigator(runtime, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(instance + 1, 2, runtime)), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, rowParam7), ToNavigator(runtime, rowParam8), rowParam9, ToNavigator(runtime, tableId), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
+                ApplyTemplatesSheetRowRepeat(runtime, contextNode, runtime.TextRtfConstruction(XsltConvert.ToString(row + 1), WorksheetsXslUri), ToNavigator(runtime, cellNumber), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(instance + 1, 2, runtime)), ToNavigator(runtime, TableColumnTagNum), ToNavigator(runtime, MergeCell), ToNavigator(runtime, MergeCellStyle), ToNavigator(runtime, unusedRowParam1), ToNavigator(runtime, unusedRowParam2), unusedCellParam, ToNavigator(runtime, tableId), ToNavigator(runtime, multilines), ToNavigator(runtime, hyperlinkStyle), ToNavigator(runtime, contentFontsCount), ToNavigator(runtime, styleFontsCount), ToNavigator(runtime, cellFormats), ToNavigator(runtime, cellStyles), ToNavigator(runtime, CheckIfConditional), ToNavigator(runtime, pivotCells));
                 return;
             }
         }
@@ -186,7 +189,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
         double format = CellFormatIndex(runtime, styleName, XsltConvert.ToDouble(cellFormats.Value));
         for (double k = 0; k < repeat; k++) {
-            output.WriteStartElement("", "c", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+            output.WriteStartElement("", "c", MainNamespace);
             output.WriteStartAttributeUnchecked("r");
             XmlQueryOutput refOutput = output;
             runtime.StartRtfConstruction(CellXslUri, out output);
@@ -204,7 +207,7 @@ public static partial class SpreadsheetConverter2Oox {
                 output.WriteEndAttributeUnchecked();
             }
             if (value.Length != 0) {
-                output.WriteStartElement("", "v", "http://schemas.openxmlformats.org/spreadsheetml/2006/main");
+                output.WriteStartElement("", "v", MainNamespace);
                 output.WriteString(value);
                 output.WriteEndElement();
             }
@@ -262,22 +265,22 @@ public static partial class SpreadsheetConverter2Oox {
     private static void ApplyTemplatesSheet(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
         ContentIterator children = default(ContentIterator);
-        IList<XPathItem> e = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
+        IList<XPathItem> empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime));
         if (current.NodeType == XPathNodeType.Element) {
             if (runtime.IsQNameEqual(current, 11, 10)) {
-                WriteSheetData(runtime, current, e, e, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)), e, e, e, e, e, e, e);
+                WriteSheetData(runtime, current, empty, empty, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)), empty, empty, empty, empty, empty, empty, empty);
                 return;
             }
             if (runtime.IsQNameEqual(current, 19, 10) || runtime.IsQNameEqual(current, 77, 10)) {
-                ConvertCellAndNext(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                ConvertCellAndNext(runtime, current, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty);
                 return;
             }
             if (runtime.IsQNameEqual(current, 44, 10)) {
-                ConvertRow(runtime, current, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e);
+                ConvertRow(runtime, current, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty, empty);
                 return;
             }
             if (runtime.IsQNameEqual(current, 134, 10)) {
-                SkipSheetColumn(runtime, current, e, e);
+                SkipSheetColumn(runtime, current, empty, empty);
                 return;
             }
         }
@@ -306,21 +309,21 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>Rules of the sheet mode that no name test selects; they convert as the row template ConvertRow does.</summary>
-    private static void ConvertRowLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
-        ConvertRow(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    private static void ConvertRowLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> unusedRowParam1, IList<XPathItem> unusedRowParam2, IList<XPathItem> unusedCellParam, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        ConvertRow(runtime, contextNode, rowNumber, cellNumber, repeatIndex, TableColumnTagNum, MergeCell, MergeCellStyle, unusedRowParam1, unusedRowParam2, unusedCellParam, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
     }
 
-    private static void ConvertRowMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14, IList<XPathItem> p15, IList<XPathItem> p16, IList<XPathItem> p17, IList<XPathItem> p18) {
-        ConvertRow(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18);
+    private static void ConvertRowMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> repeatIndex, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> unusedRowParam1, IList<XPathItem> unusedRowParam2, IList<XPathItem> unusedCellParam, IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        ConvertRow(runtime, contextNode, rowNumber, cellNumber, repeatIndex, TableColumnTagNum, MergeCell, MergeCellStyle, unusedRowParam1, unusedRowParam2, unusedCellParam, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
     }
 
     /// <summary>Rules of the sheet mode that no name test selects; they convert as the cell template ConvertCellAndNext does.</summary>
-    private static void ConvertCellLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
-        ConvertCellAndNext(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    private static void ConvertCellLowPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        ConvertCellAndNext(runtime, contextNode, colNumber, rowNumber, cellNumber, TableColumnTagNum, MergeCell, MergeCellStyle, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
     }
 
-    private static void ConvertCellMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5, IList<XPathItem> p6, IList<XPathItem> p7, IList<XPathItem> p8, IList<XPathItem> p9, IList<XPathItem> p10, IList<XPathItem> p11, IList<XPathItem> p12, IList<XPathItem> p13, IList<XPathItem> p14) {
-        ConvertCellAndNext(runtime, contextNode, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14);
+    private static void ConvertCellMidPrecedence(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> colNumber, IList<XPathItem> rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> TableColumnTagNum, IList<XPathItem> MergeCell, IList<XPathItem> MergeCellStyle, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount, IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional, IList<XPathItem> pivotCells) {
+        ConvertCellAndNext(runtime, contextNode, colNumber, rowNumber, cellNumber, TableColumnTagNum, MergeCell, MergeCellStyle, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional, pivotCells);
     }
 
     /// <summary>
@@ -359,9 +362,9 @@ public static partial class SpreadsheetConverter2Oox {
 
     /// <summary>
     /// The row template of the outline mode (ApplyTemplatesOutlineLevel): a row inside table:table-row-group elements gets
-    /// their number as its outlineLevel.
+    /// their number as its outlineLevel. The five parameters of the mode are empty and unused.
     /// </summary>
-    private static void WriteRowOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    private static void WriteRowOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2, IList<XPathItem> unusedParam3, IList<XPathItem> unusedParam4, IList<XPathItem> unusedParam5) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator ancestor = null;
         int level = 0;
@@ -380,14 +383,15 @@ public static partial class SpreadsheetConverter2Oox {
     /// The cell template of the outline mode (ApplyTemplatesOutlineLevel): outline levels belong to rows, so a cell writes
     /// nothing.
     /// </summary>
-    private static void SkipCellOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> p1, IList<XPathItem> p2, IList<XPathItem> p3, IList<XPathItem> p4, IList<XPathItem> p5) {
+    private static void SkipCellOutlineLevel(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2, IList<XPathItem> unusedParam3, IList<XPathItem> unusedParam4, IList<XPathItem> unusedParam5) {
     }
 
     /// <summary>
     /// The row template of the height mode (ApplyTemplatesRowHeight): the row style's style:row-height (in points) as
-    /// ht, with customHeight unless the style asks for the optimal height.
+    /// ht, with customHeight unless the style asks for the optimal height. The five parameters of
+    /// the mode are empty and unused.
     /// </summary>
-    private static void WriteRowHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> b, IList<XPathItem> pStyle, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+    private static void WriteRowHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2, IList<XPathItem> unusedParam3, IList<XPathItem> unusedParam4, IList<XPathItem> unusedParam5) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNameNav = null, familyNav = null, heightNav = null, optimalNav = null;
         ElementContentIterator propertiesIterator = default(ElementContentIterator);
@@ -420,18 +424,19 @@ public static partial class SpreadsheetConverter2Oox {
     /// The covered-cell (SkipCoveredCellHeight) and cell (SkipCellHeight) templates of the height mode (ApplyTemplatesRowHeight): heights belong to
     /// rows, so a cell writes nothing.
     /// </summary>
-    private static void SkipCoveredCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr) {
+    private static void SkipCoveredCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2, IList<XPathItem> unusedParam3, IList<XPathItem> unusedParam4, IList<XPathItem> unusedParam5) {
     }
 
-    private static void SkipCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> first, IList<XPathItem> b, IList<XPathItem> rPr, IList<XPathItem> del, IList<XPathItem> pPr, IList<XPathItem> last, double position) {
+    private static void SkipCellHeight(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2, IList<XPathItem> unusedParam3, IList<XPathItem> unusedParam4, IList<XPathItem> unusedParam5, IList<XPathItem> last, double position) {
     }
 
     /// <summary>
     /// The column template of the column-style mode (ApplyTemplatesColumnStyle): a column whose
     /// table:default-cell-style-name is not "Default" gets that style's cellXfs entry as style;
-    /// cellFormats is the number of content.xml cell styles.
+    /// cellFormats is the number of content.xml cell styles. The other two parameters are empty and
+    /// unused.
     /// </summary>
-    private static void WriteColumnStyle(XmlQueryRuntime runtime, XPathNavigator contextNode, double cellFormats, IList<XPathItem> r, IList<XPathItem> t) {
+    private static void WriteColumnStyle(XmlQueryRuntime runtime, XPathNavigator contextNode, double cellFormats, IList<XPathItem> unusedParam1, IList<XPathItem> unusedParam2) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator styleNav = null;
         styleNav = SyncToNavigator(styleNav, contextNode);

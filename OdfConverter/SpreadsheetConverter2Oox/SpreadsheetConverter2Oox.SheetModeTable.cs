@@ -12,9 +12,10 @@
         /// <summary>
         /// Sends the current node to the rule matching its element name and passes the seven node
         /// sets on unchanged. Any node that no name test matches falls through to the default
-        /// branch. Position and last arrive as doubles, the XPath number type.
+        /// branch. WriteWorksheet sends the table here; cellNumber and sheetId arrive as doubles,
+        /// the XPath number type.
         /// </summary>
-        private static void ApplyTemplatesSheetWithTableParams(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, double position, double last, System.Xml.XPath.XPathNavigator firstNodes, System.Xml.XPath.XPathNavigator secondNodes, System.Xml.XPath.XPathNavigator thirdNodes, System.Xml.XPath.XPathNavigator fourthNodes, System.Xml.XPath.XPathNavigator fifthNodes, System.Xml.XPath.XPathNavigator sixthNodes, System.Xml.XPath.XPathNavigator seventhNodes) {
+        private static void ApplyTemplatesSheetWithTableParams(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, double cellNumber, double sheetId, System.Xml.XPath.XPathNavigator multilines, System.Xml.XPath.XPathNavigator hyperlinkStyle, System.Xml.XPath.XPathNavigator contentFontsCount, System.Xml.XPath.XPathNavigator styleFontsCount, System.Xml.XPath.XPathNavigator cellFormats, System.Xml.XPath.XPathNavigator cellStyles, System.Xml.XPath.XPathNavigator CheckIfConditional) {
             XmlQueryOutput output = runtime.Output;
             // -1 means no rule matched. Only element nodes are tested, so every other node type
             // keeps -1 and reaches the default branch.
@@ -38,19 +39,19 @@
             }
             switch (templateIndex) {
                 case 4: {
-                    // Only this rule also receives last and an id generated for the current node,
+                    // Only this rule also receives sheetId and an id generated for the current node,
                     // which is unique to that node within one transform.
                     WriteSheetData(runtime, current,
-                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
-                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(last, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(cellNumber, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sheetId, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(runtime.GenerateId(current), 1, runtime)),
-                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes));
+                        XmlQueryNodeSequence.CreateOrReuse(null, multilines),
+                        XmlQueryNodeSequence.CreateOrReuse(null, hyperlinkStyle),
+                        XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellFormats),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellStyles),
+                        XmlQueryNodeSequence.CreateOrReuse(null, CheckIfConditional));
                     return;
                 }
                 case 9: {
@@ -62,11 +63,11 @@
                     return;
                 }
                 case 10: {
-                    // Of the item arguments only the second carries a value, the position; all the
+                    // Of the item arguments only the second carries a value, cellNumber; all the
                     // others are empty strings.
                     ConvertRow(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
-                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(cellNumber, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
@@ -75,34 +76,34 @@
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
-                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, multilines),
+                        XmlQueryNodeSequence.CreateOrReuse(null, hyperlinkStyle),
+                        XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellFormats),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellStyles),
+                        XmlQueryNodeSequence.CreateOrReuse(null, CheckIfConditional),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                     return;
                 }
-                // Two element names share one rule, ConvertCellAndNext, which takes the position as its third item
+                // Two element names share one rule, ConvertCellAndNext, which takes cellNumber as its third item
                 // argument.
                 case 11:
                 case 12: {
                     ConvertCellAndNext(runtime, current,
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
-                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(position, 2, runtime)),
+                        XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(cellNumber, 2, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)),
-                        XmlQueryNodeSequence.CreateOrReuse(null, firstNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, secondNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, thirdNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fourthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, fifthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, sixthNodes),
-                        XmlQueryNodeSequence.CreateOrReuse(null, seventhNodes),
+                        XmlQueryNodeSequence.CreateOrReuse(null, multilines),
+                        XmlQueryNodeSequence.CreateOrReuse(null, hyperlinkStyle),
+                        XmlQueryNodeSequence.CreateOrReuse(null, contentFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, styleFontsCount),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellFormats),
+                        XmlQueryNodeSequence.CreateOrReuse(null, cellStyles),
+                        XmlQueryNodeSequence.CreateOrReuse(null, CheckIfConditional),
                         XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 1, runtime)));
                     return;
                 }

@@ -25,14 +25,16 @@ public static partial class SpreadsheetConverter2Oox {
     /// <summary>
     /// Sends a node to the template for its element name and passes the sheet parameters through.
     /// The first name that matches returns, so the order of the checks decides which template wins.
+    /// WriteSheetData sends a table's first row here; unusedRowParam1, unusedRowParam2 and
+    /// unusedCellParam are empty and only go on to ConvertRow.
     /// </summary>
     private static void ApplyTemplatesWithSheetParams(XmlQueryRuntime runtime, XPathNavigator node,
-        XPathNavigator firstNode, IList<XPathItem> firstList, IList<XPathItem> secondList,
-        XPathNavigator secondNode, XPathNavigator thirdNode, XPathNavigator fourthNode, XPathNavigator fifthNode,
-        XPathNavigator sixthNode, XPathNavigator seventhNode, XPathNavigator eighthNode,
-        IList<XPathItem> thirdList, IList<XPathItem> fourthList, IList<XPathItem> fifthList, IList<XPathItem> sixthList,
-        IList<XPathItem> seventhList, IList<XPathItem> eighthList, IList<XPathItem> ninthList, IList<XPathItem> tenthList,
-        XPathNavigator ninthNode)
+        XPathNavigator rowNumber, IList<XPathItem> cellNumber, IList<XPathItem> sheetId,
+        XPathNavigator repeatIndex, XPathNavigator TableColumnTagNum, XPathNavigator MergeCell, XPathNavigator MergeCellStyle,
+        XPathNavigator unusedRowParam1, XPathNavigator unusedRowParam2, XPathNavigator unusedCellParam,
+        IList<XPathItem> tableId, IList<XPathItem> multilines, IList<XPathItem> hyperlinkStyle, IList<XPathItem> contentFontsCount,
+        IList<XPathItem> styleFontsCount, IList<XPathItem> cellFormats, IList<XPathItem> cellStyles, IList<XPathItem> CheckIfConditional,
+        XPathNavigator pivotCells)
     {
         XmlQueryOutput output = runtime.Output;
         ContentIterator iterator = default(ContentIterator);
@@ -40,26 +42,26 @@ public static partial class SpreadsheetConverter2Oox {
         {
             if (runtime.IsQNameEqual(node, 11, 10))
             {
-                WriteSheetData(runtime, node, firstList, secondList, thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList);
+                WriteSheetData(runtime, node, cellNumber, sheetId, tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional);
                 return;
             }
             // Both element names share one template, and both get an empty string as the first
             // argument.
             if (runtime.IsQNameEqual(node, 19, 10) || runtime.IsQNameEqual(node, 77, 10))
             {
-                ConvertCellAndNext(runtime, node, EmptyStringSequence(runtime), NodeSequence(firstNode), firstList,
-                    NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
-                    fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
-                    NodeSequence(ninthNode));
+                ConvertCellAndNext(runtime, node, EmptyStringSequence(runtime), NodeSequence(rowNumber), cellNumber,
+                    NodeSequence(TableColumnTagNum), NodeSequence(MergeCell), NodeSequence(MergeCellStyle),
+                    multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional,
+                    NodeSequence(pivotCells));
                 return;
             }
             if (runtime.IsQNameEqual(node, 44, 10))
             {
-                ConvertRow(runtime, node, NodeSequence(firstNode), firstList, NodeSequence(secondNode),
-                    NodeSequence(thirdNode), NodeSequence(fourthNode), NodeSequence(fifthNode),
-                    NodeSequence(sixthNode), NodeSequence(seventhNode), NodeSequence(eighthNode),
-                    thirdList, fourthList, fifthList, sixthList, seventhList, eighthList, ninthList, tenthList,
-                    NodeSequence(ninthNode));
+                ConvertRow(runtime, node, NodeSequence(rowNumber), cellNumber, NodeSequence(repeatIndex),
+                    NodeSequence(TableColumnTagNum), NodeSequence(MergeCell), NodeSequence(MergeCellStyle),
+                    NodeSequence(unusedRowParam1), NodeSequence(unusedRowParam2), NodeSequence(unusedCellParam),
+                    tableId, multilines, hyperlinkStyle, contentFontsCount, styleFontsCount, cellFormats, cellStyles, CheckIfConditional,
+                    NodeSequence(pivotCells));
                 return;
             }
             if (runtime.IsQNameEqual(node, 134, 10))
@@ -115,15 +117,15 @@ public static partial class SpreadsheetConverter2Oox {
     }
 
     /// <summary>
-    /// Mirrors the value variant: one name is sent to WriteColumnAttributes, and children are visited through ApplyTemplatesColumnAttributesChildren.
+    /// Mirrors ApplyTemplatesRowAttributes: one name is sent to WriteColumnAttributes, with the column's table, and children are visited through ApplyTemplatesColumnAttributesChildren.
     /// </summary>
-    private static void ApplyTemplatesColumnAttributes(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator contextNode)
+    private static void ApplyTemplatesColumnAttributes(XmlQueryRuntime runtime, XPathNavigator node, string position, double size, XPathNavigator table)
     {
         XmlQueryOutput output = runtime.Output;
         ContentIterator iterator = default(ContentIterator);
         if (node.NodeType == XPathNodeType.Element && runtime.IsQNameEqual(node, 134, 10))
         {
-            WriteColumnAttributes(runtime, node, position, size, NodeSequence(contextNode));
+            WriteColumnAttributes(runtime, node, position, size, NodeSequence(table));
             return;
         }
         if ((1 << (int)node.NodeType & 508) == 0)
