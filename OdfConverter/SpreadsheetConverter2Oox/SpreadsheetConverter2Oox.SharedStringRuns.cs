@@ -3,10 +3,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 public static partial class SpreadsheetConverter2Oox {
-
-
-    private const string SpreadsheetMlNamespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
-
     private static void WriteSpanRun(XmlQueryRuntime runtime, XPathNavigator node) {
         XPathNavigator text = runtime.TextRtfConstruction(node.Value, SharedStringsXslUri);
         bool hasContent = !string.Equals(text.Value, "");
@@ -62,7 +58,7 @@ public static partial class SpreadsheetConverter2Oox {
 
     private static void WriteTextRun(XmlQueryRuntime runtime, XPathNavigator node, bool useExtendedStyles) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElement("", "r", SpreadsheetMlNamespace);
+        output.WriteStartElement("", "r", MainNamespace);
         output.WriteNamespaceDeclaration("pzip", ZipNamespace);
         output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
 
@@ -79,7 +75,7 @@ public static partial class SpreadsheetConverter2Oox {
         }
 
         // Style output from the loop above must precede the t element inside the run.
-        output.WriteStartElement("", "t", SpreadsheetMlNamespace);
+        output.WriteStartElement("", "t", MainNamespace);
         // xml:space="preserve" keeps leading and trailing spaces in the run text.
         output.WriteStartAttributeUnchecked("xml", "space", "http://www.w3.org/XML/1998/namespace");
         output.WriteStringUnchecked("preserve");

@@ -8,8 +8,6 @@ using System.Xml.Xsl.Runtime;
 // that gives its runs their properties
 //--------------------------
 public static partial class SpreadsheetConverter2Oox {
-    private const string TextStylesXslUri = "file:///d:/devuser/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/styles.xsl";
-
     /// <summary>
     /// The content type of the shared-strings part, in [Content_Types].xml.
     /// </summary>
@@ -312,7 +310,7 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "rPr", MainNamespace);
         properties.Create(context, runtime.GetAtomizedName(82), runtime.GetAtomizedName(6));
         while (properties.MoveNext()) {
-            ApplyTemplatesTextStyleWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), TextStylesXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), TextStylesXslUri));
+            ApplyTemplatesTextStyleWithHyperlink(runtime, properties.Current, runtime.TextRtfConstruction(XsltConvert.ToString(parentCellStyleName), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(defaultCellStyleName), StylesPartXslUri), runtime.TextRtfConstruction(XsltConvert.ToString(hyperlink), StylesPartXslUri));
         }
         output.WriteEndElement();
     }

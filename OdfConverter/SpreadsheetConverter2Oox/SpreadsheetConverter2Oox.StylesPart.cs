@@ -412,18 +412,16 @@ public static partial class SpreadsheetConverter2Oox {
         output.WriteStartElement("", "mergeCell", MainNamespace);
         output.WriteStartAttributeUnchecked("ref");
         XmlQueryOutput refOutput = output;
-        runtime.StartRtfConstruction(MergeRangeXslUri, out output);
+        runtime.StartRtfConstruction(MergeCellXslUri, out output);
         WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(startColumn.Value), 2, runtime)));
         string start = runtime.EndRtfConstruction(out output).Value;
-        runtime.StartRtfConstruction(MergeRangeXslUri, out output);
+        runtime.StartRtfConstruction(MergeCellXslUri, out output);
         WriteColumnLetters(runtime, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(endColumn.Value), 2, runtime)));
         string end = runtime.EndRtfConstruction(out output).Value;
         refOutput.WriteStringUnchecked(String.Concat(start, startRow.Value, ":", end, endRow.Value));
         output.WriteEndAttributeUnchecked();
         output.WriteEndElement();
     }
-
-    private const string MergeRangeXslUri = "file:///d:/Jallaza/SF-4734/source/Spreadsheet/Converter/resources/odf2oox/merge_cell.xsl";
 
     /// <summary>The [Content_Types].xml override of the styles part (WriteArchive).</summary>
     private static void WriteStylesContentType(XmlQueryRuntime runtime) {
