@@ -39,16 +39,16 @@ public static partial class SpreadsheetConverter2Oox {
 		output.WriteStartElement("", "r", MainNamespace);
 		output.WriteNamespaceDeclaration("pzip", ZipNamespace);
 		output.WriteNamespaceDeclaration("office", "urn:oasis:names:tc:opendocument:xmlns:office:1.0");
-		int findex_a = 0;
+		int spanCount = 0;
 		elementContentIterator.Create(paragraph, runtime.GetAtomizedName(81), runtime.GetAtomizedName(30));
 		while (elementContentIterator.MoveNext())
 		{
 			// Only the first text:span child is used; any later ones are ignored.
-			findex_a++;
-			if (findex_a > 1) {
+			spanCount++;
+			if (spanCount > 1) {
 				break;
 			}
-			if (findex_a == 1)
+			if (spanCount == 1)
 			{
 				// The union merges the span's text:a descendants and its text:a parent (name filter
 				// 17) and returns them in document order. hasLink only records whether the union
